@@ -1,0 +1,76 @@
+using System;
+using BRIDATO.SQL;
+
+namespace BRIDATO.PaieExpert.Gestion.Dossier
+{
+  /// <summary>
+  /// Maps one AFFILIATION row; CTT_ID and ADH_ID carry "0" as their declared default.
+  /// </summary>
+  [BRIDATOAttributTableBdd("AFFILIATION", false, false)]
+  public class BRIDATOEnrAffiliation : BRIDATOEnr
+  {
+    [BRIDATOAttributRubriqueBdd("AFF_ID", true, default(BRIDATOAttributRubriqueBdd.ACDSQLConst), true, false, 1, 0)]
+    private int private_idId;
+
+    [BRIDATOAttributRubriqueBdd("CTT_ID", false, "0", true, false, 1, 0)]
+    private int private_idCtt;
+
+    [BRIDATOAttributRubriqueBdd("ADH_ID", false, "0", true, false, 1, 0)]
+    private int private_idAdh;
+
+	  public BRIDATOEnrAffiliation()
+	  {
+	  }
+
+	  public override Type getTypeBRIDATOTable()
+	  {
+		  return typeof(BRIDATOTableAffiliation);
+	  }
+
+	  public override string ToString()
+	  {
+		  return private_idId.ToString();
+	  }
+
+	  public int idId
+	  {
+		  get { return private_idId; }
+		  set
+		  {
+			  // A change is recorded only when the value differs, so setting the same value leaves
+			  // the record unmodified.
+			  if (value != private_idId)
+			  {
+				  private_idId = value;
+				  AjouteHistoriqueModification("private_idId");
+			  }
+		  }
+	  }
+
+	  public int idCtt
+	  {
+		  get { return private_idCtt; }
+		  set
+		  {
+			  if (value != private_idCtt)
+			  {
+				  private_idCtt = value;
+				  AjouteHistoriqueModification("private_idCtt");
+			  }
+		  }
+	  }
+
+	  public int idAdh
+	  {
+		  get { return private_idAdh; }
+		  set
+		  {
+			  if (value != private_idAdh)
+			  {
+				  private_idAdh = value;
+				  AjouteHistoriqueModification("private_idAdh");
+			  }
+		  }
+	  }
+  }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.MemoryMappedFiles;
+using System.Linq;
+using System.Text;
+
+namespace Bridato.UtilsDivers
+{
+    /// <summary>
+    /// Classe de gestion des fichiers mémoires (file mapping en C++).
+    /// </summary>
+    public static class GestionFichierMemoire
+    {
+        private const int TailleBuffer = 1024;
+
+        /// <summary>
+        /// Créer le nom d'un object d'inter process communication MemoryMappedFile
+        /// </summary>
+        public static string CreerNom()
+        {
+            return Path.GetFileNameWithoutExtension(Path.GetRandomFileName());
+        }
+
+        /// <summary>
+        /// Création d'un fichier de mémoire partagée avec un nom.
+        /// </summary>
+        public static MemoryMappedFile CreerFichier(string nom, Int32 taille)
+        {
+            return MemoryMappedFile.CreateNew(nom, taille, MemoryMappedFileAccess.ReadWrite);
+        }
+
+        /// <summary>
+        /// Création d'un fichier de mémoire partagée avec un nom en écrivant des octets.
+        /// </summary>
+        public static MemoryMappedFile CreerFichier(string nom, byte[] contenu)
+        {
+            // CreateNew throws for a zero length, so an empty array or empty string cannot be
+            // stored.
+            MemoryMappedFile fic = CreerFichier(nom, contenu.Length);
+            using (MemoryMappedViewStream str = fic.CreateViewStream())
+            {
+                str.Write(contenu, 0, contenu.Length);
+            }
+            // The caller owns the returned file and must keep it alive for readers in other
+            // processes.
+            return fic;
+        }
+
+        /// <summary>
+        /// Création d'un fichier en mémoire.
+        /// </summary>
+        public static MemoryMappedFile CreerFichier(string nom, string contenu, Encoding encodage)
+        {
+            return CreerFichier(nom, encodage.GetBytes(contenu));
+        }
+
+        /// <summary>
+        /// Lecture du contenu d'un fichier de mémoire partagée.
+        /// </summary>
+        public static byte[] GetBytes(string nom)
+        {
+            // Opening by name only works while the creating process still holds its
+            // MemoryMappedFile; otherwise OpenExisting throws.
+            using (MemoryMappedFile fic = MemoryMappedFile.OpenExisting(nom))
+            {
+                using (MemoryMappedViewStream str = fic.CreateViewStream())
+                {
+                    // The view length is the mapped capacity, not the written content length, so
+                    // the result may include trailing zero bytes.
+                    List<byte> resultat = new List<byte>((Int32)str.Length);
+                    byte[] buffer = new byte[TailleBuffer];
+                    int taille_lu = 0;
+                    while ((taille_lu = str.Read(buffer, 0, TailleBuffer)) > 0)
+                    {
+                        resultat.AddRange(buffer.Take(taille_lu));
+                    }
+                    return resultat.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lecture du contenu d'un fichier de mémoire partagée.
+        /// </summary>
+        public static string GetString(string nom, Encoding enc)
+        {
+            byte[] buffer = GetBytes(nom);
+            // The view can be longer than the bytes written, since capacity rounds up to a page,
+            // so the unwritten tail reads back as zero bytes; trimming '\0' removes it, along with
+            // any NUL the text itself ended with.
+            return enc.GetString(buffer).TrimEnd('\0');
+        }
+    }
+}

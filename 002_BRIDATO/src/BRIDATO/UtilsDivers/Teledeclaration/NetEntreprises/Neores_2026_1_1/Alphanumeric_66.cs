@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises.Neores_2026_1_1
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "Alphanumeric_6-6", Namespace = "https://gipmds/1.0/datatypes")]
+    public partial class Alphanumeric_66 : Alphanumeric
+    {
+    }
+}

@@ -1,0 +1,60 @@
+namespace BRIDATO.API
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
+    internal class RelationBanqueDossier
+    {
+        [Newtonsoft.Json.JsonProperty("DossierLie", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::BRIDATO.API.Dossier DossierLie { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("Indirecte", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool Indirecte { get; set; } = false;
+
+        [Newtonsoft.Json.JsonProperty("Correspondant", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::BRIDATO.API.CorrespondantGet Correspondant { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("BanqueParDefaut", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool BanqueParDefaut { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("LibelleRelation", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::System.String LibelleRelation { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("Rib", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::System.String Rib { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("Iban", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::System.String Iban { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("Bic", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::System.String Bic { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("Rum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::System.String Rum { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("DateSignatureRum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonConverter(typeof(DateFormatConverter))]
+        public global::System.DateTimeOffset? DateSignatureRum { get; set; }
+
+
+        /// <summary>
+        /// Date du premier prélèvement SEPA
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("DatePremierPrelevementSEPA", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonConverter(typeof(DateFormatConverter))]
+        public global::System.DateTimeOffset? DatePremierPrelevementSEPA { get; set; }
+
+
+        [Newtonsoft.Json.JsonProperty("Dossier", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::BRIDATO.API.Dossier Dossier { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("IdRelation", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public long IdRelation { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("TypeRelation", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public global::BRIDATO.API.RelationType TypeRelation { get; set; }
+
+
+    }
+
+}

@@ -1,0 +1,489 @@
+using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATO.SQL;
+using BRIDATO.Util;
+using Bridato.UtilsDivers;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat;
+
+namespace BRIDATO.PaieExpert.Metier
+{
+    public class BRIDATOMetierHeuresEffectives : BRIDATOMetierPaieExpert
+  {
+    private const double HeuresHebdo = 35;
+    private readonly BRIDATOTableHeures_effectives tableHEff;
+    private readonly BRIDATOTableContrat tableContrat;
+    private readonly BRIDATOMetierHeuresTheoriques metierHrsTheo;
+
+    public BRIDATOMetierHeuresEffectives(BRIDATOBddDiaClientCnx _cnx)
+      : base(_cnx)
+    {
+      this.tableHEff = new BRIDATOTableHeures_effectives(this.cnx);
+      this.tableContrat = new BRIDATOTableContrat(this.cnx);
+      this.metierHrsTheo = new BRIDATOMetierHeuresTheoriques(this.cnxDia);
+    }
+
+    public void SupprimerHeuresEffectives(int heuresEff) => ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrement((object) heuresEff);
+
+    public void SupprimerHeuresEffectivesContrat(int cttId) => this.tableHEff.SupprimerHeuresEffectivesContrat(cttId);
+
+    public void SupprimerHeuresEffectivesEtablissement(int etabId) => this.tableHEff.SupprimerHeuresEffectivesEtab(etabId);
+
+    public void SupprimerHeuresEffectivesNonModifier(
+      string periode,
+      BRIDATOEnrContrat[] contrats)
+    {
+      foreach (BRIDATOEnrContrat contrat in contrats)
+        this.SupprimerHeuresEffectivesNonModifier(periode, contrat.idId);
+    }
+
+    public void SupprimerHeuresEffectivesNonModifier(string periode, int cttId)
+    {
+      DateTime dateTime1 = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
+      // The range runs from the Monday of the month's first week to the last Sunday that falls in
+      // the month. This matches the non-simulation range of GenererHeuresEffectives.
+      DateTime dateTime2 = dateTime1.PremierJourDeLaSemaine();
+      DateTime dateTime3 = dateTime1.DernierJourDuMois();
+      if (dateTime3.DayOfWeek != DayOfWeek.Sunday)
+        dateTime3 = dateTime3.PremierJourDeLaSemaine().AddDays(-1.0);
+      // Only rows the user has not edited (bModifier false) are deleted, so manual entries survive
+      // regeneration.
+      BRIDATOEnrHeures_effectives[] array = ((IEnumerable<BRIDATOEnrHeures_effectives>) this.tableHEff.RecupererHeuresEffectivesContrat(cttId, BRIDATODate.DateTimeVersDateChaine(dateTime2, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(dateTime3, BRIDATODate.Format.YYYY_MM_DD))).Where<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (h => !h.bModifier)).ToArray<BRIDATOEnrHeures_effectives>();
+      if (array.Length == 0)
+        return;
+      ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrements(array);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrat(int cttId) => this.tableHEff.RecupererHeuresEffectivesContrat(cttId);
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrat(
+      int cttId,
+      string dateDebut,
+      string dateFin)
+    {
+      return this.tableHEff.RecupererHeuresEffectivesContrat(cttId, dateDebut, dateFin);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrat(
+      int cttId,
+      DateTime dateDebut,
+      DateTime dateFin)
+    {
+      string dateDebut1 = BRIDATODate.DateTimeVersDateChaine(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
+      string dateFin1 = BRIDATODate.DateTimeVersDateChaine(dateFin, BRIDATODate.Format.YYYY_MM_DD);
+      return this.tableHEff.RecupererHeuresEffectivesContrat(cttId, dateDebut1, dateFin1);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrats(
+      DateTime dateDeb,
+      BRIDATOEnrContrat[] tabContrats,
+      int inbjour)
+    {
+      return this.tableHEff.RecupererHeuresEffectivesContrats(dateDeb, tabContrats, inbjour);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrats(
+      IEnumerable<BRIDATOEnrContrat> ctts,
+      DateTime dateDeb,
+      DateTime dateFin)
+    {
+      return this.tableHEff.RecupererHeuresEffectivesContrats(ctts, dateDeb, dateFin);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesEtablissement(int etabId) => this.tableHEff.RecupererHeuresEffectivesEtab(etabId);
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesEtablissement(
+      int etabId,
+      string dateDebut,
+      string dateFin)
+    {
+      return this.tableHEff.RecupererHeuresEffectivesEtab(etabId, dateDebut, dateFin);
+    }
+
+    public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesEtablissement(
+      int etabId,
+      DateTime dateDebut,
+      DateTime dateFin)
+    {
+      string dateDebut1 = BRIDATODate.DateTimeVersDateChaine(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
+      string dateFin1 = BRIDATODate.DateTimeVersDateChaine(dateFin, BRIDATODate.Format.YYYY_MM_DD);
+      return this.tableHEff.RecupererHeuresEffectivesEtab(etabId, dateDebut1, dateFin1);
+    }
+
+    public BRIDATOEnrHeures_effectives RecupererHeuresEffective(int heuresEffId) => ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).SelectUnEnregistrement((object) heuresEffId, new bool?());
+
+    public BRIDATOEnrHeures_effectives SauvegarderHeuresEffectives(
+      int cttId,
+      string date,
+      double rDuree)
+    {
+      return this.tableHEff.SauvegarderHeureEffective(cttId, date, rDuree);
+    }
+
+    public BRIDATOEnrHeures_effectives SauvegarderHeureEffective(
+      BRIDATOEnrHeures_effectives heuresEff)
+    {
+      return this.tableHEff.SauvegarderHeureEffective(heuresEff.oContrat.idId, heuresEff.dDate, heuresEff.rHeures);
+    }
+
+    public BRIDATOEnrHeures_effectives[] SauvegarderHeuresEffectives(
+      BRIDATOEnrHeures_effectives[] heuresEff)
+    {
+      List<BRIDATOEnrHeures_effectives> heuresEffectivesList = new List<BRIDATOEnrHeures_effectives>();
+      // Saves each record one by one and returns the saved records in input order.
+      for (int index = 0; index < ((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEff).Count<BRIDATOEnrHeures_effectives>(); ++index)
+        heuresEffectivesList.Add(this.SauvegarderHeureEffective(heuresEff[index]));
+      return heuresEffectivesList.ToArray();
+    }
+
+    public void SauvegarderHeuresEffectivesSurContrats(
+      BRIDATOEnrHeures_effectives[] heuresEff,
+      int[] cttId)
+    {
+      foreach (BRIDATOEnrHeures_effectives heuresEff1 in heuresEff)
+      {
+        foreach (int num in cttId)
+          this.tableHEff.SauvegarderHeureEffective(num, heuresEff1.dDate, heuresEff1.rHeures);
+      }
+    }
+
+    public void SauvegarderHeuresEffectivesContratSurContrats(
+      int contratOrigine,
+      int[] cttId,
+      DateTime periode)
+    {
+      // Copies the whole calendar month of the origin contract, stored rows only, to each target
+      // contract.
+      DateTime dateTime1 = new DateTime(periode.Year, periode.Month, 1);
+      DateTime dateTime2 = dateTime1.AddMonths(1).AddDays(-1.0);
+      BRIDATOEnrHeures_effectives[] heuresEff = this.tableHEff.RecupererHeuresEffectivesContrat(contratOrigine, BRIDATODate.DateTimeVersDateChaine(dateTime1, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(dateTime2, BRIDATODate.Format.YYYY_MM_DD));
+      this.SauvegarderHeuresEffectivesSurContrats(heuresEff, cttId);
+    }
+
+    internal List<BRIDATOEnrHeures_effectives> GenererHeuresEffectives(
+      string periode,
+      BRIDATOEnrContrat contrat,
+      bool simulationBulletin)
+    {
+      return this.GenererHeuresEffectives(periode, new BRIDATOEnrContrat[1]
+      {
+        contrat
+      }, simulationBulletin);
+    }
+
+    /// <summary>
+    /// Builds one record per contract per day over the widened week range. Stored days are returned
+    /// as they are. Missing days are built from the planned schedule, flagged bModifier = false and
+    /// not saved.
+    /// </summary>
+    internal List<BRIDATOEnrHeures_effectives> GenererHeuresEffectives(
+      string periode,
+      BRIDATOEnrContrat[] contrats,
+      bool simulationBulletin)
+    {
+      DateTime dateTime1 = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
+      DateTime dateTime2 = dateTime1.AddMonths(1).AddDays(-1.0);
+      DateTime dateTime3 = dateTime2;
+      // Widens the start back to the Monday of the first week. Example: a month starting on a
+      // Sunday moves back 6 days.
+      if (dateTime1.DayOfWeek != DayOfWeek.Monday)
+        dateTime1 = dateTime1.AddDays((double) ((dateTime1.DayOfWeek == DayOfWeek.Sunday ? -6 : 1 - (int) dateTime1.DayOfWeek)));
+      // When the month does not end on a Sunday, the Sunday before it is found. In simulation the
+      // full month is still generated, but days after that Sunday get 0 hours. Otherwise
+      // generation stops at that Sunday, and the unfinished last week is left for the next month.
+      if (dateTime2.DayOfWeek != DayOfWeek.Sunday)
+      {
+        if (simulationBulletin)
+          dateTime3 = dateTime2.AddDays((double) -(int) dateTime2.DayOfWeek);
+        else
+          dateTime2 = dateTime2.AddDays((double) -(int) dateTime2.DayOfWeek);
+      }
+      List<BRIDATOEnrHeures_effectives> heuresEffectivesList = new List<BRIDATOEnrHeures_effectives>();
+      foreach (BRIDATOEnrContrat contrat in contrats)
+      {
+        DateTime dateTime4 = dateTime1;
+        DateTime dateTime5 = dateTime2;
+        int num = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
+        // Days before the entry date are skipped. The exit date shortens the range only when it
+        // lies strictly inside it.
+        if (BRIDATODate.DateValide(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) && BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) > dateTime1)
+          dateTime4 = BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD);
+        if (BRIDATODate.DateValide(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD))
+        {
+          DateTime dateTime6 = BRIDATODate.DateChaineVersDateTime(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD);
+          if (dateTime6 < dateTime5 && dateTime6 > dateTime4)
+            dateTime5 = dateTime6;
+        }
+        BRIDATOEnrHeures_theorique[] heursTheoriques = this.metierHrsTheo.RecupererHeuresTheoriques(contrat.idId, contrat.oEtablissement.idId);
+        for (DateTime jourEnCours = dateTime4; jourEnCours <= dateTime5; jourEnCours = jourEnCours.AddDays(1.0))
+        {
+          BRIDATOEnrHeures_effectives[] source = this.RecupererHeuresEffectivesContrat(contrat.idId, BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD));
+          BRIDATOEnrHeures_effectives effectivesContratJour;
+          if (((IEnumerable<BRIDATOEnrHeures_effectives>) source).Any<BRIDATOEnrHeures_effectives>())
+          {
+            effectivesContratJour = source[0];
+          }
+          else
+          {
+            // First throws if the planned schedule has no entry for this weekday, so every
+            // contract needs all seven days.
+            BRIDATOEnrHeures_theorique hrsTheoDuJour = ((IEnumerable<BRIDATOEnrHeures_theorique>) heursTheoriques).First<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour == BRIDATODate.DateversJour(jourEnCours)));
+            // Contracts measured in worked days get 1 or 0 per day instead of a number of hours.
+            double num2 = num != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
+            BRIDATOEnrContrat contrat1 = ((BRIDATOTable<BRIDATOEnrContrat>) this.tableContrat).SelectUnEnregistrement((object) contrat.idId, new bool?());
+            effectivesContratJour = new BRIDATOEnrHeures_effectives()
+            {
+              oContrat = contrat1,
+              rHeures = (simulationBulletin && jourEnCours > dateTime3 ? 0.0 : num2),
+              dDate = BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD),
+              bModifier = false,
+              rHeuresPublicFragile = hrsTheoDuJour.rHeuresPublicFragile
+            };
+          }
+          heuresEffectivesList.Add(effectivesContratJour);
+        }
+      }
+      return heuresEffectivesList;
+    }
+
+    public double CalculerHeuresEffectuees(
+      int contratId,
+      string dateDebut,
+      string dateFin)
+    {
+      DateTime? dateTime1 = BRIDATODate.DateChaineVersDateTimeNullable(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
+      DateTime? dateTime2 = BRIDATODate.DateChaineVersDateTimeNullable(dateFin, BRIDATODate.Format.YYYY_MM_DD);
+      // The null check is on the strings, so an unparsable non-null date still reaches .Value.
+      return dateDebut != null && dateFin != null ? this.CalculerHeuresEffectuees(contratId, dateTime1.Value, dateTime2.Value).Item1 : 0.0;
+    }
+
+    public (double DureeHeures, double DureeHeuresPublicFragile, int NbJoursTravailles) CalculerDureeHeuresEvt(
+      BRIDATOEnrEvenements evenement)
+    {
+      return evenement is null ? (0.0, 0.0, 0) : this.CalculerHeuresEffectuees(evenement.oContrat, evenement.DateDebut, evenement.DateFin, evenement.hHeureDeb, evenement.hHeureFin);
+    }
+
+    public (double DureeHeures, double DureeHeuresPublicFragile, int NbJoursTravailles) CalculerHeuresEffectuees(
+      int contratId,
+      DateTime dateDebut,
+      DateTime dateFin)
+    {
+      if (contratId == 0)
+        return (0.0, 0.0, 0);
+      BRIDATOEnrContrat contrat = ((BRIDATOTable<BRIDATOEnrContrat>) this.tableContrat).SelectUnEnregistrement((object) contratId, new bool?());
+      return this.CalculerHeuresEffectuees(contrat, dateDebut, dateFin);
+    }
+
+    /// <summary>
+    /// Totals hours over dateDebut..dateFin, clipped to the contract's entry and exit dates. Stored
+    /// hours are used where they exist, otherwise the planned hours. Returns (hours, public-fragile
+    /// hours, days with hours &gt; 0), and zeros for a null contract.
+    /// </summary>
+    public (double DureeHeures, double DureeHeuresPublicFragile, int NbJoursTravailles) CalculerHeuresEffectuees(
+      BRIDATOEnrContrat contrat,
+      DateTime dateDebut,
+      DateTime dateFin,
+      string heureDebut = null,
+      string heureFin = null)
+    {
+      if (contrat is null)
+        return (0.0, 0.0, 0);
+      double num1 = 0.0;
+      double num2 = 0.0;
+      int num3 = 0;
+      DateTime dateTime = contrat.DateEntree > dateDebut ? contrat.DateEntree : dateDebut;
+      DateTime dateFinCalcul = contrat.DateSortie.HasValue && contrat.DateSortie.Value < dateFin ? contrat.DateSortie.Value : dateFin;
+      BRIDATOEnrHeures_theorique[] heuresTheoriques = this.metierHrsTheo.RecupererHeuresTheoriques(contrat.idId, contrat.oEtablissement.idId);
+      for (; dateTime <= dateFinCalcul; dateTime = dateTime.AddDays(1.0))
+      {
+        string dateTime1 = BRIDATODate.DateTimeVersDateChaine(dateTime, BRIDATODate.Format.YYYY_MM_DD);
+        BRIDATOEnrHeures_effectives[] source = this.RecupererHeuresEffectivesContrat(contrat.idId, dateTime1, dateTime1);
+        int num4 = source != null ? (((IEnumerable<BRIDATOEnrHeures_effectives>) source).Any<BRIDATOEnrHeures_effectives>() ? 1 : 0) : 0;
+        // True when this day is the first or last day of the range and a start or end time other
+        // than "0000" is given. Such a day is always worked out from the planned schedule, even if
+        // hours are stored for it.
+        int num5 = dateDebut == dateTime && !string.IsNullOrWhiteSpace(heureDebut) && heureDebut != "0000" || dateFin == dateTime && !string.IsNullOrWhiteSpace(heureFin) && heureFin != "0000" ? 1 : 0;
+        if (num4 != 0 && num5 == 0)
+        {
+          num1 += source[0].rHeures;
+          if (source[0].rHeures > 0.0)
+            ++num3;
+        }
+        foreach (BRIDATOEnrHeures_theorique h in heuresTheoriques)
+        {
+          if (BRIDATODate.DateversJour(dateTime) == h.iJour)
+          {
+            // The planned hours apply when nothing is stored for the day or when the day is
+            // partial. Public-fragile hours are always taken from the planned schedule, even on
+            // days that have stored hours.
+            if (num4 == 0 | num5 != 0)
+            {
+              if (num5 == 0 || h.rHeures <= 0.0)
+                num1 += h.rHeures;
+              else
+                this.CalculerHeuresEffectueesAvecHeures(h, dateDebut, dateFin, dateTime, heureDebut, heureFin, ref num1);
+              // On a partial day the count of worked days rises whenever the planned hours are
+              // positive, even if the partial range yields 0 hours.
+              if (h.rHeures > 0.0)
+                ++num3;
+            }
+            num2 += h.rHeuresPublicFragile;
+            break;
+          }
+        }
+      }
+      return (num1, num2, num3);
+    }
+
+    public List<HeuresEffectives> CalculerTempsDeTravailSelonContrats(
+      BRIDATOEnrContrat[] contrats,
+      DateTime dateDebut,
+      DateTime dateFin)
+    {
+      List<HeuresEffectives> tempsDeTravailSelonContrats = new List<HeuresEffectives>();
+      if (contrats.Length == 0)
+        return tempsDeTravailSelonContrats;
+      Dictionary<int, BRIDATOEnrHeures_theorique[]> heursTheoriquesSelonContrats = this.metierHrsTheo.RecupererHeuresTheoriquesSelonContrats(contrats);
+      BRIDATOEnrHeures_effectives[] bridatoEnrHeuresEffectivesArray = this.RecupererHeuresEffectivesContrats((IEnumerable<BRIDATOEnrContrat>) contrats, dateDebut, dateFin);
+      foreach (BRIDATOEnrContrat contrat in contrats)
+      {
+        int unitesMesureNbJour = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
+        // The day range is clipped to the contract's entry and exit dates. It is empty if the
+        // contract ends before dateDebut.
+        for (DateTime jour = contrat.DateEntree > dateDebut ? contrat.DateEntree : dateDebut; jour <= (contrat.DateSortie.HasValue && contrat.DateSortie.Value < dateFin ? contrat.DateSortie.Value : dateFin); jour = jour.AddDays(1.0))
+        {
+          double tempsSurJour = 0.0;
+          double heuresPublicFragileSurJour = 0.0;
+          BRIDATOEnrHeures_effectives effectivesContratJour = ((IEnumerable<BRIDATOEnrHeures_effectives>) bridatoEnrHeuresEffectivesArray).FirstOrDefault<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (c => c.oContrat.idId == contrat.idId && c.Date == jour));
+          if (!(effectivesContratJour is null))
+            tempsSurJour = effectivesContratJour.rHeures;
+          // FirstOrDefault returns null when the weekday has no planned entry, and the next line
+          // then dereferences it.
+          BRIDATOEnrHeures_theorique hrsTheoDuJour = ((IEnumerable<BRIDATOEnrHeures_theorique>) heursTheoriquesSelonContrats[contrat.idId]).FirstOrDefault<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (d => BRIDATODate.DateversJour(jour) == d.iJour));
+          heuresPublicFragileSurJour = hrsTheoDuJour.rHeuresPublicFragile;
+          if (effectivesContratJour is null)
+          {
+            if (unitesMesureNbJour != 0)
+              tempsSurJour = hrsTheoDuJour.bTravaille ? 1.0 : 0.0;
+            else
+              tempsSurJour += hrsTheoDuJour.rHeures;
+          }
+          tempsDeTravailSelonContrats.Add(new HeuresEffectives()
+          {
+            ContratId = contrat.idId,
+            TotalTempsSurJour = tempsSurJour,
+            TotalHeuresPublicFragileSurJour = heuresPublicFragileSurJour,
+            DateDuJour = jour
+          });
+        }
+      }
+      return tempsDeTravailSelonContrats;
+    }
+
+    /// <summary>
+    /// Adds to hrs the hours of planned day h that fall inside the partial range [heureDebut,
+    /// heureFin], using the day's morning and afternoon slots.
+    /// </summary>
+    private void CalculerHeuresEffectueesAvecHeures(
+      BRIDATOEnrHeures_theorique h,
+      DateTime dateDebut,
+      DateTime dateFin,
+      DateTime jour,
+      string heureDebut,
+      string heureFin,
+      ref double hrs)
+    {
+      TimeSpan timeSpan1 = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmDeb);
+      TimeSpan timeSpan2 = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmFin);
+      TimeSpan timeSpan3 = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmDeb);
+      TimeSpan timeSpan4 = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmFin);
+      // A custom start time applies only on the first day of the range, and "0000" counts as no
+      // time given. It is then clamped so it is never earlier than the planned morning start.
+      TimeSpan timeSpan5 = string.IsNullOrWhiteSpace(heureDebut) || !(heureDebut != "0000") || !(dateDebut == jour) ? timeSpan1 : BRIDATOHeure.HeureToTimeSpan(heureDebut);
+      if (timeSpan5 < timeSpan1)
+        timeSpan5 = timeSpan1;
+      // A custom end time applies only on the last day, and it is clamped so it is never later
+      // than the planned afternoon end.
+      TimeSpan timeSpan6 = string.IsNullOrWhiteSpace(heureFin) || !(heureFin != "0000") || !(jour == dateFin) ? timeSpan4 : BRIDATOHeure.HeureToTimeSpan(heureFin);
+      if (timeSpan6 > timeSpan4)
+        timeSpan6 = timeSpan4;
+      // No paid time in these cases: the range is empty, it ends before the morning starts, it
+      // starts after the afternoon ends, or it lies inside the midday break.
+      if (timeSpan5 == timeSpan6 || timeSpan6 < timeSpan1 || timeSpan5 > timeSpan4 || timeSpan5 > timeSpan2 && timeSpan6 < timeSpan3)
+        hrs += 0.0;
+      else if (timeSpan5 <= timeSpan1 && timeSpan6 >= timeSpan4)
+        hrs += h.rHeures;
+      else if (timeSpan5 <= timeSpan2 && timeSpan6 >= timeSpan3)
+        hrs += (timeSpan6 - timeSpan5).TotalHours - (timeSpan3 - timeSpan2).TotalHours;
+      else if (timeSpan6 < timeSpan3 && timeSpan6 > timeSpan2)
+        hrs += (timeSpan2 - timeSpan5).TotalHours;
+      else if (timeSpan5 < timeSpan3 && timeSpan5 > timeSpan2)
+        hrs += (timeSpan6 - timeSpan3).TotalHours;
+      else
+        hrs += (timeSpan6 - timeSpan5).TotalHours;
+    }
+
+    public double CalculerTotalHeuresStruct(int contratId, DateTime debut, DateTime fin)
+    {
+      List<BRIDATOEnrHeures_theorique> list = ((IEnumerable<BRIDATOEnrHeures_theorique>) this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0)).ToList<BRIDATOEnrHeures_theorique>();
+      // Weekdays are numbered 1 = Monday to 7 = Sunday to match iJour.
+      int jourDebut = debut.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) debut.DayOfWeek;
+      int jourFin = fin.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) fin.DayOfWeek;
+      // Planned hours for the weekdays from debut to fin, read from the schedule only, not from
+      // stored hours.
+      return list.Where<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour >= jourDebut && h.iJour <= jourFin)).Sum<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, double>) (h => h.rHeures));
+    }
+
+    public double CalculHeuresNormales(
+      int contratId,
+      DateTime debut,
+      DateTime fin)
+    {
+      int jourDebut = debut.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) debut.DayOfWeek;
+      int jourFin = fin.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) fin.DayOfWeek;
+      // Normal hours are the 35-hour week minus planned hours on days outside the range. For a
+      // part week the limit shrinks accordingly. Example: a range from Wednesday to Sunday with 7
+      // planned hours on each of Monday and Tuesday gives 35 - 14 = 21.
+      return HeuresHebdo - ((IEnumerable<BRIDATOEnrHeures_theorique>) this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0)).Where<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour < jourDebut || h.iJour > jourFin)).Sum<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, double>) (h => h.rHeures));
+    }
+
+    /// <summary>
+    /// Structural overtime is the planned hours beyond the normal hours, never below zero.
+    /// </summary>
+    private double CalculerTotalHeuresSuppStruct(int contratId, DateTime debut, DateTime fin) => Math.Max(this.CalculerTotalHeuresStruct(contratId, debut, fin) - this.CalculHeuresNormales(contratId, debut, fin), 0.0);
+
+    /// <summary>
+    /// Exceptional overtime is the hours actually done beyond the planned hours, never below zero.
+    /// </summary>
+    private double CalculerTotalHeuresSuppExcept(int contratId, DateTime debut, DateTime fin) => Math.Max(this.CalculerHeuresEffectuees(contratId, debut, fin).DureeHeures - this.CalculerTotalHeuresStruct(contratId, debut, fin), 0.0);
+
+    private double CalculerHeuresSuppMois(
+      int contratId,
+      DateTime dateDebut,
+      Func<int, DateTime, DateTime, double> CalculerHeuresSupp)
+    {
+      // Start of the Monday-to-Sunday week that holds dateDebut; a Sunday steps back 6 days, any
+      // other day steps back (DayOfWeek - 1) days. Example: Wednesday the 3rd gives Monday the
+      // 1st.
+      DateTime dateTime1 = dateDebut.DayOfWeek != DayOfWeek.Sunday ? dateDebut.AddDays((double) (1 - (int) dateDebut.DayOfWeek)) : dateDebut.AddDays(-6.0);
+      DateTime dateTime2 = dateTime1.AddDays(6.0);
+      double num = 0.0;
+      // Weeks are summed only while their Sunday falls in dateDebut's month, so a week that ends
+      // in the next month is never counted, while a week that starts in the previous month is
+      // counted whole. After the first week dateTime1 is always a Monday, so every later week is a
+      // full 7 days.
+      for (; dateTime2.Month == dateDebut.Month; dateTime2 = dateTime1.DayOfWeek == DayOfWeek.Sunday ? dateTime1 : dateTime1.AddDays((double) (7 - (int) dateTime1.DayOfWeek)))
+      {
+        num += CalculerHeuresSupp(contratId, dateTime1, dateTime2);
+        dateTime1 = dateTime2.AddDays(1.0);
+      }
+      return num;
+    }
+
+    public double CalculerHeuresSuppStructMois(int contratId, DateTime dateDebut) => this.CalculerHeuresSuppMois(contratId, dateDebut, this.CalculerTotalHeuresSuppStruct);
+
+    public double CalculerHeuresSuppExceptMois(int contratId, DateTime dateDebut) => this.CalculerHeuresSuppMois(contratId, dateDebut, this.CalculerTotalHeuresSuppExcept);
+  }
+}

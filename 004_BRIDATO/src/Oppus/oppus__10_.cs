@@ -1,0 +1,28 @@
+namespace Oppus
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
+    internal class Model22 : System.Collections.ObjectModel.Collection<ClientAccount_companiesReadModel>
+    {
+    }
+
+    /// <summary>Model de Entité de type "paginate" paginées avec mongoose-aggregate-paginate-v2 .</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
+    internal class ClientAccount_companiesListModel 
+    {
+    
+        [Newtonsoft.Json.JsonPropertyAttribute("docs", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Model22 Docs { get; set; }
+    
+        [Newtonsoft.Json.JsonPropertyAttribute("pages", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Pages { get; set; }
+    
+        [Newtonsoft.Json.JsonPropertyAttribute("items", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Items { get; set; }
+    
+    }
+    
+}
+
+#pragma warning restore  1591
