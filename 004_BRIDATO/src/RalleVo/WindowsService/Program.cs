@@ -1,0 +1,96 @@
+using BRIDATO.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+
+namespace RalleVo.WindowsService
+{
+	/// <summary>
+	/// Serveur de calcul : lit ses réglages, ouvre la session, puis scrute la file d'attente du
+	/// superviseur et lance les traitements des dossiers, jusqu'à l'arrêt (Ctrl+C ou SIGTERM).
+	/// </summary>
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+			ParametresServeur parametres = ParametresServeur.Lire(Path.Combine(AppContext.BaseDirectory, "RalleVo.WindowsService.ini"));
+
+			Trace.Listeners.Add(new ConsoleTraceListener());
+			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
+			Trace.AutoFlush = true;
+
+			using CancellationTokenSource arret = new CancellationTokenSource();
+			Console.CancelKeyPress += (s, e) => { e.Cancel = true; arret.Cancel(); };
+			using PosixSignalRegistration sigterm = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; arret.Cancel(); });
+
+			BridatoTrace.TraceInformation($"Démarrage du serveur de calcul ({parametres.Hote}:{parametres.Port}, base {parametres.BaseCommune})");
+			while (!arret.IsCancellationRequested)
+			{
+				try
+				{
+					Scruter(parametres, arret.Token);
+				}
+				catch (Exception e)
+				{
+					BridatoTrace.TraceError(e.ToString());
+				}
+				arret.Token.WaitHandle.WaitOne(TimeSpan.FromSeconds(parametres.IntervalleScrutation));
+			}
+			BridatoTrace.TraceInformation("Arrêt du serveur de calcul");
+			Trace.Flush();
+			return 0;
+		}
+
+		/// <summary>
+		/// Un tour de scrutation de la file d'attente.
+		/// </summary>
+		private static void Scruter(ParametresServeur parametres, CancellationToken token)
+		{
+			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
+		}
+	}
+
+	/// <summary>
+	/// Réglages du serveur de calcul, lus dans un fichier « cle=valeur » placé à côté du programme.
+	/// </summary>
+	public class ParametresServeur
+	{
+		public string Hote = "127.0.0.1";
+		public int Port = 3306;
+		public string Utilisateur;
+		public string MotDePasse;
+		public string BaseCommune;
+		public string RepertoireFichiersMemoire;
+		public string FichierLog = "RalleVo.WindowsService.log";
+		public int IntervalleScrutation = 10;
+
+		public static ParametresServeur Lire(string fichier)
+		{
+			Dictionary<string, string> valeurs = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			foreach (string ligne in File.ReadAllLines(fichier))
+			{
+				int egal = ligne.IndexOf('=');
+				if (egal > 0 && !ligne.TrimStart().StartsWith("#"))
+				{
+					valeurs[ligne.Substring(0, egal).Trim()] = ligne.Substring(egal + 1).Trim();
+				}
+			}
+			string dossier = Path.GetDirectoryName(Path.GetFullPath(fichier));
+			ParametresServeur p = new ParametresServeur();
+			if (valeurs.TryGetValue("Hote", out string v)) p.Hote = v;
+			if (valeurs.TryGetValue("Port", out v)) p.Port = int.Parse(v);
+			if (valeurs.TryGetValue("Utilisateur", out v)) p.Utilisateur = v;
+			if (valeurs.TryGetValue("MotDePasse", out v)) p.MotDePasse = v;
+			if (valeurs.TryGetValue("BaseCommune", out v)) p.BaseCommune = v;
+			if (valeurs.TryGetValue("RepertoireFichiersMemoire", out v)) p.RepertoireFichiersMemoire = Path.Combine(dossier, v);
+			if (valeurs.TryGetValue("FichierLog", out v)) p.FichierLog = Path.Combine(dossier, v);
+			if (valeurs.TryGetValue("IntervalleScrutation", out v)) p.IntervalleScrutation = int.Parse(v);
+			return p;
+		}
+	}
+}
