@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRIDATO.SQL
 {
@@ -54,7 +55,17 @@ namespace BRIDATO.SQL
 		internal bool isChampModifie(string nomChampPrive)
 			=> this.champsModifies.Contains(nomChampPrive);
 
-		internal void ViderHistoriqueModification()
-			=> this.champsModifies.Clear();
+		/// <summary>Valeurs de la clé primaire en base (lecture ou dernière sauvegarde), pour l'UPDATE et le DELETE.</summary>
+		internal object[] valeursClesBdd;
+
+		/// <summary>
+		/// L'enregistrement correspond maintenant à la ligne en base : plus de modification en attente.
+		/// </summary>
+		internal void MarquerEnBase(BRIDATOModeleEnr modele)
+		{
+			this.gestionEnr.bFromBDD = true;
+			this.champsModifies.Clear();
+			this.valeursClesBdd = modele.cles.Select(c => c.ValeurBdd(this)).ToArray();
+		}
 	}
 }

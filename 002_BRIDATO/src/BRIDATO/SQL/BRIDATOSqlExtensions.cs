@@ -15,7 +15,7 @@ namespace BRIDATO.SQL
 		/// <summary>
 		/// Nom de la table d'un type d'enregistrement BRIDATOEnr.
 		/// </summary>
-		public static string NomTable(this Type typeEnr) => throw new NotImplementedException();
+		public static string NomTable(this Type typeEnr) => BRIDATOModeleEnr.Recuperer(typeEnr).sNomTable;
 	}
 
 	public static class BridatoEntityExtension
@@ -23,7 +23,9 @@ namespace BRIDATO.SQL
 		/// <summary>
 		/// Nom de la colonne de la propriété nomPropriete d'un type d'enregistrement BRIDATOEnr.
 		/// </summary>
-		public static string NomChamp(Type typeEnr, string nomPropriete) => throw new NotImplementedException();
+		public static string NomChamp(Type typeEnr, string nomPropriete)
+			=> BRIDATOModeleEnr.Recuperer(typeEnr).RecupererColonneParPropriete(nomPropriete)?.sNom
+				?? throw new ArgumentException($"La propriété {nomPropriete} de {typeEnr.Name} n'est pas une colonne");
 	}
 
 	public static class ObjectHelper
