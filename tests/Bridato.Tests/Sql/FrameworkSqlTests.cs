@@ -52,6 +52,11 @@ namespace Bridato.Tests.Sql
 
 			table.SQLSelectEnregistrements("", "ADR_ID");
 			Assert.Equal(new[] { (1L, 50, "revu"), (2L, 6, "") }, table.enregistrements.Select(e => (e.idAdr, e.iNbBulTotal, e.sCommentaire)));
+
+			// Un enregistrement construit avec la clé d'une ligne existante la met à jour (pas de nouvelle ligne).
+			table.SauvegardeEnregistrement(new EnrAvancement { idId = lu.idId, iNbBulTotal = 7 });
+			table.SQLSelectEnregistrements("", "ADR_ID");
+			Assert.Equal(new[] { (1L, 7, "revu"), (2L, 6, "") }, table.enregistrements.Select(e => (e.idAdr, e.iNbBulTotal, e.sCommentaire)));
 		}
 
 		[Fact]

@@ -181,14 +181,24 @@ namespace BRIDATO.SQL
 
 		#region sauvegarde
 		/// <summary>
-		/// INSERT d'un enregistrement nouveau (la clé auto-incrémentée est écrite dans l'enregistrement), UPDATE des
-		/// seuls champs modifiés d'un enregistrement lu en base (gestionEnr.bFromBDD).
+		/// UPDATE des seuls champs modifiés d'un enregistrement lu en base (gestionEnr.bFromBDD) ou dont la clé
+		/// renseignée existe en base ; INSERT sinon (une clé auto-incrémentée à 0 est générée par la base et écrite
+		/// dans l'enregistrement).
 		/// </summary>
 		private void Ecrire(T enr)
 		{
 			BRIDATOModeleEnr modeleEnr = BRIDATOModeleEnr.Recuperer(enr.GetType());
+			BRIDATOColonneEnr auto = modeleEnr.colonneAuto;
+			bool bCleGeneree = auto != null && Convert.ToInt64(auto.Lire(enr) ?? 0L, CultureInfo.InvariantCulture) == 0;
+			bool bMiseAJour = enr.gestionEnr.bFromBDD;
+			if (!bMiseAJour && !bCleGeneree && modeleEnr.cles.Length > 0)
+			{
+				var valeursCle = new List<object>();
+				string conditionCle = ConditionCle(modeleEnr.cles.Select(c => c.ValeurBdd(enr)).ToArray(), valeursCle);
+				bMiseAJour = Convert.ToInt32(this.cnx.ExecuterScalaire("SELECT COUNT(*) FROM " + this.nomTableSql + " WHERE " + conditionCle, valeursCle), CultureInfo.InvariantCulture) > 0;
+			}
 			var valeurs = new List<object>();
-			if (enr.gestionEnr.bFromBDD)
+			if (bMiseAJour)
 			{
 				var affectations = new List<string>();
 				foreach (BRIDATOColonneEnr colonne in modeleEnr.colonnes.Where(c => enr.isChampModifie(c.champ.Name)))
@@ -204,8 +214,6 @@ namespace BRIDATO.SQL
 			}
 			else
 			{
-				BRIDATOColonneEnr auto = modeleEnr.colonneAuto;
-				bool bCleGeneree = auto != null && Convert.ToInt64(auto.Lire(enr) ?? 0L, CultureInfo.InvariantCulture) == 0;
 				BRIDATOColonneEnr[] colonnes = modeleEnr.colonnes.Where(c => !(bCleGeneree && c == auto)).ToArray();
 				foreach (BRIDATOColonneEnr colonne in colonnes)
 					valeurs.Add(colonne.ValeurBdd(enr));

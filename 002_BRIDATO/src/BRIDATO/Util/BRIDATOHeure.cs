@@ -22,10 +22,10 @@ namespace BRIDATO.Util
 		}
 
 		/// <summary>
-		/// "0830" vers 08:30:00 ; une heure invalide lève une FormatException.
+		/// "0830" vers 08:30:00 ; une heure vide (pas d'heure) donne 00:00, une heure invalide lève une FormatException.
 		/// </summary>
 		public static TimeSpan HeureToTimeSpan(string h)
-			=> HeuretoDateTime(h).TimeOfDay;
+			=> string.IsNullOrWhiteSpace(h) ? TimeSpan.Zero : HeuretoDateTime(h).TimeOfDay;
 
 		public static bool HeureValide(string h, Format f = Format.HHMM)
 			=> Lire(h, out _);
