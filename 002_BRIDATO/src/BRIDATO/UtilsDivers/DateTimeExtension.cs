@@ -127,7 +127,7 @@ namespace Bridato.UtilsDivers
 		/// <summary>
 		/// Convertit une chaîne au format indiqué en date, null si la chaîne est vide.
 		/// </summary>
-		public static DateTime? Parse(string s, string format = "yyyyMMdd")
+		public static DateTime? Parse(this string s, string format = "yyyyMMdd")
 		{
 			if (string.IsNullOrEmpty(s))
 			{

@@ -1,0 +1,14 @@
+namespace Bridato.UtilsDivers.Kbm;
+using System;
+
+/// <summary>
+/// Options of a Kbm index, written "DESC", "CASE" and "UNIQ" in the CSV (see IndexOptionExtension).
+/// </summary>
+[Flags]
+public enum IndexOption
+{
+    None = 0,
+    Descending = 1,
+    CaseInsensitive = 2,
+    Unique = 4
+}
