@@ -83,7 +83,7 @@ namespace Bridato.UtilsDivers
 				try
 				{
 					nomChemin = Path.GetRandomFileName();
-					memoryMappedFile = MemoryMappedFile.CreateNew(nomChemin, tailleMemoire, MemoryMappedFileAccess.ReadWrite);
+					memoryMappedFile = GestionFichierMemoire.CreerFichierNomme(nomChemin, tailleMemoire);
 				}
 				catch (IOException)
 				{
@@ -103,7 +103,7 @@ namespace Bridato.UtilsDivers
 		{
 			// The name must have been created by another instance that is still open, since a
 			// non-persisted mapping disappears once every handle is closed.
-			return new BRIDATOFichierMemoire(nom, MemoryMappedFile.OpenExisting(nom));
+			return new BRIDATOFichierMemoire(nom, GestionFichierMemoire.OuvrirFichierNomme(nom));
 		}
 
 		/// <summary>

@@ -15,6 +15,28 @@ namespace Bridato.UtilsDivers
         private const int TailleBuffer = 1024;
 
         /// <summary>
+        /// Dossier des fichiers qui portent les fichiers mémoire nommés (un fichier par nom, partagé avec le moteur
+        /// de paie), fixé au démarrage : les fichiers mémoire nommés n'existent que sous Windows.
+        /// </summary>
+        public static string Repertoire { get; set; } = Path.GetTempPath();
+
+        /// <summary>
+        /// Crée le fichier mémoire nommé ; son fichier disparaît quand il est libéré.
+        /// </summary>
+        public static MemoryMappedFile CreerFichierNomme(string nom, long taille)
+        {
+            return MemoryMappedFile.CreateFromFile(new FileStream(Path.Combine(Repertoire, nom), FileMode.CreateNew, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete, TailleBuffer, FileOptions.DeleteOnClose), null, taille, MemoryMappedFileAccess.ReadWrite, HandleInheritability.None, false);
+        }
+
+        /// <summary>
+        /// Ouvre un fichier mémoire nommé existant.
+        /// </summary>
+        public static MemoryMappedFile OuvrirFichierNomme(string nom)
+        {
+            return MemoryMappedFile.CreateFromFile(new FileStream(Path.Combine(Repertoire, nom), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete), null, 0, MemoryMappedFileAccess.ReadWrite, HandleInheritability.None, false);
+        }
+
+        /// <summary>
         /// Créer le nom d'un object d'inter process communication MemoryMappedFile
         /// </summary>
         public static string CreerNom()
@@ -27,7 +49,7 @@ namespace Bridato.UtilsDivers
         /// </summary>
         public static MemoryMappedFile CreerFichier(string nom, Int32 taille)
         {
-            return MemoryMappedFile.CreateNew(nom, taille, MemoryMappedFileAccess.ReadWrite);
+            return CreerFichierNomme(nom, taille);
         }
 
         /// <summary>
@@ -62,7 +84,7 @@ namespace Bridato.UtilsDivers
         {
             // Opening by name only works while the creating process still holds its
             // MemoryMappedFile; otherwise OpenExisting throws.
-            using (MemoryMappedFile fic = MemoryMappedFile.OpenExisting(nom))
+            using (MemoryMappedFile fic = OuvrirFichierNomme(nom))
             {
                 using (MemoryMappedViewStream str = fic.CreateViewStream())
                 {

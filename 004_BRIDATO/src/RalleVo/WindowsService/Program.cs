@@ -19,6 +19,7 @@ namespace RalleVo.WindowsService
 		{
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			ParametresServeur parametres = ParametresServeur.Lire(Path.Combine(AppContext.BaseDirectory, "RalleVo.WindowsService.ini"));
+			Bridato.UtilsDivers.GestionFichierMemoire.Repertoire = Directory.CreateDirectory(parametres.RepertoireFichiersMemoire).FullName;
 
 			Trace.Listeners.Add(new ConsoleTraceListener());
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));

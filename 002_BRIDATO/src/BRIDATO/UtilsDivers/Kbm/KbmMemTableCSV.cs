@@ -56,7 +56,7 @@ public abstract class KbmMemTableCSV<T>
     /// </summary>
     public void ChargerDepuisFichierMemoireCsv(string nomFichier, OptionChargement options)
     {
-        using (var x = MemoryMappedFile.OpenExisting(nomFichier, MemoryMappedFileRights.ReadWrite))
+        using (var x = GestionFichierMemoire.OuvrirFichierNomme(nomFichier))
         using (var myView = x.CreateViewStream())
         {
             ChargerDepuisStreamCsv(myView, options);
@@ -205,7 +205,8 @@ public abstract class KbmMemTableCSV<T>
                 csv.AppendLine($"{ligneCsv.Trim(';')},");
             }
 
-            return csv;
+            // Lines end with CRLF wherever it runs, since the reader (and the engine) split on CRLF.
+            return csv.Replace(Environment.NewLine, "\r\n");
         }
     }
 
@@ -229,19 +230,15 @@ public abstract class KbmMemTableCSV<T>
     }
 
     /// <summary>
-    /// "%%" is restored last so a literal "%c" stored as "%%c" does not become a CR. Example: "%%n"
-    /// gives "%n", not "%" followed by LF.
+    /// The escapes are read in one pass from the left, so a literal "%c" stored as "%%c" does not
+    /// become a CR. Example: "%%n" gives "%n", not "%" followed by LF.
     /// </summary>
     protected static string CodedStringToString(string s)
     {
         if (String.IsNullOrEmpty(s)) return s;
 
-        return s
-            .Replace(@"""""", @"""")
-            .Replace("%0", "\0")
-            .Replace("%c", "\r")
-            .Replace("%n", "\n")
-            .Replace("%%", "%");
+        return System.Text.RegularExpressions.Regex.Replace(s.Replace(@"""""", @""""), "%[%0cn]",
+            m => m.Value == "%%" ? "%" : m.Value == "%0" ? "\0" : m.Value == "%c" ? "\r" : "\n");
     }
     #endregion
 

@@ -59,11 +59,11 @@ namespace Bridato.UtilsDivers.Kbm.Dynamique
 		protected override void LireIndexEnCoursDepuisCsv(string s)
 		{ }
 
-		protected override TKbmEnregistrement LireEnregistrementDepuisCsv(List<(TypeDefinition<TKbmEnregistrement> td, string valeur)> listeChampValeur)
+		protected override TKbmEnregistrement LireEnregistrementDepuisCsv(List<(TypeDefinition<TKbmEnregistrement>, string)> listeChampValeur)
 		{
 			// Values are kept as the raw text read. The cast holds because definitions come from
 			// CreerDefinitionChamp above.
-			return new TKbmEnregistrement(listeChampValeur.Select(a => new TKbmChamp((TKbmTypeDef)a.td) { AsString = a.valeur }));
+			return new TKbmEnregistrement(listeChampValeur.Select(a => new TKbmChamp((TKbmTypeDef)a.Item1) { AsString = a.Item2 }));
 		}
 
 		protected override void CommencerLectureEnregistrementDepuisCsv(out List<TKbmEnregistrement> enregistrementsCsv)
