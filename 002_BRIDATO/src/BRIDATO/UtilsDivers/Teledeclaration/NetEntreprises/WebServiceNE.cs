@@ -43,10 +43,10 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 
 		#region Retours
 
-		private const string UrlRechercheRGTest = "https://consultation-edit.dsnrg.net-entreprises.fr/";
-		private const string UrlRechercheMSATest = "https://consultation-formation.dsnra.net-entreprises.fr/";
-		private const string UrlRechercheRG = "https://consultation.dsnrg.net-entreprises.fr/";
-		private const string UrlRechercheMSA = "https://consultation.dsnra.net-entreprises.fr/";
+		public static string UrlRechercheRGTest = "https://consultation-edit.dsnrg.net-entreprises.fr/";
+		public static string UrlRechercheMSATest = "https://consultation-formation.dsnra.net-entreprises.fr/";
+		public static string UrlRechercheRG = "https://consultation.dsnrg.net-entreprises.fr/";
+		public static string UrlRechercheMSA = "https://consultation.dsnra.net-entreprises.fr/";
 
 		private async Task<HttpResponseMessage> RequeterAsync(HttpMethod method, Uri uri, ConnexionNetEntreprises jeton, HttpContent contenu, CancellationToken cancellationToken)
 		{
@@ -125,10 +125,10 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 		}
 
 
-		private const string UrlDepotRGTest = "https://depot-edit.dsnrg.net-entreprises.fr/deposer-dsn/1.0/";
-		private const string UrlDepotMSATest = "https://depot-formation.dsnra.net-entreprises.fr/deposer-dsn/1.0/";
-		private const string UrlDepotRG = "https://depot.dsnrg.net-entreprises.fr/deposer-dsn/1.0/";
-		private const string UrlDepotMSA = "https://depot.dsnra.net-entreprises.fr/deposer-dsn/1.0/";
+		public static string UrlDepotRGTest = "https://depot-edit.dsnrg.net-entreprises.fr/deposer-dsn/1.0/";
+		public static string UrlDepotMSATest = "https://depot-formation.dsnra.net-entreprises.fr/deposer-dsn/1.0/";
+		public static string UrlDepotRG = "https://depot.dsnrg.net-entreprises.fr/deposer-dsn/1.0/";
+		public static string UrlDepotMSA = "https://depot.dsnra.net-entreprises.fr/deposer-dsn/1.0/";
 
 		/// <summary>
 		/// Dépose une DSN
@@ -252,8 +252,8 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 
 		#region Fiche paramètrage
 
-		private const string UrlFicheParamTest = "https://test-fpoc.net-entreprises.fr/";
-		private const string UrlFicheParam = "https://fpoc.net-entreprises.fr/";
+		public static string UrlFicheParamTest = "https://test-fpoc.net-entreprises.fr/";
+		public static string UrlFicheParam = "https://fpoc.net-entreprises.fr/";
 
 		public async Task<fiches> RechercherFicheParamAsync(ConnexionNetEntreprises jeton, DateSeule dateD, DateSeule? dateF, 
 			CancellationToken cancellationToken = default)
