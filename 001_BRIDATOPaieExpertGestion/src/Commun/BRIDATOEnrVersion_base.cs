@@ -110,6 +110,14 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             Paie = 2,
             CPaieBridato = 3,
             CSuperviseur = 4,
+            // Other names the code uses for the same databases.
+            DossierCommunDsn = Dsn,
+            dsn = Dsn,
+            DSN = Dsn,
+            DossierCommunPaie = Paie,
+            Common = CPaieBridato,
+            Superviseur = CSuperviseur,
+            SUPERVISEUR = CSuperviseur,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)
