@@ -356,34 +356,4 @@ namespace BRIDATO.PaieExpert.Metier.Traitements.Dossier.Bulletin
 			sIdPas = _BRIDATOEnrLigne_bulletin.sIdPas;
 		}
 	}
-
-	/// <summary>
-	/// Chaque ligne de la <c>KbmTable</c> de la mémoire des bulletins de paie
-	/// </summary>
-	[KbmIndexDef("PrimaryKey", IndexOption.Unique)]
-	internal sealed class MemoireBulletin
-	{
-		/// <summary>
-		/// Numéro de la mémoire, champ <c>MEM_I_NUM</c> Kbm
-		/// </summary>
-		[KbmIndexField("PrimaryKey", 1)]
-		[KbmField("MEM_I_NUM")]
-		public int Numero { get; set; }
-		/// <summary>
-		/// Valeur de la mémoire, champ <c>MEM_R_VALEUR</c> Kbm
-		/// </summary>
-		[KbmField("MEM_R_VALEUR", FieldType.Currency)]
-		public double Valeur { get; set; }
-		/// <summary>
-		/// Texte de la mémoire, champ <c>MEM_TEXTE</c> Kbm
-		/// </summary>
-		[KbmField("MEM_TEXTE", FieldType.String, 20)]
-		public string Texte { get; set; }
-		/// <summary>
-		/// Si la mémoire est un texte, champ indexé <c>MEM_B_EST_TEXTE</c> Kbm
-		/// </summary>
-		[KbmIndexField("PrimaryKey", 2)]
-		[KbmField("MEM_B_EST_TEXTE", FieldType.Boolean)]
-		public bool EstTexte { get { return Texte != null; } set { } }
-	}
 }
