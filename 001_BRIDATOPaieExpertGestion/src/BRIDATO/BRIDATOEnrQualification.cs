@@ -21,7 +21,7 @@ namespace BRIDATO
 			/// checks it before saving.
 			/// </summary>
 			[BRIDATOAttributTableBdd("QUALIFICATION", false, false)]
-			[KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.UniqueClusteredBoth, "QUAL_CODE", new string[] { "PC_CODE" })]
+			[KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.Unique, "QUAL_CODE", new string[] { "PC_CODE" })]
 			public class BRIDATOEnrQualification : BRIDATOEnr
 			{
 				[BRIDATOAttributRubriqueBdd("QUAL_ID", true, default(BRIDATOAttributRubriqueBdd.ACDSQLConst), true, false, 1, 0)]

@@ -8,7 +8,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
 	/// CTP plus qualifier form the unique key; the table class refuses saves that would duplicate
 	/// it.
 	/// </summary>
-	[KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.ixPrimary | Bridato.UtilsDivers.Kbm.IndexOption.ixUnique, "FB_CTP", "FB_QUALIFIANT" )]
+	[KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "FB_CTP", "FB_QUALIFIANT" )]
 	[BRIDATOAttributTableBdd("FORMULE_BORDEREAU")]
 	public class BRIDATOEnrFormule_bordereau : BRIDATOEnr
 	{

@@ -11,7 +11,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
     /// code and pay item go through that key.
     /// </summary>
     [BRIDATOAttributTableBdd("LIGNE_PLAN_PAIE", false, false)]
-    [KbmIndexDefComplet("PP_RUB", IndexOption.NoCaseInsensitive,
+    [KbmIndexDefComplet("PP_RUB", IndexOption.None,
                         "PP_CODE", new string[] {"RUB_ID"})]
     public class BRIDATOEnrLigne_plan_paie : BRIDATOEnr {
 		[BRIDATOAttributRubriqueBdd("LPP_ID", true, BRIDATOAttributRubriqueBdd.ACDSQLConst.BDDNULL, true, false,1)]

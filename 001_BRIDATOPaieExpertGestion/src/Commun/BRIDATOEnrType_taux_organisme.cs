@@ -1,8 +1,6 @@
 namespace BRIDATO.PaieExpert.Gestion.Commun
 {
 	using System;
-	using System.Data.SqlClient;
-	using System.Data.Entity;
 	
 	// ----------------------------------------------------------------------
     // ENTITE   : TYPE_TAUX_ORGANISME

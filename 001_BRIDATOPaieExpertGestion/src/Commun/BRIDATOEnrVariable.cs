@@ -1,6 +1,5 @@
 using System;
 using BRIDATO.SQL;
-using BRIDATO.Utils;
 using Bridato.UtilsDivers.Kbm.Auto;
 
 namespace BRIDATO.PaieExpert.Gestion.Commun

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.SQL;
-using BRIDATO.Utils;
 using Bridato.UtilsDivers.Kbm.Auto;
 
 namespace BRIDATO.PaieExpert.Gestion.Commun

@@ -1,12 +1,9 @@
 namespace BRIDATO.PaieExpert.Gestion.Commun
 {
     using System;
-    using System.Data.SqlClient;
-    using System.Data.Entity;
     using BRIDATO.SQL;
     using BRIDATO.Util;
     using System.IO;
-    using BRIDATO.PaieExpert.Gestion.Base.Def;
 
     // ----------------------------------------------------------------------
     // ENTITE   : VERSION_BASE

@@ -1,8 +1,6 @@
 namespace BRIDATO.PaieExpert.Gestion.Commun
 {
 	using System;
-	using System.Data.SqlClient;
-	using System.Data.Entity;
 	
 	// ----------------------------------------------------------------------
     // ENTITE   : ZONE_CONTRAT_CONDITIONNELLE_LISTE

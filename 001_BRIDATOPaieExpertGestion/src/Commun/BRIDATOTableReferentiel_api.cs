@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using System.Data.SqlClient;
 
-using BRIDATO.tools;
 using BRIDATO.SQL;
 
 namespace BRIDATO.PaieExpert.Gestion.Commun

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.Data;
-using System.Data.SqlClient;
 
-using BRIDATO.tools;
 using BRIDATO.SQL;
 
 namespace BRIDATO.PaieExpert.Gestion.Commun

@@ -9,7 +9,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
     /// </summary>
     [
     BRIDATOAttributTableBdd("REGUL_RAPPEL_CONTRAT"),
-    KbmIndexDefComplet("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.IndexUnique, "RRP_ID", "CTT_ID"),
+    KbmIndexDefComplet("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "RRP_ID", "CTT_ID"),
     ]
     public class BRIDATOEnrRegul_rappel_contrat : BRIDATOEnr
     {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.SQL;
-using BRIDATO.UtilsDivers.BRIDATOUtils;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -1,5 +1,4 @@
 using BRIDATO.SQL;
-using BRIDATO.UtilsDivers.BRIDATOUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -609,7 +609,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// The employer rate is derived, not stored. For example, a global rate of 2.5 with an
         /// employee rate of 1.0 gives 1.5.
         /// </summary>
-        [KbmField("AL_R_TAUX_PAT")]
+        [KbmField("AL_R_TAUX_PAT", FieldType.Float, 0, 0)]
         public double TauxPatronal
         {
             get
@@ -621,7 +621,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <summary>
         /// The employer amount is global minus employee. For example, 120.00 - 45.00 gives 75.00.
         /// </summary>
-        [KbmField("AL_R_MONTANT_PAT")]
+        [KbmField("AL_R_MONTANT_PAT", FieldType.Float, 0, 0)]
         public double MontantPatronal
         {
             get

@@ -3,6 +3,7 @@ using BRIDATO.Util;
 using BRIDATO.SQL;
 using System.ComponentModel.DataAnnotations;
 using Bridato.UtilsDivers;
+using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier

@@ -8,7 +8,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	/// DSE_PERIODE.
 	/// </summary>
 	[BRIDATOAttributTableBdd("DONNEES_SUPERVISEUR_ETABLISSEMENT", false, false)]
-	[KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.UniqueAndPrimaryKey, "ETAB_ID", "DSE_PERIODE")]
+	[KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "ETAB_ID", "DSE_PERIODE")]
 	public class BRIDATOEnrDonnees_superviseur_etablissement : BRIDATOEnr
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
     /// period, indemnity percentage and contract, matching the checks in the table class.
     /// </summary>
     [BRIDATOAttributTableBdd("EVENEMENT_TRAITE", false, false)]
-    [Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.ixUnique, "ETR_DATE_DEB", new string[] { "ETR_DATE_FIN", "EVTS_ID", "ETR_I_PERIODE", "ETR_R_NB_PCT_INDEM", "CTT_ID" })]
+    [Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "ETR_DATE_DEB", new string[] { "ETR_DATE_FIN", "EVTS_ID", "ETR_I_PERIODE", "ETR_R_NB_PCT_INDEM", "CTT_ID" })]
     public class BRIDATOEnrEvenement_traite : BRIDATOEnr
     {
         public BRIDATOEnrEvenement_traite() : base() { }

@@ -1,12 +1,8 @@
 using System;
 using BRIDATO.SQL;
-using BRIDATO.Enr;
-using BRIDATO.Genere;
-using BRIDATO.DataAccess;
 using BRIDATO.Util;
 using Bridato.UtilsDivers;
 using System.ComponentModel;
-using BRIDATO.PaieExpert.Gestion.Import;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

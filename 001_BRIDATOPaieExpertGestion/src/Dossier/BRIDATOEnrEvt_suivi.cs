@@ -1,6 +1,5 @@
 using System;
 using Bridato.UtilsDivers;
-using BRIDATO.Log;
 using BRIDATO.Util;
 using BRIDATO.SQL;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BRIDATO.Log;
 using BRIDATO.Util;
 using BRIDATO.SQL;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Bridato.UtilsDivers;
-using BRIDATO.Log;
 using BRIDATO.Util;
 using BRIDATO.SQL;
 

@@ -1,7 +1,6 @@
 using System;
 
 using BRIDATO.SQL;
-using Bridato.Utils.Divers;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -1,6 +1,5 @@
 using System;
 
-using BRIDATO.Commun;
 using BRIDATO.SQL;
 
 // il s'agit du lieux de travail d'un dossier de paie

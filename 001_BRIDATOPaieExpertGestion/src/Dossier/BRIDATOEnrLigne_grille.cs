@@ -13,7 +13,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	/// and date must differ in at least one of LGR_VAL_E1 or LGR_VAL_E2.
 	/// </summary>
 	[BRIDATOAttributTableBdd("LIGNE_GRILLE")]
-	[Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.indUnique, "GRI_CODE", "LGR_DATE", "LGR_VAL_E1", "LGR_VAL_E2")]
+	[Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "GRI_CODE", "LGR_DATE", "LGR_VAL_E1", "LGR_VAL_E2")]
 	public class BRIDATOEnrLigne_grille : BRIDATOEnr
 	{
 		//Liste des champs de la table

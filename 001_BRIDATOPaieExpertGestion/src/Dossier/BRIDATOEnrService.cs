@@ -12,7 +12,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
     /// </para>
     /// </summary>
     [BRIDATOAttributTableBdd("SERVICE", false, false)]
-    [Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.UniqueAscending, "SER_CODE_SERV", new string[] { "SER_CODE_EQUIPE" })]
+    [Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefCompletAttribute("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "SER_CODE_SERV", new string[] { "SER_CODE_EQUIPE" })]
     public class BRIDATOEnrService : BRIDATOEnr
     {
         /// <summary>

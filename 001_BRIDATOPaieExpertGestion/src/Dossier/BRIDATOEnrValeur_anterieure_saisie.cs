@@ -4,7 +4,6 @@ using System;
 
 using BRIDATO.SQL;
 using BRIDATO.Util;
-using SpreadsheetLight;
 
 #region classe enregistrement
 namespace BRIDATO.PaieExpert.Gestion.Dossier

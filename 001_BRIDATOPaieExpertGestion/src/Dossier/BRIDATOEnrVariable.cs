@@ -11,7 +11,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	/// Créé le 16/03/2011
     /// </summary>
     [BRIDATOAttributTableBdd("VARIABLE", false, false)]
-    [KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.ClePrimaire|IndexOption.Unique|IndexOption.AvecIndex,
+    [KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.Unique,
        "VAR_I_CODE",
 "ETAB_ID",
 "CTT_ID",

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using System.Data.OleDb;
 using System.Collections.Generic;
 
 using BRIDATO.SQL;

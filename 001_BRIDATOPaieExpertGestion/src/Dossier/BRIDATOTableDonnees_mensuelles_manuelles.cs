@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using BRIDATO.Util;
 using BRIDATO.SQL;
-using BRIDATO.SQL.Tools;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.SQL;
-using Bridato.Expert.Print.CommunDossiers;
-using Bridato.Expert.Print.ToPDF;
-using Bridato.SmartArchive;
 using Bridato.UtilsDivers;
-using Bridato.Excel;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

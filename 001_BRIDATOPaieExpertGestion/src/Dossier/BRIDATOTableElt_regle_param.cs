@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bridato.UtilsDivers;
-using BRIDATO.AccesDonnees;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
-using BRIDATO.utilsDivers;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

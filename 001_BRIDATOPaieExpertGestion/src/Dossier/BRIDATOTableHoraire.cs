@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BRIDATO.SQL;
-using Bridato.Utils.Divers;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using BRIDATO.Commun;
 using BRIDATO.SQL;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.SQL;
-using BRIDATO.Commun;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
   {
@@ -401,7 +400,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                                     .FirstOrDefault(g => g.Count() > 1);
       if (doublons != null)
         {
-        throw new BRIDATO.SQL.ViolationCleUniqueException("Impossible de sauvegarder deux \"Ligne Bulletin\" identiques ({0} / {1})",
+        throw new ViolationCleUniqueException("Impossible de sauvegarder deux \"Ligne Bulletin\" identiques ({0} / {1})",
                                                       doublons.First().idBul, doublons.First().idRub);
         }
 
@@ -425,7 +424,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
           {
           strEnrsExistants += string.Format("({0} / {1}) ", enr.idBul, enr.idRub);
           }
-        throw new BRIDATO.SQL.ViolationCleUniqueException("\"Ligne Bulletin\" déjà existants : " + strEnrsExistants);
+        throw new ViolationCleUniqueException("\"Ligne Bulletin\" déjà existants : " + strEnrsExistants);
         }
 
       return base.SauvegardeEnregistrements(enregistrements);
@@ -440,7 +439,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
       // because a matching id is the record being saved.
       if ((enrExistant != null) && (enrExistant.idId != enregistrement.idId))
         {
-        throw new BRIDATO.SQL.ViolationCleUniqueException("\"Ligne Bulletin\" déjà existant ({0} / {1})",
+        throw new ViolationCleUniqueException("\"Ligne Bulletin\" déjà existant ({0} / {1})",
                                                       enregistrement.idBul, enregistrement.idRub);
         }
       return base.SauvegardeEnregistrement(enregistrement);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BRIDATO.SQL;
-using BRIDATO.Utils;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier

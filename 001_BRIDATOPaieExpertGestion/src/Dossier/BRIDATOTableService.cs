@@ -1,4 +1,3 @@
-using BRIDATO.Exceptions;
 using BRIDATO.SQL;
 using System;
 using System.Collections.Generic;

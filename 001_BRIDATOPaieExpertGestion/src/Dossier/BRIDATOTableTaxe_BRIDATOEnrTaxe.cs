@@ -359,7 +359,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	/// checks done on save.
 	/// </summary>
 	[BRIDATOAttributTableBdd("TAXE", false, false)]
-	[KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.unique, "ETAB_ID", "RUB_ID", "TAX_PERIODE")]
+	[KbmIndexDefCompletAttribute("CLEUNIQUE", IndexOption.Unique, "ETAB_ID", "RUB_ID", "TAX_PERIODE")]
 	public class BRIDATOEnrTaxe : BRIDATOEnr
 	{
 		[TailleEnChaineAttribute(4)]

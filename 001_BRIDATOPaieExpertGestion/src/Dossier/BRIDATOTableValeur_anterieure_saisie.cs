@@ -6,7 +6,6 @@ using System.Data;
 
 using BRIDATO.SQL;
 using BRIDATO.Util;
-using SpreadsheetLight;
 using System.Linq;
 using System.Collections.Generic;
 

@@ -16,6 +16,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	[TailleEnChaine(1)]
 	public enum BRIDATOEnumEvenementsEtat
 	{
+		_TOUS = 0,
+
 		/// <summary>
 		/// One-character text form; values 1 to 4 fit it.
 		/// </summary>

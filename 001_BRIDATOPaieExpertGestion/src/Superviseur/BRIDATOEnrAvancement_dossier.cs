@@ -1,7 +1,6 @@
 using System;
 using BRIDATO.Util;
 using BRIDATO.SQL;
-using BRIDATO.Interface;
 using Bridato.UtilsDivers;
 
 namespace BRIDATO.PaieExpert.Gestion.Superviseur
@@ -11,7 +10,7 @@ namespace BRIDATO.PaieExpert.Gestion.Superviseur
     /// AD_PERIODE allows a single row per file and month.
     /// </summary>
     [BRIDATOAttributTableBdd("AVANCEMENT_DOSSIER", false, false)]
-    [Kbm.Auto.KbmIndexDefComplet("CLEUNIQUE", Kbm.IndexOption.ixUnique, "ADR_ID", "AD_PERIODE")]
+    [Bridato.UtilsDivers.Kbm.Auto.KbmIndexDefComplet("CLEUNIQUE", Bridato.UtilsDivers.Kbm.IndexOption.Unique, "ADR_ID", "AD_PERIODE")]
     public class BRIDATOEnrAvancement_dossier: BRIDATOEnr
     {
         #region Déclaration des champs de l'enregistrement

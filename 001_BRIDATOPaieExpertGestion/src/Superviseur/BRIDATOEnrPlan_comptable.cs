@@ -1,11 +1,6 @@
-using Bridato.Expert.Print.ToPDF;
-using Bridato.Expert.Print.ToPDF.BRIDATOAttributs;
-using Bridato.Excel;
 using Bridato.UtilsDivers;
-using Bridato.SmartArchive;
 using System.Runtime.Serialization.Formatters.Binary;
 using static System.Collections.Specialized.BitVector32;
-using Bridato.Expert.Print.CommunDossiers;
 using System.ComponentModel.DataAnnotations;
 using System;
 using BRIDATO.SQL;

@@ -1,7 +1,6 @@
 using System;
 using BRIDATO.Util;
 using BRIDATO.SQL;
-using BRIDATO.Interface;
 using BRIDATO.PaieExpert.Gestion.Commun;
 
 namespace BRIDATO.PaieExpert.Gestion.Tous

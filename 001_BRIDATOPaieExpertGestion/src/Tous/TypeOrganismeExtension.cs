@@ -41,7 +41,7 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
         /// bodies and Msa use their code, and every other type, including undefined values, uses
         /// the SIRET.
         /// </summary>
-        public static string TrouverIdentifiantDsn(TypeOrganisme typeOrg, string siret, string code)
+        public static string TrouverIdentifiantDsn(this TypeOrganisme typeOrg, string siret, string code)
         {
             switch(typeOrg)
             {
