@@ -43,7 +43,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			get{
 				// This returns the contracts loaded through the "contrats" foreign key declared on
 				// oContrat, cast from the generic linked-table array.
-				return (BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat[])(from o in getArrayTableLie("contrats") select (BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat)o).ToArray();
+				return (BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat[])(from BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat o in getArrayTableLie("contrats") select (BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat)o).ToArray();
 			}
 		}
 		
