@@ -115,6 +115,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             dsn = Dsn,
             DSN = Dsn,
             DossierCommunPaie = Paie,
+            PaieExpert = Paie,
             Common = CPaieBridato,
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,

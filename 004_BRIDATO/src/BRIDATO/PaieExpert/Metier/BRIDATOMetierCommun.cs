@@ -31,7 +31,7 @@ namespace BRIDATO.PaieExpert.Metier
             rechSegment.sSegment = segment;
             rechSegment.iPhase = PhaseEnCours;
             BRIDATOTableDsn_controle tableSegment = new BRIDATOTableDsn_controle(cnx);
-            tableSegment.SQLSelectEnregistrements(rechSegment);
+            tableSegment.SQLSelectEnregistrements(new[] { rechSegment });
             // Only the first control row found for the segment in the current phase is kept.
             return tableSegment.enregistrements.FirstOrDefault();
         }
@@ -126,7 +126,7 @@ namespace BRIDATO.PaieExpert.Metier
 
             // LIMIT 1 keeps the lookup to one row, so the test reads as "at least one match".
             return new BRIDATOTableListe_dsn(cnx)
-                .RecupererParFiltre(rechValeursSegment, "", "LIMIT 1").Length == 1;
+                .RecupererParFiltre(new[] { rechValeursSegment }, "", "LIMIT 1").Length == 1;
         }
 
         internal BRIDATOEnrListe_dsn[] RecupererListeDsnDuSegmentSelonValeurs(string segment, IEnumerable<string> valeurs)

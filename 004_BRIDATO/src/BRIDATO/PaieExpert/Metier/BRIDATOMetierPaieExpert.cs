@@ -1,5 +1,4 @@
 using BRIDATO.DiaClient.Gestion;
-using BRIDATO.DiaClient.Gestion.Metier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.Diagnostics;
 using BRIDATO.PaieExpert.Gestion.Commun;
@@ -9,6 +8,7 @@ using BRIDATO.PaieExpert.Metier.VersionDonneesBase;
 using BRIDATO.SQL;
 using BRIDATO.Util;
 using System;
+using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
 using System.Collections.Concurrent;
 using System.Linq;
 

@@ -8,6 +8,7 @@ using BRIDATO.Util;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using BRIDATOEnrParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrParametre;
 
 namespace BRIDATO.PaieExpert.Metier
 {
@@ -107,7 +108,7 @@ namespace BRIDATO.PaieExpert.Metier
             try
             {
                 var versionEnBase = RecupererVersionDonnees(cnx);
-                var versionCode = (IACDVersionDonnees)BRIDATOVersionDonnees.Parser(BRIDATO.PaieExpert.Gestion.Dossier.VersionDonneesBase.CurrentVersion);
+                var versionCode = (IACDVersionDonnees)BRIDATOVersionDonnees.Parser(BRIDATO.PaieExpert.Gestion.VersionDonneesBase.CurrentVersion);
                 var comparaison = versionEnBase.CompareTo(versionCode);
 
                 if (comparaison == 0)

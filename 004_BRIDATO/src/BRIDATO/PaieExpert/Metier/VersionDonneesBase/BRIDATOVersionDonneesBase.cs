@@ -1,7 +1,7 @@
 using System;
 
 namespace BRIDATO.PaieExpert.Metier.VersionDonneesBase {
-	interface IACDVersionDonnees : IComparable<IACDVersionDonnees> {
+	public interface IACDVersionDonnees : IComparable<IACDVersionDonnees> {
 		int VersionStructure { get; }
 		int VersionDonnees { get; }
 	}
