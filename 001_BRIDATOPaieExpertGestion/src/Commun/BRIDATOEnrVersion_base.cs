@@ -112,6 +112,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             dsn = Dsn,
             DSN = Dsn,
             DossierCommunPaie = Paie,
+            PaieExpert = Paie,
             Common = CPaieBridato,
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,
