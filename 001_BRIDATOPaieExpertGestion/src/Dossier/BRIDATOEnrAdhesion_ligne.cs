@@ -431,6 +431,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             MontantForfaitaire = 20,
             MontantExceptionnel = 21,
             T2UPrev = 24,
+            // Noms employés par la partie 004 pour les mêmes valeurs (fiche de paramétrage OC : code nature N = valeur N)
+            BaseBrutPrev = BrutPrev, BaseTAPrev = TAPrev, BaseT2Prev = T2Prev, BaseTBPrev = TBPrev, BaseTCPrev = TCPrev, BaseTDPrev = TDPrev, BaseTD1Prev = TD1Prev, BaseT2UPrev = T2UPrev,
+            BaseNatureT1 = BaseSpecifique, BaseNatureT2 = BaseFrofaitaire, BaseNatureT2U = BaseFictiveReconstituee, BaseNatureTA = MontantForfaitaire, BaseNatureTB = MontantExceptionnel
         }
 
         [TailleEnChaine(2)]

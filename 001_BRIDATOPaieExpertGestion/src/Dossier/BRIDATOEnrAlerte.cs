@@ -22,6 +22,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             TypeNouveauTauxPAS = 2,
         }
 
+        /// <summary>
+        /// Noms employés par la partie 004 pour les mêmes types d'alerte.
+        /// </summary>
+        public enum Type
+        {
+            NouveauTauxAt = (int)TypesAlertes.TypeNouveauTauxAT,
+            NouveauTauxPas = (int)TypesAlertes.TypeNouveauTauxPAS
+        }
+
         [BRIDATOAttributRubriqueBdd("ALE_ID", true, default(BRIDATOAttributRubriqueBdd.ACDSQLConst), true, false, 181, 0)]
         private int private_idId;
 
@@ -44,7 +53,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         {
         }
 
-        public override Type getTypeBRIDATOTable()
+        public override System.Type getTypeBRIDATOTable()
         {
             return typeof(BRIDATOTableAlerte);
         }

@@ -86,7 +86,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             /// <summary>
             /// Sits beyond both blocks, so it never collides with an M or M+1 value.
             /// </summary>
-            AttenteChangementPeriode = 200
+            AttenteChangementPeriode = 200,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            NonTraite = ModifiableSurM, Devalide = ModifiableSurM, Contrat_valide = ValideSurM,
+            EnCours = CalculBulletinEnCourSurM, Fin_de_Paie = CalculBulletinTermineSurM, Arrete = CalculBulletinTermineSurM,
+            Attente = ModifiableSurMP1, Devalide_MP1 = ModifiableSurMP1, Contrat_valide_MP1 = ValideSurMP1, Validation_Fin_de_paie = CalculBulletinTermineSurMP1,
+            EnPreparation = AttenteChangementPeriode
         };
 
         #region Liste
@@ -150,7 +155,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             CDIEngagementMaritime = 91,
 
             [Description("Contrat d'engagement maritime à durée déterminée")]
-            CDDEngagementMaritime = 92
+            CDDEngagementMaritime = 92,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            ContratDeDroitPrive = CDD, ContratPublicDureeDetermine = CDDDroitPublic, ContratEngagementMaritimeDeterminee = CDDEngagementMaritime
         };
 
         /// <summary>
@@ -389,7 +396,18 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             codeTempsPartiel = 20,
 
             [Description("salarié non concerné")]
-            codeNonConcerne = 99
+            codeNonConcerne = 99,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            TempsPlein = codeTempsPlein, TempsPartiel = codeTempsPartiel, AutreMesure = codeNonConcerne
+        }
+
+        /// <summary>
+        /// Modalité d'une fiche horaire, comparée à la modalité d'exercice du contrat : la fiche
+        /// par défaut (35 h) est à temps plein.
+        /// </summary>
+        public enum Modalite
+        {
+            Auto = (int)ModaliteExercice.codeTempsPlein
         }
 
         [Bridato.UtilsDivers.TailleEnChaine(2)]
@@ -965,7 +983,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             MiseRetraiteParEmployeur = 38,
 
             [Description("Fin de contrat d'apprentissage")]
-            FinDeContratDApprentissage = 81
+            FinDeContratDApprentissage = 81,
+
+            // Motifs testés par la partie 004 dont le code DSN n'est donné nulle part dans le code :
+            // valeurs hors de la liste DSN, qu'aucun contrat enregistré ne porte.
+            [Description("Licenciement pour longue maladie")]
+            LicenciementLongueMaladie = 901,
+
+            [Description("Licenciement pour non-respect d'une obligation de l'employeur")]
+            LicenciementNonRespectObligationEmployeur = 902
         }
 
         [Bridato.UtilsDivers.TailleEnChaine(3)]
@@ -1115,14 +1141,19 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             cAutreNature = 90,
 
             [Description("91 - Contrat d'engagement maritime à durée indéterminée")]
-            cdiMaritime = 91
+            cdiMaritime = 91,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            Autre = cAutreNature
         }
 
         [Bridato.UtilsDivers.TailleEnChaine(2)]
         public enum NatureEmploiListe
         {
             [Description("Vendeur à domicile indépendant")]
-            vdi = 1
+            vdi = 1,
+
+            [Description("Emploi de dirigeant")]
+            AemploiDirigeant = 2
         }
 
         /// <summary>
@@ -1319,7 +1350,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             codeTache = 33,
 
             [Description("Non concerne")]
-            codeNonConcerne = 99
+            codeNonConcerne = 99,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            Heure = codeHeure, Horaire = codeHeure, Mensuelle = codeForfaitHeures, ForfaitHeure = codeForfaitHeures,
+            Jour = codeJournee, Journaliere = codeJournee,
+            JOUR = codeForfaitJour, Forfait_jour = codeForfaitJour, ForfaitJours = codeForfaitJour, JoursAnnee = codeForfaitJour, NombreJourTravaille = codeForfaitJour,
+            ALaPige = codePije, ALaVacation = codeVacation, ALaTache = codeTache, NonRenseignee = codeNonConcerne, AutreMesure = codeNonConcerne
         }
         #endregion Liste
 

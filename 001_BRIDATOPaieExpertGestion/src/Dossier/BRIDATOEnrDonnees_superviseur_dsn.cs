@@ -419,6 +419,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			/// <para>valeur 120</para>
 			/// </summary>
 			Acceptee = 120,
+			// Noms employés par la partie 004 pour les mêmes valeurs
+			Cree = Generee, Creee = Generee
 		}
 
 

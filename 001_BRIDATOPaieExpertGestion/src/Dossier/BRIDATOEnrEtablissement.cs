@@ -1759,7 +1759,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Oui")]
             Oui = 1,
             [Description("Non")]
-            Non = 2
+            Non = 2,
+            [Description("Fin d'activité ou cessation d'emploi")]
+            FinActiviteCessEmploi = 3
         }
         #endregion
     }

@@ -53,6 +53,20 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         }
 
         /// <summary>
+        /// Noms employés par la partie 004 pour l'état (EVTS_I_ETAT) et la plage (EVTS_I_PLAGE).
+        /// </summary>
+        public enum EtatEvt
+        {
+            ValideGestionnaire = (int)BRIDATOEnumEvenementsEtat.Cree,
+            EnAtt = (int)BRIDATOEnumEvenementsEtat.EnAttente
+        }
+
+        public enum TypePlage
+        {
+            Journee = (int)BRIDATOEnumEvenementsPlage.JourneeEntiere
+        }
+
+        /// <summary>
         /// Enumeration sur la liste des cas Conges ou Absences qui peuvent être annulés 
         /// </summary>
         [TailleEnChaineAttribute(1)]
@@ -376,6 +390,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             Invalid3emeCateg = 72,
             [Description("Congé supplémentaire de naissance")]
             CongeSupplementaireNaissance = 127,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            ACPART = ActPart
         }
 
         /// <summary>

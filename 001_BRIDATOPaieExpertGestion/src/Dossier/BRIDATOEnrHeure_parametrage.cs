@@ -72,7 +72,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			HrsPubFraExo3 = 25,
 
 			MajPubFraFerieTx = 30,
-			MajPubFraDimancheTx = 31
+			MajPubFraDimancheTx = 31,
+			// Noms employés par la partie 004 pour les mêmes valeurs
+			HeuresAvenant = HrsAvenant, HeuresAvenantMajorees = HrsAvenantTx1
 		}
 
 		#region attributs

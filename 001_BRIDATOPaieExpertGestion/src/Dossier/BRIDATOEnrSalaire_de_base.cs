@@ -29,7 +29,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			DEFAUT = 1,
 			COMMISSION = 2,
-			REMUNERATION = 3
+			REMUNERATION = 3,
+			// Noms employés par la partie 004 pour les mêmes valeurs
+			SdbNormal = DEFAUT, SdbCommission = COMMISSION, SdbRemuneration = REMUNERATION
 		}
 
 		#region Définition des rubriques de la base 

@@ -983,7 +983,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Martinique")] martinique = 972,
             [Description("Guyanne")] guyanne = 973,
             [Description("Réunion")] reunion = 974,
-            [Description("Mayotte")] mayotte = 976
+            [Description("Mayotte")] mayotte = 976,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            Guadeloupe = guadeloupe, Martinique = martinique, Guyane = guyanne, LaReunion = reunion, Mayotte = mayotte
         }
 
         [TailleEnChaine(2)]

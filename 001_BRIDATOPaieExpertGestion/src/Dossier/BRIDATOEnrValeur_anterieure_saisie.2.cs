@@ -37,6 +37,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			CPPrisN1 = 8,
 			[Description("Taux journalier N-1")]
 			CPTauxJournalierN1 = 9,
+			// Noms employés par la partie 004 pour les mêmes valeurs
+			EnCoursAcquis = CPAcquis, EnCoursPris = CPPris, N0Acquis = CPAcquisN, N0Pris = CPPrisN, N0TauxJourn = CPTauxJournalierN,
+			N1Acquis = CPAcquisN1, N1Pris = CPPrisN1, N1TauxJourn = CPTauxJournalierN1
 		}
 
 		/// <summary>

@@ -145,6 +145,25 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			return RecupererParCondition("(" + getNomTable() + "." + EVTS_ID + " IN (" + idsConcat.Substring(1) + "))");
 		}
 
+		public BRIDATOEnrEvenements RecupererEvenement(int evtId)
+		{
+			return RecupererParListeCles(new[] { evtId }).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Evénements répondant au filtre ; periodeEnCoursAAAAMM ne sert qu'aux filtres des
+		/// événements à valider ou à dévalider.
+		/// </summary>
+		public BRIDATOEnrEvenements[] RecupererEvenements(BRIDATOFiltreEvenements filtre, string periodeEnCoursAAAAMM = "")
+		{
+			return RecupererParCondition("1" + filtre.ToSqlQuery(periodeEnCoursAAAAMM, cnx));
+		}
+
+		public long recupiNbEvenements(BRIDATOFiltreEvenements filtre, string periodeEnCoursAAAAMM = "")
+		{
+			return SQLCompte("1" + filtre.ToSqlQuery(periodeEnCoursAAAAMM, cnx));
+		}
+
 		public BRIDATOEnrEvenements[] RecupererParContrats(IEnumerable<int> cles)
 		{
 			if (cles == null || !cles.Any())

@@ -613,7 +613,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <summary>
         /// The enum values are the number of months in each period. Libre is 0.
         /// </summary>
-        public enum TypePeriodicite { Libre = 0, Mensuelle = 1, Trimestrielle = 3, Semestrielle = 6, Annuelle = 12 };
+        public enum TypePeriodicite { Libre = 0, Mensuelle = 1, Trimestrielle = 3, Semestrielle = 6, Annuelle = 12,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            AUCUN = Libre, MENSUEL = Mensuelle, TRIMESTRIEL = Trimestrielle, SEMESTRIEL = Semestrielle, ANNUEL = Annuelle };
         public TypePeriodicite PaiementPeriodicite
         {
             // Any stored value not listed in the enum still casts without error;

@@ -41,5 +41,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		Matin		 = 1 ,
 		ApresMidi    = 2 ,
 		JourneeEntiere = 3 ,
+		// Noms employés par la partie 004 pour les mêmes valeurs
+		MATIN = Matin, APRESMIDI = ApresMidi, FULL = JourneeEntiere
 	}
 }

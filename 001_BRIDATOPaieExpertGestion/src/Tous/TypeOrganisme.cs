@@ -48,9 +48,12 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
 		[Description("Médecine du travail")]					MedecineDuTravail = 38,
 		[Description("CRPCEN Alsace-Moselle")]					CRPCENAlsaceMoselle = 39,
 		/// <summary>
-		/// New organisms take the next number after the last one, here 42.
+		/// New organisms take the next number after the last one, here 43.
 		/// </summary>
 		[Description("Cotisations Établissement")]              CotisationsEtab = 40,
         [Description("Construction")]                           Construction = 41,
+        [Description("Régularisation PAS")]                     REGUL_PAS = 42,
+        // Noms employés par la partie 004 pour les mêmes valeurs
+        Agirc = AgircArrco, RETRAITE = AgircArrco, URSSAF = Urssaf, MSA = Msa, DGFIP = Dgfip, Autre = OrganismeCompl, COMPLEMENTAIRE = OrganismeCompl,
     }
 }

@@ -18,6 +18,8 @@ namespace BRIDATO.PaieExpert.Gestion.Commun.Evenement
 		FamilleEvtAutresSuspensions = 6,
 		FamilleEvtAlimCETPERCO = 7,
 		FamilleEvtFP = 8,
+		// Noms employés par la partie 004 pour les mêmes valeurs
+		Arret = FamilleEvtArretTvl
 	}
 
 	[ComVisible(false)]

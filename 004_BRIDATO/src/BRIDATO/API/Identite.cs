@@ -1,6 +1,7 @@
 namespace BRIDATO.API
 {
     using System = global::System;
+    using TypeConnexion = BRIDATOEnumTypeConnexion;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
 	internal class Identite 

@@ -9,6 +9,8 @@ namespace BRIDATO.PaieExpert.Metier {
     using BRIDATO.PaieExpert.Gestion.Dossier;
     using BRIDATO.PaieExpert.Metier.Entites;
     using BRIDATO.DiaClient.Metier;
+    using BRIDATOEnrLigne_grille = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrLigne_grille;
+    using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
     
     
     public class BRIDATOMetierGrille : BRIDATOMetierPaieExpert {

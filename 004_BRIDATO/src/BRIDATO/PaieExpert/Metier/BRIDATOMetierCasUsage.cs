@@ -13,6 +13,9 @@ using BRIDATO.PaieExpert.Metier.Traitements.D5;
 using BRIDATO.PaieExpert.Metier.Traitements.Dossier.Bulletin;
 using BRIDATO.SQL;
 using BRIDATO.Util;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableElt_regle_param;
+using BRIDATOTableGrille = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableGrille;
+using BRIDATOTableLigne_grille = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableLigne_grille;
 
 namespace BRIDATO.PaieExpert.Metier
 {

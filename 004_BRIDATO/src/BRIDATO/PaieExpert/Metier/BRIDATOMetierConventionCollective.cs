@@ -7,6 +7,8 @@ using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
 using Microsoft.Kiota.Abstractions.Extensions;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrRegle;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableRegle;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -9,6 +9,8 @@ namespace BRIDATO.PaieExpert.Metier
     using BRIDATO.PaieExpert.Metier.Entites;
     using System.Collections.Generic;
     using System.Linq;
+    using BRIDATOEnrReference = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrReference;
+    using BRIDATOTableReference = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableReference;
 
     /// <summary>
     /// Métier Edtions légilastives

@@ -5,6 +5,8 @@ using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.SQL;
+using BRIDATOEnrMotif_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrMotif_abs;
+using BRIDATOTableMotif_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableMotif_abs;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -8,6 +8,7 @@ using BRIDATO.Util;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using BRIDATOEnrParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrParametre;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -7,6 +7,7 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.SQL;
 using BRIDATO.Util;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
 
 namespace BRIDATO.PaieExpert.Metier
 {

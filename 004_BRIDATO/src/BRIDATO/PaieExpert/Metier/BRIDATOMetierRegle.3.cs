@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOEnrElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrElt_regle_param;
 
 namespace BRIDATO.PaieExpert.Metier
 {

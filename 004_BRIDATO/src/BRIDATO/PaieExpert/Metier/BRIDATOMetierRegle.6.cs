@@ -14,6 +14,9 @@ using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATO.PaieExpert.Metier.Epargne_salariale;
 using BRIDATO.PaieExpert.Metier.Erreur;
 using BRIDATO.PaieExpert.Metier.Avantages_en_Nature;
+using BRIDATOEnrElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrElt_composant;
+using BRIDATOEnrReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrReference;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
 
 namespace BRIDATO.PaieExpert.Metier
 {

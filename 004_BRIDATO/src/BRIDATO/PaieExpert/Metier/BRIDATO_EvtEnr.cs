@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Commun;
+using BRIDATOEnrParam_evenement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrParam_evenement;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -11,8 +11,14 @@ namespace Bridato.UtilsDivers.Kbm.Auto
 		public FieldType Type { get; private set; }
 		public int Taille { get; private set; }
 		public int Ordre { get; private set; }
+		// Sans type donné, le type du champ se déduit de celui du membre (FieldTypeExtension.Parser).
+		public bool TypeDeduit { get; private set; }
 
-		public KbmFieldAttribute(string nomChamp, FieldType typeChamp, int tailleChamp, int ordre)
+		public KbmFieldAttribute(string nomChamp) : this(nomChamp, default, 0, 0) { TypeDeduit = true; }
+
+		public KbmFieldAttribute(string nomChamp, FieldType typeChamp, int tailleChamp, bool cle) : this(nomChamp, typeChamp, tailleChamp, 0) { }
+
+		public KbmFieldAttribute(string nomChamp, FieldType typeChamp, int tailleChamp = 0, int ordre = 0)
 		{
 			// Stored upper-case with the current culture, so the name lookups below ignore case.
 			Nom = nomChamp.ToUpper();
@@ -193,12 +199,12 @@ namespace Bridato.UtilsDivers.Kbm.Auto
 
 		protected TypeDefinition<T> CreerDefinitionChamp(PropertyInfo prop, KbmFieldAttribute attr)
 		{
-			return new TypeDefinitionPropriete<T>(attr.Nom.ToUpper(), attr.Type, attr.Taille, FieldKind.Data, attr.Ordre, prop);
+			return new TypeDefinitionPropriete<T>(attr.Nom.ToUpper(), attr.TypeDeduit ? FieldTypeExtension.Parser(prop.PropertyType, attr.Taille) : attr.Type, attr.Taille, FieldKind.Data, attr.Ordre, prop);
 		}
 
 		protected TypeDefinition<T> CreerDefinitionChamp(FieldInfo prop, KbmFieldAttribute attr)
 		{
-			return new TypeDefinitionChamp<T>(attr.Nom.ToUpper(), attr.Type, attr.Taille, FieldKind.Data, attr.Ordre, prop);
+			return new TypeDefinitionChamp<T>(attr.Nom.ToUpper(), attr.TypeDeduit ? FieldTypeExtension.Parser(prop.FieldType, attr.Taille) : attr.Type, attr.Taille, FieldKind.Data, attr.Ordre, prop);
 		}
 
 

@@ -11,7 +11,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
     /// </summary>
     internal static class BRIDATOTableRegleExtension
     {
-        public static Boolean DeleteEnregistrement(this BRIDATOTableRegle table, IEnumerable<CyberioEnrRegleCommun> objets)
+        public static Boolean DeleteEnregistrement(this BRIDATOTableRegle table, IEnumerable<KbmEnrRegleCommun> objets)
         {
             if (objets == null || !objets.Any())
                 return true;
@@ -36,7 +36,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
         /// New rules (idId 0) are inserted and existing ones updated from their stored record in a
         /// single save.
         /// </summary>
-        internal static BRIDATOEnrRegle[] Sauvegarder(this BRIDATOTableRegle table, IEnumerable<CyberioEnrRegleCommun> objets)
+        internal static BRIDATOEnrRegle[] Sauvegarder(this BRIDATOTableRegle table, IEnumerable<KbmEnrRegleCommun> objets)
         {
             if (objets == null || !objets.Any())
                 return new BRIDATOEnrRegle[] { };

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.Interfaces;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {

@@ -8,6 +8,8 @@ using BRIDATO.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BRIDATOEnrLigne_grille = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrLigne_grille;
+using BRIDATOTableLigne_grille = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableLigne_grille;
 
 namespace BRIDATO.PaieExpert.Metier.Dgfip
 {

@@ -2,12 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.Util;
-using Bridato.UtilsDivers.Collections;
 using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
-using Bridato.UtilsDivers.Kbm.Auto.Attributs.Request;
-using Bridato.UtilsDivers.Kbm.Auto.Requette;
-using Bridato.UtilsDivers.Kbm.Auto.Requette.Column;
 
 
 namespace BRIDATO.PaieExpert.Metier.Entites

@@ -1,5 +1,6 @@
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.Util;
+using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
 using System;
 using System.Linq;

@@ -1,9 +1,7 @@
 using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
 using Newtonsoft.Json;
-using Bridato.ClientGestion;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Global;
 
 namespace BRIDATO.PaieExpert.Metier.Entites
 {

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
-using BRIDATO.Outils;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.Util;
-using BRIDATODiaClientGestion;
 
 namespace BRIDATO.PaieExpert.Metier.Entites
 {

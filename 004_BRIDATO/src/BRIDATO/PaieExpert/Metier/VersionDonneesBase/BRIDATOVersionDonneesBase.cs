@@ -1,12 +1,12 @@
 using System;
 
 namespace BRIDATO.PaieExpert.Metier.VersionDonneesBase {
-	interface IACDVersionDonnees : IComparable<IACDVersionDonnees> {
+	public interface IACDVersionDonnees : IComparable<IACDVersionDonnees> {
 		int VersionStructure { get; }
 		int VersionDonnees { get; }
 	}
 
-	readonly struct BRIDATOVersionDonnees : IACDVersionDonnees {
+	public readonly struct BRIDATOVersionDonnees : IACDVersionDonnees {
 		public int VersionStructure { get; }
 		public int VersionDonnees { get; }
 

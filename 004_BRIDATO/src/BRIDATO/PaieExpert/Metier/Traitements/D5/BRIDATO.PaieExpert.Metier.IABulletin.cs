@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Bridato.UtilsDivers.LiaisonD5.AppelDelphi;
+using static Bridato.UtilsDivers.LiaisonD5.AppelDelphi;
 using BRIDATO.PaieExpert.Gestion;
 using System.Runtime.InteropServices;
 using Bridato.UtilsDivers;
