@@ -46,6 +46,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <summary>
         /// Contracts with idId 0 become new records; any other idId updates its stored record.
         /// </summary>
+        internal static BRIDATOEnrContrat[] Sauvegarder(this BRIDATOTableContrat table, BRIDATOContrat objet) => table.Sauvegarder(new[] { objet });
+
         internal static BRIDATOEnrContrat[] Sauvegarder(this BRIDATOTableContrat table, IEnumerable<BRIDATOContrat> objets)
         {
             if (objets == null || !objets.Any())

@@ -62,6 +62,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// </summary>
         /// <param name="table">Table sur laquelle la requête sera faite</param>
         /// <param name="objets">Liste d'objet à ajouter ou à sauvegarder en base de données</param>
+        internal static BRIDATOEnrEvenement_traite[] Sauvegarder(this BRIDATOTableEvenement_traite table, BRIDATOEvenementTraite objet) => table.Sauvegarder(new[] { objet });
+
         internal static BRIDATOEnrEvenement_traite[] Sauvegarder(this BRIDATOTableEvenement_traite table, IEnumerable<BRIDATOEvenementTraite> objets)
         {
             //Si la liste des objets est nulle ou ne contient aucun objets alors on renvoi une liste vide car aucune modif n'est à faire en base de données

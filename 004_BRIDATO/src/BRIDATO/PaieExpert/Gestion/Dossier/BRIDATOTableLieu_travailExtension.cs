@@ -30,6 +30,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             return table.DeleteEnregistrements(enrExistant);
         }
 
+        internal static BRIDATOEnrLieu_travail[] Sauvegarder(this BRIDATOTableLieu_travail table, BRIDATOLieuTravail objet) => table.Sauvegarder(new[] { objet });
+
         internal static BRIDATOEnrLieu_travail[] Sauvegarder(this BRIDATOTableLieu_travail table, IEnumerable<BRIDATOLieuTravail> objets)
         {
             if (objets == null || !objets.Any()) return new BRIDATOEnrLieu_travail[] { };
