@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrRegle;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableRegle;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
 using Microsoft.Kiota.Abstractions.Extensions;
-using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrRegle;
-using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableRegle;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -7,16 +7,16 @@ using System.Linq;
 using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_regle;
+using BRIDATOTableRu_prorata_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRu_prorata_abs;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.ListeRubriqueGenerique;
 using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATO.Utils;
 using ACDSECU.G2S.AT;
 using ACDSECU.Utils;
-using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
-using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_regle;
-using BRIDATOTableRu_prorata_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRu_prorata_abs;
-using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
 
 #endregion
 
