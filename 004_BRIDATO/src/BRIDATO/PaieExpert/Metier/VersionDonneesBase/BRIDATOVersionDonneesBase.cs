@@ -6,7 +6,7 @@ namespace BRIDATO.PaieExpert.Metier.VersionDonneesBase {
 		int VersionDonnees { get; }
 	}
 
-	readonly struct BRIDATOVersionDonnees : IACDVersionDonnees {
+	public readonly struct BRIDATOVersionDonnees : IACDVersionDonnees {
 		public int VersionStructure { get; }
 		public int VersionDonnees { get; }
 
