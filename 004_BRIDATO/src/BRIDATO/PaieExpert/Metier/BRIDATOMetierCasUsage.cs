@@ -3,7 +3,6 @@ using System.IO.MemoryMappedFiles;
 using System.Linq;
 
 using Bridato.UtilsDivers;
-using Bridato.UtilsDivers.Outils.Extensions;
 
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Commun;

@@ -6,7 +6,6 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
-using Microsoft.Kiota.Abstractions.Extensions;
 
 namespace BRIDATO.PaieExpert.Metier
 {

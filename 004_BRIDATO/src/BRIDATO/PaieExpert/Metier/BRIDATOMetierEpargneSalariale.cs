@@ -422,9 +422,9 @@ namespace BRIDATO.PaieExpert.Metier
 
             int[] idReferences = listColonnesEpargne.Select(c => c.IdRef).ToArray();
 
-            // Only references with typeRenvoie 9 are kept. Type lookups below read typeReference
-            // from this set, and typeReference 4 marks a computed column.
-            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idReferences).Where(r => r.typeRenvoie == 9);
+            // Only references of type 9 are kept. Type lookups below read the data type from this
+            // set, and data type 4 marks a computed column.
+            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idReferences).Where(r => r.iType == 9);
 
             List<BRIDATOEnrValeur_reference> valRefExistante = tableValeurReference.RecupererParContrats(idsCtt).
                 Where(v => BRIDATODate.DateChaineVersDateTime(v.sPeriode, BRIDATODate.Format.MOIS) == periode).ToList();
@@ -436,7 +436,7 @@ namespace BRIDATO.PaieExpert.Metier
                     Valeur = val.sValeur,
                     IdRef = val.idRef,
                     IdContrat = val.idCtt,
-                    TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idRef == val.idRef).typeReference == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE,
+                    TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idId == val.idRef).iDonneeType == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE,
                     DerniereValeurSaisie = valRefDernieresSaisies?.FirstOrDefault(v => v.idRef == val.idRef && v.idCtt == val.idCtt)?.sValeur ?? "",
                     Maintien = val.bMaintien
                 };
@@ -460,7 +460,7 @@ namespace BRIDATO.PaieExpert.Metier
                             Valeur = "",
                             IdRef = col.IdRef,
                             IdContrat = idCtt,
-                            TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idRef == col.IdRef).typeReference == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE,
+                            TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idId == col.IdRef).iDonneeType == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE,
                             DerniereValeurSaisie = valRefDernieresSaisies?.FirstOrDefault(v => v.idRef == col.IdRef && v.idCtt == idCtt)?.sValeur ?? "",
                             Maintien = false
                         };
@@ -490,13 +490,13 @@ namespace BRIDATO.PaieExpert.Metier
 
             List<BRIDATOEnrValeur_reference> valRefs = tableValeurReference.RecupererParContrats(ctts.Select(c => c.idId)).Where(v => BRIDATODate.DateChaineVersDateTime(v.sPeriode, BRIDATODate.Format.MOIS) < periode).ToList();
 
-            // References of all earlier rows, which are then restricted to typeRenvoie 9 to pick
+            // References of all earlier rows, which are then restricted to type 9 to pick
             // the ones shown in the history.
             int[] idsRef = valRefs?.Select(vr => vr.idRef).ToArray() ?? new int[0];
 
-            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idsRef).Where(r => r.typeRenvoie == 9);
+            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idsRef).Where(r => r.iType == 9);
 
-            int[] idsTypes = listeInfosSurReferences.Select(r => r.idRef).ToArray();
+            int[] idsTypes = listeInfosSurReferences.Select(r => r.idId).ToArray();
 
             // Groups on the raw sPeriode string, so each stored period string gives one history
             // entry.
@@ -513,7 +513,7 @@ namespace BRIDATO.PaieExpert.Metier
                         Valeur = val.sValeur,
                         IdRef = val.idRef,
                         IdContrat = val.idCtt,
-                        TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idRef == val.idRef).typeReference == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE
+                        TypeCol = listeInfosSurReferences.FirstOrDefault(r => r.idId == val.idRef).iDonneeType == 4 ? ValeurEpargneSalariale.TypeColonne.CALCUL : ValeurEpargneSalariale.TypeColonne.REFERENCE
                     };
                     return valeur;
                 }).ToArray();

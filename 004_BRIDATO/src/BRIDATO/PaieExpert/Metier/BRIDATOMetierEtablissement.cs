@@ -101,7 +101,7 @@ namespace BRIDATO.PaieExpert.Metier
             var toutesLesContrats = contratsActifsSurPeriode.Concat(toutesLesContratsHorsPeriode).GroupBy(ctt => ctt.idId).Select(ctts => ctts.First()).ToList();
 
             BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrSalarie[] salariesEnrs = metierSalarie.RecupererSalaries();
-            BRIDATOSalarie[] salaries = metierSalarie.ConvertirEnrsSalariesEnEntiteEtAffecterCtts(salariesEnrs, contrats: toutesLesContrats);
+            BRIDATOSalarie[] salaries = metierSalarie.ConvertirEnrsSalariesEnEntiteEtAffecterCtts(salariesEnrs, cttsDesSalaries: toutesLesContrats);
 
             var etablissementsEnrs = RecupererEtablissements();
             var listEtabliyssementsEntite = ConvertirEnrsEtablissementEnEntites(etablissementsEnrs, salaries: salaries, cttsEntites: toutesLesContrats).ToList();
@@ -476,7 +476,7 @@ namespace BRIDATO.PaieExpert.Metier
         /// have no holidays of their own receive the new seniority value. The file setting is then
         /// updated last, so the comparison uses the old value.
         /// </summary>
-        internal void AppliquerCocheAncienneteDossier(bool? bNonMajoHrsJrsFeries, bool? bAncJrsFeries)
+        internal void AppliquerCocheAncienneteDossier(bool? bNonMajoHrsJrsFeries = null, bool? bAncJrsFeries = null)
         {
             bool ancienneteDossier = RecupererConditionAncienneteDossier();
             if (bNonMajoHrsJrsFeries == null && bAncJrsFeries == null) return;
@@ -503,7 +503,7 @@ namespace BRIDATO.PaieExpert.Metier
                 SauvegarderAncienneteJrsFeries((bool)bAncJrsFeries);
         }
 
-        public void AppliquerCochesJoursFeriesSurEtablissement(int idEtab, bool? bNonMajoHrsJrsFeries, bool? bAncJrsFeries)
+        public void AppliquerCochesJoursFeriesSurEtablissement(int idEtab, bool? bNonMajoHrsJrsFeries = null, bool? bAncJrsFeries = null)
         {
             if (bNonMajoHrsJrsFeries == null && bAncJrsFeries == null) return;
             // Id 0 stands for the whole file rather than one establishment.

@@ -6,7 +6,6 @@ using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.SQL;
-using BridatoSqlExtension;
 
 namespace BRIDATO.PaieExpert.Metier
 {

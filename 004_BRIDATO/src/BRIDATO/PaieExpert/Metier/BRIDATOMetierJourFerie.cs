@@ -139,7 +139,7 @@ namespace BRIDATO.PaieExpert.Metier
 
             tableJourFerieDossier.SauvegardeEnregistrements(jfsEtab);
 
-            metierEtab.AppliquerCochesJoursFeriesSurEtablissement(idEtab, conditionAnciennete: conditionAnciennete);
+            metierEtab.AppliquerCochesJoursFeriesSurEtablissement(idEtab, bAncJrsFeries: conditionAnciennete);
         }
 
         public void SauvegarderParamDossierJoursFeries(string[] codesJf, bool conditionAnciennete)
@@ -154,7 +154,7 @@ namespace BRIDATO.PaieExpert.Metier
 
             tableJourFerieDossier.SauvegardeEnregistrements(jfsEntreprise);
 
-            new BRIDATOMetierEtablissement(cnxDia).AppliquerCocheAncienneteDossier(conditionAnciennete: conditionAnciennete);
+            new BRIDATOMetierEtablissement(cnxDia).AppliquerCocheAncienneteDossier(bAncJrsFeries: conditionAnciennete);
 
         }
 

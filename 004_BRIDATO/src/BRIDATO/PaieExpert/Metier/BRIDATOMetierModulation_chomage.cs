@@ -1,6 +1,5 @@
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.TypeFerie;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
 using Bridato.UtilsDivers;

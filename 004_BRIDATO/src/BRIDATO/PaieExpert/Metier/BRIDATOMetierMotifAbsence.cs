@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BRIDATO.DiaClient.Client;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;

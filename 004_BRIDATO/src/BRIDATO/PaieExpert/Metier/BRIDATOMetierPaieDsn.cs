@@ -1,13 +1,7 @@
 using BRIDATO.DiaClient.Metier;
-using BRIDATO.DiaClientGestion.Editions;
-using BRIDATO.PaieExpert.CleBdd;
 using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Param;
-using BRIDATO.PaieExpert.Gestion.Tables;
-using BRIDATO.PaieExpert.Gestion.TypeMessage;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.Outil;
 using BRIDATO.SQL;
 using BRIDATO.Util;
 using System;

@@ -1,6 +1,5 @@
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Metier.Global;
 using BRIDATO.PaieExpert.Metier.Planning;
 using BRIDATO.PaieExpert.Metier.SalaireDeBase;
 using BRIDATO.PaieExpert.Metier.Superviseur;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Utilitaire;
 using BRIDATO.Util;
 using BRIDATO.SQL;
 

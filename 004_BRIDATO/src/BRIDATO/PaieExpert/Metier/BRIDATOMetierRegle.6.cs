@@ -6,13 +6,11 @@ using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
-using BRIDATO.Util.Sys;
-using ACDSQLExtension;
 
 using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOLigne_cotisationsExtension;
 using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATO.PaieExpert.Metier.Epargne_salariale;
-using BRIDATO.PaieExpert.Metier.Erreur;
+using static BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert.Erreur;
 using BRIDATO.PaieExpert.Metier.Avantages_en_Nature;
 
 namespace BRIDATO.PaieExpert.Metier

@@ -8,11 +8,7 @@ using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.ListeRubriqueGenerique;
 using BRIDATO.PaieExpert.Metier.Regle;
-using BRIDATO.Utils;
-using ACDSECU.G2S.AT;
-using ACDSECU.Utils;
 
 #endregion
 

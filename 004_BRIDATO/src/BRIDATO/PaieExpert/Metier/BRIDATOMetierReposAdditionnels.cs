@@ -1,6 +1,5 @@
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Tables;
 using BRIDATO.PaieExpert.Metier.Entites;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Utilitaire;
 
 namespace BRIDATO.PaieExpert.Metier
 {

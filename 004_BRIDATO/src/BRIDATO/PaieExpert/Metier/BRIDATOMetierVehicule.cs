@@ -1,7 +1,6 @@
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Utilitaire;
 using BRIDATO.SQL;
 using Bridato.UtilsDivers;
 using System;

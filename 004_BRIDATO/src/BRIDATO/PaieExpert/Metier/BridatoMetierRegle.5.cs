@@ -4,7 +4,6 @@ using System.Linq;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.SQL;
-using SECU.BridatoUtilisateurMetier.Entites;
 
 namespace BRIDATO.PaieExpert.Metier
 {
@@ -111,7 +110,7 @@ namespace BRIDATO.PaieExpert.Metier
             // family.
             if (regle.iFamille == (int)BRIDATO_FamilleRegleDsn.FRAIS_PRO)
             {
-                SauvegarderValeursFraisProPersos(enrSauvegarde.idId, valeurs: valeursFrais);
+                SauvegarderValeursFraisProPersos(enrSauvegarde.idId, valeursPersos: valeursFrais);
             }
 
             // The ?? never fires here because both lists were defaulted to empty at the start, so

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bridato.UtilsDivers;
-using BRIDATO.PaieExpert.Metier.ControleSessionUser;
 using BRIDATO.PaieExpert.Gestion;
 
 namespace BRIDATO.PaieExpert.Metier.Anciennete

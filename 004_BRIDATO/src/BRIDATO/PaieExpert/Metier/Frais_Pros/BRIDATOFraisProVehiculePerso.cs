@@ -1,5 +1,4 @@
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Frais_Pro;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATO.SQL;

@@ -1,4 +1,3 @@
-using BRIDATO.PaieExpert.Gestion.DossierEvt;
 using BRIDATO.PaieExpert.Metier.Entites;
 using System;
 

@@ -1,5 +1,4 @@
 using BRIDATO.DiaClient.Metier;
-using BRIDATO.DiaClient.Metier.Dossier;
 using BRIDATO.PaieExpert.Gestion.CommunGestion;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
