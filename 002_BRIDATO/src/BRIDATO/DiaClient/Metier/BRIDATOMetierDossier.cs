@@ -1,4 +1,5 @@
 using BRIDATO.DiaClient.Gestion;
+using BRIDATO.DiaClient.Gestion.Dossier.InfoPlus.Modele;
 using System;
 using System.Globalization;
 using System.Linq;
@@ -41,6 +42,20 @@ namespace BRIDATO.DiaClient.Metier
                 .Select(culture => new RegionInfo(culture.Name))
                 .FirstOrDefault(r => string.Equals(r.ThreeLetterISORegionName, codePays.Trim(), StringComparison.OrdinalIgnoreCase));
             return region == null ? null : new BRIDATOEnrPays { sCode = region.ThreeLetterISORegionName, sCodea2 = region.TwoLetterISORegionName, sLibelle = region.DisplayName };
+        }
+
+        /// <summary>
+        /// Values of the configurable fields (CHPPADR) of the client file.
+        /// </summary>
+        public BRIDATOValeurChampParametrable[] RecupererChampsParametrablesDossier(BRIDATOEnrAdresse adresse)
+        {
+            BRIDATOTableChppadr tableChamps = new BRIDATOTableChppadr(this.cnxDia.getConnexionPaieCommun());
+            tableChamps.SQLSelectEnregistrements(new[] { new BRIDATOEnrChppadr { idAdr = adresse.idId } });
+            return (tableChamps.enregistrements ?? new BRIDATOEnrChppadr[0]).Select(enr => new BRIDATOValeurChampParametrable
+            {
+                Champ = new BRIDATOChampParametrable { sRubrique = enr.sRubrique, sLibelle = enr.sLibelle },
+                Valeur = enr.sValeur
+            }).ToArray();
         }
 
         /// <summary>
