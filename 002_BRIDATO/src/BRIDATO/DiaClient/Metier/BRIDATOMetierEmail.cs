@@ -1,5 +1,4 @@
 using BRIDATO.DiaClient.Gestion;
-using BRIDATO.DiaClient.Gestion.Connexion;
 using BRIDATO.Util;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using BRIDATO.DiaClient.Gestion;
-using BRIDATO.DiaClient.Gestion.Connexion;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,7 +1,7 @@
 using System;
 using BRIDATO.SQL;
 
-namespace BRIDATO.DiaClient.Gestion.Connexion
+namespace BRIDATO.DiaClient.Gestion
 {
     /// <summary>
     /// Option (BRIDATOEnumOptionWeb) granted to a web user for one client file (one row per option of a

@@ -2,10 +2,9 @@ using System;
 using BRIDATO.SQL;
 using System.Collections.Generic;
 using System.Linq;
-using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Gestion.Connexion.Enum;
 
-namespace BRIDATO.DiaClient.Gestion.Connexion
+namespace BRIDATO.DiaClient.Gestion
 {
     /// <summary>
     /// Web user of the employee portal and of the firm's web pages, found by its e-mail. Its options

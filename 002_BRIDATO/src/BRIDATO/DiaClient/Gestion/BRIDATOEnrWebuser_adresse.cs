@@ -1,9 +1,8 @@
 using System;
 using BRIDATO.SQL;
 using System.Linq;
-using BRIDATO.DiaClient.Gestion;
 
-namespace BRIDATO.DiaClient.Gestion.Connexion
+namespace BRIDATO.DiaClient.Gestion
 {
     /// <summary>
     /// Link between a web user and a client file; its options are the WEBUSER_OPTION rows of the link.

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BRIDATO.DiaClient.Gestion.Connexion.Enum;
 
-namespace BRIDATO.DiaClient.Gestion.Connexion
+namespace BRIDATO.DiaClient.Gestion
 {
     /// <summary>
     /// Identification token issued to a web user for a client file: the web pages open the user's

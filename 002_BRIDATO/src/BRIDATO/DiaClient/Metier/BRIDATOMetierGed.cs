@@ -1,0 +1,141 @@
+using BRIDATO.DiaClient.Gestion;
+using BRIDATO.Util;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace BRIDATO.DiaClient.Metier
+{
+    /// <summary>
+    /// Reads of the document store (GED) of the client files, in the common database: documents
+    /// (GED_DOCUMENT) filed under the nodes of the filing plan (ARBOGED), with their criteria
+    /// (GED_CRITERE, GED_DOC_CRITERE).
+    /// </summary>
+    public class BRIDATOMetierGed
+    {
+        private readonly BRIDATOBddDiaClientCnx cnxDia;
+
+        public BRIDATOMetierGed(BRIDATOBddDiaClientCnx cnxDia)
+        {
+            this.cnxDia = cnxDia;
+        }
+
+        /// <summary>
+        /// Documents of the client file that match the filter: filed on or after its start date
+        /// (yyyyMMdd), and carrying each criterion of its conditions, with the value of the
+        /// condition (or its second value) when one is given. The criteria of the documents are
+        /// read when the filter asks for them or has conditions.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr[] recupereListeDocument(long idAdr, BRIDATOGedFiltre filtre, BRIDATOGedParamPlanDeClassement param)
+        {
+            BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
+            tableDocument.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_document { idAdr = idAdr } });
+            IEnumerable<BRIDATOEnrGed_document> documents = tableDocument.enregistrements ?? new BRIDATOEnrGed_document[0];
+
+            string dateDebut = filtre?.filtreAvance?.sDateDeb;
+            if (!string.IsNullOrEmpty(dateDebut))
+                documents = documents.Where(doc => string.CompareOrdinal(doc.dDate, dateDebut) >= 0);
+
+            BRIDATOGedFiltreCritere.BRIDATOGedConditionCritere[] conditions = filtre?.filtreAvance?.filtreCritere?.criteres ?? new BRIDATOGedFiltreCritere.BRIDATOGedConditionCritere[0];
+            bool avecCriteres = (filtre != null && filtre.Criteres) || conditions.Length > 0;
+
+            Dictionary<long, BRIDATOEnrArboged> noeuds = this.RecupererNoeuds().ToDictionary(noeud => noeud.idId);
+            Dictionary<long, BRIDATOEnrCritged> criteres = avecCriteres ? this.RecupererCriteres() : new Dictionary<long, BRIDATOEnrCritged>();
+            BRIDATOTableGed_doc_critere tableDocCritere = new BRIDATOTableGed_doc_critere(this.cnxDia.getConnexionPaieCommun());
+
+            List<BRIDATOEnrDoc_arbo_adr> resultat = new List<BRIDATOEnrDoc_arbo_adr>();
+            foreach (BRIDATOEnrGed_document document in documents)
+            {
+                BRIDATOEnrDoc_crit[] criteresDocument = new BRIDATOEnrDoc_crit[0];
+                if (avecCriteres)
+                {
+                    tableDocCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_doc_critere { idDocument = document.idId } });
+                    criteresDocument = (tableDocCritere.enregistrements ?? new BRIDATOEnrGed_doc_critere[0])
+                        .Where(valeur => criteres.ContainsKey(valeur.idCritere))
+                        .Select(valeur => new BRIDATOEnrDoc_crit { oCritged = criteres[valeur.idCritere], sValeur = valeur.sValeur })
+                        .ToArray();
+                }
+
+                if (!conditions.All(condition => VerifierCondition(criteresDocument, condition)))
+                    continue;
+
+                noeuds.TryGetValue(document.idArboged, out BRIDATOEnrArboged noeud);
+                resultat.Add(new BRIDATOEnrDoc_arbo_adr
+                {
+                    idId = document.idId,
+                    idAdr = (int)document.idAdr,
+                    idArboged = document.idArboged,
+                    oArboged = noeud,
+                    oDocument = new BRIDATOEnrDocument { idId = document.idId, sNom = document.sNom, sType = document.sType },
+                    criteres = criteresDocument
+                });
+            }
+            return resultat.ToArray();
+        }
+
+        /// <summary>
+        /// Filing plan of the employee space of a client file (the file of the filter's criteria, or
+        /// the current file), with the documents of the filter when asked for.
+        /// </summary>
+        public BRIDATOGedPlanDeClassement RecupererMaGedSalarie(BRIDATOGedParamPlanDeClassement param)
+        {
+            long idAdr = param.filtreGed?.filtreAvance?.filtreCritere?.AdrId ?? 0;
+            if (idAdr == 0)
+                idAdr = this.cnxDia.iAdrIdEnCours;
+
+            return new BRIDATOGedPlanDeClassement
+            {
+                noeuds = this.RecupererNoeuds(),
+                documents = param.bAvecDocuments ? this.recupereListeDocument(idAdr, param.filtreGed, param) : new BRIDATOEnrDoc_arbo_adr[0]
+            };
+        }
+
+        /// <summary>
+        /// Full label of a node of the filing plan, from its root ("Root / Node"). Throws when the
+        /// node does not exist.
+        /// </summary>
+        public string getLibelleFromArbogedid(long idArboged)
+        {
+            Dictionary<long, BRIDATOEnrArboged_noeud> noeuds = this.LireNoeuds().ToDictionary(noeud => noeud.idId);
+            List<string> libelles = new List<string>();
+            long idNoeud = idArboged;
+            while (idNoeud != 0)
+            {
+                if (!noeuds.TryGetValue(idNoeud, out BRIDATOEnrArboged_noeud noeud) || libelles.Count > noeuds.Count)
+                    throw new BRIDATOException($"Le plan de classement {idArboged} n'existe pas");
+                libelles.Insert(0, noeud.sLibelle);
+                idNoeud = noeud.idParent;
+            }
+            return string.Join(" / ", libelles);
+        }
+
+        private static bool VerifierCondition(BRIDATOEnrDoc_crit[] criteresDocument, BRIDATOGedFiltreCritere.BRIDATOGedConditionCritere condition)
+        {
+            // The third argument of a condition is the equality operator, or a second accepted value.
+            string[] valeurs = new[] { condition.sValeur, condition.sOperateur == "=" ? null : condition.sOperateur }
+                .Where(valeur => !string.IsNullOrEmpty(valeur)).ToArray();
+            return criteresDocument.Any(critere => string.Equals(critere.sCodeCritere, condition.sCodeCritere, StringComparison.OrdinalIgnoreCase)
+                && (valeurs.Length == 0 || valeurs.Contains(critere.sValeur)));
+        }
+
+        private BRIDATOEnrArboged_noeud[] LireNoeuds()
+        {
+            BRIDATOTableArboged tableArboged = new BRIDATOTableArboged(this.cnxDia.getConnexionPaieCommun());
+            tableArboged.recupAll();
+            return tableArboged.enregistrements ?? new BRIDATOEnrArboged_noeud[0];
+        }
+
+        private BRIDATOEnrArboged[] RecupererNoeuds()
+        {
+            return this.LireNoeuds().Select(noeud => new BRIDATOEnrArboged { idId = noeud.idId, sLibelle = noeud.sLibelle, sLibelleComplet = noeud.sLibelle }).ToArray();
+        }
+
+        private Dictionary<long, BRIDATOEnrCritged> RecupererCriteres()
+        {
+            BRIDATOTableGed_critere tableCritere = new BRIDATOTableGed_critere(this.cnxDia.getConnexionPaieCommun());
+            tableCritere.recupAll();
+            return (tableCritere.enregistrements ?? new BRIDATOEnrGed_critere[0])
+                .ToDictionary(critere => critere.idId, critere => new BRIDATOEnrCritged { idId = critere.idId, sCode = critere.sCode, sLibelle = critere.sLibelle, iMode = critere.iMode });
+        }
+    }
+}
