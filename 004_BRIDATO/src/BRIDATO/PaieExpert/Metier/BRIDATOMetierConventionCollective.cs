@@ -8,7 +8,6 @@ using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableRegle;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
-using Microsoft.Kiota.Abstractions.Extensions;
 
 namespace BRIDATO.PaieExpert.Metier
 {

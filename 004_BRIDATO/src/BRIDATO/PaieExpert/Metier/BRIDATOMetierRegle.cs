@@ -12,11 +12,7 @@ using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTa
 using BRIDATOTableRu_prorata_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRu_prorata_abs;
 using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.ListeRubriqueGenerique;
 using BRIDATO.PaieExpert.Metier.Regle;
-using BRIDATO.Utils;
-using ACDSECU.G2S.AT;
-using ACDSECU.Utils;
 
 #endregion
 
