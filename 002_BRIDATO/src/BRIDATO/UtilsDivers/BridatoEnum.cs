@@ -62,7 +62,7 @@ namespace Bridato.UtilsDivers
 		/// <typeparam name="T">Le type qui hérite de Enum.</typeparam>
 		/// <param name="valeur">La valeur concernée.</param>
 		/// <returns>La valeur d'une énumération formatée en string 0 à gauche.</returns>
-		public static string EnumEnChaine<T>(T valeur) where T : Enum
+		public static string EnumEnChaine<T>(this T valeur) where T : Enum
 		{
 			var attr = typeof(T).GetCustomAttributes(typeof(TailleEnChaineAttribute), false).Cast<TailleEnChaineAttribute>().FirstOrDefault();
 			var taille = attr == null ? 0 : attr.Taille;
