@@ -1,15 +1,17 @@
 using BRIDATO.DiaClient.Gestion;
+using BRIDATO.DiaClient.Gestion.GED.Enum;
 using BRIDATO.Util;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace BRIDATO.DiaClient.Metier
 {
     /// <summary>
-    /// Reads of the document store (GED) of the client files, in the common database: documents
-    /// (GED_DOCUMENT) filed under the nodes of the filing plan (ARBOGED), with their criteria
-    /// (GED_CRITERE, GED_DOC_CRITERE).
+    /// Document store (GED) of the client files, in the common database: documents (GED_DOCUMENT,
+    /// their file content in GDO_CONTENU) filed under the nodes of the filing plan (ARBOGED), with
+    /// their criteria (GED_CRITERE, GED_DOC_CRITERE).
     /// </summary>
     public class BRIDATOMetierGed
     {
@@ -107,6 +109,94 @@ namespace BRIDATO.DiaClient.Metier
                 idNoeud = noeud.idParent;
             }
             return string.Join(" / ", libelles);
+        }
+
+        /// <summary>
+        /// The documents of the ids, with their criteria when the filter asks for them.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr[] RecupererDocuments(int[] idsDocuments, BRIDATOGedFiltre filtre)
+        {
+            BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
+            List<BRIDATOEnrDoc_arbo_adr> resultat = new List<BRIDATOEnrDoc_arbo_adr>();
+            foreach (long idAdr in idsDocuments.Select(id => tableDocument.SelectUnEnregistrement((long)id)).Where(doc => doc != null).Select(doc => doc.idAdr).Distinct())
+                resultat.AddRange(this.recupereListeDocument(idAdr, new BRIDATOGedFiltre { Criteres = filtre != null && filtre.Criteres }, null)
+                    .Where(doc => idsDocuments.Contains((int)doc.idId)));
+            return resultat.ToArray();
+        }
+
+        /// <summary>
+        /// The criterion of the code, null when none.
+        /// </summary>
+        public BRIDATOEnrCritged RecupererCritere(string code)
+        {
+            return this.RecupererCriteres().Values.FirstOrDefault(critere => string.Equals(critere.sCode, code, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Creates the criteria whose code is new, and updates the label and mode of the others.
+        /// </summary>
+        public void CreeModifCriteres(BRIDATOEnrCritged[] criteres)
+        {
+            BRIDATOTableGed_critere tableCritere = new BRIDATOTableGed_critere(this.cnxDia.getConnexionPaieCommun());
+            foreach (BRIDATOEnrCritged critere in criteres)
+            {
+                tableCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_critere { sCode = critere.sCode } });
+                BRIDATOEnrGed_critere enr = (tableCritere.enregistrements ?? new BRIDATOEnrGed_critere[0]).FirstOrDefault() ?? new BRIDATOEnrGed_critere { sCode = critere.sCode };
+                enr.sLibelle = critere.sLibelle;
+                enr.iMode = critere.iMode;
+                tableCritere.SauvegardeEnregistrement(enr);
+            }
+        }
+
+        /// <summary>
+        /// Files the document for its client file under its node of the filing plan, with the
+        /// content of the file and its criteria; returns it with its id.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr ajouteDocument(BRIDATOEnrDoc_arbo_adr document, string cheminFichier, BRIDATOEnumModeAjout mode)
+        {
+            BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
+            BRIDATOEnrGed_document enr = tableDocument.SauvegardeEnregistrement(new BRIDATOEnrGed_document
+            {
+                idAdr = document.idAdr,
+                idArboged = document.idArboged,
+                sNom = document.oDocument?.sNom ?? Path.GetFileNameWithoutExtension(cheminFichier),
+                sType = Path.GetExtension(cheminFichier).TrimStart('.'),
+                dDate = DateTime.Today.ToString("yyyyMMdd")
+            });
+            this.SauvegarderDocument(enr.idId, new FileInfo(cheminFichier), true);
+
+            BRIDATOTableGed_doc_critere tableDocCritere = new BRIDATOTableGed_doc_critere(this.cnxDia.getConnexionPaieCommun());
+            foreach (BRIDATOEnrDoc_crit critere in document.criteres ?? new BRIDATOEnrDoc_crit[0])
+                tableDocCritere.SauvegardeEnregistrement(new BRIDATOEnrGed_doc_critere { idDocument = enr.idId, idCritere = critere.oCritged.idId, sValeur = critere.sValeur });
+
+            document.idId = enr.idId;
+            if (document.oDocument != null)
+                document.oDocument.idId = enr.idId;
+            return document;
+        }
+
+        /// <summary>
+        /// Stores the content of the file as the content of the document (replacing it, or only when
+        /// it has none).
+        /// </summary>
+        public void SauvegarderDocument(long idDocument, FileInfo fichier, bool bRemplacer)
+        {
+            BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
+            if (!bRemplacer && tableDocument.getBlob((int)idDocument, "GDO_CONTENU") != null)
+                return;
+            tableDocument.setBlob((int)idDocument, "GDO_CONTENU", File.ReadAllBytes(fichier.FullName));
+        }
+
+        /// <summary>
+        /// Removes the document, its content and its criteria.
+        /// </summary>
+        public void supprimeDocument(long idDocument)
+        {
+            BRIDATOTableGed_doc_critere tableDocCritere = new BRIDATOTableGed_doc_critere(this.cnxDia.getConnexionPaieCommun());
+            tableDocCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_doc_critere { idDocument = idDocument } });
+            if ((tableDocCritere.enregistrements ?? new BRIDATOEnrGed_doc_critere[0]).Length > 0)
+                tableDocCritere.DeleteEnregistrements(tableDocCritere.enregistrements);
+            new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun()).DeleteEnregistrement(idDocument);
         }
 
         private static bool VerifierCondition(BRIDATOEnrDoc_crit[] criteresDocument, BRIDATOGedFiltreCritere.BRIDATOGedConditionCritere condition)
