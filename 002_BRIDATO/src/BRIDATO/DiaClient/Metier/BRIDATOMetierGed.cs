@@ -114,13 +114,13 @@ namespace BRIDATO.DiaClient.Metier
         /// <summary>
         /// The documents of the ids, with their criteria when the filter asks for them.
         /// </summary>
-        public BRIDATOEnrDoc_arbo_adr[] RecupererDocuments(int[] idsDocuments, BRIDATOGedFiltre filtre)
+        public BRIDATOEnrDoc_arbo_adr[] RecupererDocuments(long[] idsDocuments, BRIDATOGedFiltre filtre)
         {
             BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
             List<BRIDATOEnrDoc_arbo_adr> resultat = new List<BRIDATOEnrDoc_arbo_adr>();
-            foreach (long idAdr in idsDocuments.Select(id => tableDocument.SelectUnEnregistrement((long)id)).Where(doc => doc != null).Select(doc => doc.idAdr).Distinct())
+            foreach (long idAdr in idsDocuments.Select(id => tableDocument.SelectUnEnregistrement(id)).Where(doc => doc != null).Select(doc => doc.idAdr).Distinct())
                 resultat.AddRange(this.recupereListeDocument(idAdr, new BRIDATOGedFiltre { Criteres = filtre != null && filtre.Criteres }, null)
-                    .Where(doc => idsDocuments.Contains((int)doc.idId)));
+                    .Where(doc => idsDocuments.Contains(doc.idId)));
             return resultat.ToArray();
         }
 

@@ -73,12 +73,15 @@ namespace BRIDATO.PaieExpert.Metier
 
         /// <summary>
         /// Numerique2Decimal cells hold a number with two decimals. Booleen cells hold a yes/no
-        /// value.
+        /// value. CALCUL cells are computed from a reference of data type 4, REFERENCE cells are
+        /// entered.
         /// </summary>
         public enum TypeColonne
         {
             Numerique2Decimal,
-            Booleen
+            Booleen,
+            CALCUL,
+            REFERENCE
         }
     }
 

@@ -430,7 +430,7 @@ namespace BRIDATO.PaieExpert.Metier
                 });
 
             }
-            return ConvertirEnrsContratsEnEntite(tableContrat.RecupererParFiltre(listeEnr));
+            return ConvertirEnrsContratsEnEntite(tableContrat.RecupererParFiltre(listeEnr.ToArray()));
         }
 
 
@@ -850,7 +850,7 @@ namespace BRIDATO.PaieExpert.Metier
             metierAnciennete.SupprimerAnciennetesDuCtt(idCtt);
             // Seniority records are removed first so that none remain pointing to the deleted
             // contract.
-            tableContrat.DeleteEnregistrements(enrContratADupr);
+            tableContrat.DeleteEnregistrement(enrContratADupr);
         }
 
         private void GererSuppressionAvenant(BRIDATOEnrContrat cttEnfant)
@@ -884,7 +884,7 @@ namespace BRIDATO.PaieExpert.Metier
             var iIdEtab = ctt.oEtablissement.idId;
             var dDateEntree = ctt.dDateEntree;
 
-            tableContrat.DeleteEnregistrements(ctt);
+            tableContrat.DeleteEnregistrement(ctt);
 
             // The contract is recreated through the normal creation path, so it gets a new id and
             // default values.

@@ -100,7 +100,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
             // The record is fetched by identifier first because deletion works on the record, not
             // on the identifier.
-            tableLieuTravail.DeleteEnregistrements(RecupererLieuTravail(lieuTravailID));
+            tableLieuTravail.DeleteEnregistrement(RecupererLieuTravail(lieuTravailID));
         }
 
         /// <summary>

@@ -352,7 +352,7 @@ namespace BRIDATO.PaieExpert.Metier
             // Uses its own table instance on the same connection; the rest of the class uses the
             // field instead.
             BRIDATOTableValeur_reference tableValeur_reference = new BRIDATOTableValeur_reference(this.cnx);
-            List<BRIDATOEnrValeur_reference> lstValeursReferences = tableValeur_reference.RecupererValeursReferenceDunContrat(idCtt, periode);
+            List<BRIDATOEnrValeur_reference> lstValeursReferences = tableValeur_reference.RecupererValeursReferenceDunContrat(idCtt, periode).ToList();
 
             // Among the contract's values for that period, the first with reference 192.
             return lstValeursReferences.FirstOrDefault(v => v.idRef == idRefReposAcquis);

@@ -7,7 +7,6 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
 
-using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOLigne_cotisationsExtension;
 using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATO.PaieExpert.Metier.Epargne_salariale;
 using static BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert.Erreur;

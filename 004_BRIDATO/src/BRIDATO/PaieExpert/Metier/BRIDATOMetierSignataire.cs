@@ -83,7 +83,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
             // The record is read by id first, because deletion takes the record rather than the
             // key.
-            tableSignataire.DeleteEnregistrements(this.RecupererSignataire(signataireId));
+            tableSignataire.DeleteEnregistrement(this.RecupererSignataire(signataireId));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BRIDATO.PaieExpert.Gestion.Commun.Regle;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.SQL;

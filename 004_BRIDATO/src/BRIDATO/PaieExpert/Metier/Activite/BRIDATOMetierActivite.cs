@@ -171,7 +171,7 @@ namespace BRIDATO.PaieExpert.Metier.Activite
 
             // Copies the theoretical hours into new records so that saving inserts fresh rows
             // linked to the new schedule.
-            BRIDATOEnrHeures_theorique[] refHTheosPourHoraireSpeSrc = metierHoraire.RecupererHeuresTheosDesFichesHoraires(horaire.idId)[horaire.idId].Select(heure =>
+            BRIDATOEnrHeures_theorique[] refHTheosPourHoraireSpeSrc = metierHoraire.RecupererHeuresTheosDesFichesHoraires(new[] { horaire.idId })[horaire.idId].Select(heure =>
                 {
                     BRIDATOEnrHeures_theorique tempHeuresTheo = new BRIDATOEnrHeures_theorique();
                     heure.CopierValeursVersEnr(ref tempHeuresTheo);

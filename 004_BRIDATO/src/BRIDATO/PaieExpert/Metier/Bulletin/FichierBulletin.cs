@@ -35,7 +35,7 @@ namespace BRIDATO.PaieExpert.Metier.Bulletin
             // The table created here must also be a KbmMemTableCSV for the cast below to succeed.
             Table = new KbmMemTableAuto<FichierBulletinLigne>();
 
-            ((KbmMemTableCSV<FichierBulletinLigne>)Table).ChargerDepuisFichierCsv(nomFichier, OptionChargement.VIDER_AVANT);
+            ((KbmMemTableCSV<FichierBulletinLigne>)Table).ChargerDepuisFichierCsv(nomFichier, OptionChargement.ViderEnregistrement);
         }
 
         /// <summary>
@@ -99,8 +99,8 @@ namespace BRIDATO.PaieExpert.Metier.Bulletin
                         var dernierBulletin = lesBull.OrderBy(b => b.dDateDeb).Last();
                         bulletins.Add(new BRIDATOEnrBulletin
                         {
-                            dDateDeb = p.Debut.Value.EnChaine("yyyyMMdd"),
-                            dDateFin = p.Fin.Value.EnChaine("yyyyMMdd"),
+                            dDateDeb = p.Debut.EnChaine("yyyyMMdd"),
+                            dDateFin = p.Fin.EnChaine("yyyyMMdd"),
                             idCtt = lesBull.Key,
                             sAdr1Sal = dernierBulletin.sAdr1Sal,
                             sAdr2Sal = dernierBulletin.sAdr2Sal,
