@@ -10,5 +10,9 @@ public enum IndexOption
     None = 0,
     Descending = 1,
     CaseInsensitive = 2,
-    Unique = 4
+    Unique = 4,
+    /// <summary>
+    /// Every index is kept in key order; the name some table descriptions add for it.
+    /// </summary>
+    Ordered = None
 }
