@@ -11,7 +11,6 @@ using BRIDATO.Util;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Metier;
 using Newtonsoft.Json.Schema;
-using NuGet.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
