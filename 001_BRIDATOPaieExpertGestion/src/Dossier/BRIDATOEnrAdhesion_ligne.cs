@@ -431,6 +431,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             MontantForfaitaire = 20,
             MontantExceptionnel = 21,
             T2UPrev = 24,
+            // Noms employés par la partie 004 pour les mêmes valeurs (fiche de paramétrage OC : code nature N = valeur N)
+            BaseBrutPrev = BrutPrev, BaseTAPrev = TAPrev, BaseT2Prev = T2Prev, BaseTBPrev = TBPrev, BaseTCPrev = TCPrev, BaseTDPrev = TDPrev, BaseTD1Prev = TD1Prev, BaseT2UPrev = T2UPrev,
+            BaseNatureT1 = BaseSpecifique, BaseNatureT2 = BaseFrofaitaire, BaseNatureT2U = BaseFictiveReconstituee, BaseNatureTA = MontantForfaitaire, BaseNatureTB = MontantExceptionnel
         }
 
         [TailleEnChaine(2)]
@@ -609,7 +612,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// The employer rate is derived, not stored. For example, a global rate of 2.5 with an
         /// employee rate of 1.0 gives 1.5.
         /// </summary>
-        [KbmField("AL_R_TAUX_PAT")]
+        [KbmField("AL_R_TAUX_PAT", FieldType.Float, 0, 0)]
         public double TauxPatronal
         {
             get
@@ -621,7 +624,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <summary>
         /// The employer amount is global minus employee. For example, 120.00 - 45.00 gives 75.00.
         /// </summary>
-        [KbmField("AL_R_MONTANT_PAT")]
+        [KbmField("AL_R_MONTANT_PAT", FieldType.Float, 0, 0)]
         public double MontantPatronal
         {
             get

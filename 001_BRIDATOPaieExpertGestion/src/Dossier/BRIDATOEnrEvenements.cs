@@ -1,12 +1,8 @@
 using System;
 using BRIDATO.SQL;
-using BRIDATO.Enr;
-using BRIDATO.Genere;
-using BRIDATO.DataAccess;
 using BRIDATO.Util;
 using Bridato.UtilsDivers;
 using System.ComponentModel;
-using BRIDATO.PaieExpert.Gestion.Import;
 
 namespace BRIDATO.PaieExpert.Gestion.Dossier
 {
@@ -50,6 +46,20 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             // Returns only the numeric key, so a record not yet given an id prints as "0", and two
             // records with the same id print the same.
             return private_idId.ToString();
+        }
+
+        /// <summary>
+        /// Noms employés par la partie 004 pour l'état (EVTS_I_ETAT) et la plage (EVTS_I_PLAGE).
+        /// </summary>
+        public enum EtatEvt
+        {
+            ValideGestionnaire = (int)BRIDATOEnumEvenementsEtat.Cree,
+            EnAtt = (int)BRIDATOEnumEvenementsEtat.EnAttente
+        }
+
+        public enum TypePlage
+        {
+            Journee = (int)BRIDATOEnumEvenementsPlage.JourneeEntiere
         }
 
         /// <summary>
@@ -376,6 +386,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             Invalid3emeCateg = 72,
             [Description("Congé supplémentaire de naissance")]
             CongeSupplementaireNaissance = 127,
+            // Noms employés par la partie 004 pour les mêmes valeurs
+            ACPART = ActPart
         }
 
         /// <summary>

@@ -16,6 +16,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	[TailleEnChaine(1)]
 	public enum BRIDATOEnumEvenementsEtat
 	{
+		_TOUS = 0,
+
 		/// <summary>
 		/// One-character text form; values 1 to 4 fit it.
 		/// </summary>
@@ -41,5 +43,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		Matin		 = 1 ,
 		ApresMidi    = 2 ,
 		JourneeEntiere = 3 ,
+		// Noms employés par la partie 004 pour les mêmes valeurs
+		MATIN = Matin, APRESMIDI = ApresMidi, FULL = JourneeEntiere
 	}
 }

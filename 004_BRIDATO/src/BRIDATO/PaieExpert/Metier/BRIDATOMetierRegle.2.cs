@@ -8,6 +8,10 @@ using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Regle;
 using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
 using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
+using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_composant;
+using BRIDATOTableElt_regle_calcul = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_calcul;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
+using BRIDATOTableReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableReference;
 
 namespace BRIDATO.PaieExpert.Metier
 {

@@ -7,6 +7,10 @@ using System.Linq;
 using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_regle;
+using BRIDATOTableRu_prorata_abs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRu_prorata_abs;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Regle;
 
