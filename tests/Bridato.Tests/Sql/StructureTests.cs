@@ -32,7 +32,7 @@ namespace Bridato.Tests.Sql
 			string ancienne = Path.GetTempFileName();
 			File.WriteAllText(ancienne, "[#MODELE]\nVERSION=5\n[AVANCEMENT_DOSSIER]\nAD_ID=int;cle;auto\nAD_PERIODE=varchar(6);defaut=''\n");
 			new BRIDATODescriptionModele(bdd.cnx).creerBDD(ancienne, null);
-			var table = new TableAvancement(bdd.cnx);
+			var table = new BRIDATO.PaieExpert.Gestion.Superviseur.BRIDATOTableAvancement_dossier(bdd.cnx);
 			using (var sql = new ACDSQL(bdd.cnx))
 				sql.ExecClose("INSERT INTO AVANCEMENT_DOSSIER (AD_PERIODE) VALUES ('202312')");
 
