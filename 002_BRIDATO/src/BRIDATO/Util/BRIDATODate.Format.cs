@@ -56,7 +56,7 @@ namespace BRIDATO.Util
 			DATESQL = DATE_BDD,
 			DD_MM_UUUU = DATE_BDD,
 			dd_mm_yyyy = DATE_BDD,
-			DD_MM_YYYY = DATE_BDD,
+			DD_MM_YYYY = DATE_FRANCAISE,
 			dd_MM_yyyy = DATE_BDD,
 			DDMM = DATE_BDD,
 			DDMMYYYY = DATE_BDD,
