@@ -186,7 +186,7 @@ namespace BRIDATO.SQL
 		internal static string ConditionFiltre(BRIDATOModeleEnr modele, string nomTable, BRIDATOEnr enrFiltre, Func<object, string> valeurSql)
 		{
 			var conditions = new List<string>();
-			foreach (BRIDATOColonneEnr colonne in modele.colonnes)
+			foreach (BRIDATOColonneEnr colonne in modele.colonnesEcrites)
 			{
 				if (!enrFiltre.isChampModifie(colonne.champ.Name))
 					continue;

@@ -20,6 +20,17 @@ namespace BRIDATO.SQL
 		public bool bNullable;
 		/// <summary>Type du champ sans Nullable&lt;&gt;.</summary>
 		public Type typeValeur;
+		/// <summary>
+		/// Clé étrangère (attribut BRIDATOAttributCleExterneBdd) : le champ tient l'enregistrement lié, la colonne
+		/// tient la valeur de sa colonne cible ; null pour une colonne simple.
+		/// </summary>
+		public Type typeLie;
+		public string sNomRelation;
+		public string sColonneCible;
+		/// <summary>Une colonne simple du même nom existe : la clé étrangère n'est que lue.</summary>
+		public bool bLectureSeule;
+
+		public bool bLien => this.typeLie != null;
 
 		public object Lire(BRIDATOEnr enr) => this.champ.GetValue(enr);
 
@@ -29,6 +40,8 @@ namespace BRIDATO.SQL
 		public object ValeurBdd(BRIDATOEnr enr)
 		{
 			object valeur = this.champ.GetValue(enr);
+			if (this.bLien)
+				return valeur is BRIDATOEnr lie ? BRIDATOModeleEnr.Recuperer(lie.GetType()).RecupererColonne(this.sColonneCible).ValeurBdd(lie) : 0;
 			if (valeur == null)
 				return this.typeValeur == typeof(string) && !this.bNullable ? string.Empty : (object)DBNull.Value;
 			if (this.typeValeur.IsEnum)
@@ -75,8 +88,8 @@ namespace BRIDATO.SQL
 		public BRIDATOColonneEnr[] cles;
 		/// <summary>Colonne auto-incrémentée (clé entière unique), null s'il n'y en a pas.</summary>
 		public BRIDATOColonneEnr colonneAuto;
-		/// <summary>Relations (attribut BRIDATOAttributCleExterneBdd) par nom, avec le type de l'enregistrement lié.</summary>
-		public Dictionary<string, (BRIDATOAttributCleExterneBdd attribut, Type typeLie)> relations;
+		/// <summary>Colonnes écrites en base (sans les clés étrangères en lecture seule).</summary>
+		public BRIDATOColonneEnr[] colonnesEcrites;
 
 		public static BRIDATOModeleEnr Recuperer(Type typeEnr) => modeles.GetOrAdd(typeEnr, t => new BRIDATOModeleEnr(t));
 
@@ -89,7 +102,7 @@ namespace BRIDATO.SQL
 			this.sNomTable = this.attributTable.sNom;
 
 			var colonnes = new List<BRIDATOColonneEnr>();
-			var relations = new Dictionary<string, (BRIDATOAttributCleExterneBdd, Type)>(StringComparer.OrdinalIgnoreCase);
+			var liens = new List<BRIDATOColonneEnr>();
 			var nomsVus = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 			// Les champs privés des classes de base ne sont visibles que sur leur propre type.
 			for (Type t = typeEnr; t != null && t != typeof(BRIDATOEnr); t = t.BaseType)
@@ -98,7 +111,15 @@ namespace BRIDATO.SQL
 				{
 					var lien = champ.GetCustomAttribute<BRIDATOAttributCleExterneBdd>();
 					if (lien != null)
-						relations[lien.sNomRelation] = (lien, champ.FieldType.IsArray ? champ.FieldType.GetElementType() : champ.FieldType);
+						liens.Add(new BRIDATOColonneEnr
+						{
+							champ = champ,
+							sNom = lien.sColonneLocale.Split('.').Last(),
+							typeLie = champ.FieldType,
+							sNomRelation = lien.sNomRelation,
+							sColonneCible = lien.sColonneCible.Split('.').Last(),
+							typeValeur = typeof(int),
+						});
 
 					var attribut = champ.GetCustomAttribute<BRIDATOAttributRubriqueBdd>();
 					if (attribut == null || string.IsNullOrEmpty(attribut.sNom) || !nomsVus.Add(attribut.sNom))
@@ -115,14 +136,19 @@ namespace BRIDATO.SQL
 					});
 				}
 			}
+			foreach (BRIDATOColonneEnr lien in liens)
+			{
+				lien.bLectureSeule = !nomsVus.Add(lien.sNom);
+				colonnes.Add(lien);
+			}
 			this.colonnes = colonnes.ToArray();
+			this.colonnesEcrites = this.colonnes.Where(c => !c.bLectureSeule).ToArray();
 			this.cles = this.colonnes.Where(c => c.bCle).ToArray();
 			if (this.cles.Length == 1 && (this.cles[0].typeValeur == typeof(int) || this.cles[0].typeValeur == typeof(long)))
 			{
 				this.colonneAuto = this.cles[0];
 				this.colonneAuto.bAutoIncrement = true;
 			}
-			this.relations = relations;
 		}
 
 		public BRIDATOColonneEnr RecupererColonne(string nomColonne)
@@ -139,5 +165,44 @@ namespace BRIDATO.SQL
 
 		public BRIDATOEnr NouvelEnregistrement()
 			=> (BRIDATOEnr)Activator.CreateInstance(this.typeEnr, true);
+
+		private static string CleLien(object valeur) => Convert.ToString(valeur, CultureInfo.InvariantCulture);
+
+		/// <summary>
+		/// Enregistrements des lignes lues (colonnes dans l'ordre de ListeColonnes). Les enregistrements liés par clé
+		/// étrangère sont lus ensemble, table liée par table liée.
+		/// </summary>
+		public BRIDATOEnr[] Construire(BRIDATOBddCnx cnx, List<object[]> lignes)
+		{
+			var enrs = new BRIDATOEnr[lignes.Count];
+			for (int i = 0; i < lignes.Count; i++)
+			{
+				enrs[i] = NouvelEnregistrement();
+				for (int j = 0; j < this.colonnes.Length; j++)
+					if (!this.colonnes[j].bLien)
+						this.colonnes[j].Ecrire(enrs[i], lignes[i][j]);
+			}
+			for (int j = 0; j < this.colonnes.Length; j++)
+			{
+				BRIDATOColonneEnr lien = this.colonnes[j];
+				if (!lien.bLien)
+					continue;
+				object[] valeurs = lignes.Select(l => l[j]).Where(v => v != null && !(v is DBNull) && CleLien(v) != "0").GroupBy(CleLien).Select(g => g.First()).ToArray();
+				if (valeurs.Length == 0)
+					continue;
+				BRIDATOModeleEnr modeleLie = Recuperer(lien.typeLie);
+				string sql = "SELECT " + modeleLie.ListeColonnes() + " FROM `" + modeleLie.sNomTable + "` WHERE `" + modeleLie.sNomTable + "`.`" + lien.sColonneCible + "` IN ("
+					+ string.Join(", ", valeurs.Select((v, i) => "@p" + i.ToString(CultureInfo.InvariantCulture))) + ")";
+				BRIDATOEnr[] lies = modeleLie.Construire(cnx, cnx.Lire(sql, valeurs));
+				BRIDATOColonneEnr cible = modeleLie.RecupererColonne(lien.sColonneCible);
+				var liesParCle = lies.GroupBy(e => CleLien(cible.ValeurBdd(e))).ToDictionary(g => g.Key, g => g.First());
+				for (int i = 0; i < lignes.Count; i++)
+					if (lignes[i][j] != null && liesParCle.TryGetValue(CleLien(lignes[i][j]), out BRIDATOEnr lie))
+						lien.champ.SetValue(enrs[i], lie);
+			}
+			foreach (BRIDATOEnr enr in enrs)
+				enr.MarquerEnBase(this);
+			return enrs;
+		}
 	}
 }

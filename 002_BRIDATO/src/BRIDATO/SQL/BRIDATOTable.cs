@@ -65,7 +65,7 @@ namespace BRIDATO.SQL
 				sql += " ORDER BY " + psOrderBy;
 			if (!string.IsNullOrWhiteSpace(psLimit))
 				sql += " LIMIT " + Limite(psLimit);
-			return this.cnx.Lire(sql, valeurs).Select(ligne => (T)this.Construire(this.modele, ligne)).ToArray();
+			return this.modele.Construire(this.cnx, this.cnx.Lire(sql, valeurs)).Cast<T>().ToArray();
 		}
 
 		/// <summary>
@@ -75,15 +75,6 @@ namespace BRIDATO.SQL
 		{
 			string[] parties = psLimit.Split(new[] { ';', ',' }, StringSplitOptions.TrimEntries);
 			return string.Join(", ", parties.Select(p => int.Parse(p, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)));
-		}
-
-		private BRIDATOEnr Construire(BRIDATOModeleEnr modeleLigne, object[] ligne)
-		{
-			BRIDATOEnr enr = modeleLigne.NouvelEnregistrement();
-			for (int i = 0; i < modeleLigne.colonnes.Length; i++)
-				modeleLigne.colonnes[i].Ecrire(enr, ligne[i]);
-			enr.MarquerEnBase(modeleLigne);
-			return enr;
 		}
 
 		/// <summary>
@@ -201,7 +192,7 @@ namespace BRIDATO.SQL
 			if (bMiseAJour)
 			{
 				var affectations = new List<string>();
-				foreach (BRIDATOColonneEnr colonne in modeleEnr.colonnes.Where(c => enr.isChampModifie(c.champ.Name)))
+				foreach (BRIDATOColonneEnr colonne in modeleEnr.colonnesEcrites.Where(c => enr.isChampModifie(c.champ.Name)))
 				{
 					valeurs.Add(colonne.ValeurBdd(enr));
 					affectations.Add("`" + colonne.sNom + "` = @p" + (valeurs.Count - 1).ToString(CultureInfo.InvariantCulture));
@@ -214,7 +205,7 @@ namespace BRIDATO.SQL
 			}
 			else
 			{
-				BRIDATOColonneEnr[] colonnes = modeleEnr.colonnes.Where(c => !(bCleGeneree && c == auto)).ToArray();
+				BRIDATOColonneEnr[] colonnes = modeleEnr.colonnesEcrites.Where(c => !(bCleGeneree && c == auto)).ToArray();
 				foreach (BRIDATOColonneEnr colonne in colonnes)
 					valeurs.Add(colonne.ValeurBdd(enr));
 				string sql = "INSERT INTO " + this.nomTableSql + " (" + string.Join(", ", colonnes.Select(c => "`" + c.sNom + "`"))
@@ -315,27 +306,17 @@ namespace BRIDATO.SQL
 		#endregion
 
 		/// <summary>
-		/// Enregistrements liés aux enregistrements sélectionnés par la relation nomRelation
-		/// (attribut BRIDATOAttributCleExterneBdd d'un champ de l'enregistrement).
+		/// Enregistrements liés aux enregistrements sélectionnés par la relation nomRelation (champ à l'attribut
+		/// BRIDATOAttributCleExterneBdd, lu avec l'enregistrement), sans doublon.
 		/// </summary>
 		public IEnumerable getArrayTableLie(string nomRelation)
 		{
-			if (!this.modele.relations.TryGetValue(nomRelation, out var relation))
-				throw new ArgumentException($"Relation {nomRelation} inconnue pour la table {getNomTable()}");
-			string colonneLocale = relation.attribut.sColonneLocale.Split('.').Last();
-			string colonneCible = relation.attribut.sColonneCible.Split('.').Last();
-			BRIDATOColonneEnr locale = this.modele.RecupererColonne(colonneLocale);
-			object[] valeursLocales = (this.enregistrements ?? new T[0]).Select(e => locale.ValeurBdd(e)).Where(v => !(v is DBNull)).Distinct().ToArray();
-			if (valeursLocales.Length == 0)
-				return Array.CreateInstance(relation.typeLie, 0);
-
-			BRIDATOModeleEnr modeleLie = BRIDATOModeleEnr.Recuperer(relation.typeLie);
-			string sql = "SELECT " + modeleLie.ListeColonnes() + " FROM `" + modeleLie.sNomTable + "` WHERE `" + modeleLie.sNomTable + "`.`" + colonneCible + "` IN ("
-				+ string.Join(", ", valeursLocales.Select((v, i) => "@p" + i.ToString(CultureInfo.InvariantCulture))) + ")";
-			List<object[]> lignes = this.cnx.Lire(sql, valeursLocales);
-			Array resultat = Array.CreateInstance(relation.typeLie, lignes.Count);
-			for (int i = 0; i < lignes.Count; i++)
-				resultat.SetValue(Construire(modeleLie, lignes[i]), i);
+			BRIDATOColonneEnr lien = this.modele.colonnes.FirstOrDefault(c => c.bLien && string.Equals(c.sNomRelation, nomRelation, StringComparison.OrdinalIgnoreCase))
+				?? throw new ArgumentException($"Relation {nomRelation} inconnue pour la table {getNomTable()}");
+			// Une même ligne liée est un seul objet pour toute la sélection.
+			BRIDATOEnr[] lies = (this.enregistrements ?? new T[0]).Select(e => lien.Lire(e) as BRIDATOEnr).Where(e => e != null).Distinct().ToArray();
+			Array resultat = Array.CreateInstance(lien.typeLie, lies.Length);
+			Array.Copy(lies, resultat, lies.Length);
 			return resultat;
 		}
 
