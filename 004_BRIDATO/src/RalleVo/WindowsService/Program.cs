@@ -1,8 +1,13 @@
+using BRIDATO.DiaClient.Gestion;
+using BRIDATO.DiaClient.Metier;
 using BRIDATO.Diagnostics;
+using BRIDATO.PaieExpert.Gestion.Superviseur;
+using BRIDATO.PaieExpert.Metier;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -47,12 +52,63 @@ namespace RalleVo.WindowsService
 			return 0;
 		}
 
+		private static BRIDATOBddDiaClientCnx cnxDia;
+		private static BRIDATOMetierPaieSuperviseur superviseur;
+
 		/// <summary>
-		/// Un tour de scrutation de la file d'attente.
+		/// Un tour de scrutation de la file d'attente. Au premier tour (ou après une erreur de
+		/// session), crée la base commune si elle manque, ouvre la session avec le compte système et
+		/// crée ou met à jour la base du superviseur.
 		/// </summary>
 		private static void Scruter(ParametresServeur parametres, CancellationToken token)
 		{
+			if (superviseur == null)
+			{
+				BaseCommune.CreerSiAbsente(parametres.Hote, parametres.Port, parametres.Utilisateur, parametres.MotDePasse, parametres.BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
+				cnxDia = new BRIDATOBddDiaClientCnx(parametres.Utilisateur, parametres.MotDePasse, parametres.Hote + ":" + parametres.Port, parametres.BaseCommune);
+				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+			}
 			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
+			foreach (BRIDATOEnrAvancement_dossier avanc in LireFileAttente(cnxDia, superviseur))
+			{
+				if (token.IsCancellationRequested)
+					return;
+				BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
+					+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+			}
+		}
+
+		/// <summary>
+		/// Lignes de la file d'attente (bulletins, puis DSN, une fois chacune) dont le dossier n'est pas
+		/// bloqué pour restauration ; le dossier de chaque ligne devient le dossier en cours quand elle
+		/// est énumérée. Une ligne dont le dossier est illisible est signalée et passée.
+		/// </summary>
+		internal static IEnumerable<BRIDATOEnrAvancement_dossier> LireFileAttente(BRIDATOBddDiaClientCnx cnxDia, BRIDATOMetierPaieSuperviseur superviseur)
+		{
+			IEnumerable<BRIDATOEnrAvancement_dossier> lignes = superviseur.RecupererAvancementDossierBulletinATraiter()
+				.Concat(superviseur.RecupererAvancementDossierDSNATraiter())
+				.GroupBy(avanc => avanc.idId).Select(groupe => groupe.First());
+			foreach (BRIDATOEnrAvancement_dossier avanc in lignes.ToList())
+			{
+				BRIDATOEnrAdresse adresse;
+				bool bloque;
+				try
+				{
+					adresse = cnxDia.SelectionnerAdresse(avanc.idAdr);
+					bloque = superviseur.RecupererDossierBloquePourRestauration(adresse.sCode);
+				}
+				catch (Exception e)
+				{
+					BridatoTrace.TraceError($"Ligne {avanc.idId} de la file d'attente (ADR_ID {avanc.idAdr}) : {e.Message}");
+					continue;
+				}
+				if (bloque)
+				{
+					BridatoTrace.TraceInformation($"Dossier {adresse.sCode} bloqué pour restauration : ignoré");
+					continue;
+				}
+				yield return avanc;
+			}
 		}
 	}
 

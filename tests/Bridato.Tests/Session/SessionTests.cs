@@ -1,0 +1,147 @@
+using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Gestion.Commun;
+using BRIDATO.PaieExpert.Gestion.Superviseur;
+using BRIDATO.PaieExpert.Metier;
+using BRIDATO.SQL;
+using BRIDATO.Util;
+using MySqlConnector;
+using RalleVo.WindowsService;
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xunit;
+
+namespace Bridato.Tests.Session
+{
+	/// <summary>
+	/// Session, client files and per-file databases (J7) against the MariaDB of .ci/mariadb, in a
+	/// common database of their own (t_dia_commun) and client files coded t_dia_*.
+	/// </summary>
+	public class SessionTests
+	{
+		private const string Hote = "127.0.0.1";
+		private const int Port = 3306;
+		private const string Utilisateur = "bridato";
+		private const string MotDePasse = "bridato";
+		private const string BaseCommune = "t_dia_commun";
+		private static readonly object verrou = new object();
+		private const int VersionPaie = BRIDATO.PaieExpert.Gestion.VersionBase.CurrentVersion;
+
+		static SessionTests()
+		{
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+		}
+
+		/// <summary>
+		/// Opens the payroll database of the current client file the way every business class does
+		/// (BRIDATOMetierBddPaie.ControlerStructureBdd with TypeBDD.Paie).
+		/// </summary>
+		private class BasePaieDuDossier : BRIDATOMetierBddPaie
+		{
+			public BasePaieDuDossier(BRIDATOBddDiaClientCnx cDia) : base(cDia)
+			{
+				ControlerStructureBdd(out BRIDATOBddCnx cnx, BRIDATOTableVersion_base.TypeBDD.Paie);
+			}
+		}
+
+		[Fact]
+		public void UnNouveauDossierRecoitSaBasePaieAvecToutesSesTables()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
+			cnxDia.SelectionnerAdresse(NouveauDossier("t_dia_nouveau", 9100003));
+
+			new BasePaieDuDossier(cnxDia);
+
+			int tablesDecrites = File.ReadLines(Path.Combine(AppContext.BaseDirectory, "structures", "dossier.ini")).Count(l => l.StartsWith("[") && l != "[#MODELE]");
+			Assert.Equal(tablesDecrites + 1, Convert.ToInt32(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_nouveau'")));
+			Assert.Equal(VersionPaie, Convert.ToInt32(Scalaire($"SELECT MAX(VS_VERSION) FROM paie_t_dia_nouveau.{BRIDATOBddCnx.TableVersionStructure}")));
+		}
+
+		[Fact]
+		public void UneBasePaieEnRetardDUneVersionEstMiseAJourEtUnePlusRecenteEstRefusee()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
+			cnxDia.SelectionnerAdresse(NouveauDossier("t_dia_version", 9100004));
+			new BasePaieDuDossier(cnxDia);
+
+			Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie - 1));
+			Scalaire("DROP TABLE paie_t_dia_version.TAUX_PAS");
+			cnxDia = OuvrirSession();
+			cnxDia.SelectionnerAdresse(9100004);
+			new BasePaieDuDossier(cnxDia);
+			Assert.Equal(VersionPaie, Convert.ToInt32(Scalaire($"SELECT MAX(VS_VERSION) FROM paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure}")));
+			Assert.Equal(1L, Convert.ToInt64(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_version' AND TABLE_NAME = 'TAUX_PAS'")));
+
+			Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie + 1));
+			cnxDia = OuvrirSession();
+			cnxDia.SelectionnerAdresse(9100004);
+			BRIDATOException refus = Assert.Throws<BRIDATOException>(() => new BasePaieDuDossier(cnxDia));
+			Assert.Equal("Impossible d'accéder au programme, une mise à jour est nécessaire. Veuillez contacter votre cabinet.", refus.Message);
+		}
+
+		[Fact]
+		public void LaFileAttenteIgnoreUnDossierBloquePourRestauration()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
+			long idLibre = NouveauDossier("t_dia_libre", 9100001);
+			long idBloque = NouveauDossier("t_dia_bloque", 9100002);
+			BRIDATOMetierPaieSuperviseur superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+			try
+			{
+				Scalaire("INSERT INTO c_superviseur_paie.AVANCEMENT_DOSSIER (ADR_ID, AD_PERIODE, AD_BULLETIN_A_CALCULER) VALUES (@libre, '202601', 1), (@bloque, '202601', 1)",
+					("@libre", idLibre), ("@bloque", idBloque));
+				Scalaire("INSERT INTO c_superviseur_paie.PARAM_CABINET (PC_CLE, PC_VALEUR) VALUES ('BLOQUE_ACCES_RESTAU_T_DIA_BLOQUE', '1')");
+
+				long[] lignes = Program.LireFileAttente(cnxDia, superviseur).Select(avanc => avanc.idAdr).ToArray();
+
+				Assert.Contains(idLibre, lignes);
+				Assert.DoesNotContain(idBloque, lignes);
+			}
+			finally
+			{
+				Scalaire("DELETE FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID IN (@libre, @bloque)", ("@libre", idLibre), ("@bloque", idBloque));
+				Scalaire("DELETE FROM c_superviseur_paie.PARAM_CABINET WHERE PC_CLE = 'BLOQUE_ACCES_RESTAU_T_DIA_BLOQUE'");
+			}
+		}
+
+		private static BRIDATOBddDiaClientCnx OuvrirSession()
+		{
+			lock (verrou)
+				RalleVo.WindowsService.BaseCommune.CreerSiAbsente(Hote, Port, Utilisateur, MotDePasse, BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
+			return new BRIDATOBddDiaClientCnx(Utilisateur, MotDePasse, Hote + ":" + Port, BaseCommune);
+		}
+
+		private static object Scalaire(string sql, params (string, object)[] parametres)
+		{
+			using (MySqlConnection cnx = new MySqlConnection($"Server={Hote};Port={Port};User ID={Utilisateur};Password={MotDePasse}"))
+			{
+				cnx.Open();
+				using (MySqlCommand commande = new MySqlCommand(sql, cnx))
+				{
+					foreach ((string nom, object valeur) in parametres)
+						commande.Parameters.AddWithValue(nom, valeur);
+					return commande.ExecuteScalar();
+				}
+			}
+		}
+
+		/// <summary>
+		/// A new client file with a code and an id of its own (ids from 9100000 up, so that its rows in
+		/// the shared supervisor database are its own); its databases are dropped if a former run left them.
+		/// </summary>
+		private static long NouveauDossier(string code, long id)
+		{
+			Scalaire($"DROP DATABASE IF EXISTS `paie_{code}`");
+			Scalaire($"DROP DATABASE IF EXISTS `dsn_{code}`");
+			Scalaire($"DELETE FROM `{BaseCommune}`.ADRESSE WHERE ADR_CODE = @code OR ADR_ID = @id", ("@code", code), ("@id", id));
+			Scalaire($"INSERT INTO `{BaseCommune}`.ADRESSE (ADR_ID, ADR_CODE, ADR_NOM, ADR_SIRET) VALUES (@id, @code, @code, '12345678900021')", ("@id", id), ("@code", code));
+			return id;
+		}
+
+		private static long Compter(string baseDonnees, string table, string condition = "1=1", params (string, object)[] parametres)
+		{
+			return Convert.ToInt64(Scalaire($"SELECT COUNT(*) FROM `{baseDonnees}`.{table} WHERE {condition}", parametres));
+		}
+	}
+}
