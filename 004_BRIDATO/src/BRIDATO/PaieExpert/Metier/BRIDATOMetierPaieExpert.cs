@@ -8,7 +8,6 @@ using BRIDATO.PaieExpert.Metier.VersionDonneesBase;
 using BRIDATO.SQL;
 using BRIDATO.Util;
 using System;
-using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
 using System.Collections.Concurrent;
 using System.Linq;
 using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
