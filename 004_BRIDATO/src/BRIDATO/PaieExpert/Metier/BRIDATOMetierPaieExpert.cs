@@ -11,7 +11,6 @@ using System;
 using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
 using System.Collections.Concurrent;
 using System.Linq;
-using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
 
 namespace BRIDATO.PaieExpert.Metier
 {
