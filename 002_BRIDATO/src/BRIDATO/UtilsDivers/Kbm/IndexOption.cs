@@ -10,5 +10,8 @@ public enum IndexOption
     None = 0,
     Descending = 1,
     CaseInsensitive = 2,
-    Unique = 4
+    Unique = 4,
+
+    // Ascending order, the default, as the payslip memory tables spell it.
+    Ordered = None
 }

@@ -1,3 +1,4 @@
+using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using System;
