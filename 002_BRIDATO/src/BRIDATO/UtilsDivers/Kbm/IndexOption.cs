@@ -11,7 +11,8 @@ public enum IndexOption
     Descending = 1,
     CaseInsensitive = 2,
     Unique = 4,
-
-    // Ascending order, the default, as the payslip memory tables spell it.
+    /// <summary>
+    /// Every index is kept in key order; the name some table descriptions add for it.
+    /// </summary>
     Ordered = None
 }
