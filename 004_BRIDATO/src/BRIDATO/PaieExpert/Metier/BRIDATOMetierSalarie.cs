@@ -58,9 +58,9 @@ namespace BRIDATO.PaieExpert.Metier
 
         public BRIDATOMetierSalarie(BRIDATOBddDiaClientCnx _cnx) : base(_cnx)
         {
-            tableSalarie = new BRIDATOTableSalarie(_cnx);
-            tableContrat = new BRIDATOTableContrat(_cnx);
-            tableAyantDroit = new BRIDATOTableAyant_droit(_cnx);
+            tableSalarie = new BRIDATOTableSalarie(cnx);
+            tableContrat = new BRIDATOTableContrat(cnx);
+            tableAyantDroit = new BRIDATOTableAyant_droit(cnx);
         }
 
         /// <summary>

@@ -33,9 +33,9 @@ namespace BRIDATO.PaieExpert.Metier.Anciennete
 
 		public BRIDATOMetierAnciennete(BRIDATOBddDiaClientCnx _cnx) : base(_cnx)
 		{
-			this.tableAnciennete = new BRIDATOTableAnciennete(_cnx);
-			this.tableContrat = new BRIDATOTableContrat(_cnx);
-			this.tableEvenement = new BRIDATOTableEvenements(_cnx);
+			this.tableAnciennete = new BRIDATOTableAnciennete(cnx);
+			this.tableContrat = new BRIDATOTableContrat(cnx);
+			this.tableEvenement = new BRIDATOTableEvenements(cnx);
 		}
 
 		/// <summary>
