@@ -694,7 +694,7 @@ namespace BRIDATO.PaieExpert.Metier
             }
 
             //Evaluer l'état
-            var dateDebut = BRIDATODate.DateChaineVersDateTime(dateEntree.Substring(0, 6));
+            var dateDebut = BRIDATODate.DateChaineVersDateTime(dateEntree.Substring(0, 6), BRIDATODate.Format.YYYYMM);
             var periodePaie = RecupererPeriodePaie();
             // Up to the current period gives NonTraite, the next month gives Attente, later months
             // give EnPreparation.

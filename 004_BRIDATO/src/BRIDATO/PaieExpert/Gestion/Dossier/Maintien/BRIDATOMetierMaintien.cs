@@ -68,8 +68,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier.Maintien
             int salId = ((BRIDATOEnrContrat)tableContrat.SelectUnEnregistrement(cttId)).oSalarie.idId;
 
             // On récupère l'enregistrement de l'ancienneté en fonction du type de maladie
-            BRIDATOEnrAnciennete ancien = tableAnciennete.RecupererParCleUnique(salId, "07");
-            // Seniority is read with key "07" for the employee of the contract; without it the
+            BRIDATOEnrAnciennete ancien = tableAnciennete.RecupererParCleUnique(salId, "07", cttId);
+            // Seniority is read with key "07" for the employee and the contract; without it the
             // month count cannot be derived, so null is returned.
             if(ancien == null) { return null; }
 
