@@ -53,7 +53,5 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
 		[Description("Cotisations Établissement")]              CotisationsEtab = 40,
         [Description("Construction")]                           Construction = 41,
         [Description("Régularisation PAS")]                     REGUL_PAS = 42,
-        // Noms employés par la partie 004 pour les mêmes valeurs
-        Agirc = AgircArrco, RETRAITE = AgircArrco, URSSAF = Urssaf, MSA = Msa, DGFIP = Dgfip, Autre = OrganismeCompl, COMPLEMENTAIRE = OrganismeCompl,
     }
 }

@@ -351,7 +351,7 @@ namespace BRIDATO.PaieExpert.Metier
 
 			// AGIRC and URSSAF are found by organism type, while the other social bodies are found
 			// through the membership type; in each case the first match wins.
-			BRIDATOEnrOrganisme orgTemp = listeOrgEtab.FirstOrDefault(org => org.sType == TypeOrganisme.Agirc.EnChaine());
+			BRIDATOEnrOrganisme orgTemp = listeOrgEtab.FirstOrDefault(org => org.sType == TypeOrganisme.AgircArrco.EnChaine());
 			if (orgTemp != null)
 			{
 				md.AGIRCOrganism = new AGIRCOrganism

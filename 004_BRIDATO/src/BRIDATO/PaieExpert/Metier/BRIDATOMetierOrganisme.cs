@@ -292,7 +292,7 @@ namespace BRIDATO.PaieExpert.Metier
 				throw new BRIDATOException("Impossible de modifier l'ID d'un organisme");
 
             // Only organisms of type Autre require a code. Other types may be saved without one.
-            if (string.IsNullOrWhiteSpace(organisme.sCode) && organisme.TypeOrg == TypeOrganisme.Autre)
+            if (string.IsNullOrWhiteSpace(organisme.sCode) && organisme.TypeOrg == TypeOrganisme.OrganismeCompl)
 				throw new BRIDATOException("Code de l'organisme manquant.");
 
 
@@ -469,17 +469,17 @@ namespace BRIDATO.PaieExpert.Metier
 
 		public BRIDATOEnrAdhesion RecupererAdhesionUrssaf(int etabId)
 		{
-			return RecupererAdhesionSelonType(etabId, TypeOrganisme.URSSAF.EnChaine());
+			return RecupererAdhesionSelonType(etabId, TypeOrganisme.Urssaf.EnChaine());
 		}
 
 		public BRIDATOEnrAdhesion RecupererAdhesionMSA(int etabId)
 		{
-			return RecupererAdhesionSelonType(etabId, TypeOrganisme.MSA.EnChaine());
+			return RecupererAdhesionSelonType(etabId, TypeOrganisme.Msa.EnChaine());
 		}
 
 		public BRIDATOEnrAdhesion RecupererAdhesionDGFIP(int etabId)
 		{
-			return RecupererAdhesionSelonType(etabId, TypeOrganisme.DGFIP.EnChaine());
+			return RecupererAdhesionSelonType(etabId, TypeOrganisme.Dgfip.EnChaine());
 		}
 
 		public BRIDATOEnrAdhesion RecupererAdhesionOPCO(int etabId)
@@ -519,7 +519,7 @@ namespace BRIDATO.PaieExpert.Metier
 
 			// DGFIP, OPCO and REGUL_PAS adhesions need neither a contract reference, a start date
 			// nor a label. RETRAITE and URSSAF need the first two but not a label.
-			if (organisme.TypeOrg != TypeOrganisme.DGFIP && organisme.TypeOrg != TypeOrganisme.OPCO && organisme.TypeOrg != TypeOrganisme.REGUL_PAS)
+			if (organisme.TypeOrg != TypeOrganisme.Dgfip && organisme.TypeOrg != TypeOrganisme.OPCO && organisme.TypeOrg != TypeOrganisme.REGUL_PAS)
 			{
 				if (string.IsNullOrWhiteSpace(adhesion.sReferenceContrat))
 					listeErreurs.Add(new Erreur("Référence contrat manquant sur l'adhésion " + adhesion.sLibelle + "."));
@@ -527,7 +527,7 @@ namespace BRIDATO.PaieExpert.Metier
 				if (!adhesion.DateDeb.HasValue)
 					listeErreurs.Add(new Erreur("Date de début de l'adhésion " + adhesion.sLibelle + " manquante."));
 
-				if (organisme.TypeOrg != TypeOrganisme.RETRAITE && organisme.TypeOrg != TypeOrganisme.URSSAF &&
+				if (organisme.TypeOrg != TypeOrganisme.AgircArrco && organisme.TypeOrg != TypeOrganisme.Urssaf &&
 					string.IsNullOrWhiteSpace(adhesion.sLibelle))
 					listeErreurs.Add(new Erreur("Libellé de l'adhésion " + adhesion.sReferenceContrat + " manquant."));
 			}
@@ -1899,7 +1899,7 @@ namespace BRIDATO.PaieExpert.Metier
 		{
 			// Affiliates the contract to the first retraite adhesion of its establishment. It does
 			// nothing when there is none.
-			var adhRetraite = RecupererAdhesionSelonType(idEtab, TypeOrganisme.RETRAITE.EnChaine());
+			var adhRetraite = RecupererAdhesionSelonType(idEtab, TypeOrganisme.AgircArrco.EnChaine());
 			if (adhRetraite is null)
 				return;
 			SauvegarderAffiliation(adhRetraite.idId, idCtt);

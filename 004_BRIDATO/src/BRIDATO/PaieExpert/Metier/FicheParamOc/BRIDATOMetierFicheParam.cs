@@ -198,7 +198,7 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc
                                 {
                                     sCode = !string.IsNullOrEmpty(parametreContrat.Organisme.AncienCodeOC) ? parametreContrat.Organisme.AncienCodeOC : parametreContrat.Organisme.CodeOC,
                                     sCodeDeleg = !string.IsNullOrEmpty(parametreContrat.Organisme.AncienCodeDELEG) ? parametreContrat.Organisme.AncienCodeDELEG : parametreContrat.Organisme.CodeDELEG,
-                                    TypeOrg = TypeOrganisme.COMPLEMENTAIRE
+                                    TypeOrg = TypeOrganisme.OrganismeCompl
                                 };
                                 ancienOrganisme = tableOrg.RecupererParFiltre(ancienOrganisme).FirstOrDefault();
                             }
@@ -211,7 +211,7 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc
                             BRIDATOEnrOrganisme[] nouvelOrganismes = tableOrg.RecupererParFiltre(nouvelOrganisme);
                             if (!nouvelOrganismes.Any())
                             {
-                                nouvelOrganisme.TypeOrg = TypeOrganisme.COMPLEMENTAIRE;
+                                nouvelOrganisme.TypeOrg = TypeOrganisme.OrganismeCompl;
                             }
                             else
                             {
@@ -231,10 +231,10 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc
                                     {
                                         sCode = parametreContrat.Organisme.CodeOC,
                                         sCodeDeleg = parametreContrat.Organisme.CodeDELEG,
-                                        TypeOrg = TypeOrganisme.COMPLEMENTAIRE
+                                        TypeOrg = TypeOrganisme.OrganismeCompl
                                     };
                                 }
-                                else if (nouvelOrganisme?.TypeOrg != TypeOrganisme.COMPLEMENTAIRE)
+                                else if (nouvelOrganisme?.TypeOrg != TypeOrganisme.OrganismeCompl)
                                 {
                                     throw new Exception(string.Format("{0} n'est pas un organisme complémentaire. Impossible d'importer une fiche de paramétrage OC.", nouvelOrganisme.sLibelle));
                                 }
