@@ -16,5 +16,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun.Regle
 		ReferenceReferentiel,
 		ReferenceReferentielListe,
 		ReferenceReferentielClassification,
+		// Nom employé par la partie 004 (référence d'un élément de paie)
+		ElmtDePaie = ReferenceSaisie,
 	}
 }

@@ -6,6 +6,14 @@ namespace BRIDATO.PaieExpert.Metier.Entites
 {
     public sealed class BRIDATOPreavis
     {
+        /// <summary>
+        /// Types de préavis (PRE_TYPE) que le métier crée lui-même : les codes du contrat.
+        /// </summary>
+        public enum TypeParDefaut
+        {
+            NonEffectuePaye = (int)BRIDATOEnrContrat.TypePreavis.NonEffectuePaye
+        }
+
 #region GÉNÉRATION CODE
 
 #line hidden     
