@@ -10,7 +10,7 @@ namespace RalleVo.WindowsService
 {
 	/// <summary>
 	/// Crée la base commune de la paie sur une machine neuve, à partir des fichiers de structure livrés
-	/// avec le programme : sa structure, les tables de gestion des dossiers, et les lignes VERSION_BASE
+	/// avec le programme : sa structure et ses données de référence, les tables de gestion des dossiers, et les lignes VERSION_BASE
 	/// qui décrivent les bases paie_&lt;code&gt;, dsn_&lt;code&gt; et c_superviseur_paie aux versions attendues.
 	/// </summary>
 	public static class BaseCommune
@@ -42,7 +42,7 @@ namespace RalleVo.WindowsService
 				{
 					using (ACDSQL sql = new ACDSQL(cnxServeur))
 						sql.ChangeDatabase(nomBase);
-					new BRIDATODescriptionModele(cnxServeur).creerBDD(Path.Combine(repertoireStructures, "commun.ini"), null);
+					new BRIDATODescriptionModele(cnxServeur).creerBDD(Path.Combine(repertoireStructures, "commun.ini"), Path.Combine(repertoireStructures, "commun.sql"));
 					// Tables de gestion des dossiers (dossiers, collaborateurs, liaisons paie, paramètres...).
 					foreach (string script in Directory.GetFiles(repertoireStructures, "DiaClient*.sql").OrderBy(f => f, StringComparer.Ordinal))
 						using (ACDSQL sql = new ACDSQL(cnxServeur))
