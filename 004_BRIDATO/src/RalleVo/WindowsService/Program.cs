@@ -56,8 +56,8 @@ namespace RalleVo.WindowsService
 		private static BRIDATOMetierPaieSuperviseur superviseur;
 
 		/// <summary>
-		/// Un tour de scrutation de la file d'attente. Au premier tour (ou après une erreur de
-		/// session), crée la base commune si elle manque, ouvre la session avec le compte système et
+		/// Un tour de scrutation de la file d'attente. Au premier tour (ou après un tour en erreur),
+		/// crée la base commune si elle manque, ouvre la session avec le compte système et
 		/// crée ou met à jour la base du superviseur.
 		/// </summary>
 		private static void Scruter(ParametresServeur parametres, CancellationToken token)
@@ -69,12 +69,21 @@ namespace RalleVo.WindowsService
 				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 			}
 			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
-			foreach (BRIDATOEnrAvancement_dossier avanc in LireFileAttente(cnxDia, superviseur))
+			try
 			{
-				if (token.IsCancellationRequested)
-					return;
-				BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
-					+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+				foreach (BRIDATOEnrAvancement_dossier avanc in LireFileAttente(cnxDia, superviseur))
+				{
+					if (token.IsCancellationRequested)
+						return;
+					BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
+						+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+				}
+			}
+			catch
+			{
+				// La session est rouverte au tour suivant (connexion perdue, serveur redémarré...).
+				superviseur = null;
+				throw;
 			}
 		}
 
