@@ -12,6 +12,7 @@ using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTabl
 using BRIDATOTableElt_regle_calcul = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_calcul;
 using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
 using BRIDATOTableReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableReference;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableVariable;
 
 namespace BRIDATO.PaieExpert.Metier
 {
