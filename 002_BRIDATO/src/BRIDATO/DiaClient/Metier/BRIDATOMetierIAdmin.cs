@@ -1,4 +1,5 @@
 using BRIDATO.DiaClient.Gestion;
+using BRIDATO.SQL;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -55,12 +56,18 @@ namespace BRIDATO.DiaClient.Metier
         }
 
         /// <summary>
-        /// Changes the e-mail (the login) of a web user.
+        /// Changes the e-mail (the login) of a web user, and with it the e-mail of the employees of
+        /// the current client file who had the former one, by which the user is found.
         /// </summary>
         public void modifieEmail(BRIDATOEnrWebuser_isuite utilisateur, string nouvelEmail)
         {
+            string ancienEmail = utilisateur.sEmail;
             utilisateur.sEmail = nouvelEmail.Trim();
             new BRIDATOTableWebuser_isuite(this.cnxDia).SauvegardeEnregistrement(utilisateur);
+
+            BRIDATOBddMySQLCnx cnxPaie = this.cnxDia.GetConnexionPaieAdresseEnCours();
+            if (cnxPaie != null)
+                cnxPaie.Executer("UPDATE SALARIE SET SAL_EMAIL = @p0 WHERE SAL_EMAIL = @p1", new object[] { utilisateur.sEmail, ancienEmail });
         }
     }
 }
