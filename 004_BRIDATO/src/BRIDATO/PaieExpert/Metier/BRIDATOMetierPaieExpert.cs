@@ -10,6 +10,7 @@ using BRIDATO.Util;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using BRIDATOTableParametre = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParametre;
 
 namespace BRIDATO.PaieExpert.Metier
 {
