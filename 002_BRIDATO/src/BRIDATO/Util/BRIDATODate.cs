@@ -29,6 +29,9 @@ namespace BRIDATO.Util
 		private static bool Lire(string s, Format f, out DateTime d)
 		{
 			d = default;
+			// A pay period "yyyyMM" read with the default format is the first day of its month.
+			if (s != null && f == Format.DATE_BDD && s.Trim().Length == 6)
+				return DateTime.TryParseExact(s.Trim(), Masque(Format.MOIS_BDD), cultureFr, DateTimeStyles.None, out d);
 			return s != null && DateTime.TryParseExact(s.Trim(), Masque(f), cultureFr, DateTimeStyles.None, out d);
 		}
 
