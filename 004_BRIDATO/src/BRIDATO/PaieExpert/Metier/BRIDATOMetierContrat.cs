@@ -819,7 +819,7 @@ namespace BRIDATO.PaieExpert.Metier
                     // For the non-salaried agricultural scheme, the three base scheme risks are
                     // forced to the same code on every contract touched, including those being
                     // removed.
-                    if (typeOrg == (int)BRIDATOEnrOrganisme.TypeOrg.RegimeTnsMsa) //TypeOrg.RegimeTnsMsa
+                    if (typeOrg == (int)Gestion.Tous.TypeOrganisme.Msa) //TypeOrg.RegimeTnsMsa
                     {
                         ctt.sRisqueRegimeMal = codeRegimeMsa; //300 : code du régime des non-salariés agricoles
                         ctt.sRisqueRegimeAt = codeRegimeMsa; //300 : code du régime des non-salariés agricoles

@@ -857,7 +857,7 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
         private bool EstFormateurOccasionnel(BRIDATOContrat ctt)
         {
             return ctt.sCodePcs == CODE_PCS_FORMATEUR 
-                && int.Parse(ctt.sModaliteActivite) == (int)BRIDATOEnrContrat.ModaliteActivite.FormateurOccasionnel;
+                && int.Parse(ctt.sModaliteActivite) == (int)BRIDATOEnrContrat.ModaliteActivite.modaliteOccasionnel;
         }
         #endregion
     }
