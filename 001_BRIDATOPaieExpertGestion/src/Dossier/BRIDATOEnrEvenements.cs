@@ -498,6 +498,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             // contract object counts as a change unless that type overrides the operator.
             set { if (value != private_oContrat) { private_oContrat = value; AjouteHistoriqueModification("private_oContrat"); } }
         }
+
+        /// <summary>
+        /// Event setting (PARAM_EVENEMENT) of the event when the caller has read it; not a column.
+        /// </summary>
+        public BRIDATOEnrParam_evenement oParamEvt { get; set; }
         
         /// <summary>
         /// dDateDeb Correspond au champ EVTS_DATE_DEB
