@@ -1,0 +1,66 @@
+using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATO.PaieExpert.Metier;
+using BRIDATO.PaieExpert.Metier.Entites;
+using System.Linq;
+using Xunit;
+
+namespace Bridato.Tests.Metier
+{
+	/// <summary>
+	/// J12: master data kept through the business classes the front end calls, on a client file
+	/// whose pay period is DossierDeTest.Periode (January 2026).
+	/// </summary>
+	public class DonneesDeBaseTests
+	{
+		[Fact]
+		public void SalarieEtablissementConventionEtContratSEnregistrentEtSeRelisent()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_dob", 9300001);
+			BRIDATOMetierSalarie metierSalarie = new BRIDATOMetierSalarie(cnxDia);
+			BRIDATOMetierEtablissement metierEtablissement = new BRIDATOMetierEtablissement(cnxDia);
+
+			int idSalarie = metierSalarie.AjouterSalarie(new BRIDATOSalarie { sMatricule = "M001", sTitre = "01", sPrenom = "Anne", sNomNaissance = "MARTIN", dDateNaissance = "19800102" });
+			BRIDATOEtablissement etablissement = metierEtablissement.SauvegarderEtablissement(new BRIDATOEtablissement { sLibelle = "Atelier", sNic = "00039" });
+			new BRIDATOMetierConventionCollective(cnxDia).SauvegarderConventionCollective(new BRIDATOConventionCollective { sCode = "1486", sPcCode = "1486A", idEtab = etablissement.idId, bDefaut = true });
+			int idContrat = new BRIDATOMetierContrat(cnxDia).AjouterContrat(idSalarie, etablissement.idId, "20260115");
+
+			Assert.Equal("MARTIN", metierSalarie.RecupererSalarieEnEntite(idSalarie).sNomNaissance);
+			Assert.Equal("00039", metierEtablissement.RecupererEtablissement(etablissement.idId).sNic);
+			BRIDATOEnrContrat contrat = new BRIDATOMetierContrat(cnxDia).RecupererContrat(idContrat);
+			Assert.Equal(idSalarie, contrat.oSalarie.idId);
+			Assert.Equal("1486", contrat.sConvCol);
+		}
+
+		[Fact]
+		public void LEtatDUnNouveauContratSuitSaDateDEntree()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_ctt", 9300002);
+			int idSalarie = new BRIDATOMetierSalarie(cnxDia).AjouterSalarie(new BRIDATOSalarie { sMatricule = "M002", sNomNaissance = "DURAND" });
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId;
+			BRIDATOMetierContrat metierContrat = new BRIDATOMetierContrat(cnxDia);
+
+			Assert.Equal(BRIDATOEnrContrat.EtatContrat.NonTraite, metierContrat.RecupererContrat(metierContrat.AjouterContrat(idSalarie, idEtab, "20260110")).Etat);
+			Assert.Equal(BRIDATOEnrContrat.EtatContrat.Attente, metierContrat.RecupererContrat(metierContrat.AjouterContrat(idSalarie, idEtab, "20260201")).Etat);
+			Assert.Equal(BRIDATOEnrContrat.EtatContrat.EnPreparation, metierContrat.RecupererContrat(metierContrat.AjouterContrat(idSalarie, idEtab, "20260401")).Etat);
+			Assert.Throws<BRIDATO.Util.BRIDATOException>(() => metierContrat.AjouterContrat(idSalarie, idEtab, ""));
+		}
+
+		[Fact]
+		public void UnNicDejaPrisEtUneRegleProratiseeSansCasSontRefuses()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_cle", 9300003);
+			BRIDATOMetierEtablissement metierEtablissement = new BRIDATOMetierEtablissement(cnxDia);
+			string nicPris = metierEtablissement.RecupererEtablissements().First().sNic;
+			BRIDATOMetierRegle metierRegle = new BRIDATOMetierRegle(cnxDia);
+
+			var erreurNic = Assert.Throws<BRIDATOMetierPaieExpert.Erreur.BRIDATOErreurException>(() => metierEtablissement.SauvegarderEtablissement(new BRIDATOEtablissement { sLibelle = "Doublon", sNic = nicPris }));
+			var erreurRegle = Assert.Throws<BRIDATOMetierPaieExpert.Erreur.BRIDATOErreurException>(() => metierRegle.SauvegarderRegleEtRecupId(new BRIDATOEnrRegle { sLibelle = "Prime", iFamille = 1, iType = 99 }));
+			int idRegle = metierRegle.SauvegarderRegleEtRecupId(new BRIDATOEnrRegle { sLibelle = "Prime", iFamille = 1, iType = 99, bProrataAbs = true });
+
+			Assert.Contains(nicPris, erreurNic.Message);
+			Assert.Equal("bProrataAbs", erreurRegle.ParamName);
+			Assert.Equal("Prime", metierRegle.RecupererRegle(idRegle).sLibelle);
+		}
+	}
+}
