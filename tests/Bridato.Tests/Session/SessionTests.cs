@@ -1,6 +1,4 @@
 using BRIDATO.DiaClient.Metier;
-using BRIDATO.PaieExpert.Gestion.Commun;
-using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.SQL;
 using BRIDATO.Util;
@@ -33,52 +31,74 @@ namespace Bridato.Tests.Session
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 		}
 
-		/// <summary>
-		/// Opens the payroll database of the current client file the way every business class does
-		/// (BRIDATOMetierBddPaie.ControlerStructureBdd with TypeBDD.Paie).
-		/// </summary>
-		private class BasePaieDuDossier : BRIDATOMetierBddPaie
+		[Fact]
+		public void UnNouveauDossierRecoitSaBasePaieEtSesDonneesParDefautUneSeuleFois()
 		{
-			public BasePaieDuDossier(BRIDATOBddDiaClientCnx cDia) : base(cDia)
+			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
+			long id = NouveauDossier("t_dia_nouveau", 9100003);
+			cnxDia.SelectionnerAdresse(id);
+			try
 			{
-				ControlerStructureBdd(out BRIDATOBddCnx cnx, BRIDATOTableVersion_base.TypeBDD.Paie);
+				new BRIDATOMetierPaieExpert(cnxDia);
+
+				int tablesDecrites = File.ReadLines(Path.Combine(AppContext.BaseDirectory, "structures", "dossier.ini")).Count(l => l.StartsWith("[") && l != "[#MODELE]");
+				Assert.Equal(tablesDecrites + 1, Convert.ToInt32(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_nouveau'")));
+				Assert.Equal(1L, Compter("paie_t_dia_nouveau", "ETABLISSEMENT", "ETAB_B_ENTREPRISE = 1"));
+				Assert.Equal(2L, Compter("paie_t_dia_nouveau", "PARAM_EVENEMENT", "ETAB_ID = 0"));
+				Assert.Equal(8L, Compter("paie_t_dia_nouveau", "JOUR_FERIE"));
+				Assert.Equal(1L, Compter("c_superviseur_paie", "AVANCEMENT_DOSSIER", "ADR_ID = @id", ("@id", id)));
+				Assert.Equal(1L, Compter(BaseCommune, "PP_TBORD", "ADR_ID = @id", ("@id", id)));
+				string avant = Empreinte(id);
+
+				new BRIDATOMetierPaieExpert(OuvrirSessionSur(id));
+
+				Assert.Equal(avant, Empreinte(id));
+			}
+			finally
+			{
+				Scalaire("DELETE FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID = @id", ("@id", id));
 			}
 		}
 
-		[Fact]
-		public void UnNouveauDossierRecoitSaBasePaieAvecToutesSesTables()
+		/// <summary>
+		/// Row counts of every table of the client file's payroll database, of its progress rows and of
+		/// its payroll links.
+		/// </summary>
+		private static string Empreinte(long id)
 		{
-			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
-			cnxDia.SelectionnerAdresse(NouveauDossier("t_dia_nouveau", 9100003));
-
-			new BasePaieDuDossier(cnxDia);
-
-			int tablesDecrites = File.ReadLines(Path.Combine(AppContext.BaseDirectory, "structures", "dossier.ini")).Count(l => l.StartsWith("[") && l != "[#MODELE]");
-			Assert.Equal(tablesDecrites + 1, Convert.ToInt32(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_nouveau'")));
-			Assert.Equal(VersionPaie, Convert.ToInt32(Scalaire($"SELECT MAX(VS_VERSION) FROM paie_t_dia_nouveau.{BRIDATOBddCnx.TableVersionStructure}")));
+			string tables = Convert.ToString(Scalaire("SELECT GROUP_CONCAT(TABLE_NAME ORDER BY TABLE_NAME) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_nouveau'"));
+			return string.Join(";", tables.Split(',').Select(t => t + "=" + Compter("paie_t_dia_nouveau", t)))
+				+ ";AVANCEMENT_DOSSIER=" + Compter("c_superviseur_paie", "AVANCEMENT_DOSSIER", "ADR_ID = @id", ("@id", id))
+				+ ";PP_TBORD=" + Compter(BaseCommune, "PP_TBORD", "ADR_ID = @id", ("@id", id));
 		}
 
 		[Fact]
 		public void UneBasePaieEnRetardDUneVersionEstMiseAJourEtUnePlusRecenteEstRefusee()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
-			cnxDia.SelectionnerAdresse(NouveauDossier("t_dia_version", 9100004));
-			new BasePaieDuDossier(cnxDia);
+			long id = NouveauDossier("t_dia_version", 9100004);
+			cnxDia.SelectionnerAdresse(id);
+			try
+			{
+				new BRIDATOMetierPaieExpert(cnxDia);
 
-			Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie - 1));
-			Scalaire("DROP TABLE paie_t_dia_version.TAUX_PAS");
-			cnxDia = OuvrirSession();
-			cnxDia.SelectionnerAdresse(9100004);
-			new BasePaieDuDossier(cnxDia);
-			Assert.Equal(VersionPaie, Convert.ToInt32(Scalaire($"SELECT MAX(VS_VERSION) FROM paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure}")));
-			Assert.Equal(1L, Convert.ToInt64(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_version' AND TABLE_NAME = 'TAUX_PAS'")));
+				Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie - 1));
+				Scalaire("DROP TABLE paie_t_dia_version.TAUX_PAS");
+				new BRIDATOMetierPaieExpert(OuvrirSessionSur(id));
+				Assert.Equal(VersionPaie, Convert.ToInt32(Scalaire($"SELECT MAX(VS_VERSION) FROM paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure}")));
+				Assert.Equal(1L, Convert.ToInt64(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_version' AND TABLE_NAME = 'TAUX_PAS'")));
 
-			Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie + 1));
-			cnxDia = OuvrirSession();
-			cnxDia.SelectionnerAdresse(9100004);
-			BRIDATOException refus = Assert.Throws<BRIDATOException>(() => new BasePaieDuDossier(cnxDia));
-			Assert.Equal("Impossible d'accéder au programme, une mise à jour est nécessaire. Veuillez contacter votre cabinet.", refus.Message);
+				Scalaire($"UPDATE paie_t_dia_version.{BRIDATOBddCnx.TableVersionStructure} SET VS_VERSION = @v", ("@v", VersionPaie + 1));
+				cnxDia = OuvrirSessionSur(id);
+				BRIDATOException refus = Assert.Throws<BRIDATOException>(() => new BRIDATOMetierPaieExpert(cnxDia));
+				Assert.Equal("Impossible d'accéder au programme, une mise à jour est nécessaire. Veuillez contacter votre cabinet.", refus.Message);
+			}
+			finally
+			{
+				Scalaire("DELETE FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID = @id", ("@id", id));
+			}
 		}
+
 
 		[Fact]
 		public void LaFileAttenteIgnoreUnDossierBloquePourRestauration()
@@ -110,6 +130,16 @@ namespace Bridato.Tests.Session
 			lock (verrou)
 				RalleVo.WindowsService.BaseCommune.CreerSiAbsente(Hote, Port, Utilisateur, MotDePasse, BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
 			return new BRIDATOBddDiaClientCnx(Utilisateur, MotDePasse, Hote + ":" + Port, BaseCommune);
+		}
+
+		/// <summary>
+		/// A new session (its connections read the database versions afresh) on a client file.
+		/// </summary>
+		private static BRIDATOBddDiaClientCnx OuvrirSessionSur(long id)
+		{
+			BRIDATOBddDiaClientCnx cnxDia = OuvrirSession();
+			cnxDia.SelectionnerAdresse(id);
+			return cnxDia;
 		}
 
 		private static object Scalaire(string sql, params (string, object)[] parametres)
