@@ -1352,7 +1352,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Non concerne")]
             codeNonConcerne = 99,
             // Noms employés par la partie 004 pour les mêmes valeurs
-            Heure = codeHeure, Horaire = codeHeure, Mensuelle = codeForfaitHeures, ForfaitHeure = codeForfaitHeures,
+            Heure = codeHeure, Horaire = codeHeure, Mensuelle = codeHeure, ForfaitHeure = codeForfaitHeures,
             Jour = codeJournee, Journaliere = codeJournee,
             JOUR = codeForfaitJour, Forfait_jour = codeForfaitJour, ForfaitJours = codeForfaitJour, JoursAnnee = codeForfaitJour, NombreJourTravaille = codeForfaitJour,
             ALaPige = codePije, ALaVacation = codeVacation, ALaTache = codeTache, NonRenseignee = codeNonConcerne, AutreMesure = codeNonConcerne
