@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text;
 using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
+using BRIDATO.PaieExpert.Metier.Bulletin;
 using BRIDATO.PaieExpert.Metier.Entites;
 using Xunit;
 
@@ -41,6 +42,24 @@ namespace Bridato.Tests.Part004
 			Assert.True(contrat.bTaxeSalAssuj);
 			Assert.Equal(151.67, contrat.rNbHeures);
 			Assert.Equal("ligne 1\r\nligne 2", contrat.sCommentaire);
+		}
+
+		/// <summary>
+		/// A field given without its type (the payslip memories the engine reads) takes the type of
+		/// its member.
+		/// </summary>
+		[Fact]
+		public void ChampSansTypeDonnePrendLeTypeDuMembre()
+		{
+			var table = new KbmMemTableAuto<MemoireBulletin>();
+			table.Enregistrements.Add(new MemoireBulletin { Numero = 12, Valeur = 3.5 });
+
+			string csv = table.EcrireStringCsv();
+
+			Assert.Contains("\"MEM_I_NUM=Integer,0,", csv);
+			var relue = new KbmMemTableAuto<MemoireBulletin>();
+			relue.ChargerDepuisCsv(csv, OptionChargement.ViderEnregistrement);
+			Assert.Equal(12, relue.Enregistrements.Single().Numero);
 		}
 	}
 }
