@@ -48,10 +48,11 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
 		[Description("Médecine du travail")]					MedecineDuTravail = 38,
 		[Description("CRPCEN Alsace-Moselle")]					CRPCENAlsaceMoselle = 39,
 		/// <summary>
-		/// New organisms take the next number after the last one, here 43.
+		/// New organisms take the next number after the last one, here 44.
 		/// </summary>
 		[Description("Cotisations Établissement")]              CotisationsEtab = 40,
         [Description("Construction")]                           Construction = 41,
         [Description("Régularisation PAS")]                     REGUL_PAS = 42,
+        [Description("Autre")]                                  Autre = 43,
     }
 }

@@ -22,10 +22,7 @@ namespace BRIDATO.SQL
 		/// </summary>
 		public string Quote(object valeur)
 		{
-			if (valeur == null)
-				return "NULL";
-			string texte = Convert.ToString(valeur, CultureInfo.InvariantCulture);
-			return "'" + texte.Replace("\\", "\\\\").Replace("'", "''") + "'";
+			return BRIDATOBddCnx.Litteral(valeur is string || valeur == null || valeur is DBNull ? valeur : Convert.ToString(valeur, CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace RalleVo.WindowsService
 {
 	/// <summary>
 	/// Serveur de calcul : lit ses réglages, ouvre la session, puis scrute la file d'attente du
-	/// superviseur et lance les traitements des dossiers, jusqu'à l'arrêt (Ctrl+C ou SIGTERM).
+	/// superviseur et signale les dossiers à traiter, jusqu'à l'arrêt (Ctrl+C ou SIGTERM).
 	/// </summary>
 	public static class Program
 	{
@@ -64,6 +64,7 @@ namespace RalleVo.WindowsService
 		{
 			if (superviseur == null)
 			{
+				cnxDia?.Dispose();
 				BaseCommune.CreerSiAbsente(parametres.Hote, parametres.Port, parametres.Utilisateur, parametres.MotDePasse, parametres.BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
 				cnxDia = new BRIDATOBddDiaClientCnx(parametres.Utilisateur, parametres.MotDePasse, parametres.Hote + ":" + parametres.Port, parametres.BaseCommune);
 				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);

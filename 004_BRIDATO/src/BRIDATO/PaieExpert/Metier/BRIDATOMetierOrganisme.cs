@@ -292,7 +292,7 @@ namespace BRIDATO.PaieExpert.Metier
 				throw new BRIDATOException("Impossible de modifier l'ID d'un organisme");
 
             // Only organisms of type Autre require a code. Other types may be saved without one.
-            if (string.IsNullOrWhiteSpace(organisme.sCode) && organisme.TypeOrg == TypeOrganisme.OrganismeCompl)
+            if (string.IsNullOrWhiteSpace(organisme.sCode) && organisme.TypeOrg == TypeOrganisme.Autre)
 				throw new BRIDATOException("Code de l'organisme manquant.");
 
 
