@@ -1,4 +1,3 @@
-using BRIDATO.PaieExpert.Gestion.Calcul;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier.Superviseur;
 using System;

@@ -1,10 +1,6 @@
 using System;
 using System.Threading;
 using BRIDATO.Diagnostics;
-using BRIDATO.PaieExpert.Gestion.Calcul;
-using BRIDATO.PaieExpert.Gestion.Critere;
-using BRIDATO.PaieExpert.Gestion.FichePaieTampon;
-using BRIDATO.PaieExpert.Metier.Critere;
 using BRIDATO.PaieExpert.Metier.Superviseur;
 using BRIDATO.SQL;
 using BRIDATO.PaieExpert.Gestion.Superviseur;

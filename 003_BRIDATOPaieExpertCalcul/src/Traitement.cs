@@ -1,11 +1,5 @@
 using BRIDATO.Diagnostics;
-using BRIDATO.PaieExpert.Gestion.Calcul;
-using BRIDATO.PaieExpert.Gestion.Critere;
-using BRIDATO.PaieExpert.Gestion.FichePaieTampon;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
-using BRIDATO.PaieExpert.Metier.Critere;
-using BRIDATO.PaieExpert.Metier.DsnDefinition;
-using BRIDATO.PaieExpert.Metier.FichePaieTampon;
 using BRIDATO.PaieExpert.Metier.Superviseur;
 using BRIDATO.SQL;
 

@@ -4,6 +4,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
     using BRIDATO.SQL;
     using BRIDATO.Util;
     using System.IO;
+    using System.Linq;
 
     // ----------------------------------------------------------------------
     // ENTITE   : VERSION_BASE
@@ -116,6 +117,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             Common = CPaieBridato,
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,
+            DOSSIER = Paie, Dossier = Paie,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)
@@ -164,6 +166,19 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
         {
             // Same as the SQL structure: optional when a version is added.
             return this.RecupererBlob(type, version, "VB_BLOB_STRUCT_DAL");
+        }
+
+        /// <summary>
+        /// Structure (DAL) de la dernière version du type de base ; null quand elle n'en a pas.
+        /// </summary>
+        public byte[] RecupererStructureDal(TypeBDD type)
+        {
+            var enr = new BRIDATOEnrVersion_base();
+            enr.iType = (int)type;
+            SQLSelectEnregistrements(new BRIDATOEnrVersion_base[] { enr });
+            if (!premierEnregistrementExist())
+                return null;
+            return this.RecupererStructureDal(type, enregistrements.Max(v => v.iVersion));
         }
 
         /// <summary>

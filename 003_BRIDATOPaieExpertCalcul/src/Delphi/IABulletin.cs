@@ -13,11 +13,11 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using Bridato.UtilsDivers;
-using Bridato.UtilsDivers.OfficeVisuel;
-using Bridato.UtilsDivers.Kbm.Legacy;
-using Bridato.UtilsDivers.Diagnostics;
 using BRIDATO.Util;
 using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
+using BRIDATOEnrGrille = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrGrille;
+using BRIDATOEnrLigne_grille = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrLigne_grille;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
 
 namespace BRIDATO.PaieExpert.Calcul.Delphi
 {

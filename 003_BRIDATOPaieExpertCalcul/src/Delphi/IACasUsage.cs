@@ -222,7 +222,7 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                             dossierEffectifMensuel.Nom,
                             dossierBullLignesAnneeGlissante.Nom,
                             dossierPeRttSaisissable.Nom,
-                            tailleMax,
+                            (int)tailleMax,
                             nouvellesValeursReferences) != 0)
                     {
                         // On failure, the output buffer holds the engine's message instead of a

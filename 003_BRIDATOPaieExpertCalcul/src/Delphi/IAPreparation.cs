@@ -19,7 +19,15 @@ using Bridato.UtilsDivers;
 using Bridato.UtilsDivers.Kbm;
 using Bridato.UtilsDivers.Kbm.Auto;
 using Bridato.UtilsDivers.LiaisonDelphi;
-using static BRIDATO.PaieExpert.Calcul.Delphi.BridatoEnrMemoire;
+using static BRIDATO.PaieExpert.Calcul.BridatoEnrMemoire;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOEnrReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrReference;
+using BRIDATOEnrOrganisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrOrganisme;
+using BRIDATOEnrTaux_organisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrTaux_organisme;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOEnrJour_ferie = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrJour_ferie;
+using BRIDATOEnrEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvt_acquisition_cp;
+using BRIDATOEnrEvt_type = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrEvt_type;
 
 namespace BRIDATO.PaieExpert.Calcul.Delphi
 {
@@ -417,25 +425,25 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                 fichierMemReferentiel.Nom,
                 fichierMemChequesVacances.Nom,
                 fichierMemRepos.Nom,
-                infoContratPeriode: fichierMemInfoContrats.Nom,
-                reglesConvActives: fichierMemReglesConvActives.Nom,
-                eltRegulCotis: fichierMemEltRegulCotis.Nom,
-                regulPaieAdhesion: fichierMemRegulPaieAdhesion.Nom,
-                variablesPrec: fichierMemVariablesPrec.Nom,
-                valFraisProPerso: fichierMemValFraisPro.Nom,
-                valeurAnterieureSaisie: fichierMemValAnterieure.Nom,
-                tpsTravailDepart: fichierMemTpsTravailDepart.Nom,
-                effectifMensuel: fichierMemEffectifMensuel.Nom,
-                modulationChomage: fichierMemModulationChomage.Nom,
-                entreprise: fichierMemEntreprise.Nom,
-                donneesMensuellesExclues: fichierMemDonneesMensuellesExclues.Nom,
-                evtAcqCP: fichierMemEvtAcqCP.Nom,
+                CFMInfoContratPeriode: fichierMemInfoContrats.Nom,
+                CFMReglesConvActives: fichierMemReglesConvActives.Nom,
+                CFMEltRegulCotis: fichierMemEltRegulCotis.Nom,
+                CFMRegulAdhesion: fichierMemRegulPaieAdhesion.Nom,
+                CFMVariablesPrec: fichierMemVariablesPrec.Nom,
+                CFMValFraisProPerso: fichierMemValFraisPro.Nom,
+                CFMValeurAnterieureSaisie: fichierMemValAnterieure.Nom,
+                CFMTempsTravailDepart: fichierMemTpsTravailDepart.Nom,
+                CFMEffectifMensuel: fichierMemEffectifMensuel.Nom,
+                CFMModulationChomage: fichierMemModulationChomage.Nom,
+                CFMEntreprise: fichierMemEntreprise.Nom,
+                CFMDonneesMensuellesExclues: fichierMemDonneesMensuellesExclues.Nom,
+                CFMEvtAcqCP: fichierMemEvtAcqCP.Nom,
                 fichierMemFichierBullLignesAnneeGlissante.Nom,
-                fichesHoraire: fichierMemFichesHoraire.Nom,
+                CFMFicheHoraire: fichierMemFichesHoraire.Nom,
                 fichierMemHoraireHeuresTheo.Nom,
-                parametrageRegleConvEtablissment: fichierMemParamRegleConvEtablissment.Nom,
-                fichierContratPrec: fichierMemContratLie.Nom,
-                fichierEvtDuree: fichierMemEltDureees.Nom,
+                CFMParametrageRegleConvEtab: fichierMemParamRegleConvEtablissment.Nom,
+                CFMContratLie: fichierMemContratLie.Nom,
+                CFMEvtDuree: fichierMemEltDureees.Nom,
                 tauxAt == null ? 0d : tauxAt.rTx,
                 NBCHAINO_petit,
                 idHoraireCtt == null ? 0 : idHoraireCtt.idHor,

@@ -7,6 +7,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bordereaux
 		/// choice.
 		/// </summary>
 		Inconnu = 0,
+		// The name the statement code gives an unset or mixed grouping.
+		Indefinie = Inconnu,
 		Detail = 1,
 		Contrat = 2,
 		Etablissement = 3

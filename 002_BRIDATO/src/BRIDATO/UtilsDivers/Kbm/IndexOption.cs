@@ -14,5 +14,9 @@ public enum IndexOption
     /// <summary>
     /// Every index is kept in key order; the name some table descriptions add for it.
     /// </summary>
-    Ordered = None
+    Ordered = None,
+    /// <summary>
+    /// The primary key: a unique index.
+    /// </summary>
+    Primary = Unique
 }
