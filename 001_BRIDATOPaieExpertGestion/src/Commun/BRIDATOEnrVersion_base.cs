@@ -118,6 +118,8 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,
             DOSSIER = Paie, Dossier = Paie,
+            // The structure file the engine reads describes the common database it connects to.
+            Dal = CPaieBridato, Version_arretee = CPaieBridato,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)

@@ -15,6 +15,24 @@ using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.SQL;
 using BRIDATO.Util;
 using BRIDATO.PaieExpert.Calcul.Delphi;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
+using BRIDATOEnrCondition_critere = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrCondition_critere;
+using BRIDATOTableCondition_critere = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_critere;
+using BRIDATOEnrCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrCondition_regle;
+using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_regle;
+using BRIDATOEnrCritere_valeurs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrCritere_valeurs;
+using BRIDATOTableCritere_valeurs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCritere_valeurs;
+using BRIDATOEnrElt_regle_calcul = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrElt_regle_calcul;
+using BRIDATOTableElt_regle_calcul = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_calcul;
+using BRIDATOEnrElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrElt_composant;
+using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_composant;
+using BRIDATOEnrReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrReference;
+using BRIDATOTableReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableReference;
+using BRIDATOEnrElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrElt_regle_param;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
+using BRIDATOTableParam_evenement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParam_evenement;
 
 namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
 {
@@ -175,7 +193,7 @@ namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
             // Older stored values flagged bMaintien, newest first, so FirstOrDefault below gets
             // the closest carried value. Periods compare as strings, which follows date order only
             // if the MoisAnnee format sorts year first.
-            BRIDATOEnrValeur_reference[] vrM1 = tableValeur_reference.RecupererParContrats(idsCtt)
+            BRIDATOEnrValeur_reference[] vrsM1 = tableValeur_reference.RecupererParContrats(idsCtt)
                 .Where(v => v.bMaintien && string.Compare(v.sPeriode, periodeChaine) < 0)
                 .OrderByDescending(c => c.sPeriode).ToArray();
 
@@ -187,7 +205,7 @@ namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
 
                 if (col != null)
                 {
-                    BRIDATOEnrValeur_reference vrRefEnBase = vrM1.FirstOrDefault(v => v.idRef == vr.idRef && v.idCtt == vr.idCtt);
+                    BRIDATOEnrValeur_reference vrRefEnBase = vrsM1.FirstOrDefault(v => v.idRef == vr.idRef && v.idCtt == vr.idCtt);
                     BRIDATOValeur_reference vrM1 = ValRefM1.FirstOrDefault(v => v.idRef == vr.idRef && v.idCtt == vr.idCtt);
 
                     ValeurTraitementMensuel val = new ValeurTraitementMensuel()
@@ -1460,7 +1478,7 @@ namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
             int[] refs = vrs.Select(vr => vr.idRef).ToArray();
 
             List<(int id, int? typeObjetRef, int? typePj, string code)> types =
-                metierRef.RecupererTypeReferences(refs).Where(r => r.typeObjetRef != 8 && r.typeObjetRef != 9).ToList();
+                metierRef.RecupererTypeReferences(refs).Where(r => r.iType != 8 && r.iType != 9).ToList();
 
             int[] idsTypes = types.Select(t => t.id).ToArray();
 
@@ -1480,7 +1498,7 @@ namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
             List<BRIDATOValeur_reference> vrs = RecupererValeurReference(contrats, periode).Select(v => new BRIDATOValeur_reference(v)).ToList();
             int[] refs = vrs.Select(vr => vr.idRef).ToArray();
 
-            List<int> idsTypes = metierRef.RecupererTypeReferences(refs).Where(r => r.typeObjetRef == 8).Select(r => r.id).ToList();
+            List<int> idsTypes = metierRef.RecupererTypeReferences(refs).Where(r => r.iType == 8).Select(r => r.idId).ToList();
 
             return vrs.Where(vr => idsTypes.Contains(vr.idRef)).ToArray();
         }

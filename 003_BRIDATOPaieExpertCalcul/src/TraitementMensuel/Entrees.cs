@@ -1,12 +1,7 @@
-using BRIDATO.PaieExpert.Gestion.Bordereaux;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Metier.Baremes.Fiscaux;
-using BRIDATO.PaieExpert.Metier.Baremes.Sociaux;
 using BRIDATO.PaieExpert.Metier.Entites;
 using System.Runtime.Serialization;
-using BRIDATO.PaieExpert.Metier.Baremes.Social.Retraite;
 using Bridato.UtilsDivers;
-using BRIDATO.PaieExpert.Metier.Horaires;
     
 namespace BRIDATO.PaieExpert.Calcul.TraitementMensuel
 {

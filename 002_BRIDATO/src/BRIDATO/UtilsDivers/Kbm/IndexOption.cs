@@ -18,5 +18,5 @@ public enum IndexOption
     /// <summary>
     /// The primary key: a unique index.
     /// </summary>
-    Primary = Unique
+    Primary = Unique, PrimaryKey = Unique
 }

@@ -11,6 +11,7 @@ using Bridato.UtilsDivers.Kbm.Auto;
 using BRIDATO.PaieExpert.Calcul.Dossier.Organisme;
 using BRIDATOEnrTaux_organisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrTaux_organisme;
 using TauxOrganismeCommun = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrTaux_organisme;
+using BRIDATOEnrLigne_grille = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrLigne_grille;
 
 namespace BRIDATO.PaieExpert.UtilTNR.Donnee
 {
