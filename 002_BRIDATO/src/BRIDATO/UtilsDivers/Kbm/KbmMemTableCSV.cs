@@ -83,7 +83,10 @@ public abstract class KbmMemTableCSV<T>
         }
         // Trailing NULs are stripped because a memory-mapped view is usually larger than the data
         // written into it and is zero-padded.
-        ChargerDepuisCsv(res.ToString().TrimEnd((char)0), options);
+        var csv = res.ToString().TrimEnd((char)0);
+        if ((options & OptionChargement.Base64) == OptionChargement.Base64)
+            csv = Encoding.GetEncoding(1252).GetString(Convert.FromBase64String(csv));
+        ChargerDepuisCsv(csv, options);
     }
 
 

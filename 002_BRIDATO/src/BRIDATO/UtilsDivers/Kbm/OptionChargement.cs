@@ -17,5 +17,9 @@ public enum OptionChargement
     /// <summary>
     /// The read records are added to the table's.
     /// </summary>
-    Rapide = 0
+    Rapide = 0,
+    /// <summary>
+    /// The file holds the CSV text encoded in Base64 (the older engine's output maps).
+    /// </summary>
+    Base64 = 2
 }

@@ -9,7 +9,6 @@ using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Traitements;
 using BRIDATO.PaieExpert.Metier.Traitements.D5;
-using BRIDATO.PaieExpert.Metier.Traitements.Dossier.Bulletin;
 using BRIDATO.SQL;
 using BRIDATO.Util;
 using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableElt_regle_param;

@@ -1,5 +1,4 @@
 using Bridato.UtilsDivers.Kbm;
-using Bridato.UtilsDivers.LiaisonD5.VuesD5;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Traitements.D5.Kbm;
 using System;
