@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.MemoryMappedFiles;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace Bridato.UtilsDivers
@@ -18,7 +19,21 @@ namespace Bridato.UtilsDivers
         /// Dossier des fichiers qui portent les fichiers mémoire nommés (un fichier par nom, partagé avec le moteur
         /// de paie), fixé au démarrage : les fichiers mémoire nommés n'existent que sous Windows.
         /// </summary>
-        public static string Repertoire { get; set; } = Path.GetTempPath();
+        public static string Repertoire
+        {
+            get { return repertoire; }
+            set
+            {
+                repertoire = value;
+                // Le moteur de paie natif lit ce dossier dans son environnement (BRIDATO_FICHIERS_MEMOIRE) : sous Linux,
+                // Environment.SetEnvironmentVariable n'atteint pas l'environnement natif, d'où setenv.
+                setenv("BRIDATO_FICHIERS_MEMOIRE", value, 1);
+            }
+        }
+        private static string repertoire = Path.GetTempPath();
+
+        [DllImport("libc")]
+        private static extern int setenv(string nom, string valeur, int remplacer);
 
         /// <summary>
         /// Crée le fichier mémoire nommé ; son fichier disparaît quand il est libéré.
