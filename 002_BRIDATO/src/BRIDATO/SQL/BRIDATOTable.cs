@@ -28,16 +28,33 @@ namespace BRIDATO.SQL
 			this.cnx = cnx;
 			this.bArchive = bArchive;
 			this.outilSQL = new BRIDATOChaineSQL(cnx);
-			this.enregistrements = new T[0];
+			this.selection = new T[0];
 		}
 
 		public BRIDATOBddCnx cnx { get; }
 		public BRIDATOChaineSQL outilSQL { get; }
 
+		private T[] selection;
+		private bool selectionFaite;
+
 		/// <summary>
-		/// Enregistrements lus par la dernière sélection.
+		/// Enregistrements lus par la dernière sélection ; avant toute sélection, toute la table, lue à la première
+		/// lecture (ses lecteurs prennent les enregistrements d'une table qui vient d'être construite).
 		/// </summary>
-		public T[] enregistrements { get; protected set; }
+		public T[] enregistrements
+		{
+			get
+			{
+				if (!this.selectionFaite)
+					recupAll();
+				return this.selection;
+			}
+			protected set
+			{
+				this.selection = value;
+				this.selectionFaite = true;
+			}
+		}
 
 		/// <summary>
 		/// Attribut table du type d'enregistrement.
