@@ -51,7 +51,7 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                             Cache.CacheCPaieBRIDATO.GetFamille(cnxDia).NomFichierMemoire,
                             Cache.CacheCPaieBRIDATO.GetFamilleRubrique(cnxDia).NomFichierMemoire,
                             Cache.CacheCPaieBRIDATO.GetLignePlanPaie(cnxDia).NomFichierMemoire,
-                            Cache.CacheCPaieBRIDATO.GetLignePlanPaie(cnxDia).NomFichierMemoire,
+                            Cache.CacheCPaieBRIDATO.GetPlanPaie(cnxDia).NomFichierMemoire,
                             out adrIa) != 0)
                     {
                         throw new Exception(string.Format("Erreur lors de l'initialisation de l'IA {0}", GetNomIA()));
@@ -66,7 +66,7 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
 
         protected override bool LibererIA()
         {
-            return AppelMoteurPaie.LibererIAPrepaPaie(adrIa) == 0;
+            return AppelMoteurPaie.LibererIACalculBordereau(adrIa) == 0;
         }
 
         protected override string GetNomIA()

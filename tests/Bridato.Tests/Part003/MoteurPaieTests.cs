@@ -81,6 +81,16 @@ namespace Bridato.Tests.Part003
 		}
 
 		[Fact]
+		public void SessionDeBordereauLibereeParSaFin()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_bdx", 9310005);
+			// The engine holds a bounded number of sessions: a statement session that is not freed at
+			// its end makes the later ones fail to start.
+			for (int i = 0; i < 300; i++)
+				using (new IABordereau(cnxDia)) { }
+		}
+
+		[Fact]
 		public void ErreurDuMoteurArriveEnDelphiExceptionAvecSonMessage()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_err", 9310002);
