@@ -10,7 +10,8 @@
  *   "@@TABLEDEF END@@"
  *   "NAME";"NAME2",                                     (column order)
  *   "value";"value",                                    (one line per record)
- * Values: quoted when not empty (always for strings), "" doubled, escapes %% %c %n %0.
+ * Values: quoted when not empty (always for strings, and memos so that they read back as ""), ""
+ * doubled, escapes %% %c %n %0.
  */
 #define _GNU_SOURCE
 #include "kbm.h"
@@ -402,12 +403,12 @@ static void ajouter(Texte *x, const char *s)
 
 static int est_chaine(const char *type)
 {
-	return !strcmp(type, "String") || !strcmp(type, "FixedChar") || !strcmp(type, "WideString");
+	return !strcmp(type, "String") || !strcmp(type, "FixedChar") || !strcmp(type, "WideString") || !strcmp(type, "Memo");
 }
 
 static int largeur(const char *type, int taille)
 {
-	if (est_chaine(type) || !strcmp(type, "Memo")) return taille;
+	if (est_chaine(type)) return taille;
 	if (!strcmp(type, "SmallInt")) return 6;
 	if (!strcmp(type, "Integer") || !strcmp(type, "AutoInc")) return 10;
 	if (!strcmp(type, "Word") || !strcmp(type, "Boolean")) return 4;
@@ -452,6 +453,19 @@ int table_ecrire(const Table *t, char *nom)
 			}
 		}
 		ajouter(&x, ",\r\n");
+	}
+
+	if (t->base64) {
+		static const char b64[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
+		Texte y = {0};
+		const unsigned char *o = (const unsigned char *)x.b;
+		for (size_t i = 0; i < x.n; i += 3) {
+			unsigned v = o[i] << 16 | (i + 1 < x.n ? o[i + 1] << 8 : 0) | (i + 2 < x.n ? o[i + 2] : 0);
+			char q[5] = {b64[v >> 18], b64[(v >> 12) & 63], i + 1 < x.n ? b64[(v >> 6) & 63] : '=', i + 2 < x.n ? b64[v & 63] : '=', 0};
+			ajouter(&y, q);
+		}
+		free(x.b);
+		x = y;
 	}
 
 	/* A fresh name like Path.GetRandomFileName's: 8 + '.' + 3 characters of [a-z0-5]. */

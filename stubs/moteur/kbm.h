@@ -19,6 +19,7 @@ typedef struct {
 	int nlig, caplig;
 	char ***val;       /* val[ligne][colonne]: NULL = no value (written as nothing) */
 	int zero_reels;    /* when writing: a Float with no value is written 0 (non-nullable members) */
+	int base64;        /* when writing: the map holds the CSV in Base64 (the older D5 wrapper's reading) */
 } Table;
 
 /* Last error of the calling thread (UTF-8); every failing export sets it. */

@@ -11,8 +11,8 @@
  *   . pay-plan code: the contract's PP_CODE when the plan exists, else the first plan whose
  *     PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the first plan;
  *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month,
- *     on the plan's first rubric that takes an entered salary base and rate (else its first rubric
- *     below 2000), base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
+ *     on the plan's first rubric below 2000 that takes an entered salary base and rate (else its
+ *     first rubric below 2000), base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
  *     and one per applicable rule with a rubric (REG_I_CODE) active in the month: its calculation
  *     elements of type ELT_I_TYPE 1..6 fill base, rate, amount (employee) and base, rate, amount
  *     (employer) with ELT_R_COEFF x the sum of their components, a component being worth its
@@ -547,7 +547,7 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const ui
 	int n = rubriques_plan(ia, plan, &m, rubs, 512), rubSalaire = 0;
 	for (int i = 0; i < n && !rubSalaire; i++) {
 		int r = ligne_rubrique(ia->rub, rubs[i]);
-		if (r >= 0 && tb(ia->rub, r, "RUB_B_SAI_BASE_SAL") && tb(ia->rub, r, "RUB_B_SAI_TAUX_SAL"))
+		if (rubs[i] < 2000 && r >= 0 && tb(ia->rub, r, "RUB_B_SAI_BASE_SAL") && tb(ia->rub, r, "RUB_B_SAI_TAUX_SAL"))
 			rubSalaire = rubs[i];
 	}
 	for (int i = 0; i < n && !rubSalaire; i++)
@@ -866,26 +866,16 @@ static void reference_a_renseigner(void *ctx, const Regles *r, long reg, long re
 	tsetb(x->sortie, s, "VR_B_MAINTIEN", 0);
 }
 
-EXPORT uint32_t ReferenceContratARenseigner(CHAINE cfmEtablissement, CHAINE cfmSalarie, CHAINE cfmAnciennete, CHAINE cfmContrat, int32_t moisCalcul,
-	int32_t anneeCalcul, CHAINE cfmRegleEtablissement, CHAINE cfmRegleContrat, CHAINE cfmRegle, CHAINE cfmStructureValeurReference,
-	CHAINE cfmConditions, CHAINE cfmCriteres, CHAINE cfmCriteresValeurs, CHAINE cfmElementsCalcul, CHAINE cfmComposantsElement,
-	CHAINE cfmReferences, CHAINE cfmRegleCommun, CHAINE cfmConditionsCommun, CHAINE cfmCriteresCommun, CHAINE cfmCriteresValeursCommun,
-	CHAINE cfmElementsCalculCommun, CHAINE cfmComposantsElementCommun, CHAINE cfmReferencesCommun, CHAINE cfmConvCollRegle,
-	CHAINE cfmLibellesReference, CHAINE cfmEltParam, CHAINE cfmGrille, CHAINE cfmLigneGrille, CHAINE cfmSalaireDeBase,
-	CHAINE cfmEffectifAnnuel, CHAINE cfmEltRegleParamDossier, CHAINE cfmReferentielValeurContrat, CHAINE cfmEffectifMensuel,
-	CHAINE cfmLignesBullAnneeGlissante, CHAINE cfmContratsAffectesPeRttSaisissable, int32_t tailleNomFichierMap, uint8_t *cfmRetourValeurReference)
+/* The reference values to fill, from the 33 maps in the order of 003's signature (a NULL name is
+ * skipped); base64: the output map holds the CSV in Base64, as the older wrapper reads it. */
+static uint32_t references_a_renseigner(CHAINE *noms, int32_t moisCalcul, int32_t anneeCalcul, int32_t tailleNomFichierMap,
+	uint8_t *cfmRetourValeurReference, int base64)
 {
 	Table *etab = NULL, *sal = NULL, *ctt = NULL, *re = NULL, *rc = NULL, *svr = NULL, *conv = NULL, *libref = NULL;
 	Regles d = {0}, c = {0};
-	CHAINE noms[] = {cfmEtablissement, cfmSalarie, cfmAnciennete, cfmContrat, cfmRegleEtablissement, cfmRegleContrat, cfmRegle,
-			 cfmStructureValeurReference, cfmConditions, cfmCriteres, cfmCriteresValeurs, cfmElementsCalcul, cfmComposantsElement,
-			 cfmReferences, cfmRegleCommun, cfmConditionsCommun, cfmCriteresCommun, cfmCriteresValeursCommun, cfmElementsCalculCommun,
-			 cfmComposantsElementCommun, cfmReferencesCommun, cfmConvCollRegle, cfmLibellesReference, cfmEltParam, cfmGrille,
-			 cfmLigneGrille, cfmSalaireDeBase, cfmEffectifAnnuel, cfmEltRegleParamDossier, cfmReferentielValeurContrat,
-			 cfmEffectifMensuel, cfmLignesBullAnneeGlissante, cfmContratsAffectesPeRttSaisissable};
 	Table **dest[] = {&etab, &sal, NULL, &ctt, &re, &rc, &d.regles, &svr, NULL, NULL, NULL, &d.elts, &d.comps, &d.refs, &c.regles, NULL,
 			  NULL, NULL, &c.elts, &c.comps, &c.refs, &conv, &libref, &c.params, NULL, NULL, NULL, NULL, &d.params, NULL, NULL, NULL, NULL};
-	int code = charger(33, noms, dest, 0);
+	int code = charger(33, noms, dest, 1);
 	if (code == OK && (moisCalcul < 1 || moisCalcul > 12)) {
 		erreur("Mois de calcul invalide : %d", moisCalcul);
 		code = ERR_CALCUL;
@@ -896,6 +886,7 @@ EXPORT uint32_t ReferenceContratARenseigner(CHAINE cfmEtablissement, CHAINE cfmS
 	}
 	Mois m = mois_de(anneeCalcul, moisCalcul);
 	Recherche x = {{NULL, &d, NULL, &m, 0, 0, 0}, table_structure(svr), d.refs, c.refs, libref, ctt, 0, 0, 0};
+	x.sortie->base64 = base64;
 	for (int k = 0; k < ctt->nlig; k++) {
 		x.ev.ctt = ti(ctt, k, "CTT_ID");
 		x.lctt = k;
@@ -921,6 +912,48 @@ fin:
 		if (dest[i])
 			table_liberer(*dest[i]);
 	return code;
+}
+
+/* Two wrappers import this export with 37 arguments: 003's (cfmEtablissement, cfmSalarie,
+ * cfmAnciennete, cfmContrat, moisCalcul, anneeCalcul, 29 maps, tailleNomFichierMap, buffer) and the
+ * older one of 004 Traitements/D5 (schema, "host:port", user, password, structure file, the same
+ * four maps, moisCalcul, anneeCalcul, 24 maps, tailleNomFichierMap, buffer). Every argument takes
+ * one 64-bit slot, so the month tells them apart: slot 4 in the first, slot 9 in the second. */
+EXPORT uint32_t ReferenceContratARenseigner(uintptr_t a0, uintptr_t a1, uintptr_t a2, uintptr_t a3, uintptr_t a4, uintptr_t a5, uintptr_t a6,
+	uintptr_t a7, uintptr_t a8, uintptr_t a9, uintptr_t a10, uintptr_t a11, uintptr_t a12, uintptr_t a13, uintptr_t a14, uintptr_t a15,
+	uintptr_t a16, uintptr_t a17, uintptr_t a18, uintptr_t a19, uintptr_t a20, uintptr_t a21, uintptr_t a22, uintptr_t a23, uintptr_t a24,
+	uintptr_t a25, uintptr_t a26, uintptr_t a27, uintptr_t a28, uintptr_t a29, uintptr_t a30, uintptr_t a31, uintptr_t a32, uintptr_t a33,
+	uintptr_t a34, int32_t tailleNomFichierMap, uint8_t *cfmRetourValeurReference)
+{
+	uintptr_t a[] = {a0, a1, a2, a3, a4, a5, a6, a7, a8, a9, a10, a11, a12, a13, a14, a15, a16, a17, a18, a19, a20, a21, a22, a23, a24,
+			 a25, a26, a27, a28, a29, a30, a31, a32, a33, a34};
+#define M(i) ((CHAINE)a[i])
+	if ((uint32_t)a4 >= 1 && (uint32_t)a4 <= 12) {
+		CHAINE noms[33];
+		for (int i = 0; i < 33; i++)
+			noms[i] = M(i < 4 ? i : i + 2);
+		return references_a_renseigner(noms, (int32_t)a4, (int32_t)a5, tailleNomFichierMap, cfmRetourValeurReference, 0);
+	}
+	if ((uint32_t)a9 >= 1 && (uint32_t)a9 <= 12) {
+		if (fichier_structure(M(4))) {
+			ecrire_u16(cfmRetourValeurReference, tailleNomFichierMap, derniere_erreur());
+			return ERR_FICHIER;
+		}
+		/* 003's order: the D5 maps where they stand, NULL for the 003 maps it does not send. */
+		CHAINE noms[33] = {M(5), M(6), M(7), M(8), M(11), M(12), M(13), M(14), M(15), M(16), M(17), M(18), M(19), M(20), M(21), M(22), M(23),
+				   M(24), M(25), M(26), M(27), M(28), M(29), M(30), M(31), M(32), M(33), NULL, NULL, NULL, NULL, NULL, NULL};
+		CHAINE grilleConventionnelle[] = {M(34)};
+		Table **rien[] = {NULL};
+		if (charger(1, grilleConventionnelle, rien, 0)) {
+			ecrire_u16(cfmRetourValeurReference, tailleNomFichierMap, derniere_erreur());
+			return ERR_FICHIER;
+		}
+		return references_a_renseigner(noms, (int32_t)a9, (int32_t)a10, tailleNomFichierMap, cfmRetourValeurReference, 1);
+	}
+#undef M
+	erreur("Mois de calcul invalide");
+	ecrire_u16(cfmRetourValeurReference, tailleNomFichierMap, derniere_erreur());
+	return ERR_CALCUL;
 }
 
 /* ---------------------------------------------------------------- contribution statement */
