@@ -8,7 +8,7 @@
  * and LibererFichierMap removes it. What it computes, from its inputs only:
  *
  * - Pay preparation (InitialiserIAPrepaPaie, FournirInfosDossierIAPrepaPaie, ExecuterIAPrepaPaie):
- *   . pay-plan code: the contract's PP_CODE when the plan exists, else the first plan whose
+ *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first plan whose
  *     PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the first plan;
  *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month,
  *     on the plan's first rubric below 2000 that takes an entered salary base and rate (else its
@@ -429,6 +429,9 @@ static const char *choisir_plan(const IA *ia, const Table *ctt)
 	const char *code = ts(ctt, 0, "PP_CODE"), *statut = ts(ctt, 0, "CTT_STATUT_CATEGORIEL");
 	for (int l = 0; ia->pp && l < ia->pp->nlig; l++)
 		if (*code && strcmp(ts(ia->pp, l, "PP_CODE"), code) == 0)
+			return code;
+	for (int l = 0; ia->lpp && l < ia->lpp->nlig; l++)
+		if (*code && strcmp(ts(ia->lpp, l, "PP_CODE"), code) == 0)
 			return code;
 	for (int l = 0; *statut && ia->pp && l < ia->pp->nlig; l++)
 		if (strstr(ts(ia->pp, l, "PP_MEMO_STATUT_CATEG_AGIRC"), statut))
