@@ -76,10 +76,11 @@ void ecrire_u16(uint8_t *tampon, int taille, const char *s)
 	const unsigned char *p = (const unsigned char *)s;
 	while (*p && n < taille) {
 		unsigned c = *p++;
-		if (c >= 0xE0 && p[0] && p[1]) {
+		/* UTF-8 (the messages), else a code page 1252 byte from a map, taken as Latin-1 */
+		if (c >= 0xE0 && (p[0] & 0xC0) == 0x80 && (p[1] & 0xC0) == 0x80) {
 			c = ((c & 0x0F) << 12) | ((p[0] & 0x3F) << 6) | (p[1] & 0x3F);
 			p += 2;
-		} else if (c >= 0xC0 && p[0]) {
+		} else if (c >= 0xC0 && c < 0xE0 && (p[0] & 0xC0) == 0x80) {
 			c = ((c & 0x1F) << 6) | (p[0] & 0x3F);
 			p++;
 		}

@@ -10,7 +10,8 @@
  * - Pay preparation (InitialiserIAPrepaPaie, FournirInfosDossierIAPrepaPaie, ExecuterIAPrepaPaie):
  *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first plan whose
  *     PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the first plan;
- *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month,
+ *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month
+ *     (the rows of its latest SDB_DATE_PERIODE not after the month),
  *     on the plan's first rubric below 2000 that takes an entered salary base and rate (else its
  *     first rubric below 2000), base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
  *     and one per applicable rule with a rubric (REG_I_CODE) active in the month: its calculation
@@ -556,9 +557,19 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const ui
 	for (int i = 0; i < n && !rubSalaire; i++)
 		if (rubs[i] < 2000)
 			rubSalaire = rubs[i];
+	/* the salary rows of the latest period (SDB_DATE_PERIODE) not after the month */
+	char derniere[16] = "";
+	for (int pas = 0; pas < 2; pas++)
 	for (int l = 0; rubSalaire && l < sdb->nlig; l++) {
 		if ((tv(sdb, l, "CTT_ID") && ti(sdb, l, "CTT_ID") != idCtt) || !chevauche(ts(sdb, l, "SDB_DATE_DEB"), ts(sdb, l, "SDB_DATE_FIN"), &m) ||
-		    strcmp(ts(sdb, l, "SDB_DATE_PERIODE"), m.per) > 0)
+		    strncmp(ts(sdb, l, "SDB_DATE_PERIODE"), m.per, 6) > 0)
+			continue;
+		if (pas == 0) {
+			if (strcmp(ts(sdb, l, "SDB_DATE_PERIODE"), derniere) > 0)
+				snprintf(derniere, sizeof derniere, "%s", ts(sdb, l, "SDB_DATE_PERIODE"));
+			continue;
+		}
+		if (strcmp(ts(sdb, l, "SDB_DATE_PERIODE"), derniere) != 0)
 			continue;
 		int v = tajout(vars);
 		double base = tr(sdb, l, "SDB_R_BASE_SAL"), taux = tr(sdb, l, "SDB_R_TX_SAL");
