@@ -4,6 +4,7 @@ using Bridato.Tests.Metier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Calcul.TraitementMensuel;
 using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATO.PaieExpert.Metier;
 using Xunit;
 
 namespace Bridato.Tests.Part003
@@ -26,6 +27,25 @@ namespace Bridato.Tests.Part003
 			DossierDeTest.Executer($"INSERT INTO {paie}.ELT_REGLE_CALCUL (ELT_ID, REG_ID) VALUES (9101, 9101)");
 			DossierDeTest.Executer($"INSERT INTO {paie}.ELT_COMPOSANT (ELT_ID, REF_ID, EC_REF_LIBELLE) VALUES (9101, @ref, 'Prime d''objectif')", ("@ref", IdReference));
 			return idContrat;
+		}
+
+		[Fact]
+		public void ValeurDeReferenceAttendueListeeJusquaSaSaisie()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_vr", 9310003);
+			int idContrat = ContratSousRegle(cnxDia, "t_003_vr");
+			var metier = new BRIDATOMetierCasUsage(cnxDia);
+			BRIDATOEnrContrat contrat = new BRIDATOTableContrat(cnxDia.GetConnexionPaieAdresseEnCours()).SelectUnEnregistrement(idContrat);
+
+			BRIDATOEnrValeur_reference aSaisir = Assert.Single(metier.RecupValRefASaisir(contrat, DossierDeTest.Periode));
+			Assert.Equal((IdReference, idContrat, 0), (aSaisir.idRef, aSaisir.idCtt, aSaisir.idId));
+
+			aSaisir.sValeur = "150";
+			metier.SauvegarderValeurReference(aSaisir);
+
+			BRIDATOEnrValeur_reference saisie = Assert.Single(metier.RecupValRefASaisir(contrat, DossierDeTest.Periode));
+			Assert.NotEqual(0, saisie.idId);
+			Assert.Equal("150", saisie.sValeur);
 		}
 
 		[Fact]
