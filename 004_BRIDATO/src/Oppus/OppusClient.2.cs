@@ -1,5 +1,4 @@
 using Oppus;
-using System = global::System;
 
 namespace Oppus
 {

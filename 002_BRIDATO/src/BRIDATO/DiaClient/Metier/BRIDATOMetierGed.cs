@@ -76,6 +76,33 @@ namespace BRIDATO.DiaClient.Metier
         }
 
         /// <summary>
+        /// Documents of the client file filed under the node of the filing plan (or under its
+        /// sub-nodes too, when asked) that match the filter.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr[] recupereListeDocument(long idAdr, BRIDATOEnrArboged planClasse, BRIDATOGedFiltre filtre, bool bSousPlans)
+        {
+            BRIDATOEnrArboged_noeud[] noeuds = this.LireNoeuds();
+            HashSet<long> plans = new HashSet<long> { planClasse.idId };
+            int nombre = 0;
+            while (bSousPlans && plans.Count > nombre)
+            {
+                nombre = plans.Count;
+                foreach (BRIDATOEnrArboged_noeud noeud in noeuds.Where(n => plans.Contains(n.idParent)))
+                    plans.Add(noeud.idId);
+            }
+            return this.recupereListeDocument(idAdr, filtre, null).Where(doc => plans.Contains(doc.idArboged)).ToArray();
+        }
+
+        /// <summary>
+        /// The node of the filing plan, with its full label; null when none.
+        /// </summary>
+        public BRIDATOEnrArboged RecupererPlanDeClassement(long idArboged)
+        {
+            BRIDATOEnrArboged_noeud noeud = this.LireNoeuds().FirstOrDefault(n => n.idId == idArboged);
+            return noeud == null ? null : new BRIDATOEnrArboged { idId = noeud.idId, sLibelle = noeud.sLibelle, sLibelleComplet = this.getLibelleFromArbogedid(idArboged) };
+        }
+
+        /// <summary>
         /// Filing plan of the employee space of a client file (the file of the filter's criteria, or
         /// the current file), with the documents of the filter when asked for.
         /// </summary>

@@ -114,7 +114,7 @@ namespace BRIDATO.PaieExpert.Metier
 			// GetFileName keeps only the last path segment of the remote name, so the temporary
 			// file always lands directly in the temporary directory.
 			string nomFichier = System.IO.Path.GetFileName(docAPI.Nom + ".pdf");
-			string docPath = BRIDATOFile.RecupererRepertoireTemporaire(cnxDia)?.ToString() + "\\" + nomFichier;
+			string docPath = BRIDATOFile.RecupererRepertoireTemporaire(cnxDia)?.ToString() + System.IO.Path.DirectorySeparatorChar + nomFichier;
 			BRIDATOEnrDoc_arbo_adr docArbo = new BRIDATOEnrDoc_arbo_adr();
 			docArbo.idAdr = cnxDia.iAdrIdEnCours;
 			docArbo.idArboged = Convert.ToInt64(planClass);
