@@ -37,6 +37,7 @@ class Serveur(BaseHTTPRequestHandler):
         self.send_response(code)
         self.send_header("Content-Type", type_contenu)
         self.send_header("Content-Length", str(len(corps)))
+        self.send_header("Connection", "close")
         self.end_headers()
         self.wfile.write(corps)
 

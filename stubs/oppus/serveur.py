@@ -40,14 +40,16 @@ class Serveur(BaseHTTPRequestHandler):
         self.send_response(code)
         self.send_header("Content-Type", type_contenu)
         self.send_header("Content-Length", str(len(corps)))
+        self.send_header("Connection", "close")
         self.end_headers()
         self.wfile.write(corps)
 
     def corps(self):
-        longueur = int(self.headers.get("Content-Length") or 0)
-        return json.loads(self.rfile.read(longueur) or b"null")
+        return json.loads(self.recu or b"null")
 
     def traiter(self, verbe):
+        # The whole request is read before any answer, so that closing the connection loses nothing.
+        self.recu = self.rfile.read(int(self.headers.get("Content-Length") or 0))
         p = [unquote(x) for x in urlparse(self.path).path.split("/")[1:]]
         if verbe == "GET" and p[:1] == ["pdf"]:
             fichier = chemin(*p[1:])

@@ -129,7 +129,7 @@ namespace BRIDATO.API
         QuantiteManquante = 38,
     }
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
-    internal enum EnumErreursJournal
+    internal enum BRIDATOEnumErreursJournal
     {
         [System.Runtime.Serialization.EnumMember(Value = @"compteExisteDeja")]
         CompteExisteDeja = 0,

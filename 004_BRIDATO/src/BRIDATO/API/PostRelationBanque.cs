@@ -6,7 +6,7 @@ namespace BRIDATO.API
 
 	[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
 	
-	internal class PostRelationBanque : Relations 
+	internal class PostRelationBanque : Relation 
 	{
 		[Newtonsoft.Json.JsonProperty("BanqueParDefaut", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
 		public bool BanqueParDefaut { get; set; }

@@ -1,0 +1,9 @@
+namespace BRIDATO.PaieExpert.Metier.LienCompta
+{
+	/// <summary>
+	/// Journal d'une comptabilité.
+	/// </summary>
+	internal interface IACDComptaJournal
+	{
+	}
+}
