@@ -16,7 +16,7 @@ namespace Bridato.Tests.Api
 		internal StandIn(string script, params string[] arguments)
 		{
 			string racine = AppContext.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(racine, "stubs")))
+			while (!File.Exists(Path.Combine(racine, "stubs", script)))
 				racine = Path.GetDirectoryName(racine.TrimEnd(Path.DirectorySeparatorChar));
 			ProcessStartInfo info = new ProcessStartInfo("python3") { UseShellExecute = false, RedirectStandardOutput = true };
 			info.ArgumentList.Add(Path.Combine(racine, "stubs", script));
