@@ -55,20 +55,11 @@ namespace Bridato.Tests.Metier
 		}
 
 		/// <summary>
-		/// The few reference rows the tests read that the shipped common data may lack: event
-		/// families, types and settings of paid and sick leave (copied into a new client file),
-		/// seniority types of a new contract (DSN S21.G00.86.001), a collective-agreement parameter
-		/// and a rule type that is prorated.
+		/// The few reference rows the tests read that the shipped common data lacks: a
+		/// collective-agreement parameter and a rule type that is prorated.
 		/// </summary>
 		private static void SemerDonneesCommunes()
 		{
-			Executer($"INSERT IGNORE INTO `{BaseCommune}`.EVT_FAMILLE (EF_ID, EF_LIBELLE, EF_CODE) VALUES (1, 'Congés payés', '1'), (2, 'Arrêts de travail', '2')");
-			Executer($"INSERT IGNORE INTO `{BaseCommune}`.EVT_TYPE (ET_ID, ET_LIBELLE, EF_ID, ET_CODE, EF_CODE) VALUES (1, 'Congés payés', 1, 'CP', '1'), (2, 'Maladie', 2, 'MAL', '2')");
-			foreach ((string famille, string type, string libelle) in new[] { ("1", "CP", "Congés payés"), ("2", "MAL", "Maladie") })
-				Executer($"INSERT INTO `{BaseCommune}`.PARAM_EVENEMENT (PE_LIBELLE, PE_UNITE, ET_CODE, EF_CODE) SELECT @libelle, 'J', @type, @famille FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `{BaseCommune}`.PARAM_EVENEMENT WHERE EF_CODE = @famille)",
-					("@libelle", libelle), ("@type", type), ("@famille", famille));
-			Executer($"INSERT INTO `{BaseCommune}`.DSN_CONTROLE (DC_SEGMENT, DC_LIB, DC_DATATYPE, DC_I_PHASE) VALUES ('S21.G00.86.001', 'Type', 'T_MET_ANC', 3)");
-			Executer($"INSERT INTO `{BaseCommune}`.LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES (3, 'T_MET_ANC', '01', 'Ancienneté dans l''entreprise'), (3, 'T_MET_ANC', '07', 'Ancienneté pour le maintien de salaire')");
 			Executer($"INSERT IGNORE INTO `{BaseCommune}`.PARAMETRE_CONVENTIONNEL (PC_CODE, CC_CODE, PC_LIB) VALUES ('1486A', '1486', 'Bureaux d''études techniques')");
 			Executer($"INSERT INTO `{BaseCommune}`.LISTE_TYPE_REGLE (LTR_I_TYPE, LTR_I_VALEUR, LTR_LIBELLE, LTR_I_TYPE_RGCP) VALUES (2, 99, 'Prime proratisée', 1)");
 		}

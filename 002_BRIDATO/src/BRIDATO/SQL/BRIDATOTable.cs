@@ -69,10 +69,12 @@ namespace BRIDATO.SQL
 		}
 
 		/// <summary>
-		/// 'début;nombre' (ou 'nombre') vers la clause LIMIT de MySQL.
+		/// 'début;nombre' (ou 'nombre', ou 'LIMIT nombre' comme BRIDATOMetierCommun le passe) vers la clause LIMIT de MySQL.
 		/// </summary>
 		private static string Limite(string psLimit)
 		{
+			if (psLimit.TrimStart().StartsWith("LIMIT ", StringComparison.OrdinalIgnoreCase))
+				psLimit = psLimit.TrimStart().Substring("LIMIT ".Length);
 			string[] parties = psLimit.Split(new[] { ';', ',' }, StringSplitOptions.TrimEntries);
 			return string.Join(", ", parties.Select(p => int.Parse(p, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)));
 		}
