@@ -67,7 +67,13 @@ INSERT INTO DSN_CONTROLE (DC_SEGMENT, DC_LIB, DC_DATATYPE, DC_I_PHASE) VALUES
 	('S21.G00.85.010', 'Nature juridique de l''entité d''affectation', 'NATURE_JURIDIQUE', 3),
 	('S21.G00.86.001', 'Type d''ancienneté', 'TYPE_ANCIENNETE', 3);
 
--- Valeurs des listes de la norme DSN, par type de données.
+-- Valeurs des listes de la norme DSN, par type de données. Restent à reporter du cahier technique : toutes les valeurs
+-- de POINT_DEPOT, EVENEMENT_DECLENCHEUR, TYPE_CONTACT, IMPLANTATION, REMUNERATION_EXPATRIES, NIVEAU_FORMATION,
+-- NIVEAU_DIPLOME, PCS_ESE, COMPLEMENT_PCS_ESE, MOTIF_EXCLUSION_DSN, GESTION_ASSURANCE_CHOMAGE, DELEGATAIRE_MALADIE,
+-- CODE_METIER_BTP, CODE_RISQUE_AT, TEMPS_PARTIEL_COTISANT_TEMPS_PLEIN, STATUT_BOETH, MOTIF_NON_ASSUJETTISSEMENT,
+-- TYPE_PRIME, TYPE_AUTRE_REVENU_BRUT, MOTIF_REPRISE, STATUT_PARTICULIER, TYPE_AYANT_DROIT, CODE_COTISATION_ETABLISSEMENT,
+-- et les autres valeurs de NATURE_JURIDIQUE, TYPE_ANCIENNETE, DISPOSITIF_POLITIQUE et COMPLEMENT_REGIME_BASE (seules
+-- celles que le code nomme sont ici). CODE_POSTAL n'a pas de liste dans la norme.
 INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
 	(3, 'SEXE', '01', 'Masculin'),
 	(3, 'SEXE', '02', 'Féminin');
@@ -152,9 +158,9 @@ INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
 INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
 	(3, 'MODALITE_EXERCICE', '10', 'temps plein'),
 	(3, 'MODALITE_EXERCICE', '20', 'temps partiel'),
-	(3, 'MODALITE_EXERCICE', '40', '[FP] Cessation progressive d''activité (CPA 2004)'),
-	(3, 'MODALITE_EXERCICE', '41', '[FP] Temps partiel de droit'),
-	(3, 'MODALITE_EXERCICE', '42', '[FP] Temps partiel de droit pour enfant'),
+	(3, 'MODALITE_EXERCICE', '40', 'CPA 2004'),
+	(3, 'MODALITE_EXERCICE', '41', 'temps partiel de droit'),
+	(3, 'MODALITE_EXERCICE', '42', 'temps partiel de droit pour enfant'),
 	(3, 'MODALITE_EXERCICE', '99', 'salarié non concerné');
 INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
 	(3, 'TRAVAILLEUR_ETRANGER', '01', 'Salarié détaché'),
