@@ -91,7 +91,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             NonTraite = ModifiableSurM, Devalide = ModifiableSurM, Contrat_valide = ValideSurM,
             EnCours = CalculBulletinEnCourSurM, Fin_de_Paie = CalculBulletinTermineSurM, Arrete = CalculBulletinTermineSurM,
             Attente = ModifiableSurMP1, Devalide_MP1 = ModifiableSurMP1, Contrat_valide_MP1 = ValideSurMP1, Validation_Fin_de_paie = CalculBulletinTermineSurMP1,
-            EnPreparation = AttenteChangementPeriode
+            EnPreparation = AttenteChangementPeriode,
+            // Noms employés par la partie 003 (calcul) : validé, préparation en cours, calculé, bloqué ; sur M puis sur M+1
+            mV = ValideSurM, TERMINE_PERIODE = PrepaPaieEnCourSurM, EN_COURS = CalculBulletinEnCourSurM, BLOQUE = CalculBulletinTermineSurM,
+            mP1 = ValideSurMP1, TERMINE_PREPA_PAIE = PrepaPaieEnCourSurMP1, CALCULE = CalculBulletinEnCourSurMP1, BLOQUE_PREPA_PAIE = CalculBulletinTermineSurMP1,
+            // Etats forcés à la main (que le contrôle de cohérence défait) et contrat sorti avant la période de paie
+            ContratForce = 300, ContratSortieForce = 310, SortiePassee = 320, ContratMD = ModifiableSurM, ContratSortieMDDP = SortiePassee
         };
 
         #region Liste

@@ -227,7 +227,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("BulletinAVerfier")]
             BulletinAVerfier = 4,
             [Description("BulletinOK")]
-            BulletinOK = 5
+            BulletinOK = 5,
+            // Noms employés par la partie 003 (calcul)
+            ATraiter = BulletinACalculer, erreur = BulletinKO, BulletinModifie = BulletinAVerfier, BulletinCalcule = BulletinOK, CONSERVE = BulletinOK
         }
 
         public EtatBulletin EtatBull

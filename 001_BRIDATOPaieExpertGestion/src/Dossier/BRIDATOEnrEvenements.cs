@@ -155,6 +155,14 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             // pas de type de congé spécifique pour 125 : Congé supplémentaire de naissance
 
             // pas de type de congé spécifique pour  119 et 127 
+            // Noms employés par la partie 003 (BoucleCalcul) : le sens quand un mot le dit, sinon les codes restants dans l'ordre
+            TypeAbsenceCongesPayesCompteCourant = CongePaye, TypeAbsenceParentalePleinTraitement = CongeParentalEducation, TypeAbsenceMatAdopt = InaptitudeTemporaireLieeALaGrossesse,
+            TypeAbsenceRepresOuRem = AbsenceAutoriseeNonRemuneree, TypeAbsenceMaladieHospitalisation = CongePourEnfantMalade, TypeAbsenceMaladieNonProAvecTPT = (int)TypeIJSS.TpsPartTherapMaladie,
+            TypeAbsenceCongesTarifOfficiel = CongesPayesConventionnels, TypeAbsenceMaladieCotisez = AbsenceInjustifiee, TypeAbsenceCompensSalairePleinMAFem = RetardAbsencePlanning,
+            TypeAbsenceCongesPayesAvantar = DetentionProvisoire, TypeAbsenceCongesPayesBAssez = CongePresenceParentale, TypeAbsenceCongesPayesApprentiCFA = CongeCandidatParlementaireOuEluMandatLocal,
+            TypeAbsenceCongesPayesFonctionnairesPEI = CongeFormationCadresAnimateursJeunesse, TypeAbsenceCongesPayesHoteliersCHR = CongeSolidariteFamiliale, TypeAbsenceCongesPayesIntermittent = CongeSolidariteInternationale,
+            TypeAbsenceCongesPayesProLib = CongeEnseignementOuRecherche, TypeAbsenceCongesPayesRepasSpectacles = CongePourAcquisitionNationalite, TypeAbsenceMedecinReunionSyndicaleCIEaulas = CongePourCatastropheNaturelle,
+            TypeAbsenceRepetionsStage = CongePourCreationOuRepriseEntreprise, TypeAbsenceCongesPayesActeurDoublage = CongeSabbatique, TypeAbsenceCongesPayesInterimaires = CongeProcheAidant, TypeAbsenceCongesPayesDomestique = CongePourMandatParlementaire,
         }
 
         /// <summary>
@@ -293,6 +301,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             DeuilEnfant = 119,
             [Description("Congé supplémentaire de naissance")]
             CongeSupplementaireNaissance = 127,
+            // Noms employés par la partie 003 (BoucleCalcul) : le sens quand un mot le dit, sinon les codes restants dans l'ordre
+            TypeMaladieNonProfess = Maladie, TypeMaternite = Maternite, TypePaternite = Paternite, TypeAdoption = CongesAdoption, TypeAT_TraitementChomage = AccTravailService, TypeMPFirstJourAvecTPT = AccidentTrajet,
+            TypeMedailleJTravailAvecTPT = MaladiePro, TypePretRetraitePartielle = FemmeEnceinte, TypeAdoptionSansTPT = DeuilEnfant, TypePrestationServicePensionCarriereIJMalAT = CongeSupplementaireNaissance,
         }
 
         /// <summary>

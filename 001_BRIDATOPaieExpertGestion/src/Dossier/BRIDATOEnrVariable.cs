@@ -1634,6 +1634,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                     sDateFin = String.Empty;
             }
         }
+        /// <summary>
+        /// Procédure de la préparation de paie qui a posé la variable (variables de résultat) ; pas une colonne de VARIABLE.
+        /// </summary>
+        public string sNomprocstock { get; set; } = "";
         #endregion
     }
 }

@@ -6,14 +6,6 @@ using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Metier.Baremes.Fiscaux;
-using BRIDATO.PaieExpert.Metier.Baremes.Sociaux.ElementsSalaire;
-using BRIDATO.PaieExpert.Metier.Horaires;
-using BRIDATO.PaieExpert.Metier.Present;
-using BRIDATO.PaieExpert.Metier.Calculs.Donnees;
-using BRIDATO.PaieExpert.Metier.Calculs;
-using BRIDATO.PaieExpert.Metier.Evenements;
-using BRIDATO.PaieExpert.Metier.Devis;
 using BRIDATO.PaieExpert.Metier.Effectif;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier

@@ -1,19 +1,12 @@
 using System.Linq;
 using Bridato.UtilsDivers;
-using BRIDATO.ASABRH.Rto;
-using BRIDATO.ModDsn;
 using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
-using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin.FluxSortie;
-using BRIDATO.PaieExpert.Calcul.Reglementation.CCN;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Reglementation;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.Enumerations;
 using BRIDATO.SQL;
-using BRIDATO.SystemeCoherence;
 using BRIDATO.Util;
 using static BRIDATO.PaieExpert.Calcul.Dossier.Bulletin.BoucleCalcul;
 using static BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrCondition_critere;
@@ -31,9 +24,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
     /// </summary>
     public partial class BoucleCalcul : TraitementBulletin
     {
-        private readonly BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegul_rappel_paie tableRegul;
-        private readonly BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElement_regul_rappel tableElementRegul;
-        private readonly BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegul_rappel_contrat tableRegulContrat;
 
         /// <summary>
         /// Liste des catégories pour le simulateur de coût
@@ -43,7 +33,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
         private static long nbBulletinsEnErreur = 0;
         private static long nbBulletinsCalcules = 0;
 
-        private BRIDATO.PaieExpert.Metier.Bulletin.FichierBulletin bulRegularisation;
 
         #region Methodes privees
 

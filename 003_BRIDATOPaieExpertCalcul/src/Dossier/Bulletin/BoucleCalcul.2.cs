@@ -4,13 +4,14 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Activite;
-using BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert;
+using static BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Bridato.UtilsDivers;
+using BRIDATOEnrOrganisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrOrganisme;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
@@ -224,7 +225,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                     {
                         BRIDATOEnrOrganisme[] organismes = tableOrganisme.RecupererParListeCles(adhesions.Select(a => a.idOrg).Distinct().ToArray());
 
-                        possede_affectation = organismes != null && organismes.Any(org => org.TypeOrg == TypeOrganisme.BRIDATO_ORG_RETRAITE);
+                        possede_affectation = organismes != null && organismes.Any(org => org.TypeOrg == TypeOrganisme.AgircArrco);
 
                         // When the file's own organisations hold no pension body, the shared
                         // organisation table is searched with the same keys before the alert is
@@ -234,7 +235,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                             BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableOrganisme tableOrgasPCgestion = new BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableOrganisme(cnxCommun);
                             BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrOrganisme[] organismesPEgestion = tableOrgasPCgestion.RecupererParListeCles(adhesions.Select(a => a.idOrg).Distinct().ToArray());
 
-                            possede_affectation = organismesPEgestion != null && organismesPEgestion.Any(org => org.sType == TypeOrganisme.BRIDATO_ORG_RETRAITE.EnChaine());
+                            possede_affectation = organismesPEgestion != null && organismesPEgestion.Any(org => org.sType == TypeOrganisme.AgircArrco.EnChaine());
                         }
                     }
                 }

@@ -3,17 +3,25 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using BRIDATO.DiaClient.Metier;
-using BRIDATO.PaieExpert.Calcul.Dossier.Salarie;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Dossier.Activite;
-using BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvenements;
+using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvenements;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
 using BRIDATO.SQL;
-using Traitement;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
+using BRIDATOTableOrganisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableOrganisme;
+using BRIDATOTableTaux_organisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableTaux_organisme;
+using BRIDATOTableJour_ferie = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableJour_ferie;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
+using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_composant;
+using BRIDATOTableCondition_critere = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_critere;
+using BRIDATOTableMotif_evt_courrier = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableMotif_evt_courrier;
+using BRIDATOTableEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEvt_acquisition_cp;
+using BRIDATOTableEvt_type = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableEvt_type;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {

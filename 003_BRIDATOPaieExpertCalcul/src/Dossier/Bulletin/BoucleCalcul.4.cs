@@ -11,8 +11,6 @@ using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.SQL;
 using BRIDATO.Util;
-using static BRIDATO.BridatoBase;
-using static BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrFonctions_en_erreur;
 using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat;
 using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur_bulletin;
 

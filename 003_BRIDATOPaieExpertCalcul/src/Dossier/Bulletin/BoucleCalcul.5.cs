@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Employe;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
-using BRIDATO.PaieExpert.Gestion.Utilitaire;
-using ACDSQL;
 
 #pragma warning disable CS0618 // Type ou membre est obsolète
 

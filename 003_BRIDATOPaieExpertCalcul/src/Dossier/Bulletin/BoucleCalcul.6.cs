@@ -10,24 +10,15 @@ using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
 using BRIDATO.PaieExpert.Metier.Bulletin;
 using BRIDATO.Util;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
     /// <summary>
     /// Permet de gérer les boucles de calcul pour un salarié et une période donnée
     /// </summary>
-    public class BoucleCalcul : TraitementBulletin
+    public partial class BoucleCalcul : TraitementBulletin
     {
-        private readonly BRIDATOTableContrat tableContrat;
-        private readonly BRIDATOTableEvenement_traite tableEvenementTraite;
-        private readonly BRIDATOTableEvenement_duree tableEvenementDuree;
-        private readonly BRIDATOTableVariable tableVariable;
-        private readonly BRIDATOTableRtt_suivi tableRttSuivi;
-        private readonly BRIDATO.PaieExpert.Metier.Anciennete.BRIDATOMetierAnciennete metierAnciennete;
-        private readonly BRIDATO.PaieExpert.Metier.Activite.BRIDATOMetierActivite metierActivites;
-        private readonly BRIDATOTableParametre_conventionnel tablePC;
-        private readonly Lazy<IEnumerable<MemoireBulletin>> memoiresDossier;
-
         /// <summary>
         /// Méthode qui permet dde sauvegarder la prépaPaie dans la base
         /// </summary>

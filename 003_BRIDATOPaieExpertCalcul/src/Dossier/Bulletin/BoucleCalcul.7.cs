@@ -1,37 +1,24 @@
 using BRIDATO.Diagnostics;
 using BRIDATO.PaieExpert.Calcul.Delphi;
 using BRIDATO.PaieExpert.Gestion;
-using BRIDATO.PaieExpert.Gestion.Biblio;
 using BRIDATO.PaieExpert.Gestion.Commun;
-using BRIDATO.PaieExpert.Gestion.Contrat;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
-using BRIDATO.PaieExpert.Metier.Bibliotheque;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.Cumul;
-using BRIDATO.PaieExpert.Metier.Editions.Bulletin;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.Exceptions;
-using BRIDATO.PaieExpert.Metier.Organisme;
-using BRIDATO.PaieExpert.Metier.Organisme.Unifaux;
-using BRIDATO.PaieExpert.Metier.Traitement;
-using BRIDATO.PaieExpert.Update;
-using BRIDATO.PaieExpert.Update.Metier;
-using BRIDATODiaClientMetier;
-using ACDSQL;
 using Bridato.UtilsDivers;
-using Bridato.UtilsDivers.Unifaux;
-using BridatoDsn.Contexte.Dossier;
-using BridatoDsn.Exceptions;
 using BridatoSqlExtension;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using IDatabase = ACDSQL.IDatabase;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
+using BRIDATOTableGrille = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableGrille;
+using BRIDATOTableLigne_grille = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableLigne_grille;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {

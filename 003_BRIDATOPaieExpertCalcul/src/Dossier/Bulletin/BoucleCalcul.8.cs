@@ -1,80 +1,17 @@
-using Bridato.RegionMetier.Qr;
-using Bridato.Reporting.Core;
-using Bridato.RM.Ouverture;
-using Bridato.Tablette.Core;
 using Bridato.UtilsDivers;
-using BRIDATO.Framework.Ouverture;
-using BRIDATO.PaieExpert.Gestion.PSGeneralite;
-using BRIDATO.PE.Metier.UniversDao;
-using BRIDATO.PaieExpert.Calcul.BaseDeCongés;
-using BRIDATO.PaieExpert.Calcul.BilanParation;
-using BRIDATO.PaieExpert.Calcul.Cumuls;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Calcul.Dossier.AbsencesRepriseMasse;
-using BRIDATO.PaieExpert.Calcul.Dossier.Arrondi;
-using BRIDATO.PaieExpert.Calcul.Dossier.Avantages;
-using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin.ModelesPrecomandes;
-using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin.RemplacerVariableDansModele;
-using BRIDATO.PaieExpert.Calcul.Dossier.Complementaire;
 using BRIDATO.PaieExpert.Calcul.Dossier.IJSS;
-using BRIDATO.PaieExpert.Calcul.Dossier.Urssaf;
-using BRIDATO.PaieExpert.Calcul.Paie;
-using BRIDATO.PaieExpert.Calcul.Regularisation;
-using BRIDATO.PaieExpert.Calcul.Regularisation.MutuelleSante;
-using BRIDATO.PaieExpert.Calcul.SalaireCible;
-using BRIDATO.PaieExpert.DAL.Legislation;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Dossier.AbsRepriMasse;
-using BRIDATO.PaieExpert.Gestion.Dossier.AffectationAnalytique;
-using BRIDATO.PaieExpert.Gestion.Dossier.Transfert;
-using BRIDATO.PaieExpert.Gestion.Dossier.Urssaf;
-using BRIDATO.PaieExpert.Gestion.Dossier.Validation;
-using BRIDATO.PaieExpert.Gestion.Dossier.V3;
-using BRIDATO.PaieExpert.Gestion.Dossier.ValidationMasse;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
-using BRIDATO.PaieExpert.Metier.AutresNotions;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.BulletinSimplifie;
-using BRIDATO.PaieExpert.Metier.Calcul.Parametre;
-using BRIDATO.PaieExpert.Metier.Calcul.Resultat;
-using BRIDATO.PaieExpert.Metier.Cotisation;
-using BRIDATO.PaieExpert.Metier.CP;
-using BRIDATO.PaieExpert.Metier.Etablissement;
-using BRIDATO.PaieExpert.Metier.IndemniteCoupure;
-using BRIDATO.PaieExpert.Metier.Noms;
-using BRIDATO.PaieExpert.Metier.Periode;
-using BRIDATO.PaieExpert.Metier.Renfort;
-using BRIDATO.PaieExpert.Metier.RepriseLog;
-using BRIDATO.PaieExpert.Metier.Rubrique;
-using BRIDATO.PaieExpert.Metier.Saisie;
-using BRIDATO.PaieExpert.Metier.SalairesMultiple;
-using BRIDATO.PaieExpert.Metier.Salarie;
-using BRIDATO.PaieExpert.Metier.TauxHoraireHebdo;
-using BRIDATO.PaieExpert.Metier.TM1;
-using BridatoDsn.Contexte.Annexe;
-using BridatoDsn.Contexte.Annexe.Librairie;
-using BridatoDsn.Metier.Urssaf;
-using BridatoPeem.Metier.Calendrier;
 using BridatoSqlExtension;
-using BRIDATODiaClientGestion;
-using BRIDATODiaClientMetier;
-using DiaCalcul.Parametrage;
-using DiaCommun;
-using PEMc;
-using BRIDATO.PaieExpert.DAL.Dossier.Transfert;
-using BRIDATO.PaieExpert.Database;
-using BRIDATO.PaieExpert.Database.Dossier.Transfert;
-using BRIDATO.PaieExpert.Gestion.Dossier.Typages;
-using BRIDATO.PaieExpert.PeConfig;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Security;
-using MetierParsing.Metier.Saisie;
-using BRIDATO.PaieExpert.Metier.Paie;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
@@ -175,7 +112,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 				// still affect whether the next one chains.
 				dateFinEvt = evt.DateFin;
 				GestionIJSS.TypeIJSS typeIJSS = GestionIJSS.ObtenirTypeIJSSPourEvt(evt.sEtCode);
-				if (typeIJSS == GestionIJSS.TypeIJSS.None)
+				if (typeIJSS == GestionIJSS.TypeIJSS.NonReconnu)
 				{
 					return;
 				}

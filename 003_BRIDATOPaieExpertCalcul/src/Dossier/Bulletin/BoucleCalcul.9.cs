@@ -7,7 +7,7 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
-using BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert;
+using static BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert;
 using BRIDATO.PaieExpert.Metier.Bulletin;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Planning;
@@ -19,6 +19,22 @@ using System.Linq;
 using System.Text;
 using BRIDATOEnrEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvt_acquisition_cp;
 using BRIDATOEnrEvt_acquisition_cp_commun = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrEvt_acquisition_cp;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
+using BRIDATOEnrRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrRegle;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
+using BRIDATOTableCondition_regle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_regle;
+using BRIDATOTableCondition_critere = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_critere;
+using BRIDATOTableCritere_valeurs = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCritere_valeurs;
+using BRIDATOTableElt_regle_calcul = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_calcul;
+using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_composant;
+using BRIDATOTableReference = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableReference;
+using BRIDATOTableOrganisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableOrganisme;
+using BRIDATOTableTaux_organisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableTaux_organisme;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
+using BRIDATOEnrJour_ferie = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrJour_ferie;
+using BRIDATOTableJour_ferie = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableJour_ferie;
+using BRIDATOTableEvt_type = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableEvt_type;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
@@ -261,7 +277,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                             majo,
                             libelleBulletin,
                              nbHeures,
-                             th.Contingent ?? false,
+                             th.Contingent > 0,
                              th.BaseCalcul,
                              hc.rNbHeuresRepos,
                              th.ChoixRepos,

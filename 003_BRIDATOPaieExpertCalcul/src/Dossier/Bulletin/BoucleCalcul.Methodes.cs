@@ -1,64 +1,29 @@
-using Bridato.Persy;
-using Bridato.Persy.Commun;
-using Bridato.Persy.Interfaces;
-using Bridato.Util;
+using BRIDATO.Util;
 using Bridato.UtilsDivers;
-using Bridato.UtilsDivers.Calendrier;
-using BRIDATO.Cpaie.Util;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Calcul;
 using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Calcul.PaieExpertCollections;
-using BRIDATO.PaieExpert.Calcul.Rgpd;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
-using BRIDATO.PaieExpert.Metier.Absence;
 using BRIDATO.PaieExpert.Metier.Activite;
-using BRIDATO.PaieExpert.Metier.Adhesion;
 using BRIDATO.PaieExpert.Metier.Anciennete;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.CCN;
-using BRIDATO.PaieExpert.Metier.DemandeConge;
-using BRIDATO.PaieExpert.Metier.DSAE;
 using BRIDATO.PaieExpert.Metier.Entites;
-using BRIDATO.PaieExpert.Metier.Exceptions;
-using BRIDATO.PaieExpert.Metier.Graphe;
-using BRIDATO.PaieExpert.Metier.Liasse;
-using BRIDATO.PaieExpert.Metier.MessageAssistancePaie;
-using BRIDATO.PaieExpert.Metier.MessageAssistancePaie.Client;
-using BRIDATO.PaieExpert.Metier.MessageAssistancePaie.DemandeValidation;
-using BRIDATO.PaieExpert.Metier.Mutuelle;
-using BRIDATO.PaieExpert.Metier.Paie;
-using BRIDATO.PaieExpert.Metier.Parametrage;
-using BRIDATO.PaieExpert.Metier.Pfu;
-using BRIDATO.PaieExpert.Metier.SireneLight;
-using BRIDATO.PaieExpert.Metier.Statistique;
-using BRIDATO.PaieExpert.Metier.Structure;
-using BRIDATO.PaieExpert.Metier.Systeme;
-using BRIDATO.PaieExpert.Metier.TauxAT;
-using BRIDATO.PaieExpert.Metier.Tic;
-using BRIDATO.PaieExpert.Metier.Variable;
-using BRIDATO.PaieExpert.MetierExceptions;
-using BRIDATO.PaieExpert.MetierPaieExpert.Contrats;
-using BRIDATO.PaieExpert.MetierPaieExpert.Dossier;
 using BRIDATO.SQL;
-using RalleVoExpert.Esprit;
-using RalleVoExpert.Esprit.Dossier;
-using BridatoDsn.Dossier;
 using BridatoSqlExtension;
 using System;
-using System.Attributes;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using static BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrContrat;
-using static BRIDATO.PaieExpert.Metier.Anciennete.AnciennetesCalculs;
 using static BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieExpert;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOEnrEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvt_acquisition_cp;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
     /// <summary>
@@ -375,7 +340,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                                        th.Majoration ?? 0,
                                                        th.LibelleBul ?? "",
                                                        hc.rNbHeures ?? heuresDefaut.Where(hd => hd.idHe == hc.idHe).FirstOrDefault().rNbHeures ?? 0,
-                                                       th.Contingent ?? false,
+                                                       th.Contingent > 0,
                                                        th.BaseCalcul,
                                                        hc.rNbHeuresRepos,
                                                        th.ChoixRepos,

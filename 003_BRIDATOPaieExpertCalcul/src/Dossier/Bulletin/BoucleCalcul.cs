@@ -11,6 +11,17 @@ using BRIDATO.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
+using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;
+using BRIDATOTableOrganisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableOrganisme;
+using BRIDATOTableTaux_organisme = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableTaux_organisme;
+using BRIDATOTableJour_ferie = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableJour_ferie;
+using BRIDATOTableElt_regle_param = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_regle_param;
+using BRIDATOTableElt_composant = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableElt_composant;
+using BRIDATOTableCondition_critere = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableCondition_critere;
+using BRIDATOTableMotif_evt_courrier = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableMotif_evt_courrier;
+using BRIDATOTableEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEvt_acquisition_cp;
+using BRIDATOTableEvt_type = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableEvt_type;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {

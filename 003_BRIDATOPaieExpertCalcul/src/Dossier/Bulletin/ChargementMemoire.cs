@@ -7,11 +7,9 @@ using BRIDATO.PaieExpert.Metier.Anciennete;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.Util;
 using BRIDATO.PaieExpert.Metier;
-using BRIDATO.PaieExpert.Calcul.Param;
 using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Effectif;
-using BRIDATO.PaieExpert.Calcul.Simulation;
 using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.SQL;
 using BRIDATO.DiaClient.Metier;
@@ -20,6 +18,8 @@ using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable
 using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
 using BRIDATOEnrEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEvt_acquisition_cp;
 using BRIDATOTableEvt_acquisition_cp = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEvt_acquisition_cp;
+using BRIDATOTablePenibilite = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTablePenibilite;
+using BRIDATOTableParam_evenement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableParam_evenement;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 {
@@ -77,7 +77,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
             BRIDATOBddDiaClientCnx cnxDia,
             ListeActivite activites,
             Periode periodeCalcul,
-            string periodeRegulChaine,
+            string periodeRegulChaine = "",
             IEnumerable<BRIDATOEnrVariable> variablesSimul = null)
         {
             try
@@ -858,7 +858,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                 DateTime dateReference = contrat.DateNotifRupture ?? periodeAUtiliser.Debut.Value;
 
-                if (contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(BRIDATOEnrContrat.UniteMesure.ForfaitHeures) &&
+                if (contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(BRIDATOEnrContrat.UniteMesure.ForfaitHeure) &&
                     contrat.sTypeForfaitHeures == BRIDATOEnum.EnumEnChaine(BRIDATOEnrContrat.TypeForfaitHeure.Annuel))
                 {
                     // A forfait with no start month starts in January. If the current month is

@@ -2,7 +2,6 @@ using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.Dossiers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +9,7 @@ using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.Util;
 using BRIDATO.DiaClient.Metier;
+using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.IJSS
 {

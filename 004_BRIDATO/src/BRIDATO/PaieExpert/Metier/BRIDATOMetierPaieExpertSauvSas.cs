@@ -91,6 +91,8 @@ namespace BRIDATO.PaieExpert.Metier
             /// </summary>
             avertissement,
             erreur,
+            // Noms employés par la partie 003 (calcul)
+            information = avertissement, ERR_ALERTE = avertissement, Erreur = erreur, ERREUR = erreur, Blocage = erreur,
         }
 
         /// <summary>
