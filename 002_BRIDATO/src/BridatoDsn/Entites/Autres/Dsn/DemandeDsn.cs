@@ -12,7 +12,9 @@ namespace BridatoDsn.Entites.Autres.Dsn
         /// <summary>Signalement d'arrêt de travail (accident du travail, maladie professionnelle).</summary>
         EvtAtMp_Prev = 2,
         /// <summary>Signalement de reprise suite à arrêt de travail.</summary>
-        EvtAtMp_Rep = 4
+        EvtAtMp_Rep = 4,
+        /// <summary>Signalement amorçage des données variables de cotisation.</summary>
+        Amorcage = 6
     }
 
     /// <summary>
@@ -24,7 +26,9 @@ namespace BridatoDsn.Entites.Autres.Dsn
         /// <summary>Déclaration d'un événement (normale).</summary>
         EVTANNUEL = 1,
         /// <summary>Annule et remplace intégral.</summary>
-        ANNULE_REMPLACE = 3
+        ANNULE_REMPLACE = 3,
+        /// <summary>Déclaration normale du mois (même code que celle d'un événement).</summary>
+        Mensuelle = 1
     }
 
     /// <summary>
@@ -34,7 +38,18 @@ namespace BridatoDsn.Entites.Autres.Dsn
     public enum ChampDsn
     {
         /// <summary>Événement d'arrêt de travail.</summary>
-        EvtAT = 1
+        EvtAT = 1,
+        /// <summary>Contrats d'un amorçage des données variables de cotisation.</summary>
+        BlocAmorcage = 2
+    }
+
+    /// <summary>
+    /// States of a DSN request written on the supervisor DSN data by the DSN bootstrap.
+    /// </summary>
+    public enum EtatXMLDSN
+    {
+        /// <summary>The request is created; the next DSN calculation takes it.</summary>
+        Creee = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.AttenteCalcul
     }
 
     /// <summary>

@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using Bridato.Tests.Metier;
+using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATO.PaieExpert.Metier;
+using BRIDATO.PaieExpert.Metier.Planning;
+using Xunit;
+
+namespace Bridato.Tests.Dsn
+{
+	/// <summary>
+	/// DSN requests of the front end: those of the planning's work-stoppage events (J10) and the DSN bootstrap (J11).
+	/// </summary>
+	public class DemandesDsnTests
+	{
+		private static long Compter(string sql, params (string, object)[] parametres) => Convert.ToInt64(DossierDeTest.Executer(sql, parametres));
+
+		[Fact]
+		public void J10_un_arret_de_travail_demande_sa_DSN_et_la_supprimer_supprime_la_demande_et_la_DSN()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j10", 9101);
+			int idCtt = DossierDeTest.Contrat(cnxDia, "J10", "20250101");
+			var planning = new BRIDATOMetierPlanning(cnxDia);
+			BRIDATOEnrContrat contrat = new BRIDATOTableContrat(cnxDia.GetConnexionPaieAdresseEnCours()).SelectUnEnregistrement(idCtt);
+			int Arret(string debut) => planning.SauvegarderEvenement(new BRIDATOEnrEvenements { oContrat = contrat, sEtCode = "MAL", dDateDeb = debut, dDateFin = debut }, false).idId;
+
+			// The request: a work-stoppage DSN (nature 02) waiting for the DSN calculation, which the file's progress asks for.
+			int idEvt1 = Arret("20260105");
+			planning.CreerDemandesDsnAT(new[] { idEvt1 });
+			var demande = planning.RecupererEtatDsnArretDeTravail(new[] { idEvt1 }).Single();
+			Assert.Equal(("02", BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.AttenteCalcul, idCtt), (demande.sNature, demande.Etat, demande.idCtt));
+			Assert.Equal(1, Compter("SELECT AD_DSN_A_CALCULER FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID = 9101 AND AD_PERIODE = @p", ("@p", DossierDeTest.Periode)));
+
+			// Deleting the event deletes the request; the DSN database is created at version 46 on the way.
+			planning.SupprimerEvenement(idEvt1);
+			Assert.Empty(planning.RecupererEtatDsnArretDeTravail(new[] { idEvt1 }));
+			Assert.Equal(46, Compter("SELECT VS_VERSION FROM dsn_t_dsn_j10.VERSION_STRUCTURE"));
+
+			// A request whose DSN was calculated: deleting the event deletes that DSN too.
+			int idEvt2 = Arret("20260112");
+			planning.CreerDemandesDsnAT(new[] { idEvt2 });
+			long idDsn = Convert.ToInt64(DossierDeTest.Executer("INSERT INTO dsn_t_dsn_j10.DSN (ETA_ID, DSN_NATURE) VALUES (1, '02'); SELECT LAST_INSERT_ID()"));
+			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.DONNEES_SUPERVISEUR_DSN SET DSN_ID = @dsn WHERE EVTS_ID = @evt", ("@dsn", idDsn), ("@evt", idEvt2));
+			planning.SupprimerEvenement(idEvt2);
+			Assert.Equal(0, Compter("SELECT COUNT(*) FROM dsn_t_dsn_j10.DSN WHERE DSN_ID = @id", ("@id", idDsn)));
+			Assert.Empty(planning.RecupererEtatDsnArretDeTravail(new[] { idEvt2 }));
+		}
+
+		[Fact]
+		public void J11_un_amorcage_enregistre_une_demande_par_contrat_et_demande_le_calcul_des_DSN()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j11", 9102);
+			int idCtt1 = DossierDeTest.Contrat(cnxDia, "J11A", "20250101");
+			int idCtt2 = DossierDeTest.Contrat(cnxDia, "J11B", "20250301");
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
+			var amorcage = new BRIDATOMetierAmorcageDSN(cnxDia);
+
+			amorcage.SauvegarderAmorcageDsn(idEtab, new[] { idCtt1, idCtt2 }, "01", "12345678900021", "01");
+
+			Assert.Equal(new[] { idCtt1, idCtt2 }, amorcage.RecupererIdContratsAvecAmorcageDsn(idEtab).OrderBy(id => id));
+			// The requests wait for the DSN calculation, which the file's progress asks for.
+			Assert.Equal((DossierDeTest.Periode, (int)BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.AttenteCalcul), amorcage.RecupererEtatDSNSelonEtab(idEtab, DossierDeTest.Periode));
+			Assert.Equal(1, Compter("SELECT AD_DSN_A_CALCULER FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID = 9102 AND AD_PERIODE = @p", ("@p", DossierDeTest.Periode)));
+			Assert.Equal(2, Compter("SELECT COUNT(*) FROM paie_t_dsn_j11.DONNEES_SUPERVISEUR_DSN WHERE DSD_NATURE = '06' AND DSD_EVT_DECLENCHEUR = '01' AND DSD_DERNIER_SIRET_CONNU = '12345678900021'"));
+		}
+	}
+}
