@@ -420,7 +420,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			/// </summary>
 			Acceptee = 120,
 			// Noms employés par la partie 004 pour les mêmes valeurs
-			Cree = Generee, Creee = Generee
+			Cree = Generee, Creee = Generee,
+			// Noms employés par la génération des DSN (partie 003) pour les mêmes valeurs : la DSN validée attend sa génération
+			GenerationDemandee = Validee,
+			EnCoursDeGeneration = EnCoursGeneration,
+			GenerationTerminee = Generee,
 		}
 
 

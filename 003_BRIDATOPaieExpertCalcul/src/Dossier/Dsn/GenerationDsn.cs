@@ -1,7 +1,5 @@
-using Bridato.SQL;
 using Bridato.UtilsDivers;
 using BRIDATO.DiaClient.Gestion;
-using BRIDATO.DiaClient.Gestion.Exceptions;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.DiaClient.Metier.RalleVo.GED;
 using BRIDATO.Diagnostics;
@@ -144,9 +142,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         // guard. Nothing is saved on cancellation.
         if(!cancellationToken.IsCancellationRequested)
         {
-          avancement.bDsnAGenerer = dsnTable.Compter(
+          avancement.bDsnAGenerer = dsnTable.Compter(new[] {
               new BRIDATOEnrDonnees_superviseur_dsn { sPeriode = avancement.sPeriode, Etat = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.GenerationDemandee },
-              new BRIDATOEnrDonnees_superviseur_dsn { sPeriode = avancement.sPeriode, Etat = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.EnCoursDeGeneration }) > 0;
+              new BRIDATOEnrDonnees_superviseur_dsn { sPeriode = avancement.sPeriode, Etat = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.EnCoursDeGeneration } }) > 0;
           MetierSuperviseurPaie.SauvegarderAvancementDossier(avancement);
         }
 

@@ -19,7 +19,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     {
       // The DSN database structure is checked at construction, before any derived treatment can
       // use cnxDsn.
-      ControlerStructureBdd(ref this.cnxDsn, BRIDATOTableVersion_base.TypeBDD.dsn);
+      ControlerStructureBdd(out this.cnxDsn, BRIDATOTableVersion_base.TypeBDD.dsn);
     }
   }
 }

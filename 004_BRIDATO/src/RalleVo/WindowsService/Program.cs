@@ -78,6 +78,12 @@ namespace RalleVo.WindowsService
 						return;
 					BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
 						+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+					// Génération des fichiers DSN demandés, reprise tant que le traitement en laisse (false).
+					if (avanc.bDsnAGenerer)
+					{
+						var generation = new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e), parametres.RepertoireTemporaire);
+						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
+					}
 				}
 			}
 			catch
@@ -135,6 +141,7 @@ namespace RalleVo.WindowsService
 		public string RepertoireFichiersMemoire;
 		public string FichierLog = "RalleVo.WindowsService.log";
 		public int IntervalleScrutation = 10;
+		public string RepertoireTemporaire = Path.GetTempPath();
 
 		public static ParametresServeur Lire(string fichier)
 		{
@@ -157,6 +164,7 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("RepertoireFichiersMemoire", out v)) p.RepertoireFichiersMemoire = Path.Combine(dossier, v);
 			if (valeurs.TryGetValue("FichierLog", out v)) p.FichierLog = Path.Combine(dossier, v);
 			if (valeurs.TryGetValue("IntervalleScrutation", out v)) p.IntervalleScrutation = int.Parse(v);
+			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
 			return p;
 		}
 	}
