@@ -1,10 +1,10 @@
 using System;
 using System.Xml.Linq;
 using BRIDATO.Diagnostics;
-using BRIDATO.PaieExpert.Metier.DsnBilanV01R08;
-using BRIDATO.PaieExpert.Metier.DsnBilanV02R01;
-using BRIDATO.PaieExpert.Metier.DsnBilanV02R02;
-using BRIDATO.PaieExpert.Metier.DsnBilanV02R03;
+using DsnBilanV01R08;
+using DsnBilanV02R01;
+using DsnBilanV02R02;
+using DsnBilanV02R03;
 
 namespace BRIDATO.PaieExpert.Metier.NetEntreprises {
     internal class GestionNE {

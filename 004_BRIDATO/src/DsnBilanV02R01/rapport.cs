@@ -1,0 +1,107 @@
+namespace DsnBilanV02R01
+{
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Compte rendu métier (CRM) de la DSN, schéma DsnBilan V02R01.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.gip-mds.fr/")]
+    [XmlRootAttribute(Namespace = "http://www.gip-mds.fr/", IsNullable = false)]
+    public partial class rapport : rapport_comp_type
+    {
+        [XmlAttributeAttribute()]
+        public string identifiant { get; set; }
+
+        [XmlAttributeAttribute()]
+        public string type { get; set; }
+
+        [XmlAttributeAttribute()]
+        public string profil { get; set; }
+
+        [XmlAttributeAttribute()]
+        public string version { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
+    public partial class rapport_comp_type
+    {
+        [XmlElementAttribute("declaration", Form = XmlSchemaForm.Unqualified)]
+        public declaration_type[] declaration { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
+    public partial class declaration_type
+    {
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public declaration_identification_type declaration_identification { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public declaration_resultat_type declaration_bilan { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
+    public partial class declaration_identification_type
+    {
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public string siren { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public string nic { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public string nature { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public string mois { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
+    public partial class declaration_resultat_type
+    {
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public etat_type etat { get; set; }
+
+        [XmlElementAttribute("salarie", Form = XmlSchemaForm.Unqualified)]
+        public salarie_type[] salarie { get; set; }
+    }
+
+    /// <summary>
+    /// Un salarié : NIR (ou NTT), matricule, taux de prélèvement à la source et sa date d'effet.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
+    public partial class salarie_type
+    {
+        [XmlElementAttribute("NIR", typeof(string), Form = XmlSchemaForm.Unqualified)]
+        [XmlElementAttribute("NTT", typeof(string), Form = XmlSchemaForm.Unqualified)]
+        [XmlChoiceIdentifierAttribute("ItemElementName")]
+        public string Item { get; set; }
+
+        [XmlIgnoreAttribute()]
+        public ItemsChoiceType ItemElementName { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public string matricule { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+        public decimal taux { get; set; }
+
+        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified, DataType = "date")]
+        public System.DateTime date_effet { get; set; }
+
+        [XmlIgnoreAttribute()]
+        public bool date_effetSpecified { get; set; }
+    }
+}
