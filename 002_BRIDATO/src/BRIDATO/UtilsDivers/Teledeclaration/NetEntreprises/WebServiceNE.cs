@@ -108,7 +108,7 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 			{
 				if (dateD < dateF)
 				{
-					rDates = (dateD.ToString("yyyyMMdd000000"), dateD.ToString("yyyyMMdd235959"));
+					rDates = (dateD.ToString("yyyyMMdd000000"), (dateF.Value).ToString("yyyyMMdd235959"));
 				}
 				else
 				{
