@@ -25,6 +25,17 @@ namespace Bridato.Tests.Part003
 			System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
 		}
 
+		/// <summary>
+		/// A session on a new client file whose common-table maps are made again in the current
+		/// memory-map folder (another test class changes the folder; the server sets it once).
+		/// </summary>
+		internal static BRIDATOBddDiaClientCnx Ouvrir(string code, long id)
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir(code, id);
+			CacheCPaieBRIDATO.Invalider(cnxDia);
+			return cnxDia;
+		}
+
 		[Fact]
 		public void TableDEnregistrementsEcriteEnFichierMemoireEstRelue()
 		{
@@ -83,7 +94,7 @@ namespace Bridato.Tests.Part003
 		[Fact]
 		public void SessionDeBordereauLibereeParSaFin()
 		{
-			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_bdx", 9310005);
+			BRIDATOBddDiaClientCnx cnxDia = Ouvrir("t_003_bdx", 9310005);
 			// The engine holds a bounded number of sessions: a statement session that is not freed at
 			// its end makes the later ones fail to start.
 			for (int i = 0; i < 300; i++)
@@ -93,7 +104,7 @@ namespace Bridato.Tests.Part003
 		[Fact]
 		public void ErreurDuMoteurArriveEnDelphiExceptionAvecSonMessage()
 		{
-			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_err", 9310002);
+			BRIDATOBddDiaClientCnx cnxDia = Ouvrir("t_003_err", 9310002);
 			int idContrat = DossierDeTest.Contrat(cnxDia, "ERR01", "20260105");
 			var cnx = cnxDia.GetConnexionPaieAdresseEnCours();
 			BRIDATOEnrContrat contrat = new BRIDATOTableContrat(cnx).SelectUnEnregistrement(idContrat);

@@ -32,7 +32,7 @@ namespace Bridato.Tests.Part003
 		[Fact]
 		public void ValeurDeReferenceAttendueListeeJusquaSaSaisie()
 		{
-			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_vr", 9310003);
+			BRIDATOBddDiaClientCnx cnxDia = MoteurPaieTests.Ouvrir("t_003_vr", 9310003);
 			int idContrat = ContratSousRegle(cnxDia, "t_003_vr");
 			var metier = new BRIDATOMetierCasUsage(cnxDia);
 			BRIDATOEnrContrat contrat = new BRIDATOTableContrat(cnxDia.GetConnexionPaieAdresseEnCours()).SelectUnEnregistrement(idContrat);
@@ -51,7 +51,7 @@ namespace Bridato.Tests.Part003
 		[Fact]
 		public void GrilleMensuelleEnregistreeEstRelue()
 		{
-			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_tm", 9310004);
+			BRIDATOBddDiaClientCnx cnxDia = MoteurPaieTests.Ouvrir("t_003_tm", 9310004);
 			int idContrat = ContratSousRegle(cnxDia, "t_003_tm");
 			DateTime periode = new DateTime(2026, 1, 1);
 
