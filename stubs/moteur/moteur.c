@@ -8,12 +8,13 @@
  * and LibererFichierMap removes it. What it computes, from its inputs only:
  *
  * - Pay preparation (InitialiserIAPrepaPaie, FournirInfosDossierIAPrepaPaie, ExecuterIAPrepaPaie):
- *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first plan whose
- *     PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the first plan;
+ *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first
+ *     plan whose PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the
+ *     first plan;
  *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month
- *     (the rows of its latest SDB_DATE_PERIODE not after the month),
- *     on the plan's first rubric below 2000 that takes an entered salary base and rate (else its
- *     first rubric below 2000), base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
+ *     (the rows of its latest SDB_DATE_PERIODE not after the month), on the plan's first rubric
+ *     below 2000 that takes an entered salary base and rate (else its first rubric below 2000),
+ *     base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
  *     and one per applicable rule with a rubric (REG_I_CODE) active in the month: its calculation
  *     elements of type ELT_I_TYPE 1..6 fill base, rate, amount (employee) and base, rate, amount
  *     (employer) with ELT_R_COEFF x the sum of their components, a component being worth its
@@ -31,7 +32,9 @@
  *   (LB_R_MT_2 gross, LB_R_MT_3 employee contributions, LB_R_MT_7 net, LB_R_MT_8 employer
  *   contributions). The payslip record takes the period, employee name and address, model and plan.
  * - Reference values to fill (ReferenceContratARenseigner): per contract, the references used by
- *   the components and parameters of its applicable rules that have no entered value.
+ *   the components and parameters of its applicable rules that have no entered value (in the
+ *   component, or as the rule's parameter in Elt_regle_param of the client file or the common one).
+ *   The older 004 Traitements/D5 wrapper imports it too, with another signature (see there).
  * - Contribution statement (ExecuterIACalculBordereau): the contribution lines of the payslips
  *   whose plan line has a CTP (LPP_CODE_SPEC), summed by CTP, qualifier (LPP_CODE_QUAL), contract,
  *   rubric, month and INSEE code of the establishment.
@@ -528,9 +531,9 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const ui
 	if (ia == NULL)
 		return ERR_IA;
 	CHAINE noms[] = {m0, m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15, m16, m17, m18, m19, m20, m21, m22, m23, m24, m25, m26, m27, m28, m29, m30, m31, m32, m33, m34, m35, m36, m37, m38, m39, m40, m41, m42, m43, m44, m45, m46, m47, m48, m49, m50};
-	Table *etab = NULL, *ctt = NULL, *vr = NULL, *typeEvt = NULL, *evts = NULL, *evtTraite = NULL, *ht = NULL, *sdb = NULL, *rtt = NULL, *evtDuree = NULL;
+	Table *etab = NULL, *ctt = NULL, *vr = NULL, *evts = NULL, *evtTraite = NULL, *ht = NULL, *sdb = NULL, *rtt = NULL, *evtDuree = NULL;
 	Table **dest[51] = {0};
-	dest[0] = &etab, dest[3] = &ctt, dest[4] = &vr, dest[6] = &typeEvt, dest[7] = &evts, dest[8] = &evtTraite, dest[9] = &ht;
+	dest[0] = &etab, dest[3] = &ctt, dest[4] = &vr, dest[7] = &evts, dest[8] = &evtTraite, dest[9] = &ht;
 	dest[12] = &sdb, dest[26] = &rtt, dest[50] = &evtDuree;
 	if (charger(51, noms, dest, 0))
 		return ERR_FICHIER;
@@ -653,7 +656,6 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const ui
 		res = sortir(durees, outEvtDuree, tailleNomFichier);
 	else
 		table_liberer(durees);
-	(void)typeEvt;
 fin:
 	for (int i = 0; i < 51; i++)
 		if (dest[i])
