@@ -522,7 +522,14 @@ static double heures_jour(const Table *ht, const Table *ctt, const Mois *m, int 
 	return tr(ctt, 0, "CTT_R_NB_HEURES") / ouvres;
 }
 
-EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const uint16_t *m1, const uint16_t *m2, const uint16_t *m3, const uint16_t *m4, const uint16_t *m5, const uint16_t *m6, const uint16_t *m7, const uint16_t *m8, const uint16_t *m9, const uint16_t *m10, const uint16_t *m11, const uint16_t *m12, const uint16_t *m13, const uint16_t *m14, const uint16_t *m15, const uint16_t *m16, const uint16_t *m17, const uint16_t *m18, const uint16_t *m19, const uint16_t *m20, const uint16_t *m21, const uint16_t *m22, const uint16_t *m23, const uint16_t *m24, const uint16_t *m25, const uint16_t *m26, const uint16_t *m27, const uint16_t *m28, const uint16_t *m29, const uint16_t *m30, const uint16_t *m31, const uint16_t *m32, const uint16_t *m33, const uint16_t *m34, const uint16_t *m35, const uint16_t *m36, const uint16_t *m37, const uint16_t *m38, const uint16_t *m39, const uint16_t *m40, const uint16_t *m41, const uint16_t *m42, const uint16_t *m43, const uint16_t *m44, const uint16_t *m45, const uint16_t *m46, const uint16_t *m47, const uint16_t *m48, const uint16_t *m49, const uint16_t *m50,
+/* The 51 maps m0..m50 in the order of AppelMoteurPaie: m0 Etablissement, m3 Contrat (BRIDATOContrat),
+ * m4 ValeurReference, m7 Evt, m8 EvtTraite, m9 HeureTheo, m12 SalaireDeBase, m26 RttSuivi, m50 EvtDuree. */
+EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa,
+	CHAINE m0, CHAINE m1, CHAINE m2, CHAINE m3, CHAINE m4, CHAINE m5, CHAINE m6, CHAINE m7, CHAINE m8, CHAINE m9, CHAINE m10, CHAINE m11,
+	CHAINE m12, CHAINE m13, CHAINE m14, CHAINE m15, CHAINE m16, CHAINE m17, CHAINE m18, CHAINE m19, CHAINE m20, CHAINE m21, CHAINE m22, CHAINE m23,
+	CHAINE m24, CHAINE m25, CHAINE m26, CHAINE m27, CHAINE m28, CHAINE m29, CHAINE m30, CHAINE m31, CHAINE m32, CHAINE m33, CHAINE m34, CHAINE m35,
+	CHAINE m36, CHAINE m37, CHAINE m38, CHAINE m39, CHAINE m40, CHAINE m41, CHAINE m42, CHAINE m43, CHAINE m44, CHAINE m45, CHAINE m46, CHAINE m47,
+	CHAINE m48, CHAINE m49, CHAINE m50,
 	double tauxAt, int32_t taillePP, int32_t idHoraireCtt, uint8_t *outPlanPaie, int32_t tailleNomFichier, uint8_t *outVariables,
 	uint8_t *outEvtTraite, uint8_t *outRttSuivi, uint8_t *outEvtDuree, int32_t estPremierBulletin, int32_t trouverNet)
 {
@@ -530,7 +537,9 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa, const uint16_t *m0, const ui
 	IA *ia = trouver_ia(adrIa, PREPA);
 	if (ia == NULL)
 		return ERR_IA;
-	CHAINE noms[] = {m0, m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15, m16, m17, m18, m19, m20, m21, m22, m23, m24, m25, m26, m27, m28, m29, m30, m31, m32, m33, m34, m35, m36, m37, m38, m39, m40, m41, m42, m43, m44, m45, m46, m47, m48, m49, m50};
+	CHAINE noms[] = {m0, m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15, m16,
+			 m17, m18, m19, m20, m21, m22, m23, m24, m25, m26, m27, m28, m29, m30, m31, m32, m33,
+			 m34, m35, m36, m37, m38, m39, m40, m41, m42, m43, m44, m45, m46, m47, m48, m49, m50};
 	Table *etab = NULL, *ctt = NULL, *vr = NULL, *evts = NULL, *evtTraite = NULL, *ht = NULL, *sdb = NULL, *rtt = NULL, *evtDuree = NULL;
 	Table **dest[51] = {0};
 	dest[0] = &etab, dest[3] = &ctt, dest[4] = &vr, dest[7] = &evts, dest[8] = &evtTraite, dest[9] = &ht;
