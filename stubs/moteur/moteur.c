@@ -11,7 +11,7 @@
  *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first
  *     plan whose PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the
  *     first plan;
- *   . variables (VAR_I_CODE = rubric): one per base-salary row of the contract valid in the month
+ *   . variables (VAR_I_CODE = rubric, VAR_PERIODE and VAR_DATE_DEB/FIN the month): one per base-salary row of the contract valid in the month
  *     (the rows of its latest SDB_DATE_PERIODE not after the month), on the plan's first rubric
  *     below 2000 that takes an entered salary base and rate (else its first rubric below 2000),
  *     base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
@@ -492,6 +492,8 @@ static void variable_regle(Evaluation *ev, const Regles *r, int l, Table *vars, 
 			tseti(vars, v, "CTT_ID", ev->ctt);
 			tseti(vars, v, "ETAB_ID", etab);
 			tset(vars, v, "VAR_PERIODE", ev->m->per);
+			tset(vars, v, "VAR_DATE_DEB", ev->m->deb);
+			tset(vars, v, "VAR_DATE_FIN", ev->m->fin);
 			tset(vars, v, "VAR_LIB", *ts(r->regles, l, "REG_LIB_BUL") ? ts(r->regles, l, "REG_LIB_BUL") : ts(r->regles, l, "REG_LIBELLE"));
 		}
 		tsetr(vars, v, colonnes[type - 1], composants ? coef * somme : coef);
@@ -589,6 +591,8 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa,
 		tseti(vars, v, "CTT_ID", idCtt);
 		tseti(vars, v, "ETAB_ID", idEtab);
 		tset(vars, v, "VAR_PERIODE", m.per);
+		tset(vars, v, "VAR_DATE_DEB", m.deb);
+		tset(vars, v, "VAR_DATE_FIN", m.fin);
 		tset(vars, v, "VAR_LIB", ts(sdb, l, "SDB_LIBELLE"));
 		tsetr(vars, v, "VAR_R_BASE_SAL", base);
 		tsetr(vars, v, "VAR_R_TX_SAL", taux);
