@@ -11,8 +11,9 @@
  *   . pay-plan code: the contract's PP_CODE when the plan (or a line of it) exists, else the first
  *     plan whose PP_MEMO_STATUT_CATEG_AGIRC lists the contract's CTT_STATUT_CATEGORIEL, else the
  *     first plan;
- *   . variables (VAR_I_CODE = rubric, VAR_PERIODE and VAR_DATE_DEB/FIN the month): one per base-salary row of the contract valid in the month
- *     (the rows of its latest SDB_DATE_PERIODE not after the month), on the plan's first rubric
+ *   . variables (VAR_I_CODE = rubric, VAR_PERIODE and VAR_DATE_DEB/FIN the month): one per
+ *     base-salary row of the contract valid in the month (the rows of its latest
+ *     SDB_DATE_PERIODE not after the month), on the plan's first rubric
  *     below 2000 that takes an entered salary base and rate (else its first rubric below 2000),
  *     base = SDB_R_BASE_SAL, rate = SDB_R_TX_SAL, amount = SDB_R_MT_SAL or base x rate;
  *     and one per applicable rule with a rubric (REG_I_CODE) active in the month: its calculation
