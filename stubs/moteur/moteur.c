@@ -554,7 +554,12 @@ EXPORT uint32_t ExecuterIAPrepaPaie(uint32_t adrIa,
 	long idCtt = ti(ctt, 0, "CTT_ID"), idEtab = tv(ctt, 0, "ETAB_ID") ? ti(ctt, 0, "ETAB_ID") : ti(etab, 0, "ETAB_ID");
 	const char *plan = ctt->nlig ? choisir_plan(ia, ctt) : NULL;
 	if (plan == NULL) {
-		erreur(ctt->nlig ? "Aucun plan de paie pour le contrat %ld" : "Aucun contrat à préparer", idCtt);
+		if (ctt->nlig == 0)
+			erreur("Aucun contrat à préparer");
+		else if (*ts(ctt, 0, "PP_CODE"))
+			erreur("Le plan de paie %s du contrat %ld est introuvable", ts(ctt, 0, "PP_CODE"), idCtt);
+		else
+			erreur("Aucun plan de paie pour le contrat %ld", idCtt);
 		res = ERR_CALCUL;
 		goto fin;
 	}
