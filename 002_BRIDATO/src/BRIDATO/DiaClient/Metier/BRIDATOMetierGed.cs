@@ -188,6 +188,45 @@ namespace BRIDATO.DiaClient.Metier
         }
 
         /// <summary>
+        /// The content of the document copied into a new temporary file (named after the document),
+        /// null when the document has none.
+        /// </summary>
+        public FileInfo recupereDocument(long idDocument, bool bCopieTemporaire, bool bOuvrir, bool bAvecExtension)
+        {
+            BRIDATOTableGed_document tableDocument = new BRIDATOTableGed_document(this.cnxDia.getConnexionPaieCommun());
+            BRIDATOEnrGed_document enr = tableDocument.SelectUnEnregistrement(idDocument);
+            byte[] contenu = enr == null ? null : tableDocument.getBlob((int)idDocument, "GDO_CONTENU");
+            if (contenu == null)
+                return null;
+            string chemin = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName,
+                enr.sNom + (bAvecExtension && !string.IsNullOrEmpty(enr.sType) ? "." + enr.sType : ""));
+            File.WriteAllBytes(chemin, contenu);
+            return new FileInfo(chemin);
+        }
+
+        /// <summary>
+        /// Gives the criterion (created when new) this value on each document, replacing its former value.
+        /// </summary>
+        public void affecteCritere(long[] idsDocuments, string codeCritere, string valeur)
+        {
+            BRIDATOEnrCritged critere = this.RecupererCritere(codeCritere);
+            if (critere == null)
+            {
+                this.CreeModifCriteres(new[] { new BRIDATOEnrCritged { sCode = codeCritere, sLibelle = codeCritere } });
+                critere = this.RecupererCritere(codeCritere);
+            }
+            BRIDATOTableGed_doc_critere tableDocCritere = new BRIDATOTableGed_doc_critere(this.cnxDia.getConnexionPaieCommun());
+            foreach (long idDocument in idsDocuments)
+            {
+                tableDocCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId } });
+                BRIDATOEnrGed_doc_critere enr = (tableDocCritere.enregistrements ?? new BRIDATOEnrGed_doc_critere[0]).FirstOrDefault()
+                    ?? new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId };
+                enr.sValeur = valeur;
+                tableDocCritere.SauvegardeEnregistrement(enr);
+            }
+        }
+
+        /// <summary>
         /// Removes the document, its content and its criteria.
         /// </summary>
         public void supprimeDocument(long idDocument)

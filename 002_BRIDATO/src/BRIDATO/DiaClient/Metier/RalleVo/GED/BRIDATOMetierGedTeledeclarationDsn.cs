@@ -82,6 +82,85 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
                 this.metierGed.supprimeDocument(document.idId);
         }
 
+        /// <summary>Node of the filing plan of the return reports (CRM) of the deposited DSN files.</summary>
+        public const string NoeudRetoursDsn = "Retours DSN";
+
+        /// <summary>Node of the filing plan of the OC parameter sheets.</summary>
+        public const string NoeudFichesParam = "Fiches de paramétrage OC";
+
+        private readonly Dictionary<string, long> plansDeClassement = new Dictionary<string, long>();
+
+        /// <summary>
+        /// Reads (and creates when absent) the nodes of the filing plan of the teledeclaration.
+        /// </summary>
+        public void ChargerLesPlansDeClassement()
+        {
+            foreach (string noeud in new[] { NoeudDsnADeposer, NoeudRetoursDsn, NoeudFichesParam })
+                plansDeClassement[noeud] = RecupererNoeud(noeud);
+        }
+
+        /// <summary>
+        /// Return reports of the client file whose criterion has one of the values.
+        /// </summary>
+        public IEnumerable<BRIDATOEnrDoc_arbo_adr> RecupererRapportsCrm(string codeCritere, IEnumerable<string> valeurs, long idAdr)
+            => RecupererRapports(NoeudRetoursDsn, codeCritere, valeurs, idAdr);
+
+        /// <summary>
+        /// Files a return report for the client file, with its criteria.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr AjouterRapportCrm(FileInfo fichier, Dictionary<string, string> criteres, long idAdr)
+            => AjouterDocument(NoeudRetoursDsn, fichier, criteres, idAdr);
+
+        /// <summary>
+        /// OC parameter sheets of the client file whose criterion has one of the values.
+        /// </summary>
+        public IEnumerable<BRIDATOEnrDoc_arbo_adr> RecupererRapportsFicheParam(string codeCritere, IEnumerable<string> valeurs, long idAdr)
+            => RecupererRapports(NoeudFichesParam, codeCritere, valeurs, idAdr);
+
+        /// <summary>
+        /// Files an OC parameter sheet (XML or PDF) for the client file, with its criteria.
+        /// </summary>
+        public BRIDATOEnrDoc_arbo_adr AjouterRapportFicheParam(FileInfo fichier, Dictionary<string, string> criteres, long idAdr)
+            => AjouterDocument(NoeudFichesParam, fichier, criteres, idAdr);
+
+        private IEnumerable<BRIDATOEnrDoc_arbo_adr> RecupererRapports(string noeud, string codeCritere, IEnumerable<string> valeurs, long idAdr)
+        {
+            long idNoeud = plansDeClassement.TryGetValue(noeud, out long id) ? id : (plansDeClassement[noeud] = RecupererNoeud(noeud));
+            var liste = valeurs.ToList();
+            return this.metierGed.recupereListeDocument(idAdr, new BRIDATOGedFiltre { Criteres = true }, null)
+                .Where(doc => doc.idArboged == idNoeud && doc.criteres.Any(c => c.sCodeCritere == codeCritere && liste.Contains(c.sValeur)))
+                .ToList();
+        }
+
+        private BRIDATOEnrDoc_arbo_adr AjouterDocument(string noeud, FileInfo fichier, Dictionary<string, string> criteres, long idAdr)
+        {
+            var nouveaux = criteres.Keys.Where(code => this.metierGed.RecupererCritere(code) == null)
+                .Select(code => new BRIDATOEnrCritged { sCode = code, sLibelle = code }).ToArray();
+            if (nouveaux.Length > 0)
+                this.metierGed.CreeModifCriteres(nouveaux);
+
+            var document = new BRIDATOEnrDoc_arbo_adr
+            {
+                idAdr = (int)idAdr,
+                idArboged = plansDeClassement.TryGetValue(noeud, out long id) ? id : (plansDeClassement[noeud] = RecupererNoeud(noeud)),
+                oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = fichier.Extension.TrimStart('.') },
+                criteres = criteres.Select(c => new BRIDATOEnrDoc_crit { oCritged = this.metierGed.RecupererCritere(c.Key), sValeur = c.Value }).ToArray()
+            };
+            return this.metierGed.ajouteDocument(document, fichier.FullName, BRIDATOEnumModeAjout.ParCopie);
+        }
+
+        /// <summary>
+        /// A node of the filing plan, created at its root when absent.
+        /// </summary>
+        private long RecupererNoeud(string libelle)
+        {
+            var tableArboged = new BRIDATOTableArboged(this.cnxDia.getConnexionPaieCommun());
+            tableArboged.SQLSelectEnregistrements(new[] { new BRIDATOEnrArboged_noeud { sLibelle = libelle } });
+            var noeud = (tableArboged.enregistrements ?? new BRIDATOEnrArboged_noeud[0]).FirstOrDefault()
+                ?? tableArboged.SauvegardeEnregistrement(new BRIDATOEnrArboged_noeud { sLibelle = libelle });
+            return noeud.idId;
+        }
+
         /// <summary>
         /// The node of the DSN files to deposit, created at the root of the filing plan when absent.
         /// </summary>
