@@ -56,16 +56,16 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
             // The shared send/receive workflow calls back into the methods below for every step
             // that is specific to this service.
             this.envoiReceptionDSN = new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>(cnxDia, metierGedDsn, ct, gererException,
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.Deposer(this.DeposerFichierDSN),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.ValiderDepot(this.ValiderRetourDepotDSN),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.TraiterErreurDepot(this.TraiterErreurDepotDSN),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerCriteresDepot(this.CreerCriteresDepotDSN),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeGroupeCrmParDate(this.RecupererListeGroupeCRM),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeGroupeCrmParIdFlux(this.RecupererListeGroupeCrmParIdFlux),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeCrm(this.RecupererListeCRM),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.LireIdFluxGroupeCrm(this.LireIdFluxGroupeCrm),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerCriteresCrm(this.CreerCriteresCrm),
-                EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerFichierCRM(this.CreerFichierCRM));
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.Deposer(this.DeposerFichierDSN),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.ValiderDepot(this.ValiderRetourDepotDSN),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.TraiterErreurDepot(this.TraiterErreurDepotDSN),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerCriteresDepot(this.CreerCriteresDepotDSN),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeGroupeCrmParDate(this.RecupererListeGroupeCRM),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeGroupeCrmParIdFlux(this.RecupererListeGroupeCrmParIdFlux),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.RecupererListeCrm(this.RecupererListeCRM),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.LireIdFluxGroupeCrm(this.LireIdFluxGroupeCrm),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerCriteresCrm(this.CreerCriteresCrm),
+                new EnvoiReceptionDSN<DeposeInterchangeResponse1, RetourJDC, ListeDisponibiliteV2Response1>.CreerFichierCRM(this.CreerFichierCRM));
         }
 
         public EnumWebServices WebService => EnumWebServices.JeDéclare;
@@ -82,12 +82,12 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
             return this.envoiReceptionDSN.TraiterEnvois();
         }
 
-        Task<bool> IEnvoiReceptionDSN.TraiterReceptionsDates(DateTime dateD, DateTime? dateF, IProgress<(int iMax, int i, string fichierEnCours)> progress)
+        Task<bool> IEnvoiReceptionDSN.TraiterReceptionsDates(DateTime dateD, DateTime? dateF, IProgress<(int, int, string)> progress)
         {
             return this.envoiReceptionDSN.TraiterReceptionsDates(dateD, dateF, progress);
         }
 
-        Task<bool> IEnvoiReceptionDSN.TraiterReceptionsDsn(int dsnId, IProgress<(int iMax, int i, string fichierEnCours)> progress)
+        Task<bool> IEnvoiReceptionDSN.TraiterReceptionsDsn(int dsnId, IProgress<(int, int, string)> progress)
         {
             return this.envoiReceptionDSN.TraiterReceptionsDsn(dsnId, progress);
         }

@@ -21,6 +21,8 @@ using ALD = BRIDATO.Util.BRIDATODate;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
 {
+    using DsnBilanV02R03 = NS.DsnBilanV02R03;
+
     /// <summary>
     /// This class adapts the Net-Entreprises web service to the DSN send/receive workflow and to
     /// the reception of the organisations' parameter sheets.
@@ -143,7 +145,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
                             // anomaly has no description or message.
                             messageTrace = "\"Fichier refusé par Net-Entreprises (Echec de lecture du détail des anomalies)";
                         }
-                        return EtatDepotDeclaration.Accepte;
+                        return EtatDepotDeclaration.Refuse;
 
                     case DsnBilanV02R03.envoi_etat_type.NOK:
                         messageUtilisateur = "Fichier déposé sur Net-Entreprises (anomalies non blocantes)";
@@ -320,7 +322,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
             // Parameter sheets are always searched from today's date, with no end date.
             return this.wsNE.RechercherFicheParamAsync(this.jeton, DateSeule.Now,
                   null, this.cancellationToken)
-              .ContinueWith(t =>
+              .ContinueWith<IEnumerable<fichesDeclarant>>(t =>
               {
                   if (t.Exception != null)
                       throw t.Exception;
@@ -344,19 +346,19 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
         private Task<FileInfo> CreerPdfFicheParam(fichesDeclarantFiche f)
         {
             // An empty url completes at once with a null file, and no download is attempted.
-            if (string.IsNullOrEmpty(f.urlxml))
+            if (string.IsNullOrEmpty(f.urlpdf))
                 return Task.FromResult(default(FileInfo));
             else
-                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlxml, this.cancellationToken);
+                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlpdf, this.cancellationToken);
         }
 
         private Task<FileInfo> CreerXmlFicheParam(fichesDeclarantFiche f)
         {
             // An empty url completes at once with a null file, and no download is attempted.
-            if (string.IsNullOrEmpty(f.urlpdf))
+            if (string.IsNullOrEmpty(f.urlxml))
                 return Task.FromResult(default(FileInfo));
             else
-                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlpdf, this.cancellationToken);
+                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlxml, this.cancellationToken);
         }
 
         private (string, string, string, string) CreerCriteresFicheParam (fichesDeclarantFiche f)

@@ -139,14 +139,42 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
             if (nouveaux.Length > 0)
                 this.metierGed.CreeModifCriteres(nouveaux);
 
+            // A file downloaded under a temporary name is filed with the type its content shows (XML or PDF).
+            string type = TypeDuContenu(fichier) ?? fichier.Extension.TrimStart('.');
+            string chemin = fichier.FullName;
+            if (!string.Equals(fichier.Extension.TrimStart('.'), type, System.StringComparison.OrdinalIgnoreCase))
+            {
+                chemin = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, Path.GetFileNameWithoutExtension(fichier.Name) + "." + type);
+                fichier.CopyTo(chemin);
+            }
             var document = new BRIDATOEnrDoc_arbo_adr
             {
                 idAdr = (int)idAdr,
                 idArboged = plansDeClassement.TryGetValue(noeud, out long id) ? id : (plansDeClassement[noeud] = RecupererNoeud(noeud)),
-                oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = fichier.Extension.TrimStart('.') },
+                oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = type },
                 criteres = criteres.Select(c => new BRIDATOEnrDoc_crit { oCritged = this.metierGed.RecupererCritere(c.Key), sValeur = c.Value }).ToArray()
             };
-            return this.metierGed.ajouteDocument(document, fichier.FullName, BRIDATOEnumModeAjout.ParCopie);
+            try
+            {
+                return this.metierGed.ajouteDocument(document, chemin, BRIDATOEnumModeAjout.ParCopie);
+            }
+            finally
+            {
+                if (chemin != fichier.FullName)
+                    File.Delete(chemin);
+            }
+        }
+
+        /// <summary>
+        /// "pdf" or "xml" when the file's first bytes show it, null otherwise.
+        /// </summary>
+        private static string TypeDuContenu(FileInfo fichier)
+        {
+            byte[] debut = new byte[5];
+            using (FileStream flux = fichier.OpenRead())
+                flux.Read(debut, 0, debut.Length);
+            string texte = System.Text.Encoding.ASCII.GetString(debut).TrimStart('\uFEFF', ' ', '\r', '\n');
+            return texte.StartsWith("%PDF") ? "pdf" : texte.StartsWith("<") || debut[0] == 0xEF ? "xml" : null;
         }
 
         /// <summary>
