@@ -11,14 +11,14 @@ SOAP 1.1 over HTTP on one 127.0.0.1 port (any path), namespace http://experian.c
 Pieces are computed from the stored DSN: the ACS counts the establishments of the DSN as accepted, or refused
 when a mandatory block is missing; the reports (.edi) are a deposit balance per establishment (rapport, gip-mds).
 
-Start: python3 serveur.py PORT [FOLDER]   (or env JEDECLARE_PORT / JEDECLARE_DOSSIER); deposits go to FOLDER.
+Start: python3 serveur.py PORT [FOLDER] (port 0: a free one; the first line of output is "port N")   (or env JEDECLARE_PORT / JEDECLARE_DOSSIER); deposits go to FOLDER.
 """
 import base64, datetime, json, os, re, sys, threading
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
-PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("JEDECLARE_PORT", "8082"))
+PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("JEDECLARE_PORT", "0"))
 DOSSIER = sys.argv[2] if len(sys.argv) > 2 else os.environ.get("JEDECLARE_DOSSIER", "/tmp/jedeclare")
 NS = "http://experian.com/communicationV2/schemas"
 BLOCS_OBLIGATOIRES = ["S10.G00.00", "S10.G00.01", "S20.G00.05", "S21.G00.06", "S21.G00.11", "S90.G00.90"]
@@ -159,4 +159,7 @@ class Gestionnaire(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     os.makedirs(DOSSIER, exist_ok=True)
-    ThreadingHTTPServer(("127.0.0.1", PORT), Gestionnaire).serve_forever()
+    serveur = ThreadingHTTPServer(("127.0.0.1", PORT), Gestionnaire)
+    PORT = serveur.server_address[1]
+    print(f"port {PORT}", flush=True)
+    serveur.serve_forever()

@@ -15,14 +15,14 @@ It answers, on one 127.0.0.1 port, the paths the program calls on the portal's h
 Returns of an accepted deposit are computed from its DSN: a deposit balance (nature 02) per establishment, the PAS rates
 of the employees it declares (CRM nominatif, nature 94) and the AT rate of its establishments (nature 34).
 
-Start: python3 serveur.py PORT [FOLDER]   (or env NETENTREPRISES_PORT / NETENTREPRISES_DOSSIER); deposits go to
+Start: python3 serveur.py PORT [FOLDER] (port 0: a free one; the first line of output is "port N")   (or env NETENTREPRISES_PORT / NETENTREPRISES_DOSSIER); deposits go to
 FOLDER/depots, OC sheets are read from FOLDER/fiches (NAME.xml, with NAME.pdf beside it when there is one).
 """
 import datetime, gzip, hashlib, json, os, re, sys, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
-PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("NETENTREPRISES_PORT", "8081"))
+PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("NETENTREPRISES_PORT", "0"))
 DOSSIER = sys.argv[2] if len(sys.argv) > 2 else os.environ.get("NETENTREPRISES_DOSSIER", "/tmp/netentreprises")
 DEPOTS = os.path.join(DOSSIER, "depots")
 FICHES = os.path.join(DOSSIER, "fiches")
@@ -243,4 +243,7 @@ class Gestionnaire(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     os.makedirs(DEPOTS, exist_ok=True)
-    ThreadingHTTPServer(("127.0.0.1", PORT), Gestionnaire).serve_forever()
+    serveur = ThreadingHTTPServer(("127.0.0.1", PORT), Gestionnaire)
+    PORT = serveur.server_address[1]
+    print(f"port {PORT}", flush=True)
+    serveur.serve_forever()

@@ -25,6 +25,11 @@ namespace RalleVo.WindowsService
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			ParametresServeur parametres = ParametresServeur.Lire(Path.Combine(AppContext.BaseDirectory, "RalleVo.WindowsService.ini"));
 			Bridato.UtilsDivers.GestionFichierMemoire.Repertoire = Directory.CreateDirectory(parametres.RepertoireFichiersMemoire).FullName;
+			// Portails de télédéclaration : les adresses des réglages, à défaut celles du code.
+			if (!string.IsNullOrEmpty(parametres.NetEntreprises))
+				Bridato.UtilsDivers.Teledeclaration.NetEntreprises.WebServiceNE.UtiliserServeur(parametres.NetEntreprises);
+			if (!string.IsNullOrEmpty(parametres.JeDeclare))
+				Bridato.UtilsDivers.JeDeclare.CommunicationV2Client.Adresse = parametres.JeDeclare;
 
 			Trace.Listeners.Add(new ConsoleTraceListener());
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
@@ -84,6 +89,11 @@ namespace RalleVo.WindowsService
 						var generation = new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e), parametres.RepertoireTemporaire);
 						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
 					}
+					// Télédéclaration : dépôt des DSN en attente, réception des retours et des fiches de paramétrage OC,
+					// puis import des fiches arrivées.
+					new BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.TraitementTeledeclaration(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e)).Executer(avanc);
+					if (avanc.bFicheParamADispo)
+						new BRIDATO.PaieExpert.Metier.FicheParamOc.BRIDATOMetierFicheParam(cnxDia).ImporterFicheDepuisGed();
 				}
 			}
 			catch
@@ -142,6 +152,8 @@ namespace RalleVo.WindowsService
 		public string FichierLog = "RalleVo.WindowsService.log";
 		public int IntervalleScrutation = 10;
 		public string RepertoireTemporaire = Path.GetTempPath();
+		public string NetEntreprises;
+		public string JeDeclare;
 
 		public static ParametresServeur Lire(string fichier)
 		{
@@ -165,6 +177,8 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("FichierLog", out v)) p.FichierLog = Path.Combine(dossier, v);
 			if (valeurs.TryGetValue("IntervalleScrutation", out v)) p.IntervalleScrutation = int.Parse(v);
 			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
+			if (valeurs.TryGetValue("NetEntreprises", out v)) p.NetEntreprises = v;
+			if (valeurs.TryGetValue("JeDeclare", out v)) p.JeDeclare = v;
 			return p;
 		}
 	}

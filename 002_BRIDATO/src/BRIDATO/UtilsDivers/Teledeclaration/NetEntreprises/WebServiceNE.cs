@@ -41,6 +41,20 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 			httpClient.DefaultRequestHeaders.UserAgent.Add(ConstantesHttp.UserAgent);
 		}
 
+		/// <summary>
+		/// Points every Net-Entreprises service (authentication, deposit, returns, parameter sheets; test and production,
+		/// both schemes) at one server, as the paths under its base address; the defaults stay otherwise.
+		/// </summary>
+		public static void UtiliserServeur(string adresseBase)
+		{
+			string b = adresseBase.TrimEnd('/') + "/";
+			ConnexionNetEntreprises.UrlAuthentificationRG = ConnexionNetEntreprises.UrlAuthentificationMSA =
+				ConnexionNetEntreprises.UrlAuthentificationRGTest = ConnexionNetEntreprises.UrlAuthentificationMSATest = b + "authentifier_dsn/1.0/";
+			UrlDepotRG = UrlDepotMSA = UrlDepotRGTest = UrlDepotMSATest = b + "deposer-dsn/1.0/";
+			UrlRechercheRG = UrlRechercheMSA = UrlRechercheRGTest = UrlRechercheMSATest = b;
+			UrlFicheParam = UrlFicheParamTest = b;
+		}
+
 		#region Retours
 
 		public static string UrlRechercheRGTest = "https://consultation-edit.dsnrg.net-entreprises.fr/";
