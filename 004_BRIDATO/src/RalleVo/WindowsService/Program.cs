@@ -90,10 +90,17 @@ namespace RalleVo.WindowsService
 						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
 					}
 					// Télédéclaration : dépôt des DSN en attente, réception des retours et des fiches de paramétrage OC,
-					// puis import des fiches arrivées.
-					new BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.TraitementTeledeclaration(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e)).Executer(avanc);
-					if (avanc.bFicheParamADispo)
-						new BRIDATO.PaieExpert.Metier.FicheParamOc.BRIDATOMetierFicheParam(cnxDia).ImporterFicheDepuisGed();
+					// puis import des fiches arrivées ; un portail injoignable n'arrête pas les autres dossiers.
+					try
+					{
+						new BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.TraitementTeledeclaration(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e)).Executer(avanc);
+						if (avanc.bFicheParamADispo)
+							new BRIDATO.PaieExpert.Metier.FicheParamOc.BRIDATOMetierFicheParam(cnxDia).ImporterFicheDepuisGed();
+					}
+					catch (Exception e)
+					{
+						BridatoTrace.TraceError($"Télédéclaration du dossier {cnxDia.adresseEnCours.sCode} : {e.GetBaseException().Message}");
+					}
 				}
 			}
 			catch
