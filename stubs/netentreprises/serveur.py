@@ -59,7 +59,7 @@ def etablissements(lignes):
             etab["salaries"].append(individu)
         elif rub == "S21.G00.30.019" and individu:
             individu["matricule"] = val
-        elif rub == "S21.G00.50.002" and individu:
+        elif rub == "S21.G00.50.006" and individu:
             individu["taux"] = val
         elif rub == "S21.G00.40.040":
             etab["at"].append({"code": val, "taux": None})
