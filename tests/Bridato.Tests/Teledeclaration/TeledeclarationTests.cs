@@ -86,6 +86,7 @@ namespace Bridato.Tests.Teledeclaration
 			// The OC parameter sheet: the XML to import and its PDF.
 			var fiches = new BRIDATOMetierGedTeledeclarationDsn(cnxDia).RecupererRapportsFicheParam("ID", new[] { "FP-0001" }, cnxDia.iAdrIdEnCours);
 			Assert.Equal(new[] { ("pdf", false), ("xml", true) }, fiches.Select(f => (f.oDocument.sType, Criteres(f).ContainsKey("IMPORTE"))).OrderBy(f => f.sType));
+			Assert.Equal(1L, Convert.ToInt64(DossierDeTest.Executer("SELECT AD_FICHE_PARAM_A_DISPO FROM c_superviseur_paie.AVANCEMENT_DOSSIER WHERE ADR_ID = 9400011")));
 		}
 
 		[Fact]

@@ -156,6 +156,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.FicheParametrageOC
               }
 
               metierGed.AjouterRapportFicheParam(tXml.Result, crit, cnxDia.adresseEnCours.idId);
+              // The sheet waits for its import, which the supervisor flag announces.
+              new BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieSuperviseur(cnxDia).AffecterFicheParamDispo(cnxDia.adresseEnCours.idId, true);
 
               // The PDF is optional: a failed or null PDF still leaves the XML stored.
               if (tPdf.Exception == null && tPdf.Result != null)
