@@ -11,7 +11,7 @@ namespace BRIDATO.SQL
 	/// <summary>
 	/// Table de la base : sélection, sauvegarde et suppression d'enregistrements T. La table, les colonnes et la clé
 	/// sont lues sur les attributs du type d'enregistrement. Les enregistrements de la dernière sélection sont
-	/// gardés dans enregistrements.
+	/// gardés dans enregistrements ; lu avant toute sélection, il porte toute la table.
 	/// </summary>
 	public abstract class BRIDATOTable<T> where T : BRIDATOEnr
 	{
@@ -28,7 +28,6 @@ namespace BRIDATO.SQL
 			this.cnx = cnx;
 			this.bArchive = bArchive;
 			this.outilSQL = new BRIDATOChaineSQL(cnx);
-			this.enregistrements = new T[0];
 		}
 
 		public BRIDATOBddCnx cnx { get; }
@@ -37,7 +36,8 @@ namespace BRIDATO.SQL
 		/// <summary>
 		/// Enregistrements lus par la dernière sélection.
 		/// </summary>
-		public T[] enregistrements { get; protected set; }
+		public T[] enregistrements { get => this.enrs ??= Selectionner(string.Empty, null, string.Empty, string.Empty); protected set => this.enrs = value; }
+		private T[] enrs;
 
 		/// <summary>
 		/// Attribut table du type d'enregistrement.

@@ -10,6 +10,7 @@ using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Activite;
 using BRIDATO.PaieExpert.Metier.Anciennete;
+using BRIDATO.PaieExpert.Metier.Bulletin;
 using BRIDATO.SQL;
 using BRIDATOTableVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableVariable;
 using BRIDATOTableRegle = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableRegle;

@@ -8,7 +8,7 @@ using BRIDATO.Util;
 using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Commun;
-using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.IJSS
 {

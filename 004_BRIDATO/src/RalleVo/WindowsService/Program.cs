@@ -1,6 +1,9 @@
 using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.Diagnostics;
+using BRIDATO.PaieExpert.Calcul;
+using BRIDATO.PaieExpert.Calcul.Dossier;
+using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using System;
@@ -78,6 +81,7 @@ namespace RalleVo.WindowsService
 						return;
 					BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
 						+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+					TraiterBulletins(cnxDia, avanc, token);
 				}
 			}
 			catch
@@ -85,6 +89,37 @@ namespace RalleVo.WindowsService
 				// La session est rouverte au tour suivant (connexion perdue, serveur redémarré...).
 				superviseur = null;
 				throw;
+			}
+		}
+
+		/// <summary>
+		/// J2 puis J1 pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins quand la ligne le
+		/// demande, Executer étant rappelé tant qu'il rend false (plafond de tours par appel atteint). Une erreur d'un
+		/// traitement est journalisée avec le code du dossier et n'arrête pas les suivants.
+		/// </summary>
+		internal static void TraiterBulletins(BRIDATOBddDiaClientCnx cnxDia, BRIDATOEnrAvancement_dossier avanc, CancellationToken token)
+		{
+			string infoTrace = "ADR_CODE = " + cnxDia.adresseEnCours.sCode;
+			Traitement.ExceptionAction surErreur = (e, info) => BridatoTrace.TraceError($"{info} : {e}");
+			Executer(() => new ControleEtat(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
+			if (avanc.bBulletinACalculer)
+				Executer(() => new BoucleCalcul(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
+		}
+
+		private static void Executer(Func<Traitement> creer, BRIDATOEnrAvancement_dossier avanc, CancellationToken token, Traitement.ExceptionAction surErreur, string infoTrace)
+		{
+			try
+			{
+				Traitement traitement = creer();
+				BridatoTrace.TraceInformation($"{infoTrace} : début {traitement.LibelleTraitement}");
+				while (!traitement.Executer(avanc) && !token.IsCancellationRequested)
+				{
+				}
+				BridatoTrace.TraceInformation($"{infoTrace} : fin {traitement.LibelleTraitement}");
+			}
+			catch (Exception e)
+			{
+				surErreur(e, infoTrace);
 			}
 		}
 

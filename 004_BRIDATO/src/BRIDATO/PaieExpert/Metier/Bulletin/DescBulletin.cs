@@ -246,6 +246,41 @@ namespace BRIDATO.PaieExpert.Metier.Bulletin
 	[KbmIndexDef("PrimaryKey", IndexOption.Unique)]
 	internal sealed class MemoireBulletin
 	{
+		public MemoireBulletin()
+		{ }
+
+		/// <summary>
+		/// Mémoire numérique
+		/// </summary>
+		public MemoireBulletin(int numero, double valeur)
+		{
+			Numero = numero;
+			Valeur = valeur;
+		}
+
+		/// <summary>
+		/// Mémoire oui/non : 1 ou 0
+		/// </summary>
+		public MemoireBulletin(int numero, bool valeur)
+			: this(numero, valeur ? 1d : 0d)
+		{ }
+
+		/// <summary>
+		/// Mémoire texte
+		/// </summary>
+		public MemoireBulletin(int numero, string texte)
+		{
+			Numero = numero;
+			Texte = texte;
+		}
+
+		/// <summary>
+		/// Mémoire date, en texte au format donné
+		/// </summary>
+		public MemoireBulletin(int numero, DateTime date, BRIDATO.Util.BRIDATODate.Format format)
+			: this(numero, BRIDATO.Util.BRIDATODate.DateTimeVersDateChaine(date, format))
+		{ }
+
 		/// <summary>
 		/// Numéro de la mémoire, champ <c>MEM_I_NUM</c> Kbm
 		/// </summary>
