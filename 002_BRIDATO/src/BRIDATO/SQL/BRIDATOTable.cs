@@ -11,7 +11,7 @@ namespace BRIDATO.SQL
 	/// <summary>
 	/// Table de la base : sélection, sauvegarde et suppression d'enregistrements T. La table, les colonnes et la clé
 	/// sont lues sur les attributs du type d'enregistrement. Les enregistrements de la dernière sélection sont
-	/// gardés dans enregistrements.
+	/// gardés dans enregistrements ; lu avant toute sélection, il porte toute la table.
 	/// </summary>
 	public abstract class BRIDATOTable<T> where T : BRIDATOEnr
 	{
