@@ -118,6 +118,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,
             DOSSIER = Paie, Dossier = Paie,
+            PaieMetier = Paie,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)

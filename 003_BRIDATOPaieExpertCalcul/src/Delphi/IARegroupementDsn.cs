@@ -1,7 +1,6 @@
 using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Calcul.ProxyProceduresStockees;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.SQL;
 using BRIDATO.Util;
