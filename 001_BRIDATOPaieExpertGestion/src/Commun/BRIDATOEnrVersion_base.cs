@@ -118,7 +118,9 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             Superviseur = CSuperviseur,
             SUPERVISEUR = CSuperviseur,
             DOSSIER = Paie, Dossier = Paie,
-            PaieMetier = Paie,
+            // The structure file the engine reads describes the common database it connects to.
+            Dal = CPaieBridato, Version_arretee = CPaieBridato,
+            PaieMetier = CPaieBridato,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)
