@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 
 using BridatoDsn.Contexte.Dossier;
-using BridatoDsn.Entites.Dossier;
+using BridatoDsn.Entites.Dossier.Dsn;
 using BridatoDsn.Metier.Exceptions;
 
 namespace BridatoDsn.Metier

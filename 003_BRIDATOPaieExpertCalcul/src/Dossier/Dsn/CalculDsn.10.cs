@@ -6,24 +6,17 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Bridato.UtilsDivers;
-using BRIDATO.BaseFinanciere;
-using BRIDATO.BaseFinanciere.Modele;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Calcul.Delphi.Evenements;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PAIEEXPERTCalculLib;
-using BRIDATO.PAIEEXPERTCalculLib.MeilleureStructureCotisationIndividuelle;
 using BRIDATO.Util;
 using BridatoDsn.Contexte.Dossier;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Metier;
 using static BRIDATO.SQL.BRIDATOSqlFunctions;
 using BRIDATO.SQL;
-using BridatoSQLExtensions.Exceptions;
-using BridatoStd;
 
 #endregion
 

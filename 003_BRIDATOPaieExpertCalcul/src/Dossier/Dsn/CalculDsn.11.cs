@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Metier.Dictionnaires;
 using BRIDATO.PaieExpert.Metier.Anciennete;
 using BRIDATO.PaieExpert.Metier.Bulletin;
 
@@ -13,7 +12,6 @@ using BRIDATODate = BRIDATO.Util.BRIDATODate;
 using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Metier.Interfaces;
 using BridatoDsn.Contexte.Dossier;
 using BridatoDsn.Metier;
 using BridatoDsn.Entites.Autres.Dsn;

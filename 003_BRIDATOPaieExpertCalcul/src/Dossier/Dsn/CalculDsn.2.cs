@@ -10,7 +10,6 @@ using BridatoDsn.Metier;
 using BridatoDsn.Contexte;
 using BridatoDsn.Entites.Autres;
 using BridatoDsn.Entites.Autres.Dsn;
-using BridatoDsn.Contexte.Reference;
 using BridatoDsn.Contexte.Commun;
 using BridatoDsn.Contexte.Dossier;
 
@@ -18,7 +17,6 @@ using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Bulletin;
 using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Dictionnaire;
 using BRIDATO.PaieExpert.Calcul.Delphi;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using BridatoDsn.Contexte.Dossier;
 using System.Linq;
-using BRIDATODiaClientGestion.Accessibilite.Dossier;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BridatoDsn.Metier;
 using BRIDATO.PaieExpert.Metier;

@@ -1,7 +1,6 @@
 using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATODiaClientMetier;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,11 +10,8 @@ using BridatoDsn.Entites.Dossier.Dsn;
 using BridatoDsn.Metier;
 using BRIDATO.PaieExpert.Calcul.Delphi;
 using BRIDATO.Util;
-using BRIDATO.Util.BRIDATODate;
+using static BRIDATO.Util.BRIDATODate;
 using BridatoDsn.Entites.Autres.Dsn;
-using BridatoDsn.Contexte.Dossier.Activite;
-using BridatoDsn.Contexte.Dossier.Remuneration;
-using BridatoDsn.Contexte.Dossier.RevenuBrut;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {

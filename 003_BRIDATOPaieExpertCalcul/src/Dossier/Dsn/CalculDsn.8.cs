@@ -6,7 +6,6 @@ using Bridato.UtilsDivers;
 using BRIDATO.PaieExpert.Calcul.Delphi;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier.Bulletin;
-using BRIDATO.PaieExpert.Metier.ParamGlobaux;
 using BridatoDsn.Contexte.Dossier;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Metier;

@@ -3,23 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Bridato.UtilsDivers;
-using BridatoDsn.Contexte.Commun.Classes;
 using BridatoDsn.Contexte.Dossier;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Entites.Dossier;
 using BridatoDsn.Metier;
-using BridatoDsn.Metier.Dossier.Dsn;
 using BRIDATO.PaieExpert.Calcul.Delphi;
-using BRIDATO.PaieExpert.Gestion.Aides;
-using BRIDATO.PaieExpert.Gestion.Aides.Entites;
 using BRIDATO.PaieExpert.Gestion.Commun;
 using BRIDATO.PaieExpert.Gestion.Dossier;
-using BRIDATO.PaieExpert.Gestion.Metier.Teletransmissions.Utils;
 using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Metier;
 using BRIDATO.Util;
-using BRIDATO.Util.Classes;
-using BRIDATO.Util.Strings;
 using TypeOrganisme = BRIDATO.PaieExpert.Gestion.Tous.TypeOrganisme;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn

@@ -6,11 +6,8 @@ using System.Text;
 using System.Threading;
 
 using BRIDATO.PaieExpert.Metier;
-using BRIDATO.PaieExpert.Metier.BaseAssujetti;
-using BRIDATO.PaieExpert.Metier.Dossier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
-using e = BRIDATO.PaieExpert.Calcul.Dossier.Dsn.DsnConstantes;
 
 using BRIDATO.Util;
 using BRIDATO.SQL;
@@ -18,7 +15,6 @@ using BRIDATO.Diagnostics;
 using BRIDATO.DiaClient.Metier;
 
 using Bridato.UtilsDivers;
-using Bridato.UtilsDivers.Extensions;
 using Bridato.UtilsDivers.Collections.Generic;
 
 using BridatoDsn.Metier;

@@ -1,4 +1,4 @@
-using BridatoDsn.Entites.Dossier;
+using BridatoDsn.Entites.Dossier.Dsn;
 
 namespace BridatoDsn.Contexte.Dossier
 {

@@ -1,4 +1,4 @@
-namespace BridatoDsn.Entites.Dossier
+namespace BridatoDsn.Entites.Dossier.Dsn
 {
 	/// <summary>
 	/// Une déclaration de la base DSN du dossier (table DSN), telle que la génération la lit.
