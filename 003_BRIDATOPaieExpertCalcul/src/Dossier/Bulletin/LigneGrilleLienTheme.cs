@@ -12,16 +12,34 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 	/// </summary>
 	internal sealed class LigneGrilleLienTheme
 	{
+		/// <summary>
+		/// Code de la grille, champ <c>GRI_CODE</c> Kbm
+		/// </summary>
 		[KbmField("GRI_CODE", FieldType.String, 16)]
 		public string GriCode { get; set; }
+		/// <summary>
+		/// Date d'effet (AAAAMMJJ), champ <c>LGR_DATE</c> Kbm
+		/// </summary>
 		[KbmField("LGR_DATE", FieldType.String, 8)]
 		public string Date { get; set; }
+		/// <summary>
+		/// Première valeur d'entrée, champ <c>LGR_VAL_E1</c> Kbm
+		/// </summary>
 		[KbmField("LGR_VAL_E1", FieldType.String, 32)]
 		public string ValE1 { get; set; }
+		/// <summary>
+		/// Seconde valeur d'entrée, champ <c>LGR_VAL_E2</c> Kbm
+		/// </summary>
 		[KbmField("LGR_VAL_E2", FieldType.String, 32)]
 		public string ValE2 { get; set; }
+		/// <summary>
+		/// Valeur de sortie, champ <c>LGR_R_VAL_SORTIE</c> Kbm
+		/// </summary>
 		[KbmField("LGR_R_VAL_SORTIE")]
 		public double ValSortie { get; set; }
+		/// <summary>
+		/// Thème lié, champ <c>LGR_LIEN_THEME</c> Kbm
+		/// </summary>
 		[KbmField("LGR_LIEN_THEME", FieldType.String, 10)]
 		public string LienTheme { get; set; }
 
