@@ -1,6 +1,8 @@
 using BRIDATO.SQL;
 using BridatoDsn.Contexte.Commun.Standard;
 using BridatoDsn.Contexte.Dossier;
+using BridatoDsn.Entites.Dossier;
+using System.Linq;
 using BridatoDsn.Entites.Perso;
 
 namespace BridatoDsn.Metier
@@ -32,6 +34,37 @@ namespace BridatoDsn.Metier
 
 		/// <summary>Contact chez l'émetteur (S10.G00.02) ; sans lui, le bloc n'est pas écrit.</summary>
 		public Collaborateur CollaborateurEnCours { get; set; }
+
+		/// <summary>
+		/// Enregistre le changement d'identité d'un individu d'une DSN (S21.G00.31).
+		/// </summary>
+		public void SauverDeclarationModifSalarie(DeclarationModifSalarie modif)
+		{
+			this.ContexteDossier.TableDeclarationModifSalarie.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_modif_salarie
+			{
+				idDsn = modif.DsnId,
+				idSal = modif.SalarieId,
+				dDateModif = modif.DateModif,
+				sNir = modif.Nir,
+				sNomFam = modif.NomFam,
+				sPrenom = modif.Prenom,
+				dNaissance = modif.NaissanceDate
+			});
+		}
+
+		/// <summary>
+		/// Enregistre les changements des contrats d'une DSN (S21.G00.41).
+		/// </summary>
+		public void SauverListeDeclarationModifContrats(ListeDeclarationModifContrat[] modifs)
+		{
+			this.ContexteDossier.TableDeclarationModifContrat.SauvegardeEnregistrements(modifs.Select(modif => new BRIDATOEnrDeclaration_modif_contrat
+			{
+				idDc = modif.DeclarationContratId,
+				sRubrique = modif.Rubrique,
+				sDateValeurs = modif.DateValeurs,
+				dDateProfondeurRecalcul = modif.DateProfondeurRecalcul
+			}).ToArray());
+		}
 
 		/// <summary>
 		/// Deletes a DSN of the DSN database.

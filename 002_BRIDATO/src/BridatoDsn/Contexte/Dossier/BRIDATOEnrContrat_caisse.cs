@@ -22,6 +22,10 @@ namespace BridatoDsn.Contexte.Dossier
 		private string private_sEntite = "";
 		[BRIDATOAttributRubriqueBdd("CC_TYPE_POP", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
 		private string private_sTypePop = "";
+		[BRIDATOAttributRubriqueBdd("CC_LIBELLE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 100)]
+		private string private_sLibelle = "";
+		[BRIDATOAttributRubriqueBdd("CC_PERIODICITE_PAIMENT", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
+		private string private_sPeriodicitePaiment = "";
 		#endregion proprietes
 
 		#region BRIDATOEnr
@@ -35,6 +39,8 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sReference { get { return private_sReference; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sReference){if (value.Length>30)value = value.Substring(0, 30);private_sReference = value;AjouteHistoriqueModification("private_sReference");} } }
 		public string sEntite { get { return private_sEntite; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sEntite){if (value.Length>20)value = value.Substring(0, 20);private_sEntite = value;AjouteHistoriqueModification("private_sEntite");} } }
 		public string sTypePop { get { return private_sTypePop; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sTypePop){if (value.Length>2)value = value.Substring(0, 2);private_sTypePop = value;AjouteHistoriqueModification("private_sTypePop");} } }
+		public string sLibelle { get { return private_sLibelle; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sLibelle){if (value.Length>100)value = value.Substring(0, 100);private_sLibelle = value;AjouteHistoriqueModification("private_sLibelle");} } }
+		public string sPeriodicitePaiment { get { return private_sPeriodicitePaiment; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPeriodicitePaiment){if (value.Length>2)value = value.Substring(0, 2);private_sPeriodicitePaiment = value;AjouteHistoriqueModification("private_sPeriodicitePaiment");} } }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrContrat_caisse

@@ -15,7 +15,7 @@ namespace BridatoDsn.Contexte.Dossier
 		[BRIDATOAttributRubriqueBdd("DSN_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idDsn = 0;
 		[BRIDATOAttributRubriqueBdd("SAL_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
-		private int private_idSal = 0;
+		private long private_idSal = 0;
 		[BRIDATOAttributRubriqueBdd("BQE_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idBqe = 0;
 		[BRIDATOAttributRubriqueBdd("DAT_MOTIF_DEB", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
@@ -47,7 +47,7 @@ namespace BridatoDsn.Contexte.Dossier
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idDsn { get { return private_idDsn; } set { if (value != private_idDsn){private_idDsn = value;AjouteHistoriqueModification("private_idDsn");} } }
-		public int idSal { get { return private_idSal; } set { if (value != private_idSal){private_idSal = value;AjouteHistoriqueModification("private_idSal");} } }
+		public long idSal { get { return private_idSal; } set { if (value != private_idSal){private_idSal = value;AjouteHistoriqueModification("private_idSal");} } }
 		public long idBqe { get { return private_idBqe; } set { if (value != private_idBqe){private_idBqe = value;AjouteHistoriqueModification("private_idBqe");} } }
 		public string sMotifDeb { get { return private_sMotifDeb; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sMotifDeb){if (value.Length>2)value = value.Substring(0, 2);private_sMotifDeb = value;AjouteHistoriqueModification("private_sMotifDeb");} } }
 		public string dDateDjtp { get { return private_dDateDjtp; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDjtp){if (value.Length>8)value = value.Substring(0, 8);private_dDateDjtp = value;AjouteHistoriqueModification("private_dDateDjtp");} } }

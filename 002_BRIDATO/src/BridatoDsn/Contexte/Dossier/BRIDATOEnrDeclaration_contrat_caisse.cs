@@ -26,6 +26,10 @@ namespace BridatoDsn.Contexte.Dossier
 		private string private_sTypePop = "";
 		[BRIDATOAttributRubriqueBdd("DCC_PERIODICITE_PAIEMENT", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
 		private string private_sPeriodicitePaiement = "";
+		[BRIDATOAttributRubriqueBdd("DCC_ID_TECH", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 10)]
+		private string private_sIdTech = "";
+		[BRIDATOAttributRubriqueBdd("DCC_PERSONNEL_COUVERT", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
+		private string private_sPersonnelCouvert = "";
 		#endregion proprietes
 
 		#region BRIDATOEnr
@@ -41,6 +45,8 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sEntite { get { return private_sEntite; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sEntite){if (value.Length>20)value = value.Substring(0, 20);private_sEntite = value;AjouteHistoriqueModification("private_sEntite");} } }
 		public string sTypePop { get { return private_sTypePop; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sTypePop){if (value.Length>2)value = value.Substring(0, 2);private_sTypePop = value;AjouteHistoriqueModification("private_sTypePop");} } }
 		public string sPeriodicitePaiement { get { return private_sPeriodicitePaiement; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPeriodicitePaiement){if (value.Length>2)value = value.Substring(0, 2);private_sPeriodicitePaiement = value;AjouteHistoriqueModification("private_sPeriodicitePaiement");} } }
+		public string sIdTech { get { return private_sIdTech; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sIdTech){if (value.Length>10)value = value.Substring(0, 10);private_sIdTech = value;AjouteHistoriqueModification("private_sIdTech");} } }
+		public string sPersonnelCouvert { get { return private_sPersonnelCouvert; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPersonnelCouvert){if (value.Length>2)value = value.Substring(0, 2);private_sPersonnelCouvert = value;AjouteHistoriqueModification("private_sPersonnelCouvert");} } }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrDeclaration_contrat_caisse

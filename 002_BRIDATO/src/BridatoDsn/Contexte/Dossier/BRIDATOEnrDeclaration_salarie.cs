@@ -15,7 +15,7 @@ namespace BridatoDsn.Contexte.Dossier
 		[BRIDATOAttributRubriqueBdd("DSN_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idDsn = 0;
 		[BRIDATOAttributRubriqueBdd("SAL_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
-		private int private_idSal = 0;
+		private long private_idSal = 0;
 		[BRIDATOAttributRubriqueBdd("DS_NIR", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 13)]
 		private string private_sNir = "";
 		[BRIDATOAttributRubriqueBdd("DS_NOM_FAM", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 80)]
@@ -77,7 +77,7 @@ namespace BridatoDsn.Contexte.Dossier
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idDsn { get { return private_idDsn; } set { if (value != private_idDsn){private_idDsn = value;AjouteHistoriqueModification("private_idDsn");} } }
-		public int idSal { get { return private_idSal; } set { if (value != private_idSal){private_idSal = value;AjouteHistoriqueModification("private_idSal");} } }
+		public long idSal { get { return private_idSal; } set { if (value != private_idSal){private_idSal = value;AjouteHistoriqueModification("private_idSal");} } }
 		public string sNir { get { return private_sNir; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNir){if (value.Length>13)value = value.Substring(0, 13);private_sNir = value;AjouteHistoriqueModification("private_sNir");} } }
 		public string sNomFam { get { return private_sNomFam; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNomFam){if (value.Length>80)value = value.Substring(0, 80);private_sNomFam = value;AjouteHistoriqueModification("private_sNomFam");} } }
 		public string sNomUsage { get { return private_sNomUsage; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNomUsage){if (value.Length>80)value = value.Substring(0, 80);private_sNomUsage = value;AjouteHistoriqueModification("private_sNomUsage");} } }

@@ -15,7 +15,7 @@ namespace BridatoDsn.Contexte.Dossier
 		[BRIDATOAttributRubriqueBdd("DSN_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idDsn = 0;
 		[BRIDATOAttributRubriqueBdd("CT_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
-		private int private_idCt = 0;
+		private long private_idCt = 0;
 		[BRIDATOAttributRubriqueBdd("DST_MOTIF", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 3)]
 		private string private_sMotif = "";
 		[BRIDATOAttributRubriqueBdd("DST_D_DATE_DEB", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 8)]
@@ -33,7 +33,7 @@ namespace BridatoDsn.Contexte.Dossier
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idDsn { get { return private_idDsn; } set { if (value != private_idDsn){private_idDsn = value;AjouteHistoriqueModification("private_idDsn");} } }
-		public int idCt { get { return private_idCt; } set { if (value != private_idCt){private_idCt = value;AjouteHistoriqueModification("private_idCt");} } }
+		public long idCt { get { return private_idCt; } set { if (value != private_idCt){private_idCt = value;AjouteHistoriqueModification("private_idCt");} } }
 		public string sMotif { get { return private_sMotif; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sMotif){if (value.Length>3)value = value.Substring(0, 3);private_sMotif = value;AjouteHistoriqueModification("private_sMotif");} } }
 		public string dDateDeb { get { return private_dDateDeb; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDeb){if (value.Length>8)value = value.Substring(0, 8);private_dDateDeb = value;AjouteHistoriqueModification("private_dDateDeb");} } }
 		public string dDateFin { get { return private_dDateFin; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFin){if (value.Length>8)value = value.Substring(0, 8);private_dDateFin = value;AjouteHistoriqueModification("private_dDateFin");} } }

@@ -13,7 +13,7 @@ namespace BridatoDsn.Contexte.Dossier
 		[BRIDATOAttributRubriqueBdd("DSN_ID", true, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idId = 0;
 		[BRIDATOAttributRubriqueBdd("ETA_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
-		private int private_idEta = 0;
+		private long private_idEta = 0;
 		[BRIDATOAttributRubriqueBdd("DSN_NATURE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
 		private string private_sNature = "";
 		[BRIDATOAttributRubriqueBdd("DSN_TYPE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
@@ -58,7 +58,7 @@ namespace BridatoDsn.Contexte.Dossier
 
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
-		public int idEta { get { return private_idEta; } set { if (value != private_idEta){private_idEta = value;AjouteHistoriqueModification("private_idEta");} } }
+		public long idEta { get { return private_idEta; } set { if (value != private_idEta){private_idEta = value;AjouteHistoriqueModification("private_idEta");} } }
 		public string sNature { get { return private_sNature; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNature){if (value.Length>2)value = value.Substring(0, 2);private_sNature = value;AjouteHistoriqueModification("private_sNature");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>2)value = value.Substring(0, 2);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
 		public int iFraction { get { return private_iFraction; } set { if (value != private_iFraction){private_iFraction = value;AjouteHistoriqueModification("private_iFraction");} } }

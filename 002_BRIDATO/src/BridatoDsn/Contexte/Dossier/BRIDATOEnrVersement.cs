@@ -15,7 +15,7 @@ namespace BridatoDsn.Contexte.Dossier
 		[BRIDATOAttributRubriqueBdd("DSN_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idDsn = 0;
 		[BRIDATOAttributRubriqueBdd("CT_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
-		private int private_idCt = 0;
+		private long private_idCt = 0;
 		[BRIDATOAttributRubriqueBdd("VER_D_DATE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 8)]
 		private string private_dDate = "";
 		[BRIDATOAttributRubriqueBdd("VER_I_NUMERO", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
@@ -53,7 +53,7 @@ namespace BridatoDsn.Contexte.Dossier
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idDsn { get { return private_idDsn; } set { if (value != private_idDsn){private_idDsn = value;AjouteHistoriqueModification("private_idDsn");} } }
-		public int idCt { get { return private_idCt; } set { if (value != private_idCt){private_idCt = value;AjouteHistoriqueModification("private_idCt");} } }
+		public long idCt { get { return private_idCt; } set { if (value != private_idCt){private_idCt = value;AjouteHistoriqueModification("private_idCt");} } }
 		public string dDate { get { return private_dDate; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDate){if (value.Length>8)value = value.Substring(0, 8);private_dDate = value;AjouteHistoriqueModification("private_dDate");} } }
 		public int iNumero { get { return private_iNumero; } set { if (value != private_iNumero){private_iNumero = value;AjouteHistoriqueModification("private_iNumero");} } }
 		public double rNetFiscalCalc { get { return private_rNetFiscalCalc; } set { if (value != private_rNetFiscalCalc){private_rNetFiscalCalc = value;AjouteHistoriqueModification("private_rNetFiscalCalc");} } }

@@ -52,6 +52,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public BRIDATOTableDeclaration_caisse TableDeclarationCaisse => Table(c => new BRIDATOTableDeclaration_caisse(c));
 		public BRIDATOTableDeclaration_contrat_caisse TableDeclarationContratCaisse => Table(c => new BRIDATOTableDeclaration_contrat_caisse(c));
 		public BRIDATOTableDeclaration_modif_contrat TableDeclarationModifContrat => Table(c => new BRIDATOTableDeclaration_modif_contrat(c));
+		public BRIDATOTableDeclaration_modif_salarie TableDeclarationModifSalarie => Table(c => new BRIDATOTableDeclaration_modif_salarie(c));
 		public BRIDATOTableDeclaration_arret_travail TableDeclarationArretTravail => Table(c => new BRIDATOTableDeclaration_arret_travail(c));
 		public BRIDATOTableDeclaration_suspension_travail TableDeclarationSuspensionTravail => Table(c => new BRIDATOTableDeclaration_suspension_travail(c));
 		public BRIDATOTableCaisse TableCaisse => Table(c => new BRIDATOTableCaisse(c));

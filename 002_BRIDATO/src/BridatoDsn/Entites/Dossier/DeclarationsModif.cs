@@ -5,7 +5,7 @@ namespace BridatoDsn.Entites.Dossier
 	/// </summary>
 	public class DeclarationModifSalarie
 	{
-		public int SalarieId { get; set; }
+		public long SalarieId { get; set; }
 		public long DsnId { get; set; }
 		/// <summary>Date de la modification, yyyyMMdd.</summary>
 		public string DateModif { get; set; }

@@ -7,7 +7,7 @@ namespace BridatoDsn.Entites.Dossier.Dsn
 	{
 		public long Id { get; set; }
 		/// <summary>Établissement de paie déclaré.</summary>
-		public int IdEtab { get; set; }
+		public long IdEtab { get; set; }
 		/// <summary>S20.G00.05.001</summary>
 		public string Nature { get; set; }
 		/// <summary>S20.G00.05.002</summary>
