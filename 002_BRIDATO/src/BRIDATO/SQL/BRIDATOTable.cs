@@ -11,7 +11,7 @@ namespace BRIDATO.SQL
 	/// <summary>
 	/// Table de la base : sélection, sauvegarde et suppression d'enregistrements T. La table, les colonnes et la clé
 	/// sont lues sur les attributs du type d'enregistrement. Les enregistrements de la dernière sélection sont
-	/// gardés dans enregistrements.
+	/// gardés dans enregistrements ; lu avant toute sélection, il porte toute la table.
 	/// </summary>
 	public abstract class BRIDATOTable<T> where T : BRIDATOEnr
 	{
@@ -28,16 +28,33 @@ namespace BRIDATO.SQL
 			this.cnx = cnx;
 			this.bArchive = bArchive;
 			this.outilSQL = new BRIDATOChaineSQL(cnx);
-			this.enregistrements = new T[0];
+			this.selection = new T[0];
 		}
 
 		public BRIDATOBddCnx cnx { get; }
 		public BRIDATOChaineSQL outilSQL { get; }
 
+		private T[] selection;
+		private bool selectionFaite;
+
 		/// <summary>
-		/// Enregistrements lus par la dernière sélection.
+		/// Enregistrements lus par la dernière sélection ; avant toute sélection, toute la table, lue à la première
+		/// lecture (ses lecteurs prennent les enregistrements d'une table qui vient d'être construite).
 		/// </summary>
-		public T[] enregistrements { get; protected set; }
+		public T[] enregistrements
+		{
+			get
+			{
+				if (!this.selectionFaite)
+					recupAll();
+				return this.selection;
+			}
+			protected set
+			{
+				this.selection = value;
+				this.selectionFaite = true;
+			}
+		}
 
 		/// <summary>
 		/// Attribut table du type d'enregistrement.

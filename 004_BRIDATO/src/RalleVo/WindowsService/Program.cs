@@ -1,6 +1,9 @@
 using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.Diagnostics;
+using BRIDATO.PaieExpert.Calcul;
+using BRIDATO.PaieExpert.Calcul.Dossier;
+using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
 using System;
@@ -25,6 +28,11 @@ namespace RalleVo.WindowsService
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			ParametresServeur parametres = ParametresServeur.Lire(Path.Combine(AppContext.BaseDirectory, "RalleVo.WindowsService.ini"));
 			Bridato.UtilsDivers.GestionFichierMemoire.Repertoire = Directory.CreateDirectory(parametres.RepertoireFichiersMemoire).FullName;
+			// Portails de télédéclaration : les adresses des réglages, à défaut celles du code.
+			if (!string.IsNullOrEmpty(parametres.NetEntreprises))
+				Bridato.UtilsDivers.Teledeclaration.NetEntreprises.WebServiceNE.UtiliserServeur(parametres.NetEntreprises);
+			if (!string.IsNullOrEmpty(parametres.JeDeclare))
+				Bridato.UtilsDivers.JeDeclare.CommunicationV2Client.Adresse = parametres.JeDeclare;
 
 			Trace.Listeners.Add(new ConsoleTraceListener());
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
@@ -68,6 +76,11 @@ namespace RalleVo.WindowsService
 				BaseCommune.CreerSiAbsente(parametres.Hote, parametres.Port, parametres.Utilisateur, parametres.MotDePasse, parametres.BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
 				cnxDia = new BRIDATOBddDiaClientCnx(parametres.Utilisateur, parametres.MotDePasse, parametres.Hote + ":" + parametres.Port, parametres.BaseCommune);
 				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+				// Le moteur de paie et les tables communes qu'il reçoit, une fois la session ouverte.
+				BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.ChargerDll();
+				BridatoTrace.TraceInformation($"Moteur de paie chargé ({BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.GetCheminDll()})");
+				BRIDATO.PaieExpert.Calcul.Cache.CacheCPaieBRIDATO.Precharger(cnxDia);
+				BridatoTrace.TraceInformation("Caches des tables communes préchargés");
 			}
 			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
 			try
@@ -78,11 +91,24 @@ namespace RalleVo.WindowsService
 						return;
 					BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
 						+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
+					TraiterBulletins(cnxDia, avanc, token);
 					// Génération des fichiers DSN demandés, reprise tant que le traitement en laisse (false).
 					if (avanc.bDsnAGenerer)
 					{
 						var generation = new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e), parametres.RepertoireTemporaire);
 						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
+					}
+					// Télédéclaration : dépôt des DSN en attente, réception des retours et des fiches de paramétrage OC,
+					// puis import des fiches arrivées ; un portail injoignable n'arrête pas les autres dossiers.
+					try
+					{
+						new BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.TraitementTeledeclaration(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e)).Executer(avanc);
+						if (avanc.bFicheParamADispo)
+							new BRIDATO.PaieExpert.Metier.FicheParamOc.BRIDATOMetierFicheParam(cnxDia).ImporterFicheDepuisGed();
+					}
+					catch (Exception e)
+					{
+						BridatoTrace.TraceError($"Télédéclaration du dossier {cnxDia.adresseEnCours.sCode} : {e.GetBaseException().Message}");
 					}
 				}
 			}
@@ -91,6 +117,37 @@ namespace RalleVo.WindowsService
 				// La session est rouverte au tour suivant (connexion perdue, serveur redémarré...).
 				superviseur = null;
 				throw;
+			}
+		}
+
+		/// <summary>
+		/// J2 puis J1 pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins quand la ligne le
+		/// demande, Executer étant rappelé tant qu'il rend false (plafond de tours par appel atteint). Une erreur d'un
+		/// traitement est journalisée avec le code du dossier et n'arrête pas les suivants.
+		/// </summary>
+		internal static void TraiterBulletins(BRIDATOBddDiaClientCnx cnxDia, BRIDATOEnrAvancement_dossier avanc, CancellationToken token)
+		{
+			string infoTrace = "ADR_CODE = " + cnxDia.adresseEnCours.sCode;
+			Traitement.ExceptionAction surErreur = (e, info) => BridatoTrace.TraceError($"{info} : {e}");
+			Executer(() => new ControleEtat(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
+			if (avanc.bBulletinACalculer)
+				Executer(() => new BoucleCalcul(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
+		}
+
+		private static void Executer(Func<Traitement> creer, BRIDATOEnrAvancement_dossier avanc, CancellationToken token, Traitement.ExceptionAction surErreur, string infoTrace)
+		{
+			try
+			{
+				Traitement traitement = creer();
+				BridatoTrace.TraceInformation($"{infoTrace} : début {traitement.LibelleTraitement}");
+				while (!traitement.Executer(avanc) && !token.IsCancellationRequested)
+				{
+				}
+				BridatoTrace.TraceInformation($"{infoTrace} : fin {traitement.LibelleTraitement}");
+			}
+			catch (Exception e)
+			{
+				surErreur(e, infoTrace);
 			}
 		}
 
@@ -142,6 +199,8 @@ namespace RalleVo.WindowsService
 		public string FichierLog = "RalleVo.WindowsService.log";
 		public int IntervalleScrutation = 10;
 		public string RepertoireTemporaire = Path.GetTempPath();
+		public string NetEntreprises;
+		public string JeDeclare;
 
 		public static ParametresServeur Lire(string fichier)
 		{
@@ -165,6 +224,8 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("FichierLog", out v)) p.FichierLog = Path.Combine(dossier, v);
 			if (valeurs.TryGetValue("IntervalleScrutation", out v)) p.IntervalleScrutation = int.Parse(v);
 			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
+			if (valeurs.TryGetValue("NetEntreprises", out v)) p.NetEntreprises = v;
+			if (valeurs.TryGetValue("JeDeclare", out v)) p.JeDeclare = v;
 			return p;
 		}
 	}
