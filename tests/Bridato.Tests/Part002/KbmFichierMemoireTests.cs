@@ -27,7 +27,6 @@ namespace Bridato.Tests.Part002
 		static KbmFichierMemoireTests()
 		{
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-			GestionFichierMemoire.Repertoire = Directory.CreateTempSubdirectory("t_002_").FullName;
 		}
 
 		[Fact]
