@@ -120,6 +120,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             DOSSIER = Paie, Dossier = Paie,
             // The structure file the engine reads describes the common database it connects to.
             Dal = CPaieBridato, Version_arretee = CPaieBridato,
+            PaieMetier = CPaieBridato,
         }
 
         public BRIDATOTableVersion_base(BRIDATOBddCnx bddcnx)

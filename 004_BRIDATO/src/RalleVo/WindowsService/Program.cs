@@ -28,6 +28,11 @@ namespace RalleVo.WindowsService
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			ParametresServeur parametres = ParametresServeur.Lire(Path.Combine(AppContext.BaseDirectory, "RalleVo.WindowsService.ini"));
 			Bridato.UtilsDivers.GestionFichierMemoire.Repertoire = Directory.CreateDirectory(parametres.RepertoireFichiersMemoire).FullName;
+			// Portails de télédéclaration : les adresses des réglages, à défaut celles du code.
+			if (!string.IsNullOrEmpty(parametres.NetEntreprises))
+				Bridato.UtilsDivers.Teledeclaration.NetEntreprises.WebServiceNE.UtiliserServeur(parametres.NetEntreprises);
+			if (!string.IsNullOrEmpty(parametres.JeDeclare))
+				Bridato.UtilsDivers.JeDeclare.CommunicationV2Client.Adresse = parametres.JeDeclare;
 
 			Trace.Listeners.Add(new ConsoleTraceListener());
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
@@ -71,6 +76,11 @@ namespace RalleVo.WindowsService
 				BaseCommune.CreerSiAbsente(parametres.Hote, parametres.Port, parametres.Utilisateur, parametres.MotDePasse, parametres.BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
 				cnxDia = new BRIDATOBddDiaClientCnx(parametres.Utilisateur, parametres.MotDePasse, parametres.Hote + ":" + parametres.Port, parametres.BaseCommune);
 				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+				// Le moteur de paie et les tables communes qu'il reçoit, une fois la session ouverte.
+				BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.ChargerDll();
+				BridatoTrace.TraceInformation($"Moteur de paie chargé ({BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.GetCheminDll()})");
+				BRIDATO.PaieExpert.Calcul.Cache.CacheCPaieBRIDATO.Precharger(cnxDia);
+				BridatoTrace.TraceInformation("Caches des tables communes préchargés");
 			}
 			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
 			try
@@ -87,6 +97,18 @@ namespace RalleVo.WindowsService
 					{
 						var generation = new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e), parametres.RepertoireTemporaire);
 						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
+					}
+					// Télédéclaration : dépôt des DSN en attente, réception des retours et des fiches de paramétrage OC,
+					// puis import des fiches arrivées ; un portail injoignable n'arrête pas les autres dossiers.
+					try
+					{
+						new BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.TraitementTeledeclaration(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e)).Executer(avanc);
+						if (avanc.bFicheParamADispo)
+							new BRIDATO.PaieExpert.Metier.FicheParamOc.BRIDATOMetierFicheParam(cnxDia).ImporterFicheDepuisGed();
+					}
+					catch (Exception e)
+					{
+						BridatoTrace.TraceError($"Télédéclaration du dossier {cnxDia.adresseEnCours.sCode} : {e.GetBaseException().Message}");
 					}
 				}
 			}
@@ -177,6 +199,8 @@ namespace RalleVo.WindowsService
 		public string FichierLog = "RalleVo.WindowsService.log";
 		public int IntervalleScrutation = 10;
 		public string RepertoireTemporaire = Path.GetTempPath();
+		public string NetEntreprises;
+		public string JeDeclare;
 
 		public static ParametresServeur Lire(string fichier)
 		{
@@ -200,6 +224,8 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("FichierLog", out v)) p.FichierLog = Path.Combine(dossier, v);
 			if (valeurs.TryGetValue("IntervalleScrutation", out v)) p.IntervalleScrutation = int.Parse(v);
 			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
+			if (valeurs.TryGetValue("NetEntreprises", out v)) p.NetEntreprises = v;
+			if (valeurs.TryGetValue("JeDeclare", out v)) p.JeDeclare = v;
 			return p;
 		}
 	}
