@@ -72,7 +72,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier
                 // yields April, March, February and January, four entries per establishment.
                 while (temp.Debut.Value.Year == periode.Debut.Value.Year)
                 {
-                    string dateString = BRIDATO.Util.BRIDATODate.DateTimeVersDateChaine(temp.Debut.Value, BRIDATO.Util.BRIDATODate.Format.JJMMAAAA);
+                    string dateString = BRIDATO.Util.BRIDATODate.DateTimeVersDateChaine(temp.Debut.Value, BRIDATO.Util.BRIDATODate.Format.AAAAMM);
 
                     // tabEffMensuel.enregistrements is read before any save, so every month is
                     // computed from the stored values, not the ones produced in this pass.

@@ -39,6 +39,8 @@ namespace Bridato.Tests.Bulletin
 			BRIDATOEnrAvancement_dossier avancement = new BRIDATOMetierPaieSuperviseur(cnxDia).RecupererAvancementDossierPeriodeEnCours(IdDossier);
 
 			bool fini = new ControleEtat(cnxDia, CancellationToken.None, null).Executer(avancement);
+			// The server runs it again on each poll: the month's headcount is updated in place.
+			new ControleEtat(cnxDia, CancellationToken.None, null).Executer(avancement);
 
 			tableContrat = new BRIDATOTableContrat(cnxDia.GetConnexionPaieAdresseEnCours());
 			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
