@@ -557,6 +557,25 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                     : string.Empty;
             }
         }
+
+        // Noms employés par le calcul de la DSN (partie 003)
+        /// <summary>Début de l'adhésion ; sans date, l'adhésion court depuis toujours.</summary>
+        public DateTime? dDebut => DateDeb ?? DateTime.MinValue;
+        /// <summary>Fin de l'adhésion ; sans date, l'adhésion court toujours.</summary>
+        public DateTime? dFin => DateFin ?? DateTime.MaxValue;
+        public bool bCotisEtab => bCotisationEtab;
+        public int id => idId;
+        /// <summary>La base d'un dossier ne tient que ses lignes : le dossier est 0, comme dans les lignes DSN.</summary>
+        public int idDos => 0;
+        /// <summary>ADHESION n'a pas de colonne pour un tiers administrateur : aucune adhésion n'y est assujettie.</summary>
+        public bool bAdminTiersAssuje => false;
+        /// <summary>Date d'adhésion : son début.</summary>
+        public string dDateAdhesion => dDateDeb;
+        public int iIdOrgAdhesion => idOrg;
+        /// <summary>ADHESION n'a de colonne ni pour la vie des cotisations, ni pour le périmètre de la population, ni pour un retrait.</summary>
+        public string sVie => "";
+        public string sTypePopulationPerimetre => "";
+        public bool bDetraire => false;
     }
 
     /// <summary>
@@ -991,6 +1010,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         }
 
 
+
+        // Noms employés par le calcul de la DSN (partie 003) : l'adhésion d'un établissement n'a pas de dates propres, elle court autant que l'adhésion
+        public DateTime? dDebut => DateTime.MinValue;
+        public DateTime? dFin => DateTime.MaxValue;
     }
 
 }

@@ -649,5 +649,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             }
         }
         #endregion methodes et proprietes calculees
+
+        // Noms employés par le calcul de la DSN (partie 003)
+        public int iIdAdhesion => idAdh;
+        public double iTaux => rTauxSal;
+        public double iTauxTotal => rTauxGlobal;
+        public int idDos => 0;
     }
 }

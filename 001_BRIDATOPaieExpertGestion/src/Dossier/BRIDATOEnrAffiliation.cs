@@ -72,5 +72,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			  }
 		  }
 	  }
+
+	  // Noms employés par le calcul de la DSN (partie 003). AFFILIATION ne tient que le contrat et l'adhésion :
+	  // le salarié et l'établissement du contrat et l'organisme de l'adhésion sont posés par le calcul qui les lit.
+	  public int idSal { get; set; }
+	  public int idEtab { get; set; }
+	  public int Org { get; set; }
+	  /// <summary>L'affiliation n'a pas de dates propres, elle court autant que son adhésion.</summary>
+	  public DateTime? dDebut => DateTime.MinValue;
+	  public DateTime? dFin => DateTime.MaxValue;
+	  public int idDos => 0;
   }
 }

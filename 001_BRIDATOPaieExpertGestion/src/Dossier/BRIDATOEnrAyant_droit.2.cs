@@ -21,7 +21,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			NonDefini = 0,
 			Adulte = 1,
 			Enfant = 2,
-			Autre = 3
+			Autre = 3,
+			// Noms employés par le calcul de la DSN (partie 003) pour les mêmes valeurs
+			Conjoint = Adulte, EnfantAyantDroit = Enfant, AutreAyantDroit = Autre
 		}
 		/// <summary>
 		/// Only AYD_ID is flagged true in the second argument, which marks it as the key column;

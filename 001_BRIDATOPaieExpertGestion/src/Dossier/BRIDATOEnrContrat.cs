@@ -4747,5 +4747,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         }
 
         #endregion public
+
+        // Noms employés par le calcul de la DSN (partie 003)
+        public DateTime? DateDebut => DateEntree;
+        public DateTime? DateFin => DateSortie;
+        /// <summary>Le contrat de travail ne porte pas de contrat d'un organisme complémentaire (référence, organisme).</summary>
+        public string sReference => "";
+        public int idOfc => 0;
     }
 }

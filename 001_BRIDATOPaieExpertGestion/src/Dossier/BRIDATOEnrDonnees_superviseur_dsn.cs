@@ -425,6 +425,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			GenerationDemandee = Validee,
 			EnCoursDeGeneration = EnCoursGeneration,
 			GenerationTerminee = Generee,
+			// Noms employés par le calcul des DSN (partie 003) pour les mêmes valeurs : la DSN demandée attend son calcul
+			EnCours = AttenteCalcul, ErreurControle = ErreurCtl,
+			// État d'une DSN du calcul (DSN_I_ETAT) tant que son calcul n'est pas fini : une DSN interrompue reste en erreur
+			EnErreurSauvVerrou = ErreurCalcul,
 		}
 
 

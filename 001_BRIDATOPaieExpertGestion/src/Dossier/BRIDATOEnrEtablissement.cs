@@ -1764,5 +1764,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             FinActiviteCessEmploi = 3
         }
         #endregion
+
+        // Noms employés par le calcul de la DSN (partie 003)
+        public string sCode => sMatricule;
+        public bool bEstSiege => bEntreprise;
     }
 }

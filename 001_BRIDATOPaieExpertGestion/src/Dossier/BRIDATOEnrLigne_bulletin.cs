@@ -777,5 +777,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                 }
             }
         }
+
+        /// <summary>Début de la période de la ligne (date de rattachement), nom employé par le calcul de la DSN (partie 003).</summary>
+        public string dDateDeb => dDateRatDeb;
     }
 }

@@ -424,5 +424,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                 }
             }
         }
+
+        /// <summary>Clé d'un paramètre propre à une installation, nom employé par le calcul de la DSN (partie 003).</summary>
+        public string sIdInstall => sCle;
     }
 }

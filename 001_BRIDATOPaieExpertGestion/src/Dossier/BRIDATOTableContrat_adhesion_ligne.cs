@@ -434,5 +434,14 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             #endregion Mutateur de la propriété idAl 
         }
 
+
+        // Noms employés par le calcul de la DSN (partie 003). CONTRAT_ADHESION_LIGNE ne tient que le contrat et la
+        // ligne d'adhésion : elle ne porte ni prestation d'un organisme complémentaire, ni référence de son contrat.
+        public int idCt => idCtt;
+        public int idDos => 0;
+        public int idAdhesion { get; set; }
+        public string sTypePrestationPMO => "";
+        public string sReference => "";
+        public int iIdOrgofc => 0;
     }
 }

@@ -652,6 +652,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             }
         }
         #endregion
+
+        /// <summary>
+        /// L'adhésion à l'organisme de ces informations de paiement, pour le calcul de la DSN (partie 003) qui la pose :
+        /// INFO_PAIEMENT est rattachée à l'organisme et à l'établissement.
+        /// </summary>
+        public int idAdhesion { get; set; }
     }
     #endregion
 }

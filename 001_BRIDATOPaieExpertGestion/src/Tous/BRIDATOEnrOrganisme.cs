@@ -232,5 +232,8 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
             this.sCodeDeleg = obj.sCodeDeleg;
         }
         #endregion
+
+        /// <summary>La base d'un dossier ne tient que ses lignes : le dossier est 0, comme dans les lignes DSN (calcul de la DSN, partie 003).</summary>
+        public int idDos => 0;
     }
 }

@@ -54,5 +54,21 @@ namespace BRIDATO.PaieExpert.Gestion.Tous
         [Description("Construction")]                           Construction = 41,
         [Description("Régularisation PAS")]                     REGUL_PAS = 42,
         [Description("Autre")]                                  Autre = 43,
+        [Description("FNC")]                                    eFNC = 44,
+        [Description("Organisme de paie")]                      OrganismePaie = 45,
+        [Description("AG2R")]                                   AG2R = 46,
+        [Description("CARPimko")]                               CARPimko = 47,
+        [Description("CIPAV")]                                  CIPAV = 48,
+        [Description("CNIEG hors pension")]                     CNIEGHorsPension = 49,
+        [Description("CPRP")]                                   CPRP = 50,
+        [Description("Huralliance")]                            Huralliance = 51,
+        [Description("IO Retraite")]                            IORetraite = 52,
+        [Description("Humanis")]                                Humanis = 53,
+        [Description("Petri Carré")]                            PetriCarré = 54,
+        [Description("RSI non salarié")]                        RSINonSalarie = 55,
+        // Noms employés par le calcul de la DSN (partie 003) pour les mêmes valeurs
+        eRetraite = AgircArrco, RetraiteComplementaire = AgircArrco, CRC = AgircArrco, CNIEG = Cnieg,
+        ePrevoyance = Prevoyance, eMut = Mutuelle, eAss = Assurance, eRetraiteCpl = RetraiteSupp,
+        eOrganismeTiers = Autre, OPS = OrganismeCompl,
     }
 }

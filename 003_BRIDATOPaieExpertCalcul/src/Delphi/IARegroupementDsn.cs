@@ -157,7 +157,7 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi {
         /// Returns null, not an empty dictionary, when the table type lacks EnrToEntite or both
         /// EntiteToEnr overloads. EnrToEntite is invoked without a target, so it has to be static.
         /// </summary>
-        public Dictionary<string, string> CalculerRegroupements<T>(ref T o, BRIDATOTable<T> table, DateTime dateMoisCalcul, string blocDsn = null, string suffixeDsn = null) where T : BRIDATOEnr {
+        public Dictionary<string, string> CalculerRegroupements<T>(ref T o, BRIDATOTable<T> table, DateTime dateMoisCalcul, string nomBalise = null, string valeurRubrique = null) where T : BRIDATOEnr {
             if (o == null || table == null) {
                 throw new ArgumentNullException();
             }
@@ -174,7 +174,7 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi {
             }
 
             Dictionary<string, string> erreurs = new Dictionary<string, string>();
-            if (CalculerRegroupementsEntite(entite, erreurs, dateMoisCalcul, blocDsn, suffixeDsn, CacheCPaieBRIDATO.GetParametreDsn(cnxDia).Items)) {
+            if (CalculerRegroupementsEntite(entite, erreurs, dateMoisCalcul, nomBalise, valeurRubrique, CacheCPaieBRIDATO.GetParametreDsn(cnxDia).Items)) {
                 // The record is rebuilt only if at least one field was handled. The two-argument
                 // overload is preferred and is always passed false.
                 if (modificationMethodInfo != null)

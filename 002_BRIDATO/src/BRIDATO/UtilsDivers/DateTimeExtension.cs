@@ -86,6 +86,14 @@ namespace Bridato.UtilsDivers
 		}
 
 		/// <summary>
+		/// Convertit une date en chaîne.
+		/// </summary>
+		public static string EnChaine(this DateTime D, string format = "yyyyMMdd")
+		{
+			return D.ToString(format);
+		}
+
+		/// <summary>
 		/// Convertit une date optionnelle en chaîne, vide si pas de date.
 		/// </summary>
 		public static string EnChaine(this DateTime? D, string format = "yyyyMMdd")

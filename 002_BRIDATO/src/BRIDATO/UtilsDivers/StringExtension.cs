@@ -35,5 +35,13 @@ namespace Bridato.UtilsDivers
 		{
 			return !String.IsNullOrEmpty(chaine) && chaine.All(char.IsAsciiDigit);
 		}
+
+		/// <summary>
+		/// La chaîne de format remplie avec les valeurs (String.Format).
+		/// </summary>
+		public static string FormatAvec(this string format, params object[] valeurs)
+		{
+			return String.Format(format, valeurs);
+		}
 	}
 }

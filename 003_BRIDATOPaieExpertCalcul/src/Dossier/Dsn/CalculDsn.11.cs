@@ -17,6 +17,9 @@ using BridatoDsn.Metier;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Entites.Autres;
 
+using BRIDATOEnrEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOEnrAnciennete = BridatoDsn.Contexte.Dossier.BRIDATOEnrAnciennete;
+using BRIDATOTableLieu_travail = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableLieu_travail;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
 	public sealed partial class CalculDsn : TraitementDsn

@@ -1,3 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Bridato.UtilsDivers;
+using BRIDATO.PaieExpert.Calcul.Delphi;
+using BRIDATO.PaieExpert.Gestion.Dossier;
+using BridatoDsn.Contexte.Dossier;
+using BridatoDsn.Entites.Autres.Dsn;
+using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur_dsn.EtatDsn;
+
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
   /// <summary>
@@ -5,5 +16,99 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
   /// </summary>
   public sealed partial class CalculDsn : TraitementDsn
   {
+    /// <summary>
+    /// Clé du paramètre du dossier (PARAM_DOSSIER) dont la valeur est le code de l'établissement VLU d'un prestataire.
+    /// </summary>
+    private const string IdInstallationDilitrans = "DILITRANS";
+
+    /// <summary>
+    /// Calcule la DSN d'un établissement pour une période, selon la demande du superviseur : l'entreprise,
+    /// l'établissement, ses contacts et organismes destinataires, les caisses de ses adhésions, puis pour chaque
+    /// contrat présent sur la période le salarié, le contrat, ses affiliations et ses versements (rémunérations,
+    /// bases et cotisations), enfin le bordereau des cotisations agrégées.
+    /// </summary>
+    /// <returns>La DSN calculée</returns>
+    private BRIDATOEnrDsn AlimenterDsnPeriodeSelonEtab(Periode periodeCalcul, BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie,
+      StringBuilder commentaires, BRIDATOEnrDonnees_superviseur_dsn dsnSuperviseur, BRIDATOEnrContact[] contactsEtab)
+    {
+      ChargerEntreprise(periodeCalcul);
+      var etab = ChargerEtablissement(etabPaie, periodeCalcul);
+      var dsn = CreerDsn(etab, periodeCalcul, dsnSuperviseur.sNature.ToNatureDsn(), dsnSuperviseur.sType.ToTypeDsn(), dsnSuperviseur.sChamp.ToChampDsn(),
+        dsnSuperviseur.idDsnLiee, dsnSuperviseur.sDepot, dsnSuperviseur.sEvtDeclencheur, dsnSuperviseur.sDernierSiretConnu);
+      ChargerContactsDsn(dsn, contactsEtab);
+      ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
+
+      // les contrats de l'établissement présents sur la période
+      var contratsPaie = enregContratParEtab[etabPaie.idId]
+        .Where(c => c.DateDebut <= periodeCalcul.Fin && (c.DateFin == null || c.DateFin >= periodeCalcul.Debut)).ToList();
+
+      // Les liens que les tables de paie ne portent pas : l'adhésion des informations de paiement (par organisme et
+      // établissement), le salarié, l'établissement et l'organisme d'une affiliation (par son contrat et son adhésion)
+      if (enregAdhesion == null) enregAdhesion = new BRIDATOTableAdhesion(cnx).enregistrements;
+      if (enregAdhesion_etab == null) enregAdhesion_etab = new BRIDATOTableAdhesion_etab(cnx).enregistrements;
+      if (enregInfo_paiement == null) enregInfo_paiement = new BRIDATOTableInfo_paiement(cnx).enregistrements;
+      if (enregAffiliation == null) enregAffiliation = new BRIDATOTableAffiliation(cnx).enregistrements;
+      foreach (var ip in enregInfo_paiement)
+      {
+        ip.idAdhesion = enregAdhesion.Where(a => a.idOrg == ip.idOrg && enregAdhesion_etab.Any(ae => ae.idAdh == a.idId && ae.idEtab == ip.idEtab))
+          .Select(a => a.idId).FirstOrDefault();
+      }
+      foreach (var aff in enregAffiliation)
+      {
+        var cttAff = contratsPaie.FirstOrDefault(c => c.idId == aff.idCtt);
+        if (cttAff != null)
+        {
+          aff.idSal = cttAff.oSalarie.idId;
+          aff.idEtab = etabPaie.idId;
+        }
+        aff.Org = enregAdhesion.FirstOrDefault(a => a.idId == aff.idAdh)?.idOrg ?? 0;
+      }
+
+      var orgsPaie = ObtenirListeOrganismesPaie();
+      ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, etab, contratsPaie, orgsPaie);
+
+      if (enregVariable == null) enregVariable = new BRIDATOTableVariable(cnx).enregistrements;
+      if (enregHeures_theorique == null) enregHeures_theorique = new BRIDATOTableHeures_theorique(cnx).enregistrements;
+      var nbVersementParSalarie = new Dictionary<long, int>();
+      using (var iaRegroupement = new IARegroupementDsn(cnxDia))
+      {
+        foreach (var cntPaie in contratsPaie)
+        {
+          cancellationToken.ThrowIfCancellationRequested();
+          FournirParametres(iaRegroupement, cntPaie, enregVariable, enregHeures_theorique, periodeCalcul);
+          ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
+          var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
+          ChargerAffiliations(dsn, periodeCalcul, declCnt, orgsPaie, cntPaie.oSalarie);
+          ChargerVersements(dsn, declCnt, cntPaie, periodeCalcul, iaRegroupement, nbVersementParSalarie, commentaires);
+        }
+      }
+      AlimenterBordereauCotisations(dsn, contratsPaie, periodeCalcul, etabPaie);
+
+      // la DSN est complète : elle quitte l'état d'erreur posé à sa création
+      dsn.iEtat = (int)EtatDsn.Calculee;
+      return donneesDsn.ContexteDossier.TableDsn.SauvegardeEnregistrement(dsn);
+    }
+
+    /// <summary>
+    /// Le contrat de paie d'une référence de contrat.
+    /// </summary>
+    private BRIDATOEnrContrat ChargerContrat(string reference)
+    {
+      return new BRIDATOTableContrat(cnx).enregistrements.FirstOrDefault(c => c.sReference == reference);
+    }
+
+    /// <summary>
+    /// Propage la valeur actuelle par le setter quand elle diffère de la précédente.
+    /// </summary>
+    /// <returns>Vrai si la valeur a changé</returns>
+    private static bool SetterSiChangementEtPropagation<T>(T precedente, T actuelle, Action<T> setter)
+    {
+      if (EqualityComparer<T>.Default.Equals(precedente, actuelle))
+      {
+        return false;
+      }
+      setter(actuelle);
+      return true;
+    }
   }
 }

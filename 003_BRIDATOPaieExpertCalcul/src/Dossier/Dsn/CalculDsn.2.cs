@@ -19,6 +19,8 @@ using BRIDATO.PaieExpert.Gestion.Tous;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Calcul.Delphi;
 
+using BRIDATOEnrEtablissement = BridatoDsn.Contexte.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOEnrBanque = BridatoDsn.Contexte.Dossier.BRIDATOEnrBanque;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     public sealed partial class CalculDsn : TraitementDsn

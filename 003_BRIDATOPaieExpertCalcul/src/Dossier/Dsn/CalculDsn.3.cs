@@ -17,6 +17,8 @@ using System.Runtime.CompilerServices;
 using BRIDATOEnrEtablissement = BridatoDsn.Contexte.Dossier.BRIDATOEnrEtablissement;
 using BRIDATOEnrOrganisme = BRIDATO.PaieExpert.Gestion.Tous.BRIDATOEnrOrganisme;
 
+using BRIDATOTableEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement;
+using BRIDATOTableOrganisme = BRIDATO.PaieExpert.Gestion.Commun.BRIDATOTableOrganisme;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     public sealed partial class CalculDsn 
@@ -63,15 +65,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             var etabSiege = enregEtablissement.Where(e => e.bEstSiege).FirstOrDefault();
             // Overlap test: a record applies when it starts on or before the period end and ends
             // on or after the period start.
-            var adhsEtabPaie = enregAdhesion_etab.Where(a => a.dDebut.Result <= periodeCalcul.Fin && a.dFin.Result >= periodeCalcul.Debut && a.idEtab == etab.idId).ToList();
+            var adhsEtabPaie = enregAdhesion_etab.Where(a => a.dDebut <= periodeCalcul.Fin && a.dFin >= periodeCalcul.Debut && a.idEtab == etab.idId).ToList();
             // Ordered by establishment id so the head-office loop below reloads the establishment
             // only when the id changes.
-            var cotisationslesEtab = enregAdhesion_etab.Where(ae => ae.dDebut.Result <= periodeCalcul.Fin && ae.dFin.Result >= periodeCalcul.Debut && ae.idEtab != etab.idId).OrderBy(ae => ae.idEtab).ToList();
+            var cotisationslesEtab = enregAdhesion_etab.Where(ae => ae.dDebut <= periodeCalcul.Fin && ae.dFin >= periodeCalcul.Debut && ae.idEtab != etab.idId).OrderBy(ae => ae.idEtab).ToList();
 
             if (enregAffiliation == null) enregAffiliation = new BRIDATOTableAffiliation(cnx).enregistrements;
-            var aff = enregAffiliation.Where(a => a.idEtab == etab.idId && a.dDebut.Result <= periodeCalcul.Fin && a.dFin.Result >= periodeCalcul.Debut).ToList();
+            var aff = enregAffiliation.Where(a => a.idEtab == etab.idId && a.dDebut <= periodeCalcul.Fin && a.dFin >= periodeCalcul.Debut).ToList();
 
-            var adhsEtab = enregAdhesion.Where(a => a.dDebut.Result <= periodeCalcul.Fin && a.dFin.Result >= periodeCalcul.Debut);
+            var adhsEtab = enregAdhesion.Where(a => a.dDebut <= periodeCalcul.Fin && a.dFin >= periodeCalcul.Debut);
 
             if (enregParam_dossier == null) enregParam_dossier = new BRIDATOTableParam_dossier(cnx).enregistrements;
             // The third-party administrator site is used only when exactly one dossier parameter
@@ -97,7 +99,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                     // Reference identifier of the third-party site: SIREN followed by NIC.
                     txt_idEtabRef = etabVLU.sSiren + etabVLU.sNic;
 
-                    var listeAdhesions = enregAdhesion.Where(a => a.bAdminTiersAssuje == true && a.dDebut.Result <= periodeCalcul.Fin && a.dFin.Result >= periodeCalcul.Debut);
+                    var listeAdhesions = enregAdhesion.Where(a => a.bAdminTiersAssuje == true && a.dDebut <= periodeCalcul.Fin && a.dFin >= periodeCalcul.Debut);
 
                     // Picks the in-period adhesion with the earliest membership date among those
                     // subject to a third-party administrator.

@@ -10,6 +10,9 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
+using BRIDATOEnrEtablissement = BridatoDsn.Contexte.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOEnrOrganisme = BRIDATO.PaieExpert.Gestion.Tous.BRIDATOEnrOrganisme;
+using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur_dsn.EtatDsn;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     /// <summary>
@@ -115,7 +118,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         {
             // The site flagged as the company is preferred; otherwise the first payroll site is
             // used. First() throws if etabsPaie is empty.
-            BRIDATOEnrEtablissement etabPaie = etabsPaie.FirstOrDefault(e => e.bEntreprise) ?? etabsPaie.First();
+            BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie = etabsPaie.FirstOrDefault(e => e.bEntreprise) ?? etabsPaie.First();
             // The site is loaded first so that its record, including the collective agreement
             // code, exists in the DSN data before the company is looked for.
             ChargerEtablissement(etabPaie, periodeCalcul);
@@ -285,7 +288,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         /// <summary>
         /// Création des organismes destinataires DSN qui n'ont pas d'affiliation
         /// </summary>
-        private void ChargerOrgsSansAffil(BRIDATOEnrEtablissement etabPaie, BRIDATOEnrDsn dsn, Periode periodeCalcul)
+        private void ChargerOrgsSansAffil(BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie, BRIDATOEnrDsn dsn, Periode periodeCalcul)
         {
             //Les contrats actifs de la période
             List<BRIDATOEnrContrat> contratsPaie = new BRIDATOTableContrat(cnx).RecupererParEtablissement(etabPaie.idId)
@@ -410,7 +413,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         /// <summary>
         /// Charge les données sur un établissement
         /// </summary>
-        private BRIDATOEnrEtablissement ChargerEtablissement(BRIDATOEnrEtablissement etabPaie, Periode periodeCalcul)
+        private BRIDATOEnrEtablissement ChargerEtablissement(BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie, Periode periodeCalcul)
         {
             BRIDATOEnrEtablissement etab = RecupererOuCreerEtablissement(etabPaie.idId);
             BRIDATOEnrEtablissement_adresse etabA = RecupererOuCreerEtablissementAdresse(etab);

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
 #pragma warning disable format
@@ -354,7 +355,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 this.enregPenibilite = new BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTablePenibilite(cnx).enregistrements;
             }
             List<BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrPenibilite> penibilites = this.enregPenibilite
-                                                .Where(p => p.idSal == declCnt.idCt)
+                                                .Where(p => p.idCtt == declCnt.idCt)
                                                 .ToList();
 
             foreach (BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrPenibilite enrPenib in penibilites)

@@ -18,6 +18,8 @@ using System.Reflection;
 using System.Text;
 using BRIDATOEnrEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement;
 
+using BRIDATOEnrVariable = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrVariable;
+using BRIDATOTableEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     public sealed partial class CalculDsn : TraitementDsn

@@ -12,6 +12,9 @@ using BridatoDsn.Metier;
 using DateUtils = BRIDATO.Util.BRIDATODate;
 using Strings = System.String;
 
+using BRIDATOEnrEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOTableEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement;
+using BRIDATOTablePreavis = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTablePreavis;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     /// <summary>

@@ -15,6 +15,7 @@ using BRIDATO.PaieExpert.Metier;
 using BRIDATO.Util;
 using TypeOrganisme = BRIDATO.PaieExpert.Gestion.Tous.TypeOrganisme;
 
+using BRIDATOEnrOrganisme = BRIDATO.PaieExpert.Gestion.Tous.BRIDATOEnrOrganisme;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     /// <summary>
@@ -151,7 +152,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 
             // When an amendment with a different id is given, its adhesion lines are read instead
             // of those of the declared contract.
-            idCt = avenant == null || declContrat.idCt == avenant.idId ? declContrat.idCt : avenant.idId;
+            idCt = avenant == null || declContrat.idCt == avenant.idId ? (int)declContrat.idCt : avenant.idId;
 
             foreach (var CttAdhLigne in this.enregContrat_adhesion_ligne.Where(a => a.idDos == declContrat.idDos && a.idCt == idCt))
             {
@@ -220,8 +221,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                         
                         // On essaye de rattacher l'adhésion à une prévoyance
                         affilImport = declCntCaisse == null ? null : ChargerAffiliationPrevoyance(declCntCaisse: declCntCaisse,
-                            declContrat: declContrat, salPaie: salPaie, adhPaie: adhPaie, sNature: dsn.sNature,
-                            sEvtDeclencheur: dsn.sEvtDeclencheur, dDebutDeclAdhLigne: adhLignePaie.DateDeb.EnChaine("yyyyMMdd"));
+                            declContrat: declContrat, salPaie: salPaie, adhPaie: adhPaie, natureDSN: dsn.sNature,
+                            evtDecl: dsn.sEvtDeclencheur, dateDebAffil: adhLignePaie.DateDeb.EnChaine("yyyyMMdd"));
                         
                         if (affilImport != null)
                         {

@@ -25,6 +25,10 @@ using BridatoDsn.Entites;
 using BRIDATO.PaieExpert.Metier.Anciennete;
 using BridatoDsn.Contexte.Commun;
 
+using BRIDATOEnrEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOTableEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement;
+using BRIDATOEnrPenibilite = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrPenibilite;
+using BRIDATOEnrLieu_travail = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrLieu_travail;
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 {
     /// <overview>
@@ -76,7 +80,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         #region Caches recoupements DSN - Import  
 
         // Recoupements entre l'ADHESION et la DECLARATION_CONTRAT_CAISSES : tableau ayant en clé l'ID technique de l'adhésion
-        private readonly Dictionary<int, (long idDsnDeclCntCaisse, List<Periode> periodADH, bool bSansRuptureCtrt)> dicoIdsAdhPaieToDeclCntCaisse;
+        private readonly Dictionary<int, (long idDc, List<Periode> periodesDebut, bool bSansRuptureCtrt)> dicoIdsAdhPaieToDeclCntCaisse;
         // Recoupements entre l'AFFILIATION et la DECL_REGIME_PREV_COMPLEMENTAIRE : tableau ayant en clé l'ID technique de l'affiliation'
         private readonly Dictionary<long, List<int>> dicoIdsAffilPrevToAffilPaie;
 
@@ -162,7 +166,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             this.idTechAffilPrev = 0;
 
             // Déclarations
-            this.dicoIdsAdhPaieToDeclCntCaisse = new Dictionary<int, (long idDsnDeclCntCaisse, List<Periode> periodADH, bool bSansRuptureCtrt)>();
+            this.dicoIdsAdhPaieToDeclCntCaisse = new Dictionary<int, (long idDc, List<Periode> periodesDebut, bool bSansRuptureCtrt)>();
             this.dicoIdsAffilPrevToAffilPaie = new Dictionary<long, List<int>>();
             this.dicoIdsAffilPrevToTableAffil = new Dictionary<long, int>();
             this.dicoAnciennetes = new Dictionary<int, Dictionary<int, AncienneteComplet[]>>();

@@ -132,6 +132,9 @@ namespace RalleVo.WindowsService
 			Executer(() => new ControleEtat(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
 			if (avanc.bBulletinACalculer)
 				Executer(() => new BoucleCalcul(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
+			// J3 : calcul des DSN demandées (AD_DSN_A_CALCULER), à partir des bulletins calculés.
+			if (avanc.bDsnACalculer)
+				Executer(() => new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.CalculDsn(cnxDia, token, surErreur, 20), avanc, token, surErreur, infoTrace);
 		}
 
 		private static void Executer(Func<Traitement> creer, BRIDATOEnrAvancement_dossier avanc, CancellationToken token, Traitement.ExceptionAction surErreur, string infoTrace)

@@ -69,6 +69,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrAffiliation_prev);
 
 		public BRIDATOTableAffiliation_prev(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>Les affiliations de prévoyance lues, comme le calcul de la DSN les parcourt.</summary>
+		public System.Collections.Generic.IEnumerable<BRIDATOEnrAffiliation_prev> Entites => enregistrements;
+
+		/// <summary>L'enregistrement d'une affiliation lue par <see cref="Entites"/>.</summary>
+		public BRIDATOEnrAffiliation_prev EntiteToEnr(BRIDATOEnrAffiliation_prev entite) => entite;
 	}
 	#endregion classe BRIDATOTableAffiliation_prev
 }

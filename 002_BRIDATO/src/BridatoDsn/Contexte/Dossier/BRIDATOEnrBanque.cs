@@ -18,6 +18,8 @@ namespace BridatoDsn.Contexte.Dossier
 		private string private_sBic = "";
 		[BRIDATOAttributRubriqueBdd("BQE_B_ACTIVE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private bool private_bActive = false;
+		[BRIDATOAttributRubriqueBdd("BQE_LIB", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 50)]
+		private string private_sLib = "";
 		#endregion proprietes
 
 		#region BRIDATOEnr
@@ -29,6 +31,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sIban { get { return private_sIban; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sIban){if (value.Length>34)value = value.Substring(0, 34);private_sIban = value;AjouteHistoriqueModification("private_sIban");} } }
 		public string sBic { get { return private_sBic; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sBic){if (value.Length>11)value = value.Substring(0, 11);private_sBic = value;AjouteHistoriqueModification("private_sBic");} } }
 		public bool bActive { get { return private_bActive; } set { if (value != private_bActive){private_bActive = value;AjouteHistoriqueModification("private_bActive");} } }
+		public string sLib { get { return private_sLib; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sLib){if (value.Length>50)value = value.Substring(0, 50);private_sLib = value;AjouteHistoriqueModification("private_sLib");} } }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrBanque

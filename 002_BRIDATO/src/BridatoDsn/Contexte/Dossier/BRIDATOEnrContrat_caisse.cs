@@ -41,6 +41,8 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sTypePop { get { return private_sTypePop; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sTypePop){if (value.Length>2)value = value.Substring(0, 2);private_sTypePop = value;AjouteHistoriqueModification("private_sTypePop");} } }
 		public string sLibelle { get { return private_sLibelle; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sLibelle){if (value.Length>100)value = value.Substring(0, 100);private_sLibelle = value;AjouteHistoriqueModification("private_sLibelle");} } }
 		public string sPeriodicitePaiment { get { return private_sPeriodicitePaiment; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPeriodicitePaiment){if (value.Length>2)value = value.Substring(0, 2);private_sPeriodicitePaiment = value;AjouteHistoriqueModification("private_sPeriodicitePaiment");} } }
+		/// <summary>Nom employé par le calcul de la DSN (partie 003) pour ETA_ID.</summary>
+		public long idEtab { get => idEta; set => idEta = value; }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrContrat_caisse

@@ -47,6 +47,8 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sPeriodicitePaiement { get { return private_sPeriodicitePaiement; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPeriodicitePaiement){if (value.Length>2)value = value.Substring(0, 2);private_sPeriodicitePaiement = value;AjouteHistoriqueModification("private_sPeriodicitePaiement");} } }
 		public string sIdTech { get { return private_sIdTech; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sIdTech){if (value.Length>10)value = value.Substring(0, 10);private_sIdTech = value;AjouteHistoriqueModification("private_sIdTech");} } }
 		public string sPersonnelCouvert { get { return private_sPersonnelCouvert; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sPersonnelCouvert){if (value.Length>2)value = value.Substring(0, 2);private_sPersonnelCouvert = value;AjouteHistoriqueModification("private_sPersonnelCouvert");} } }
+		/// <summary>Nom employé par le calcul de la DSN (partie 003) pour CC_ID.</summary>
+		public long idCcs { get => idCc; set => idCc = value; }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrDeclaration_contrat_caisse

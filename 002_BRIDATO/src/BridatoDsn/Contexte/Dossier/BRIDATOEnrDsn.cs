@@ -77,6 +77,11 @@ namespace BridatoDsn.Contexte.Dossier
 		public int iPhase { get { return private_iPhase; } set { if (value != private_iPhase){private_iPhase = value;AjouteHistoriqueModification("private_iPhase");} } }
 		public bool bAnticipee { get { return private_bAnticipee; } set { if (value != private_bAnticipee){private_bAnticipee = value;AjouteHistoriqueModification("private_bAnticipee");} } }
 		public string sDepot { get { return private_sDepot; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sDepot){if (value.Length>2)value = value.Substring(0, 2);private_sDepot = value;AjouteHistoriqueModification("private_sDepot");} } }
+		/// <summary>
+		/// Déclarations de caisse (DC_ID) dont le calcul regroupe les cotisations d'établissement (S21.G00.82) :
+		/// posées par le calcul, hors table.
+		/// </summary>
+		public System.Collections.Generic.List<long> lValeRencheRetraiAvionEnt { get; } = new System.Collections.Generic.List<long>();
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrDsn

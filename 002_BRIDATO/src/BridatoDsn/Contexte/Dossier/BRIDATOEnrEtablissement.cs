@@ -22,6 +22,18 @@ namespace BridatoDsn.Contexte.Dossier
 		private string private_sNatureJur = "";
 		[BRIDATOAttributRubriqueBdd("ETA_DEMANDE_SORTIE_DSN", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
 		private string private_sDemandeSortieDsn = "";
+		[BRIDATOAttributRubriqueBdd("ETA_CODE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 20)]
+		private string private_sCode = "";
+		[BRIDATOAttributRubriqueBdd("ETA_RS", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 80)]
+		private string private_sRs = "";
+		[BRIDATOAttributRubriqueBdd("ETA_CATEG_JUR", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 4)]
+		private string private_sCategJur = "";
+		[BRIDATOAttributRubriqueBdd("ETA_REF_ADH_IRCANTEC", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 30)]
+		private string private_sRefAdhIrcantec = "";
+		[BRIDATOAttributRubriqueBdd("ETA_CODE_CONV", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 4)]
+		private string private_sCodeConv = "";
+		[BRIDATOAttributRubriqueBdd("ETA_OPCO_CODE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 2)]
+		private string private_sOpcoCode = "";
 		#endregion proprietes
 
 		#region BRIDATOEnr
@@ -35,6 +47,12 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sRemAgsExp { get { return private_sRemAgsExp; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sRemAgsExp){if (value.Length>2)value = value.Substring(0, 2);private_sRemAgsExp = value;AjouteHistoriqueModification("private_sRemAgsExp");} } }
 		public string sNatureJur { get { return private_sNatureJur; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNatureJur){if (value.Length>2)value = value.Substring(0, 2);private_sNatureJur = value;AjouteHistoriqueModification("private_sNatureJur");} } }
 		public string sDemandeSortieDsn { get { return private_sDemandeSortieDsn; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sDemandeSortieDsn){if (value.Length>2)value = value.Substring(0, 2);private_sDemandeSortieDsn = value;AjouteHistoriqueModification("private_sDemandeSortieDsn");} } }
+		public string sCode { get { return private_sCode; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCode){if (value.Length>20)value = value.Substring(0, 20);private_sCode = value;AjouteHistoriqueModification("private_sCode");} } }
+		public string sRs { get { return private_sRs; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sRs){if (value.Length>80)value = value.Substring(0, 80);private_sRs = value;AjouteHistoriqueModification("private_sRs");} } }
+		public string sCategJur { get { return private_sCategJur; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCategJur){if (value.Length>4)value = value.Substring(0, 4);private_sCategJur = value;AjouteHistoriqueModification("private_sCategJur");} } }
+		public string sRefAdhIrcantec { get { return private_sRefAdhIrcantec; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sRefAdhIrcantec){if (value.Length>30)value = value.Substring(0, 30);private_sRefAdhIrcantec = value;AjouteHistoriqueModification("private_sRefAdhIrcantec");} } }
+		public string sCodeConv { get { return private_sCodeConv; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCodeConv){if (value.Length>4)value = value.Substring(0, 4);private_sCodeConv = value;AjouteHistoriqueModification("private_sCodeConv");} } }
+		public string sOpcoCode { get { return private_sOpcoCode; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sOpcoCode){if (value.Length>2)value = value.Substring(0, 2);private_sOpcoCode = value;AjouteHistoriqueModification("private_sOpcoCode");} } }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrEtablissement

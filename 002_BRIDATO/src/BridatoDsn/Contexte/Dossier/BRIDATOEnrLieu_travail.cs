@@ -53,6 +53,16 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sServiceDistri { get { return private_sServiceDistri; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sServiceDistri){if (value.Length>50)value = value.Substring(0, 50);private_sServiceDistri = value;AjouteHistoriqueModification("private_sServiceDistri");} } }
 		public string sCodeInsee { get { return private_sCodeInsee; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCodeInsee){if (value.Length>5)value = value.Substring(0, 5);private_sCodeInsee = value;AjouteHistoriqueModification("private_sCodeInsee");} } }
 		public string sNatureJuridique { get { return private_sNatureJuridique; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sNatureJuridique){if (value.Length>2)value = value.Substring(0, 2);private_sNatureJuridique = value;AjouteHistoriqueModification("private_sNatureJuridique");} } }
+		// Noms employés par le calcul de la DSN (partie 003) pour les mêmes colonnes
+		public string sCode { get => sSiret; set => sSiret = value; }
+		public string sApe { get => sApet; set => sApet = value; }
+		public string sLibVoie { get => sNumLib; set => sNumLib = value; }
+		public string sLocalite { get => sVille; set => sVille = value; }
+		public string sCodeDistrib { get => sCodeDistriEtranger; set => sCodeDistriEtranger = value; }
+		public string sCpltLoc { get => sCpltAdresse; set => sCpltAdresse = value; }
+		public string sServiceDistrib { get => sServiceDistri; set => sServiceDistri = value; }
+		public string sNature { get => sNatureJuridique; set => sNatureJuridique = value; }
+		public string sInsee { get => sCodeInsee; set => sCodeInsee = value; }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrLieu_travail

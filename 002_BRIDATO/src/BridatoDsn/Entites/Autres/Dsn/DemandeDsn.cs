@@ -14,7 +14,35 @@ namespace BridatoDsn.Entites.Autres.Dsn
         /// <summary>Signalement de reprise suite à arrêt de travail.</summary>
         EvtAtMp_Rep = 4,
         /// <summary>Signalement amorçage des données variables de cotisation.</summary>
-        Amorcage = 6
+        Amorcage = 6,
+        /// <summary>DSN mensuelle; the calculation also names it CHAINE, Individuelle, eDeclaration and DSN_00005_DEFAUTS.</summary>
+        DSNMensuelle = 1,
+        CHAINE = DSNMensuelle,
+        Individuelle = DSNMensuelle,
+        eDeclaration = DSNMensuelle,
+        DSN_00005_DEFAUTS = DSNMensuelle,
+        /// <summary>Signalements of a sick leave and of the return, as the calculation names them.</summary>
+        IJBase = EvtAtMp_Prev,
+        IJComplement = EvtAtMp_Rep,
+        /// <summary>Signalement fin du contrat de travail.</summary>
+        DSNFin = 5,
+        /// <summary>Natures the calculation tests for and no request of this library asks for.</summary>
+        Regularisation = 50,
+        Semestrielle = 51,
+        Neant = 52,
+        SignalementDDTF = 53,
+        CorrectiveAnnule = 54,
+        CorrectiveCorrige = 55,
+        CorrectiveExhaustive = 56,
+        DSN_00006_TTS = 57,
+        Declaration = 58,
+        DclRemplacementIndividuel = 59,
+        DecRemplacementGroupe = 60,
+        DeclarationFacultative = 61,
+        FRAIS_DE_SANTE = 62,
+        INDEMNISATION = 63,
+        eAnnule = 64,
+        eRegularisation = 65
     }
 
     /// <summary>
@@ -28,7 +56,12 @@ namespace BridatoDsn.Entites.Autres.Dsn
         /// <summary>Annule et remplace intégral.</summary>
         ANNULE_REMPLACE = 3,
         /// <summary>Déclaration normale du mois (même code que celle d'un événement).</summary>
-        Mensuelle = 1
+        Mensuelle = 1,
+        /// <summary>Annule et remplace, as the calculation names it.</summary>
+        Rectificative = ANNULE_REMPLACE,
+        /// <summary>Types the calculation tests for and no request of this library asks for.</summary>
+        Regularisation_Re_calcul = 50,
+        SOCIAL = 51
     }
 
     /// <summary>
@@ -40,7 +73,11 @@ namespace BridatoDsn.Entites.Autres.Dsn
         /// <summary>Événement d'arrêt de travail.</summary>
         EvtAT = 1,
         /// <summary>Contrats d'un amorçage des données variables de cotisation.</summary>
-        BlocAmorcage = 2
+        BlocAmorcage = 2,
+        /// <summary>Declarations to the complementary pension funds only.</summary>
+        CRC = 3,
+        /// <summary>Declarations to the social protection bodies (OPS) only.</summary>
+        OPS = 4
     }
 
     /// <summary>
@@ -67,17 +104,23 @@ namespace BridatoDsn.Entites.Autres.Dsn
     {
         /// <summary>Stored code of the nature ("02").</summary>
         public static string EnChaine(this NatureDsn nature) => BRIDATOEnum.EnumEnChaine(nature);
+        /// <summary>Nature of a stored code ("01"); an empty code reads as 0.</summary>
+        public static NatureDsn ToNatureDsn(this string code) => (NatureDsn)(int.TryParse(code, out int v) ? v : 0);
     }
 
     public static class TypeDsnExtension
     {
         /// <summary>Stored code of the type ("01").</summary>
         public static string EnChaine(this TypeDsn type) => BRIDATOEnum.EnumEnChaine(type);
+        /// <summary>Type of a stored code ("01"); an empty code reads as 0.</summary>
+        public static TypeDsn ToTypeDsn(this string code) => (TypeDsn)(int.TryParse(code, out int v) ? v : 0);
     }
 
     public static class ChampDsnExtension
     {
         /// <summary>Stored code of the field ("01").</summary>
         public static string EnChaine(this ChampDsn champ) => BRIDATOEnum.EnumEnChaine(champ);
+        /// <summary>Field of a stored code ("01"); an empty code reads as 0 (no field).</summary>
+        public static ChampDsn ToChampDsn(this string code) => (ChampDsn)(int.TryParse(code, out int v) ? v : 0);
     }
 }

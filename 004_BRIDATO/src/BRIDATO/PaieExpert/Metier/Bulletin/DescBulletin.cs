@@ -112,6 +112,15 @@ namespace BRIDATO.PaieExpert.Metier.Bulletin
 		[KbmField("LB_I_ID_TABLE_LIEE", FieldType.Integer)]
 		public Int32? iIdTableLiee { get; set; }
 
+		/// <summary>Valeur de base de la ligne (montant 1), nom employé par le calcul de la DSN (partie 003).</summary>
+		public Double ValeurBase => rMt1;
+
+		/// <summary>Balises de la ligne pour le calcul de la DSN (partie 003) : MOIS_ANNEE, le mois du bulletin (aaaaMM).</summary>
+		public System.Collections.Generic.Dictionary<String, String> oBalises => new System.Collections.Generic.Dictionary<String, String>
+		{
+			["MOIS_ANNEE"] = dDateDeb?.Length >= 6 ? dDateDeb.Substring(0, 6) : ""
+		};
+
         public FichierBulletinLigne()
 		{
 
