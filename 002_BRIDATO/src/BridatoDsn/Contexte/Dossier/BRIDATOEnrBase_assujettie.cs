@@ -40,6 +40,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public string dDateDebRatt { get { return private_dDateDebRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDebRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateDebRatt = value;AjouteHistoriqueModification("private_dDateDebRatt");} } }
 		public string dDateFinRatt { get { return private_dDateFinRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFinRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateFinRatt = value;AjouteHistoriqueModification("private_dDateFinRatt");} } }
 		public double? rMontantSaisi { get { return private_rMontantSaisi; } set { if (value != private_rMontantSaisi){private_rMontantSaisi = value;AjouteHistoriqueModification("private_rMontantSaisi");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.78.004", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		#endregion proprietes d accés
 	}
@@ -54,6 +55,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrBase_assujettie);
 
 		public BRIDATOTableBase_assujettie(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrBase_assujettie EnrToEntite(BRIDATOEnrBase_assujettie enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrBase_assujettie EntiteToEnr(BRIDATOEnrBase_assujettie entite) => entite;
 	}
 	#endregion classe BRIDATOTableBase_assujettie
 }

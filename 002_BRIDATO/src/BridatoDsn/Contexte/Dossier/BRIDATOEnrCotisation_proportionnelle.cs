@@ -43,8 +43,10 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sCode { get { return private_sCode; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCode){if (value.Length>3)value = value.Substring(0, 3);private_sCode = value;AjouteHistoriqueModification("private_sCode");} } }
 		public string sInsee { get { return private_sInsee; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sInsee){if (value.Length>5)value = value.Substring(0, 5);private_sInsee = value;AjouteHistoriqueModification("private_sInsee");} } }
 		public double? rAssMontantSaisi { get { return private_rAssMontantSaisi; } set { if (value != private_rAssMontantSaisi){private_rAssMontantSaisi = value;AjouteHistoriqueModification("private_rAssMontantSaisi");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.81.003", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rAssMontantCalc { get { return private_rAssMontantCalc; } set { if (value != private_rAssMontantCalc){private_rAssMontantCalc = value;AjouteHistoriqueModification("private_rAssMontantCalc");} } }
 		public double? rCotMontantSaisi { get { return private_rCotMontantSaisi; } set { if (value != private_rCotMontantSaisi){private_rCotMontantSaisi = value;AjouteHistoriqueModification("private_rCotMontantSaisi");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.81.004", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rCotMontantCalc { get { return private_rCotMontantCalc; } set { if (value != private_rCotMontantCalc){private_rCotMontantCalc = value;AjouteHistoriqueModification("private_rCotMontantCalc");} } }
 		public double rTauxCalc { get { return private_rTauxCalc; } set { if (value != private_rTauxCalc){private_rTauxCalc = value;AjouteHistoriqueModification("private_rTauxCalc");} } }
 		#endregion proprietes d accés
@@ -60,6 +62,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrCotisation_proportionnelle);
 
 		public BRIDATOTableCotisation_proportionnelle(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrCotisation_proportionnelle EnrToEntite(BRIDATOEnrCotisation_proportionnelle enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrCotisation_proportionnelle EntiteToEnr(BRIDATOEnrCotisation_proportionnelle entite) => entite;
 	}
 	#endregion classe BRIDATOTableCotisation_proportionnelle
 }

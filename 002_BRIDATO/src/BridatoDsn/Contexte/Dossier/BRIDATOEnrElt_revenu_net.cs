@@ -32,6 +32,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idVer { get { return private_idVer; } set { if (value != private_idVer){private_idVer = value;AjouteHistoriqueModification("private_idVer");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>2)value = value.Substring(0, 2);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.58.004", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMttCalc { get { return private_rMttCalc; } set { if (value != private_rMttCalc){private_rMttCalc = value;AjouteHistoriqueModification("private_rMttCalc");} } }
 		public string dDateDeb { get { return private_dDateDeb; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDeb){if (value.Length>8)value = value.Substring(0, 8);private_dDateDeb = value;AjouteHistoriqueModification("private_dDateDeb");} } }
 		public string dDateFin { get { return private_dDateFin; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFin){if (value.Length>8)value = value.Substring(0, 8);private_dDateFin = value;AjouteHistoriqueModification("private_dDateFin");} } }
@@ -48,6 +49,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrElt_revenu_net);
 
 		public BRIDATOTableElt_revenu_net(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrElt_revenu_net EnrToEntite(BRIDATOEnrElt_revenu_net enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrElt_revenu_net EntiteToEnr(BRIDATOEnrElt_revenu_net entite) => entite;
 	}
 	#endregion classe BRIDATOTableElt_revenu_net
 }

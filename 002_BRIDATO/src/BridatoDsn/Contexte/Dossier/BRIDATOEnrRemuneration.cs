@@ -43,6 +43,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public string dDateFin { get { return private_dDateFin; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFin){if (value.Length>8)value = value.Substring(0, 8);private_dDateFin = value;AjouteHistoriqueModification("private_dDateFin");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>3)value = value.Substring(0, 3);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
 		public double rHSuppCalc { get { return private_rHSuppCalc; } set { if (value != private_rHSuppCalc){private_rHSuppCalc = value;AjouteHistoriqueModification("private_rHSuppCalc");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.51.013", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		public double rFpTxRemPosStatutCalc { get { return private_rFpTxRemPosStatutCalc; } set { if (value != private_rFpTxRemPosStatutCalc){private_rFpTxRemPosStatutCalc = value;AjouteHistoriqueModification("private_rFpTxRemPosStatutCalc");} } }
 		public double rTxCondCentNuclCalc { get { return private_rTxCondCentNuclCalc; } set { if (value != private_rTxCondCentNuclCalc){private_rTxCondCentNuclCalc = value;AjouteHistoriqueModification("private_rTxCondCentNuclCalc");} } }
@@ -60,6 +61,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrRemuneration);
 
 		public BRIDATOTableRemuneration(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrRemuneration EnrToEntite(BRIDATOEnrRemuneration enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrRemuneration EntiteToEnr(BRIDATOEnrRemuneration entite) => entite;
 	}
 	#endregion classe BRIDATOTableRemuneration
 }

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Bridato.Tests.Metier;
+using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Calcul.Cache;
+using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
+using BRIDATO.PaieExpert.Calcul.Dossier.Dsn;
+using BRIDATO.PaieExpert.Gestion.Dossier;
+using BRIDATO.PaieExpert.Gestion.Superviseur;
+using BRIDATO.PaieExpert.Metier;
+using BRIDATO.SQL;
+using BridatoDsn.Contexte.Dossier;
+using BridatoDsn.Entites.Autres.Dsn;
+using BridatoDsn.Metier;
+using Xunit;
+using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur_dsn.EtatDsn;
+
+namespace Bridato.Tests.Dsn
+{
+	/// <summary>
+	/// J3: the DSN of a period computed from the payslips J1 computed, then checked by the DSN control tool
+	/// (stand-in stubs/dsn).
+	/// </summary>
+	public class CalculDsnTests
+	{
+		private const long IdDossier = 9400310;
+
+		[Fact]
+		public void J3_le_calcul_remplit_la_DSN_depuis_les_bulletins_et_un_constat_bloquant_la_met_en_erreur_de_controle()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j3", IdDossier);
+			// The cabinet of the file, sender of the DSN file the control tool checks.
+			DossierDeTest.Executer($"DELETE FROM {DossierDeTest.BaseCommune}.ADRESSE WHERE ADR_ID = 9390");
+			DossierDeTest.Executer($"INSERT INTO {DossierDeTest.BaseCommune}.ADRESSE (ADR_ID, ADR_CODE, ADR_NOM, ADR_SIRET, ADR_B_MORALE) VALUES (9390, 'cab_j3', 'Cabinet J3', '73282932000074', 1)");
+			DossierDeTest.Executer($"UPDATE {DossierDeTest.BaseCommune}.ADRESSE SET ADR_SOC_ID = 9390, ADR_SIRET = '73282932000074' WHERE ADR_ID = @id", ("@id", IdDossier));
+			cnxDia.SelectionnerAdresse(IdDossier);
+			string commun = DossierDeTest.BaseCommune, paie = "paie_t_dsn_j3";
+			DossierDeTest.Executer($"INSERT IGNORE INTO `{commun}`.RUBRIQUE (RUB_ID, RUB_LIB) VALUES (1000, 'Salaire de base'), (2000, 'Salaire brut'), (5105, 'Prélèvement à la source'), (9950, 'Net à payer')");
+			DossierDeTest.Executer($"INSERT IGNORE INTO `{commun}`.PLAN_PAIE (PP_CODE, PP_LIB) VALUES ('PT03', 'Plan DSN')");
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.LIGNE_PLAN_PAIE WHERE PP_CODE = 'PT03'");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.LIGNE_PLAN_PAIE (PP_CODE, RUB_ID) VALUES ('PT03', 1000), ('PT03', 2000), ('PT03', 5105), ('PT03', 9950)");
+			// The minimum wage (common variable 4), which the contract memories read.
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.VARIABLE WHERE VAR_I_CODE = 4");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.VARIABLE (VAR_I_CODE, VAR_I_ANNEE, VAR_I_MOIS, VAR_LIB, VAR_R_BASE_SAL, VAR_R_TX_SAL, VAR_R_MT_SAL) VALUES (4, 2025, 1, 'SMIC', 151.67, 11.88, 1801.80)");
+			// The DSN lists the calculation reads that the common data lacks: types of remuneration, activity and net income.
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.DSN_CONTROLE WHERE DC_SEGMENT IN ('S21.G00.51.011', 'S21.G00.53.001', 'S21.G00.58.003')");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.DSN_CONTROLE (DC_SEGMENT, DC_LIB, DC_DATATYPE, DC_I_PHASE) VALUES ('S21.G00.51.011', 'Type', 'TYPE_REMUNERATION', 3), ('S21.G00.53.001', 'Type', 'TYPE_ACTIVITE', 3), ('S21.G00.58.003', 'Type', 'TYPE_REVENU_NET', 3)");
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.LISTE_DSN WHERE LD_DATATYPE IN ('TYPE_REMUNERATION', 'TYPE_ACTIVITE', 'TYPE_REVENU_NET')");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES (3, 'TYPE_REMUNERATION', '001', 'Rémunération brute non plafonnée'), (3, 'TYPE_ACTIVITE', '01', 'Travail rémunéré'), (3, 'TYPE_REVENU_NET', '03', 'Net à payer')");
+			// The DSN formulas the engine has for the remuneration's amount and the net to pay.
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.PARAMETRE_DSN WHERE PD_CODE IN ('S21.G00.51.013#001', 'S21.G00.58.004#03')");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3)");
+			CacheCPaieBRIDATO.Invalider(cnxDia);
+
+			// An employee with his NIR and a contract whose payslip J1 computes: 151.67 h at 12.
+			int idCtt = DossierDeTest.Contrat(cnxDia, "D001", "20250101");
+			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
+			DossierDeTest.Executer($"UPDATE `{paie}`.ETABLISSEMENT SET ETAB_SIREN = '732829320', ETAB_NIC = '00074'");
+			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();
+			BRIDATOTableContrat tableContrat = new BRIDATOTableContrat(cnx);
+			BRIDATOEnrContrat contrat = tableContrat.SelectUnEnregistrement(idCtt);
+			contrat.Etat = BRIDATOEnrContrat.EtatContrat.ValideSurM;
+			contrat.sPpCode = "PT03";
+			tableContrat.SauvegardeEnregistrement(contrat);
+			new BRIDATOTableSalaire_de_base(cnx).SauvegardeEnregistrement(new BRIDATOEnrSalaire_de_base
+			{
+				idCtt = idCtt, sLibelle = "Salaire de base", dDatePeriode = DossierDeTest.Periode, sDateDeb = "20260101", sDateFin = "20261231", rBaseSal = 151.67, rTxSal = 12
+			});
+			var superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+			BRIDATOEnrAvancement_dossier avancement = superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode) ?? new BRIDATOEnrAvancement_dossier { idAdr = (int)IdDossier, sPeriode = DossierDeTest.Periode };
+			avancement.bBulletinACalculer = true;
+			superviseur.SauvegarderAvancementDossier(avancement);
+			Assert.True(new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(avancement));
+			Assert.NotEmpty(new BRIDATOTableLigne_bulletin(cnx).enregistrements);
+
+			// The DSN request of the period for the establishment, as the planning or the front end leaves it.
+			string racine = AppContext.BaseDirectory;
+			while (!File.Exists(Path.Combine(racine, "stubs", "dsn", "controle_dsn.py")))
+				racine = Path.GetDirectoryName(racine.TrimEnd(Path.DirectorySeparatorChar));
+			MetierDsn.OutilControle = "python3 " + Path.Combine(racine, "stubs", "dsn", "controle_dsn.py");
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
+			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnx);
+			var dsd = tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn
+			{
+				idEtab = idEtab, sPeriode = DossierDeTest.Periode, sNature = NatureDsn.DSNMensuelle.EnChaine(), sType = TypeDsn.Mensuelle.EnChaine()
+			});
+			BRIDATOEnrDonnees_superviseur_dsn Calculer()
+			{
+				dsd = tableDsd.RecupererParFiltre(new BRIDATOEnrDonnees_superviseur_dsn { idId = dsd.idId }).Single();
+				dsd.Etat = EtatDsn.EnCours;
+				tableDsd.SauvegardeEnregistrement(dsd);
+				avancement = superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode);
+				avancement.bDsnACalculer = true;
+				Assert.True(new CalculDsn(cnxDia, CancellationToken.None, null, 20).Executer(avancement));
+				Assert.False(superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode).bDsnACalculer);
+				return tableDsd.RecupererParFiltre(new BRIDATOEnrDonnees_superviseur_dsn { idId = dsd.idId }).Single();
+			}
+
+			var calculee = Calculer();
+			Assert.Equal(EtatDsn.Calculee, calculee.Etat);
+			var ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			var dsn = Assert.Single(ctx.TableDsn.enregistrements);
+			Assert.Equal(dsn.idId, calculee.idDsn);
+			Assert.Equal(("01", "20260101"), (dsn.sNature, dsn.dDateMois));
+			Assert.Equal("1800175123456", Assert.Single(ctx.TableDeclarationSalarie.enregistrements).sNir);
+			Assert.Equal(idCtt, Assert.Single(ctx.TableDeclarationContrat.enregistrements).idCt);
+			var versement = Assert.Single(ctx.TableVersement.enregistrements);
+			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
+
+			// An invalid NIR: the control tool reports a blocking error, the DSN is in control error with the comment.
+			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_NIR = '9800175123456'");
+			var enErreur = Calculer();
+			Assert.Equal(EtatDsn.ErreurControle, enErreur.Etat);
+			Assert.StartsWith("Le contrôleur DSN a remonté 1 erreur(s)", enErreur.sCommentaire);
+		}
+	}
+}
