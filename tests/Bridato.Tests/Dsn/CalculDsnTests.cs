@@ -37,10 +37,12 @@ namespace Bridato.Tests.Dsn
 			DossierDeTest.Executer($"UPDATE {DossierDeTest.BaseCommune}.ADRESSE SET ADR_SOC_ID = 9390, ADR_SIRET = '73282932000074' WHERE ADR_ID = @id", ("@id", IdDossier));
 			cnxDia.SelectionnerAdresse(IdDossier);
 			string commun = DossierDeTest.BaseCommune, paie = "paie_t_dsn_j3";
-			DossierDeTest.Executer($"INSERT IGNORE INTO `{commun}`.RUBRIQUE (RUB_ID, RUB_LIB) VALUES (1000, 'Salaire de base'), (2000, 'Salaire brut'), (5105, 'Prélèvement à la source'), (9950, 'Net à payer')");
+			DossierDeTest.Executer($"INSERT IGNORE INTO `{commun}`.RUBRIQUE (RUB_ID, RUB_LIB) VALUES (1000, 'Salaire de base'), (2000, 'Salaire brut'), (3000, 'Maladie'), (5105, 'Prélèvement à la source'), (9950, 'Net à payer')");
 			DossierDeTest.Executer($"INSERT IGNORE INTO `{commun}`.PLAN_PAIE (PP_CODE, PP_LIB) VALUES ('PT03', 'Plan DSN')");
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.LIGNE_PLAN_PAIE WHERE PP_CODE = 'PT03'");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.LIGNE_PLAN_PAIE (PP_CODE, RUB_ID) VALUES ('PT03', 1000), ('PT03', 2000), ('PT03', 5105), ('PT03', 9950)");
+			// A URSSAF contribution with its contribution type code (CTP 100), which the contribution slip aggregates (base in whole euros).
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.LIGNE_PLAN_PAIE (PP_CODE, RUB_ID, LPP_CODE_SPEC, LPP_CODE_QUAL) VALUES ('PT03', 3000, '100', '920')");
 			// The minimum wage (common variable 4), which the contract memories read.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.VARIABLE WHERE VAR_I_CODE = 4");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.VARIABLE (VAR_I_CODE, VAR_I_ANNEE, VAR_I_MOIS, VAR_LIB, VAR_R_BASE_SAL, VAR_R_TX_SAL, VAR_R_MT_SAL) VALUES (4, 2025, 1, 'SMIC', 151.67, 11.88, 1801.80)");
@@ -68,6 +70,12 @@ namespace Bridato.Tests.Dsn
 			{
 				idCtt = idCtt, sLibelle = "Salaire de base", dDatePeriode = DossierDeTest.Periode, sDateDeb = "20260101", sDateFin = "20261231", rBaseSal = 151.67, rTxSal = 12
 			});
+			// The establishment's adhesion to the URSSAF, with its payment details.
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ORGANISME (ORG_ID, ORG_CODE, ORG_TYPE, ORG_SIRET, ORG_LIBELLE) VALUES (9001, '117', '14', '78861779300013', 'URSSAF')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION (ADH_ID, ORG_ID, ADH_LIBELLE, ADH_DATE_DEB) VALUES (1, 9001, 'URSSAF', '20250101')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_ETAB (ADH_ID, ETAB_ID) VALUES (1, @etab)", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.INFO_PAIEMENT (ORG_ID, ETAB_ID, IP_I_PAIEMENT_PERIODICITE, IP_PAIEMENT_MODE) VALUES (9001, @etab, 1, '05')", ("@etab", idEtab));
 			var superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 			BRIDATOEnrAvancement_dossier avancement = superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode) ?? new BRIDATOEnrAvancement_dossier { idAdr = (int)IdDossier, sPeriode = DossierDeTest.Periode };
 			avancement.bBulletinACalculer = true;
@@ -80,7 +88,6 @@ namespace Bridato.Tests.Dsn
 			while (!File.Exists(Path.Combine(racine, "stubs", "dsn", "controle_dsn.py")))
 				racine = Path.GetDirectoryName(racine.TrimEnd(Path.DirectorySeparatorChar));
 			MetierDsn.OutilControle = "python3 " + Path.Combine(racine, "stubs", "dsn", "controle_dsn.py");
-			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
 			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnx);
 			var dsd = tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn
 			{
@@ -108,12 +115,18 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(idCtt, Assert.Single(ctx.TableDeclarationContrat.enregistrements).idCt);
 			var versement = Assert.Single(ctx.TableVersement.enregistrements);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
+			Assert.Equal("14", Assert.Single(ctx.TableDeclarationCaisse.enregistrements).sType);
+			var cotisation = Assert.Single(ctx.TableCotisationAgregee.enregistrements);
+			Assert.Equal(("100", 1820d), (cotisation.sCode, cotisation.rAssMontantCalc));
 
 			// An invalid NIR: the control tool reports a blocking error, the DSN is in control error with the comment.
 			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_NIR = '9800175123456'");
 			var enErreur = Calculer();
 			Assert.Equal(EtatDsn.ErreurControle, enErreur.Etat);
 			Assert.StartsWith("Le contrôleur DSN a remonté 1 erreur(s)", enErreur.sCommentaire);
+			// The calculation opens connections on the file's three databases and the common one: the idle ones go back
+			// to the server, so the tests that follow find free connections.
+			MySqlConnector.MySqlConnection.ClearAllPools();
 		}
 	}
 }

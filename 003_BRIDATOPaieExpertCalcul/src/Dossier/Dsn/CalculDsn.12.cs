@@ -24,8 +24,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     /// <summary>
     /// Calcule la DSN d'un établissement pour une période, selon la demande du superviseur : l'entreprise,
     /// l'établissement, ses contacts et organismes destinataires, les caisses de ses adhésions, puis pour chaque
-    /// contrat présent sur la période le salarié, le contrat, ses affiliations et ses versements (rémunérations,
-    /// bases et cotisations), enfin le bordereau des cotisations agrégées.
+    /// contrat présent sur la période le salarié, le contrat (sa fin, ses pénibilités et préavis), ses
+    /// affiliations et ses versements (rémunérations, bases et cotisations), les taxes et cotisations de
+    /// l'établissement, enfin le bordereau des cotisations agrégées.
     /// </summary>
     /// <returns>La DSN calculée</returns>
     private BRIDATOEnrDsn AlimenterDsnPeriodeSelonEtab(Periode periodeCalcul, BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie,
@@ -79,8 +80,20 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           FournirParametres(iaRegroupement, cntPaie, enregVariable, enregHeures_theorique, periodeCalcul);
           ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
           var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
+          ChargerFinContrat(declCnt, cntPaie);
+          donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
+          ChargerPenibilites(dsn, declCnt);
+          ChargerPreavis(dsn, cntPaie);
           ChargerAffiliations(dsn, periodeCalcul, declCnt, orgsPaie, cntPaie.oSalarie);
           ChargerVersements(dsn, declCnt, cntPaie, periodeCalcul, iaRegroupement, nbVersementParSalarie, commentaires);
+        }
+        // les taxes et cotisations de l'établissement
+        ChargerAssujettissementsFiscaux(etabPaie, dsn, periodeCalcul);
+        AlimenterAssujettissementsFiscaux(etabPaie, dsn, periodeCalcul, iaRegroupement, commentaires);
+        ChargerCotisationsEtab(etabPaie, dsn, periodeCalcul);
+        foreach (var cntPaie in contratsPaie)
+        {
+          AlimenterCotisEtab(dsn, iaRegroupement, periodeCalcul, commentaires, etabPaie, cntPaie);
         }
       }
       AlimenterBordereauCotisations(dsn, contratsPaie, periodeCalcul, etabPaie);
