@@ -831,7 +831,8 @@ EXPORT uint32_t ExecuterIAProdBulletin(uint32_t adrIa, int32_t mois, int32_t ann
 	const char *entree = ts(ctt, 0, "CTT_DATE_ENTREE"), *sortie = ts(ctt, 0, "CTT_DATE_SORTIE");
 	snprintf(nomPrenom, sizeof nomPrenom, "%s %s", *ts(sal, 0, "SAL_NOM_USAGE") ? ts(sal, 0, "SAL_NOM_USAGE") : ts(sal, 0, "SAL_NOM_NAISSANCE"), ts(sal, 0, "SAL_PRENOM"));
 	snprintf(adr3, sizeof adr3, "%s %s", ts(sal, 0, "SAL_CODE_POSTAL"), ts(sal, 0, "SAL_VILLE"));
-	if (moisRegul > 0 && anneeRegul > 0)
+	/* A regularisation period is one other than the month calculated. */
+	if (moisRegul > 0 && anneeRegul > 0 && (moisRegul != mois || anneeRegul != annee))
 		snprintf(regul, sizeof regul, "%04d%02d", anneeRegul, moisRegul);
 	tseti(bul, b, "BUL_ID", 0);
 	tseti(bul, b, "CTT_ID", idCtt);

@@ -38,7 +38,8 @@ namespace RalleVo.WindowsService
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
 			Trace.AutoFlush = true;
 
-			using CancellationTokenSource arret = new CancellationTokenSource();
+			// Not disposed: a signal may still reach its handler while the program ends.
+			CancellationTokenSource arret = new CancellationTokenSource();
 			Console.CancelKeyPress += (s, e) => { e.Cancel = true; arret.Cancel(); };
 			using PosixSignalRegistration sigterm = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; arret.Cancel(); });
 
