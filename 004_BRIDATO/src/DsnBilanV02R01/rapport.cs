@@ -14,15 +14,6 @@ namespace DsnBilanV02R01
     {
         [XmlAttributeAttribute()]
         public string identifiant { get; set; }
-
-        [XmlAttributeAttribute()]
-        public string type { get; set; }
-
-        [XmlAttributeAttribute()]
-        public string profil { get; set; }
-
-        [XmlAttributeAttribute()]
-        public string version { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
@@ -56,12 +47,6 @@ namespace DsnBilanV02R01
 
         [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
         public string nic { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string nature { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string mois { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.4084.0")]
@@ -69,9 +54,6 @@ namespace DsnBilanV02R01
     [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
     public partial class declaration_resultat_type
     {
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public etat_type etat { get; set; }
-
         [XmlElementAttribute("salarie", Form = XmlSchemaForm.Unqualified)]
         public salarie_type[] salarie { get; set; }
     }

@@ -31,12 +31,6 @@ namespace BRIDATO.PaieExpert.Metier.Dgfip
 
         [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
         public string nic { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string nature { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string mois { get; set; }
     }
 
     /// <summary>
@@ -69,51 +63,23 @@ namespace BRIDATO.PaieExpert.Metier.Dgfip
     }
 
     /// <summary>
-    /// Bilan de l'envoi : son état.
+    /// Bilan de l'envoi.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
     public class envoi_resultat_type
     {
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public envoi_etat_type envoi_etat { get; set; }
     }
 
     /// <summary>
-    /// Anomalie de l'envoi, avec sa description.
+    /// Anomalie de l'envoi.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
     public class envoi_anomalie_type
     {
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public envoi_anomalie_categorie_type categorie_envoi { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public anomalie_type description { get; set; }
-    }
-
-    /// <summary>
-    /// Code, catégorie et message d'une anomalie.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
-    [System.SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
-    public class anomalie_type
-    {
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string code { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public categorie_anomalie_type categorie { get; set; }
-
-        [XmlIgnoreAttribute()]
-        public bool categorieSpecified { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string message { get; set; }
     }
 
     /// <summary>
@@ -124,10 +90,5 @@ namespace BRIDATO.PaieExpert.Metier.Dgfip
     [XmlTypeAttribute(Namespace = "http://www.gip-mds.fr/")]
     public class declarant_type
     {
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string siret { get; set; }
-
-        [XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
-        public string raison_sociale { get; set; }
     }
 }
