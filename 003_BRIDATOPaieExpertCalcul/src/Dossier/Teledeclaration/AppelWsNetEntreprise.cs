@@ -343,15 +343,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
             catch { return false; }
         }
         
-        private Task<FileInfo> CreerPdfFicheParam(fichesDeclarantFiche f)
-        {
-            // An empty url completes at once with a null file, and no download is attempted.
-            if (string.IsNullOrEmpty(f.urlpdf))
-                return Task.FromResult(default(FileInfo));
-            else
-                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlpdf, this.cancellationToken);
-        }
-
         private Task<FileInfo> CreerXmlFicheParam(fichesDeclarantFiche f)
         {
             // An empty url completes at once with a null file, and no download is attempted.
@@ -359,6 +350,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
                 return Task.FromResult(default(FileInfo));
             else
                 return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlxml, this.cancellationToken);
+        }
+
+        private Task<FileInfo> CreerPdfFicheParam(fichesDeclarantFiche f)
+        {
+            // An empty url completes at once with a null file, and no download is attempted.
+            if (string.IsNullOrEmpty(f.urlpdf))
+                return Task.FromResult(default(FileInfo));
+            else
+                return this.wsNE.TelechargerFichierAsync(this.jeton, f.urlpdf, this.cancellationToken);
         }
 
         private (string, string, string, string) CreerCriteresFicheParam (fichesDeclarantFiche f)
