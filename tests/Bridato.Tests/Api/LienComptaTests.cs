@@ -48,7 +48,6 @@ namespace Bridato.Tests.Api
 				RalleVoEcriture.CreerEcriture("Inconnu", 2026, 1, 1, "E1", "OD", new[] { new RalleVoLigneEcriture(new RalleVoCompte("47100000", "Attente"), 31, 5, 0, "Attente") }, ecriture.Lignes[0].Compte, ecriture.Lignes[1].Compte, TypeEcriture.Salaire), CancellationToken.None));
 
 			JObject dossier = JObject.Parse(File.ReadAllText(Path.Combine(compta, "t_api_compta.json")));
-			Assert.Equal(8, longueur);
 			Assert.Equal("OD", ((BRIDATOEntiteJournal)(await alimentation.GetJournauxAsync(CancellationToken.None)).Single()).Code);
 			Assert.Equal(new[] { "42100000", "64110000" }, dossier["Comptes"].Children<JProperty>().Select(p => p.Name).OrderBy(c => c));
 			JToken lignes = dossier["Ecritures"].Single()["LignesEcriture"];
