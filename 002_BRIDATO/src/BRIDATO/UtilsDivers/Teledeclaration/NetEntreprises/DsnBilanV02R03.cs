@@ -14,13 +14,7 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03
 	public partial class rapport : rapport_comp_type
 	{
 		[XmlAttributeAttribute()]
-		public string identifiant { get; set; }
-
-		[XmlAttributeAttribute()]
 		public string type { get; set; }
-
-		[XmlAttributeAttribute()]
-		public string version { get; set; }
 
 		[XmlIgnoreAttribute()]
 		public envoi_type Envoi => this.Item as envoi_type;
