@@ -48,7 +48,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
         /// </summary>
         public BRIDATOEnrDoc_arbo_adr[] GetDsnADeposer(long idAdr, BRIDATOGedFiltre filtre)
         {
-            long idNoeud = RecupererNoeudDsnADeposer();
+            long idNoeud = RecupererNoeud(NoeudDsnADeposer);
             return this.metierGed.recupereListeDocument(idAdr, filtre, null).Where(doc => doc.idArboged == idNoeud).ToArray();
         }
 
@@ -57,21 +57,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
         /// its criteria (created in the store when they are new).
         /// </summary>
         public BRIDATOEnrDoc_arbo_adr AjouterDsnADeposer(FileInfo fichier, Dictionary<string, string> criteres, long idAdr)
-        {
-            var nouveaux = criteres.Keys.Where(code => this.metierGed.RecupererCritere(code) == null)
-                .Select(code => new BRIDATOEnrCritged { sCode = code, sLibelle = code }).ToArray();
-            if (nouveaux.Length > 0)
-                this.metierGed.CreeModifCriteres(nouveaux);
-
-            var document = new BRIDATOEnrDoc_arbo_adr
-            {
-                idAdr = (int)idAdr,
-                idArboged = RecupererNoeudDsnADeposer(),
-                oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = fichier.Extension.TrimStart('.') },
-                criteres = criteres.Select(c => new BRIDATOEnrDoc_crit { oCritged = this.metierGed.RecupererCritere(c.Key), sValeur = c.Value }).ToArray()
-            };
-            return this.metierGed.ajouteDocument(document, fichier.FullName, BRIDATOEnumModeAjout.ParCopie);
-        }
+            => AjouterDocument(NoeudDsnADeposer, fichier, criteres, idAdr);
 
         /// <summary>
         /// Removes the documents from the store.
@@ -189,16 +175,5 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
             return noeud.idId;
         }
 
-        /// <summary>
-        /// The node of the DSN files to deposit, created at the root of the filing plan when absent.
-        /// </summary>
-        private long RecupererNoeudDsnADeposer()
-        {
-            var tableArboged = new BRIDATOTableArboged(this.cnxDia.getConnexionPaieCommun());
-            tableArboged.SQLSelectEnregistrements(new[] { new BRIDATOEnrArboged_noeud { sLibelle = NoeudDsnADeposer } });
-            var noeud = (tableArboged.enregistrements ?? new BRIDATOEnrArboged_noeud[0]).FirstOrDefault()
-                ?? tableArboged.SauvegardeEnregistrement(new BRIDATOEnrArboged_noeud { sLibelle = NoeudDsnADeposer });
-            return noeud.idId;
-        }
     }
 }
