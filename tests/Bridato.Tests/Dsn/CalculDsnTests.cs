@@ -6,7 +6,6 @@ using Bridato.Tests.Metier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Calcul.Cache;
 using BRIDATO.PaieExpert.Calcul.Dossier.Bulletin;
-using BRIDATO.PaieExpert.Calcul.Dossier.Dsn;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using BRIDATO.PaieExpert.Metier;
@@ -20,8 +19,8 @@ using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur
 namespace Bridato.Tests.Dsn
 {
 	/// <summary>
-	/// J3: the DSN of a period computed from the payslips J1 computed, then checked by the DSN control tool
-	/// (stand-in stubs/dsn).
+	/// J3: the DSN of a period computed from the payslips J1 computed, as the server runs it for a queued row, then
+	/// checked by the DSN control tool (stand-in stubs/dsn).
 	/// </summary>
 	public class CalculDsnTests
 	{
@@ -100,7 +99,8 @@ namespace Bridato.Tests.Dsn
 				tableDsd.SauvegardeEnregistrement(dsd);
 				avancement = superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode);
 				avancement.bDsnACalculer = true;
-				Assert.True(new CalculDsn(cnxDia, CancellationToken.None, null, 20).Executer(avancement));
+				superviseur.SauvegarderAvancementDossier(avancement);
+				RalleVo.WindowsService.Program.TraiterBulletins(cnxDia, avancement, CancellationToken.None);
 				Assert.False(superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode).bDsnACalculer);
 				return tableDsd.RecupererParFiltre(new BRIDATOEnrDonnees_superviseur_dsn { idId = dsd.idId }).Single();
 			}

@@ -33,6 +33,8 @@ namespace RalleVo.WindowsService
 				Bridato.UtilsDivers.Teledeclaration.NetEntreprises.WebServiceNE.UtiliserServeur(parametres.NetEntreprises);
 			if (!string.IsNullOrEmpty(parametres.JeDeclare))
 				Bridato.UtilsDivers.JeDeclare.CommunicationV2Client.Adresse = parametres.JeDeclare;
+			if (!string.IsNullOrEmpty(parametres.OutilControleDsn))
+				BridatoDsn.Metier.MetierDsn.OutilControle = parametres.OutilControleDsn;
 
 			Trace.Listeners.Add(new ConsoleTraceListener());
 			Trace.Listeners.Add(new TextWriterTraceListener(parametres.FichierLog));
@@ -205,6 +207,7 @@ namespace RalleVo.WindowsService
 		public string RepertoireTemporaire = Path.GetTempPath();
 		public string NetEntreprises;
 		public string JeDeclare;
+		public string OutilControleDsn;
 
 		public static ParametresServeur Lire(string fichier)
 		{
@@ -230,6 +233,7 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
 			if (valeurs.TryGetValue("NetEntreprises", out v)) p.NetEntreprises = v;
 			if (valeurs.TryGetValue("JeDeclare", out v)) p.JeDeclare = v;
+			if (valeurs.TryGetValue("OutilControleDsn", out v)) p.OutilControleDsn = v;
 			return p;
 		}
 	}
