@@ -22,7 +22,7 @@ namespace Bridato.Tests.Dsn
 	/// J3: the DSN of a period computed from the payslips J1 computed, as the server runs it for a queued row, then
 	/// checked by the DSN control tool (stand-in stubs/dsn).
 	/// </summary>
-	public class CalculDsnTests
+	public class CalculDsnTests : IDisposable
 	{
 		private const long IdDossier = 9400310;
 
@@ -115,6 +115,7 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(idCtt, Assert.Single(ctx.TableDeclarationContrat.enregistrements).idCt);
 			var versement = Assert.Single(ctx.TableVersement.enregistrements);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
+			Assert.Equal(1820.04, Assert.Single(ctx.TableEltRevenuNet.enregistrements, e => e.idVer == versement.idId).rMttCalc);
 			Assert.Equal("14", Assert.Single(ctx.TableDeclarationCaisse.enregistrements).sType);
 			var cotisation = Assert.Single(ctx.TableCotisationAgregee.enregistrements);
 			Assert.Equal(("100", 1820d), (cotisation.sCode, cotisation.rAssMontantCalc));
@@ -124,9 +125,12 @@ namespace Bridato.Tests.Dsn
 			var enErreur = Calculer();
 			Assert.Equal(EtatDsn.ErreurControle, enErreur.Etat);
 			Assert.StartsWith("Le contrôleur DSN a remonté 1 erreur(s)", enErreur.sCommentaire);
-			// The calculation opens connections on the file's three databases and the common one: the idle ones go back
-			// to the server, so the tests that follow find free connections.
-			MySqlConnector.MySqlConnection.ClearAllPools();
 		}
+
+		/// <summary>
+		/// The calculation opens connections on the file's three databases and the common one: the idle ones go back
+		/// to the server, so the tests that follow find free connections.
+		/// </summary>
+		public void Dispose() => MySqlConnector.MySqlConnection.ClearAllPools();
 	}
 }
