@@ -112,7 +112,9 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(dsn.idId, calculee.idDsn);
 			Assert.Equal(("01", "20260101"), (dsn.sNature, dsn.dDateMois));
 			Assert.Equal("1800175123456", Assert.Single(ctx.TableDeclarationSalarie.enregistrements).sNir);
-			Assert.Equal(idCtt, Assert.Single(ctx.TableDeclarationContrat.enregistrements).idCt);
+			var declCnt = Assert.Single(ctx.TableDeclarationContrat.enregistrements);
+			Assert.Equal(idCtt, declCnt.idCt);
+			Assert.NotEmpty(ctx.TableAnciennete.enregistrements.Where(a => a.idDc == declCnt.idId));
 			var versement = Assert.Single(ctx.TableVersement.enregistrements);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableEltRevenuNet.enregistrements, e => e.idVer == versement.idId).rMttCalc);

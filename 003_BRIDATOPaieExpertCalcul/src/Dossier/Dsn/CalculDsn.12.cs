@@ -24,7 +24,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     /// <summary>
     /// Calcule la DSN d'un établissement pour une période, selon la demande du superviseur : l'entreprise,
     /// l'établissement, ses contacts et organismes destinataires, les caisses de ses adhésions, puis pour chaque
-    /// contrat présent sur la période le salarié, le contrat (sa fin, ses pénibilités et préavis), ses
+    /// contrat présent sur la période le salarié, le contrat (sa fin, ses anciennetés, pénibilités et préavis), ses
     /// affiliations et ses versements (rémunérations, bases et cotisations), les taxes et cotisations de
     /// l'établissement, enfin le bordereau des cotisations agrégées.
     /// </summary>
@@ -82,6 +82,13 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
           ChargerFinContrat(declCnt, cntPaie);
           donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
+          // les anciennetés DSN des contrats du salarié, une fois par salarié
+          if (!dicoAnciennetes.ContainsKey(cntPaie.oSalarie.idId))
+          {
+            dicoAnciennetes[cntPaie.oSalarie.idId] = new BRIDATO.PaieExpert.Metier.Anciennete.BRIDATOMetierAnciennete(cnxDia)
+              .RecupererAnciennetesDesContratsSalarie(cntPaie.oSalarie.idId, false, true);
+          }
+          ChargerAnciennete(dsn, declCnt, cntPaie);
           ChargerPenibilites(dsn, declCnt);
           ChargerPreavis(dsn, cntPaie);
           ChargerAffiliations(dsn, periodeCalcul, declCnt, orgsPaie, cntPaie.oSalarie);
