@@ -65,15 +65,26 @@ INSERT INTO DSN_CONTROLE (DC_SEGMENT, DC_LIB, DC_DATATYPE, DC_I_PHASE) VALUES
 	('S21.G00.85.002', 'Code APET du lieu de travail', 'CODE_APE', 3),
 	('S21.G00.85.006', 'Code pays du lieu de travail', 'PAYS', 3),
 	('S21.G00.85.010', 'Nature juridique de l''entité d''affectation', 'NATURE_JURIDIQUE', 3),
-	('S21.G00.86.001', 'Type d''ancienneté', 'TYPE_ANCIENNETE', 3);
+	('S21.G00.86.001', 'Type d''ancienneté', 'TYPE_ANCIENNETE', 3),
+	('S21.G00.51.011', 'Type de rémunération', 'TYPE_REMUNERATION', 3),
+	('S21.G00.53.001', 'Type d''activité', 'TYPE_ACTIVITE', 3),
+	('S21.G00.58.003', 'Type d''élément de revenu net', 'TYPE_REVENU_NET', 3);
 
 -- Valeurs des listes de la norme DSN, par type de données. Restent à reporter du cahier technique : toutes les valeurs
 -- de EVENEMENT_DECLENCHEUR, TYPE_CONTACT, IMPLANTATION, NIVEAU_FORMATION, NIVEAU_DIPLOME, PCS_ESE, COMPLEMENT_PCS_ESE,
 -- MOTIF_EXCLUSION_DSN, GESTION_ASSURANCE_CHOMAGE, DELEGATAIRE_MALADIE, CODE_METIER_BTP, CODE_RISQUE_AT,
 -- TEMPS_PARTIEL_COTISANT_TEMPS_PLEIN, STATUT_BOETH, MOTIF_NON_ASSUJETTISSEMENT, TYPE_PRIME (le code écrit 001),
--- TYPE_AUTRE_REVENU_BRUT (le code écrit 01), STATUT_PARTICULIER, CODE_COTISATION_ETABLISSEMENT, et les autres valeurs
--- de NATURE_JURIDIQUE, TYPE_ANCIENNETE, DISPOSITIF_POLITIQUE et COMPLEMENT_REGIME_BASE (seules celles que le code nomme
+-- TYPE_AUTRE_REVENU_BRUT (le code écrit 01), STATUT_PARTICULIER, CODE_COTISATION_ETABLISSEMENT, TYPE_REVENU_NET
+-- (le calcul DSN en lit chaque type), et les autres valeurs de TYPE_REMUNERATION, TYPE_ACTIVITE,
+-- NATURE_JURIDIQUE, TYPE_ANCIENNETE, DISPOSITIF_POLITIQUE et COMPLEMENT_REGIME_BASE (seules celles que le code nomme
 -- sont ici). CODE_POSTAL n'a pas de liste dans la norme.
+INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
+	(3, 'TYPE_REMUNERATION', '001', 'Rémunération brute non plafonnée'),
+	(3, 'TYPE_REMUNERATION', '002', 'Salaire brut soumis à contributions d''Assurance chômage'),
+	(3, 'TYPE_REMUNERATION', '003', 'Salaire rétabli - reconstitué'),
+	(3, 'TYPE_REMUNERATION', '010', 'Salaire de base'),
+	(3, 'TYPE_ACTIVITE', '01', 'Travail rémunéré'),
+	(3, 'TYPE_ACTIVITE', '02', 'Absence non rémunérée');
 INSERT INTO LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES
 	(3, 'SEXE', '01', 'Masculin'),
 	(3, 'SEXE', '02', 'Féminin');

@@ -45,11 +45,9 @@ namespace Bridato.Tests.Dsn
 			// The minimum wage (common variable 4), which the contract memories read.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.VARIABLE WHERE VAR_I_CODE = 4");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.VARIABLE (VAR_I_CODE, VAR_I_ANNEE, VAR_I_MOIS, VAR_LIB, VAR_R_BASE_SAL, VAR_R_TX_SAL, VAR_R_MT_SAL) VALUES (4, 2025, 1, 'SMIC', 151.67, 11.88, 1801.80)");
-			// The DSN lists the calculation reads that the common data lacks: types of remuneration, activity and net income.
-			DossierDeTest.Executer($"DELETE FROM `{commun}`.DSN_CONTROLE WHERE DC_SEGMENT IN ('S21.G00.51.011', 'S21.G00.53.001', 'S21.G00.58.003')");
-			DossierDeTest.Executer($"INSERT INTO `{commun}`.DSN_CONTROLE (DC_SEGMENT, DC_LIB, DC_DATATYPE, DC_I_PHASE) VALUES ('S21.G00.51.011', 'Type', 'TYPE_REMUNERATION', 3), ('S21.G00.53.001', 'Type', 'TYPE_ACTIVITE', 3), ('S21.G00.58.003', 'Type', 'TYPE_REVENU_NET', 3)");
-			DossierDeTest.Executer($"DELETE FROM `{commun}`.LISTE_DSN WHERE LD_DATATYPE IN ('TYPE_REMUNERATION', 'TYPE_ACTIVITE', 'TYPE_REVENU_NET')");
-			DossierDeTest.Executer($"INSERT INTO `{commun}`.LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES (3, 'TYPE_REMUNERATION', '001', 'Rémunération brute non plafonnée'), (3, 'TYPE_ACTIVITE', '01', 'Travail rémunéré'), (3, 'TYPE_REVENU_NET', '03', 'Net à payer')");
+			// The net-income type of the DSN list the common data does not ship yet.
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.LISTE_DSN WHERE LD_DATATYPE = 'TYPE_REVENU_NET'");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES (3, 'TYPE_REVENU_NET', '03', 'Net à payer')");
 			// The DSN formulas the engine has for the remuneration's amount and the net to pay.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.PARAMETRE_DSN WHERE PD_CODE IN ('S21.G00.51.013#001', 'S21.G00.58.004#03')");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3)");
