@@ -94,13 +94,7 @@ namespace RalleVo.WindowsService
 						return;
 					BridatoTrace.TraceInformation($"Dossier {cnxDia.adresseEnCours.sCode} (ADR_ID {avanc.idAdr}), période {avanc.sPeriode} :"
 						+ $" bulletins à calculer {avanc.bBulletinACalculer}, DSN à calculer {avanc.bDsnACalculer}, DSN à générer {avanc.bDsnAGenerer}");
-					TraiterBulletins(cnxDia, avanc, token);
-					// Génération des fichiers DSN demandés, reprise tant que le traitement en laisse (false).
-					if (avanc.bDsnAGenerer)
-					{
-						var generation = new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, (e, info) => BridatoTrace.TraceError(info + " " + e), parametres.RepertoireTemporaire);
-						while (!generation.Executer(avanc) && !token.IsCancellationRequested) { }
-					}
+					TraiterBulletins(cnxDia, avanc, token, parametres.RepertoireTemporaire);
 					// Télédéclaration : dépôt des DSN en attente, réception des retours et des fiches de paramétrage OC,
 					// puis import des fiches arrivées ; un portail injoignable n'arrête pas les autres dossiers.
 					try
@@ -124,11 +118,12 @@ namespace RalleVo.WindowsService
 		}
 
 		/// <summary>
-		/// J2 puis J1 pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins quand la ligne le
-		/// demande, Executer étant rappelé tant qu'il rend false (plafond de tours par appel atteint). Une erreur d'un
-		/// traitement est journalisée avec le code du dossier et n'arrête pas les suivants.
+		/// J2 puis J1 pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins, le calcul (J3) et
+		/// la génération (J4, dans le dossier temporaire) des DSN quand la ligne le demande, Executer étant rappelé tant qu'il
+		/// rend false (plafond de tours par appel atteint). Une erreur d'un traitement est journalisée avec le code du dossier
+		/// et n'arrête pas les suivants.
 		/// </summary>
-		internal static void TraiterBulletins(BRIDATOBddDiaClientCnx cnxDia, BRIDATOEnrAvancement_dossier avanc, CancellationToken token)
+		internal static void TraiterBulletins(BRIDATOBddDiaClientCnx cnxDia, BRIDATOEnrAvancement_dossier avanc, CancellationToken token, string repertoireTemporaire = null)
 		{
 			string infoTrace = "ADR_CODE = " + cnxDia.adresseEnCours.sCode;
 			Traitement.ExceptionAction surErreur = (e, info) => BridatoTrace.TraceError($"{info} : {e}");
@@ -138,6 +133,8 @@ namespace RalleVo.WindowsService
 			// J3 : calcul des DSN demandées (AD_DSN_A_CALCULER), à partir des bulletins calculés.
 			if (avanc.bDsnACalculer)
 				Executer(() => new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.CalculDsn(cnxDia, token, surErreur, 20), avanc, token, surErreur, infoTrace);
+			if (avanc.bDsnAGenerer)
+				Executer(() => new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.GenerationDsn(cnxDia, token, surErreur, repertoireTemporaire ?? Path.GetTempPath()), avanc, token, surErreur, infoTrace);
 		}
 
 		private static void Executer(Func<Traitement> creer, BRIDATOEnrAvancement_dossier avanc, CancellationToken token, Traitement.ExceptionAction surErreur, string infoTrace)
