@@ -230,7 +230,7 @@ namespace RalleVo.WindowsService
 			if (valeurs.TryGetValue("RepertoireTemporaire", out v)) p.RepertoireTemporaire = Directory.CreateDirectory(Path.Combine(dossier, v)).FullName;
 			if (valeurs.TryGetValue("NetEntreprises", out v)) p.NetEntreprises = v;
 			if (valeurs.TryGetValue("JeDeclare", out v)) p.JeDeclare = v;
-			if (valeurs.TryGetValue("OutilControleDsn", out v)) p.OutilControleDsn = v;
+			if (valeurs.TryGetValue("OutilControleDsn", out v)) p.OutilControleDsn = string.Join(" ", v.Split(' ').Select(mot => File.Exists(Path.Combine(dossier, mot)) ? Path.Combine(dossier, mot) : mot));
 			return p;
 		}
 	}
