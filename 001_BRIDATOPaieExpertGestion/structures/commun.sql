@@ -1,6 +1,8 @@
 -- Données de référence de la base commune, lues à la création d'un dossier (BRIDATOMetierPaieExpert.CreerDossier) :
 -- familles et types d'événements avec leur paramétrage par défaut (congés payés, arrêts de travail), et les jours
--- fériés à date fixe.
+-- fériés à date fixe ; la première version des données communes (VERSION, que la mise à jour des paramètres
+-- d'événements d'un dossier compare à la sienne).
+INSERT INTO VERSION (VER_ID_GLOBAL, VER_I_CALCUL_BULLETIN, VER_I_CALCUL_DSN) VALUES (1, 0, 0);
 INSERT INTO EVT_FAMILLE (EF_ID, EF_CODE, EF_LIBELLE) VALUES (1, '1', 'Congés payés'), (2, '2', 'Arrêts de travail');
 INSERT INTO EVT_TYPE (ET_ID, ET_CODE, ET_LIBELLE, EF_ID, EF_CODE) VALUES (1, 'CP', 'Congés payés', 1, '1'), (2, 'MAL', 'Maladie', 2, '2');
 INSERT INTO PARAM_EVENEMENT (PE_LIBELLE, PE_UNITE, PE_R_JRS_ACQUIS_MOIS, PE_I_MOIS_BASCULE, ET_ID, ET_CODE, EF_CODE) VALUES
