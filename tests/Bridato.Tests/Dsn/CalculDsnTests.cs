@@ -45,9 +45,6 @@ namespace Bridato.Tests.Dsn
 			// The minimum wage (common variable 4), which the contract memories read.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.VARIABLE WHERE VAR_I_CODE = 4");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.VARIABLE (VAR_I_CODE, VAR_I_ANNEE, VAR_I_MOIS, VAR_LIB, VAR_R_BASE_SAL, VAR_R_TX_SAL, VAR_R_MT_SAL) VALUES (4, 2025, 1, 'SMIC', 151.67, 11.88, 1801.80)");
-			// The net-income type of the DSN list the common data does not ship yet.
-			DossierDeTest.Executer($"DELETE FROM `{commun}`.LISTE_DSN WHERE LD_DATATYPE = 'TYPE_REVENU_NET'");
-			DossierDeTest.Executer($"INSERT INTO `{commun}`.LISTE_DSN (LD_I_PHASE, LD_DATATYPE, LD_VALEUR, LD_LIB) VALUES (3, 'TYPE_REVENU_NET', '03', 'Net à payer')");
 			// The DSN formulas the engine has for the remuneration's amount and the net to pay.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.PARAMETRE_DSN WHERE PD_CODE IN ('S21.G00.51.013#001', 'S21.G00.58.004#03')");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3)");

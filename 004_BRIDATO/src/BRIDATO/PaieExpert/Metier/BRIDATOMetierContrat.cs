@@ -447,7 +447,7 @@ namespace BRIDATO.PaieExpert.Metier
         public BRIDATOContrat[] RecupererContratsVRPEnCours(DateTime periode, BRIDATOContrat[] ctts = null)
         {
             // The contract must match on every field listed to be treated as a VRP.
-            string[] listeCodePcs = { "463a", "463b", "463c", "436d", "463e" };
+            string[] listeCodePcs = { "463a", "463b", "463c", "463d", "463e" };
             string[] listeComplPcs = { "06", "07" };
             ctts = ctts ?? RecupererContratsEnCoursEnEntite(periode);
 
@@ -462,7 +462,7 @@ namespace BRIDATO.PaieExpert.Metier
 
         public BRIDATOEnrContrat[] RecupererContratsVRPEnCours(int etablissementId, DateTime periode)
         {
-            string[] listeCodePcs = { "463a", "463b", "463c", "436d", "463e" };
+            string[] listeCodePcs = { "463a", "463b", "463c", "463d", "463e" };
             string[] listeComplPcs = { "06", "07" };
             return RecupererContratsEnCoursEtablissements(new[] { etablissementId }, periode)
                 .Where(c => c.sConvCol == "0804"
