@@ -4,7 +4,9 @@ using Bridato.Tests.Metier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier;
+using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Planning;
+using BRIDATO.Util;
 using Xunit;
 
 namespace Bridato.Tests.Dsn
@@ -22,11 +24,14 @@ namespace Bridato.Tests.Dsn
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j10", 9101);
 			int idCtt = DossierDeTest.Contrat(cnxDia, "J10", "20250101");
 			var planning = new BRIDATOMetierPlanning(cnxDia);
-			BRIDATOEnrContrat contrat = new BRIDATOTableContrat(cnxDia.GetConnexionPaieAdresseEnCours()).SelectUnEnregistrement(idCtt);
-			int Arret(string debut) => planning.SauvegarderEvenement(new BRIDATOEnrEvenements { oContrat = contrat, sEtCode = "MAL", dDateDeb = debut, dDateFin = debut }, false).idId;
+			// A sick leave of the shipped type saved with its checks and linked to its contract; one that ends before it starts is refused.
+			string maladie = new BRIDATOMetierParamEvenement(cnxDia).RecupererParamEvtParDefautMaladie().sEtCode;
+			BRIDATOEvenements Arret(string debut, string fin) => planning.SauvegarderEvenement(new BRIDATOEvenements { idIdContrat = idCtt, sEtCode = maladie, dDateDeb = debut, dDateFin = fin }, new[] { idCtt });
+			Assert.Equal("La date de fin ne peut pas être antérieure à la date de début.", Assert.Throws<BRIDATOException>(() => Arret("20260106", "20260105")).Message);
 
 			// The request: a work-stoppage DSN (nature 02) waiting for the DSN calculation, which the file's progress asks for.
-			int idEvt1 = Arret("20260105");
+			int idEvt1 = Arret("20260105", "20260105").idId;
+			Assert.Equal(idEvt1, planning.RecupererEvenementsSelonContrat(idCtt).Single().idId);
 			planning.CreerDemandesDsnAT(new[] { idEvt1 });
 			var demande = planning.RecupererEtatDsnArretDeTravail(new[] { idEvt1 }).Single();
 			Assert.Equal(("02", BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.AttenteCalcul, idCtt), (demande.sNature, demande.Etat, demande.idCtt));
@@ -38,7 +43,7 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(46, Compter("SELECT VS_VERSION FROM dsn_t_dsn_j10.VERSION_STRUCTURE"));
 
 			// A request whose DSN was calculated: deleting the event deletes that DSN too.
-			int idEvt2 = Arret("20260112");
+			int idEvt2 = Arret("20260112", "20260112").idId;
 			planning.CreerDemandesDsnAT(new[] { idEvt2 });
 			long idDsn = Convert.ToInt64(DossierDeTest.Executer("INSERT INTO dsn_t_dsn_j10.DSN (ETA_ID, DSN_NATURE) VALUES (1, '02'); SELECT LAST_INSERT_ID()"));
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.DONNEES_SUPERVISEUR_DSN SET DSN_ID = @dsn WHERE EVTS_ID = @evt", ("@dsn", idDsn), ("@evt", idEvt2));
