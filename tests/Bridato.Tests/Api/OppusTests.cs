@@ -75,7 +75,7 @@ namespace Bridato.Tests.Api
 			Directory.CreateDirectory(Path.Combine(oppus, "jeton-a"));
 			Directory.CreateDirectory(Path.Combine(oppus, "jeton-b"));
 			StandIn standIn = new StandIn("oppus/serveur.py", oppus);
-			Oppus.Client.BaseUrlParDefaut = standIn.Url;
+			BRIDATOMetierAPIOppusCommun.UtiliserServeur(standIn.Url);
 			return standIn;
 		}
 	}

@@ -30,6 +30,14 @@ namespace BRIDATO.PaieExpert.Metier.API_Oppus
         }
 
         /// <summary>
+        /// Points every Oppus client built from now on at this server (the code gives no address).
+        /// </summary>
+        public static void UtiliserServeur(string adresseBase)
+        {
+            Oppus.Client.BaseUrlParDefaut = adresseBase;
+        }
+
+        /// <summary>
         /// Permet de valider si le token Oppus entré par l'utilisateur existe
         /// </summary>
         /// <param name="token"></param>
