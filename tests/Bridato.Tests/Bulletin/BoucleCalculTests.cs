@@ -88,10 +88,15 @@ namespace Bridato.Tests.Bulletin
 		[Fact]
 		public void ChaqueContratASonBulletinSelonSonSalaireEtSaPrimeEtLeDrapeauEstLeve()
 		{
-			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_bc", new[] { 12d, 20d }, new[] { "100", "250" });
-			BRIDATOEnrAvancement_dossier avancement = Avancement(cnxDia, DossierDeTest.Periode);
-
-			bool fini = new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(avancement);
+			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_bc", new[] { 10d, 18d }, new[] { "100", "250" });
+			bool fini = false;
+			// Three runs, the rates raised by 1 and the contracts validated again before the second and third.
+			for (int passage = 0; passage < 3; passage++)
+			{
+				if (passage > 0)
+					DossierDeTest.Executer("UPDATE paie_t_bul_bc.SALAIRE_DE_BASE SET SDB_R_TX_SAL = SDB_R_TX_SAL + 1; UPDATE paie_t_bul_bc.CONTRAT SET CTT_I_ETAT = 10");
+				fini = new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(Avancement(cnxDia, DossierDeTest.Periode));
+			}
 
 			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();
 			BRIDATOEnrBulletin[] bulletins = new BRIDATOTableBulletin(cnx).enregistrements;
@@ -104,6 +109,8 @@ namespace Bridato.Tests.Bulletin
 			Assert.Equal(1920.04, Montant(lignes, premier, 2000, 3));
 			Assert.Equal(3033.40, Montant(lignes, second, 1000, 3));
 			Assert.Equal(3283.40, Montant(lignes, second, 9950, 7));
+			BRIDATOEnrDonnees_superviseur_bulletin[] supervision = new BRIDATOTableDonnees_superviseur_bulletin(cnx).enregistrements;
+			Assert.Equal(new[] { premier.idId, second.idId }, contrats.Select(c => supervision.Single(d => d.idCtt == c).idBul));
 			Assert.All(new BRIDATOTableContrat(cnx).enregistrements, c => Assert.Equal(BRIDATOEnrContrat.EtatContrat.EN_COURS, c.Etat));
 			Assert.False(new BRIDATOMetierPaieSuperviseur(cnxDia).RecupererAvancementDossier(IdDossier, DossierDeTest.Periode).bBulletinACalculer);
 		}

@@ -192,8 +192,8 @@ namespace BRIDATO.SQL
 		#region sauvegarde
 		/// <summary>
 		/// UPDATE des seuls champs modifiés d'un enregistrement lu en base (gestionEnr.bFromBDD) ou dont la clé
-		/// renseignée existe en base ; INSERT sinon (une clé auto-incrémentée à 0 est générée par la base et écrite
-		/// dans l'enregistrement).
+		/// renseignée existe en base ; INSERT sinon, ou si l'UPDATE ne trouve plus la ligne (une clé auto-incrémentée
+		/// à 0 est générée par la base et écrite dans l'enregistrement, une clé renseignée est gardée).
 		/// </summary>
 		private void Ecrire(T enr)
 		{
@@ -219,11 +219,13 @@ namespace BRIDATO.SQL
 				if (affectations.Count > 0)
 				{
 					string condition = ConditionCle(enr, valeurs);
-					this.cnx.Executer("UPDATE " + this.nomTableSql + " SET " + string.Join(", ", affectations) + " WHERE " + condition, valeurs);
+					// Lignes trouvées, non changées (la connexion ne demande pas UseAffectedRows) : 0 si la ligne lue a été supprimée depuis.
+					bMiseAJour = this.cnx.Executer("UPDATE " + this.nomTableSql + " SET " + string.Join(", ", affectations) + " WHERE " + condition, valeurs) > 0;
 				}
 			}
-			else
+			if (!bMiseAJour)
 			{
+				valeurs.Clear();
 				BRIDATOColonneEnr[] colonnes = modeleEnr.colonnesEcrites.Where(c => !(bCleGeneree && c == auto)).ToArray();
 				foreach (BRIDATOColonneEnr colonne in colonnes)
 					valeurs.Add(colonne.ValeurBdd(enr));
