@@ -62,6 +62,10 @@ namespace Bridato.Tests.Part003
 
 			valeur.ValeurTexteSaisie = "150";
 			new BRIDATOMetierTraitementMensuel(cnxDia).SauvegarderTraitementMensuelContrat(tm, idContrat, periode);
+			// An advance of the same month (J12) is kept beside the bonus.
+			var metierReference = new BRIDATOMetierReference(cnxDia);
+			metierReference.SauvegarderAcompteSalarie(new BRIDATOEnrValeur_reference { idCtt = idContrat, idRef = 141, sValeur = "300", sDateDeb = DossierDeTest.Periode, sDateFin = DossierDeTest.Periode }, new BRIDATOEnrColonne_traitements_mensuels[0]);
+			Assert.Equal("300", Assert.Single(metierReference.RecupererAcomptesDuContrat(idContrat)).sValeur);
 
 			TraitementMensuel relu = new BRIDATOMetierTraitementMensuel(cnxDia).RecupererTraitementMensuelContrat(idContrat, periode);
 			colonne = Assert.Single(relu.Colonnes, c => c.IdRef == IdReference);

@@ -415,10 +415,10 @@ namespace BRIDATO.PaieExpert.Metier
             // writes three rows.
             while (periodeDebut <= periodeFin)
             {
-                var valCttPer = this.tableValeur_reference.RecupererParContratsSurPeriode(new[] { valRef.idCtt }, periodeDebut.ToString("yyyyMM"));
+                var valCttPer = this.tableValeur_reference.RecupererParContratsSurPeriode(new[] { valRef.idCtt }, periodeDebut.ToString("yyyyMM")).Where(v => v.idRef == valRef.idRef).ToArray();
 
-                // An existing row of the contract for that month is overwritten with the advance
-                // data; otherwise a new one is inserted.
+                // An existing advance row of the contract for that month is overwritten with the
+                // advance data; otherwise a new one is inserted beside the month's other values.
                 if (valCttPer.Length != 0)
                 {
                     valCttPer[0].idCtt = valRef.idCtt;
