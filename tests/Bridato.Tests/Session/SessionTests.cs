@@ -39,7 +39,9 @@ namespace Bridato.Tests.Session
 			cnxDia.SelectionnerAdresse(id);
 			try
 			{
-				new BRIDATOMetierPaieExpert(cnxDia);
+				new BRIDATOMetierPaieExpert(cnxDia, "202601");
+				// Its data upgrade ran through: step 228.1 reads the pay period and keeps the year's headcount.
+				Assert.Equal(1L, Compter("paie_t_dia_nouveau", "EFFECTIF_ANNUEL", "EFFANN_DATE_ANNEE = '2026'"));
 
 				int tablesDecrites = File.ReadLines(Path.Combine(AppContext.BaseDirectory, "structures", "dossier.ini")).Count(l => l.StartsWith("[") && l != "[#MODELE]");
 				Assert.Equal(tablesDecrites + 1, Convert.ToInt32(Scalaire("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'paie_t_dia_nouveau'")));

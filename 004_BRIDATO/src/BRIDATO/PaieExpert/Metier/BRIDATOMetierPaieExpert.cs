@@ -159,6 +159,20 @@ namespace BRIDATO.PaieExpert.Metier
                 // each setup step's failure can be told apart.
                 throw new BRIDATOException("Erreur lors de la création de la liaison pptbord.");
             }
+            // Ajouter avancement dossier
+            try
+            {
+                // The third argument asks for creation when no progress record exists for this
+                // period. Created before the establishment, whose constructor runs the data
+                // upgrade that reads the pay period.
+                var avancement = MetierSuperviseurPaie.RecupererOuCreerAvancement(cnxDia.adresseEnCours.idId, periodeSurCreation, true);
+                MetierSuperviseurPaie.SauvegarderAvancementDossier(avancement);
+            }
+            catch (Exception e)
+            {
+                BridatoTrace.TraceError(e.Message);
+                throw new BRIDATOException("Erreur lors de la création de l'avancement dossier.");
+            }
             // Ajouter le dossier
             try
             {
@@ -221,20 +235,6 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 BridatoTrace.TraceError(e.Message);
                 throw new BRIDATOException("Erreur lors de la création des jours fériés.");
-            }
-
-            // Ajouter avancement dossier
-            try
-            {
-                // The third argument asks for creation when no progress record exists for this
-                // period.
-                var avancement = MetierSuperviseurPaie.RecupererOuCreerAvancement(cnxDia.adresseEnCours.idId, periodeSurCreation, true);
-                MetierSuperviseurPaie.SauvegarderAvancementDossier(avancement);
-            }
-            catch (Exception e)
-            {
-                BridatoTrace.TraceError(e.Message);
-                throw new BRIDATOException("Erreur lors de la création de l'avancement dossier.");
             }
         }
 
