@@ -53,7 +53,6 @@ namespace Bridato.Tests.Dsn
 			// An employee with his NIR and a contract whose payslip J1 computes: 151.67 h at 12.
 			int idCtt = DossierDeTest.Contrat(cnxDia, "D001", "20250101");
 			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
-			DossierDeTest.Executer($"UPDATE `{paie}`.ETABLISSEMENT SET ETAB_SIREN = '732829320', ETAB_NIC = '00074'");
 			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();
 			BRIDATOTableContrat tableContrat = new BRIDATOTableContrat(cnx);
 			BRIDATOEnrContrat contrat = tableContrat.SelectUnEnregistrement(idCtt);
@@ -106,6 +105,8 @@ namespace Bridato.Tests.Dsn
 			var dsn = Assert.Single(ctx.TableDsn.enregistrements);
 			Assert.Equal(dsn.idId, calculee.idDsn);
 			Assert.Equal(("01", "20260101"), (dsn.sNature, dsn.dDateMois));
+			// The company and establishment of the file's SIRET (the client file's, not the payroll establishment's).
+			Assert.Equal(("732829320", "00074"), (Assert.Single(ctx.TableEntreprise.enregistrements).sSiren, Assert.Single(ctx.TableEtablissement.enregistrements).sNic));
 			Assert.Equal("1800175123456", Assert.Single(ctx.TableDeclarationSalarie.enregistrements).sNir);
 			var declCnt = Assert.Single(ctx.TableDeclarationContrat.enregistrements);
 			Assert.Equal(idCtt, declCnt.idCt);
@@ -122,6 +123,8 @@ namespace Bridato.Tests.Dsn
 			var enErreur = Calculer();
 			Assert.Equal(EtatDsn.ErreurControle, enErreur.Etat);
 			Assert.StartsWith("Le contrôleur DSN a remonté 1 erreur(s)", enErreur.sCommentaire);
+			// The identity change (S21.G00.31) holds the former NIR.
+			Assert.Equal("1800175123456", Assert.Single(ctx.TableDeclarationModifSalarie.enregistrements).sNir);
 		}
 
 		/// <summary>

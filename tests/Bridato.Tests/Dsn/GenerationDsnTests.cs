@@ -11,6 +11,7 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.PaieExpert.Metier;
 using BridatoDsn.Contexte.Dossier;
 using BRIDATOEnrEtablissement = BridatoDsn.Contexte.Dossier.BRIDATOEnrEtablissement;
+using BRIDATOEnrAnciennete = BridatoDsn.Contexte.Dossier.BRIDATOEnrAnciennete;
 using BridatoDsn.Metier;
 using Xunit;
 using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur_dsn.EtatDsn;
@@ -35,15 +36,20 @@ namespace Bridato.Tests.Dsn
 			string repTemp = Directory.CreateTempSubdirectory("dsn_j4").FullName;
 			var generation = new GenerationDsn(cnxDia, CancellationToken.None, null, repTemp);
 
-			// A declaration of dsn_<code> as the DSN calculation leaves it: one employee, one contract, one payment.
+			// A declaration of dsn_<code> as the DSN calculation leaves it: one employee (his NIR changed), one contract
+			// with its seniority, one payment with its remuneration, its activity and the payslip's net income (type 03).
 			var ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
 			ctx.TableEtablissement.SauvegardeEnregistrement(new BRIDATOEnrEtablissement { idId = idEtab, sNic = "00021", sApe = "6920Z" });
 			ctx.TableEntreprise.SauvegardeEnregistrement(new BRIDATOEnrEntreprise { idEta = idEtab, sSiren = "123456789" });
 			var dsn = ctx.TableDsn.SauvegardeEnregistrement(new BRIDATOEnrDsn { idEta = idEtab, sNature = "01", sType = "01", iFraction = 11, sNumOrdre = "1", dDateMois = "20260101", dDateConst = "20260205" });
 			ctx.TableDeclarationSalarie.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_salarie { idDsn = dsn.idId, idSal = 1, sNir = "1850175123456", sNomFam = "MARTIN", sPrenom = "Anne" });
-			ctx.TableDeclarationContrat.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_contrat { idDsn = dsn.idId, idCt = idCtt, idSal = 1, dDateDeb = "20250101", sNumero = "00001" });
+			ctx.TableDeclarationModifSalarie.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_modif_salarie { idDsn = dsn.idId, idSal = 1, dDateModif = "20260101", sNir = "1850175123457" });
+			var declCtt = ctx.TableDeclarationContrat.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_contrat { idDsn = dsn.idId, idCt = idCtt, idSal = 1, dDateDeb = "20250101", sNumero = "00001" });
+			ctx.TableAnciennete.SauvegardeEnregistrement(new BRIDATOEnrAnciennete { idDc = declCtt.idId, sType = "07", sUnite = "02", iValeur = 13 });
 			var versement = ctx.TableVersement.SauvegardeEnregistrement(new BRIDATOEnrVersement { idDsn = dsn.idId, idCt = idCtt, dDate = "20260131", iNumero = 1, rNetFiscalCalc = 1800.5, rNetVerseCalc = 1750.25 });
-			ctx.TableRemuneration.SauvegardeEnregistrement(new BRIDATOEnrRemuneration { idVer = versement.idId, sType = "001", dDateDeb = "20260101", dDateFin = "20260131", rMontantCalc = 2300 });
+			var remuneration = ctx.TableRemuneration.SauvegardeEnregistrement(new BRIDATOEnrRemuneration { idVer = versement.idId, sType = "001", dDateDeb = "20260101", dDateFin = "20260131", rMontantCalc = 2300 });
+			ctx.TableActivite.SauvegardeEnregistrement(new BRIDATOEnrActivite { idRem = remuneration.idId, sType = "01", rMesureCalc = 151.67, sUnite = "10" });
+			ctx.TableEltRevenuNet.SauvegardeEnregistrement(new BRIDATOEnrElt_revenu_net { idVer = versement.idId, sType = "03", rMttCalc = 1785.3 });
 
 			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnxDia.GetConnexionPaieAdresseEnCours());
 			tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn { idEtab = idEtab, sPeriode = DossierDeTest.Periode, idDsn = (int)dsn.idId });
@@ -66,7 +72,9 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(EtatDsn.GenerationTerminee, Generer().Etat);
 			string fichier = Assert.Single(Deposes());
 			foreach (string ligne in new[] { "S10.G00.01.001,'732829320'", "S10.G00.01.002,'00074'", "S21.G00.06.001,'123456789'", "S21.G00.11.001,'00021'",
-				"S21.G00.30.001,'1850175123456'", "S21.G00.50.002,'1800.50'", "S21.G00.50.004,'1750.25'", "S21.G00.51.013,'2300.00'" })
+				"S21.G00.30.001,'1850175123456'", "S21.G00.31.008,'1850175123457'", "S21.G00.50.002,'1800.50'", "S21.G00.50.004,'1750.25'",
+				"S21.G00.51.013,'2300.00'\r\nS21.G00.53.001,'01'\r\nS21.G00.53.002,'151.67'\r\nS21.G00.53.003,'10'",
+				"S21.G00.58.003,'03'\r\nS21.G00.58.004,'1785.30'", "S21.G00.86.001,'07'\r\nS21.G00.86.002,'02'\r\nS21.G00.86.003,'13'\r\nS21.G00.86.005,'00001'" })
 				Assert.Contains(ligne + "\r\n", fichier.Replace("\n", "\r\n").Replace("\r\r", "\r"));
 			Assert.EndsWith($"S90.G00.90.001,'{fichier.Trim().Split('\n').Length}'\nS90.G00.90.002,'1'", fichier.Trim().Replace("\r", ""));
 			Assert.Empty(Directory.GetFiles(repTemp));

@@ -167,6 +167,14 @@ namespace BridatoDsn.Metier
 				Ecrire("S21.G00.30.015", salarie.sNaissancePays);
 				Ecrire("S21.G00.30.019", salarie.sCode);
 				Ecrire("S21.G00.30.020", salarie.sNtt);
+				foreach (var modif in Contexte.TableDeclarationModifSalarie.enregistrements.Where(m => m.idDsn == dsn.Id && m.idSal == salarie.idSal).OrderBy(m => m.idId))
+				{
+					Ecrire("S21.G00.31.001", DateNorme(modif.dDateModif));
+					Ecrire("S21.G00.31.008", modif.sNir);
+					Ecrire("S21.G00.31.009", modif.sNomFam);
+					Ecrire("S21.G00.31.010", modif.sPrenom);
+					Ecrire("S21.G00.31.011", DateNorme(modif.dNaissance));
+				}
 				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
 				{
 					Ecrire("S21.G00.40.001", DateNorme(contrat.dDateDeb));
@@ -194,6 +202,13 @@ namespace BridatoDsn.Metier
 					}
 					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
 						EcrireVersement(versement, contrat, Ecrire);
+					foreach (var anciennete in Contexte.TableAnciennete.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId))
+					{
+						Ecrire("S21.G00.86.001", anciennete.sType);
+						Ecrire("S21.G00.86.002", anciennete.sUnite);
+						Ecrire("S21.G00.86.003", anciennete.iValeur.ToString(CultureInfo.InvariantCulture));
+						Ecrire("S21.G00.86.005", contrat.sNumero);
+					}
 				}
 			}
 
@@ -225,6 +240,12 @@ namespace BridatoDsn.Metier
 				Ecrire("S21.G00.51.011", remuneration.sType);
 				Ecrire("S21.G00.51.012", remuneration.rHSuppCalc == 0 ? null : (object)remuneration.rHSuppCalc);
 				Ecrire("S21.G00.51.013", remuneration.rMontantCalc);
+				foreach (var activite in Contexte.TableActivite.enregistrements.Where(a => a.idRem == remuneration.idId).OrderBy(a => a.idId))
+				{
+					Ecrire("S21.G00.53.001", activite.sType);
+					Ecrire("S21.G00.53.002", activite.rMesureCalc);
+					Ecrire("S21.G00.53.003", activite.sUnite);
+				}
 			}
 			foreach (var prime in Contexte.TablePrime.enregistrements.Where(p => p.idVer == versement.idId).OrderBy(p => p.idId))
 			{
@@ -240,6 +261,13 @@ namespace BridatoDsn.Metier
 				Ecrire("S21.G00.54.002", revenu.rMontantCalc);
 				Ecrire("S21.G00.54.003", DateNorme(revenu.dDateDebRatt));
 				Ecrire("S21.G00.54.004", DateNorme(revenu.dDateFinRatt));
+			}
+			foreach (var net in Contexte.TableEltRevenuNet.enregistrements.Where(n => n.idVer == versement.idId).OrderBy(n => n.idId))
+			{
+				Ecrire("S21.G00.58.001", DateNorme(net.dDateDeb));
+				Ecrire("S21.G00.58.002", DateNorme(net.dDateFin));
+				Ecrire("S21.G00.58.003", net.sType);
+				Ecrire("S21.G00.58.004", net.rMttCalc);
 			}
 			foreach (var baseAssuj in Contexte.TableBaseAssujettie.enregistrements.Where(b => b.idVer == versement.idId).OrderBy(b => b.idId))
 			{

@@ -172,7 +172,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             // For a period other than the declaration month, the fund declarations and
             // affiliations of this contract are loaded first, because the earlier load only covers
             // the declaration month.
-            if (BRIDATODate.DateTimeVersDateChaine(periodeCalcul.Debut.Value) != dsn.dDateMois.Substring(0, 6))
+            if (BRIDATODate.DateTimeVersDateChaine(periodeCalcul.Debut.Value, BRIDATODate.Format.MOIS_BDD) != dsn.dDateMois.Substring(0, 6))
             {
                 var organismesPaie =ObtenirListeOrganismesPaie();
                 ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, ChargerEtablissement(contratPaie.oEtablissement, periodeCalcul),

@@ -141,7 +141,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     }
 
     /// <summary>
-    /// Propage la valeur actuelle par le setter quand elle diffère de la précédente.
+    /// Passe la valeur précédente au setter quand l'actuelle en diffère (un changement DSN déclare l'ancienne valeur).
     /// </summary>
     /// <returns>Vrai si la valeur a changé</returns>
     private static bool SetterSiChangementEtPropagation<T>(T precedente, T actuelle, Action<T> setter)
@@ -150,7 +150,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       {
         return false;
       }
-      setter(actuelle);
+      setter(precedente);
       return true;
     }
   }

@@ -305,7 +305,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 DsnId = dsn.idId
             };
             // Only NIR, birth name, first name and birth date count as identity changes. Each
-            // changed field is copied into the modification record.
+            // changed field's previous value is copied into the modification record.
             hasChanged |= SetterSiChangementEtPropagation(salPrec.sNir, salActuel.sNir, v => declarationModifSalarie.Nir = v);
             hasChanged |= SetterSiChangementEtPropagation(salPrec.sNomFam, salActuel.sNomFam, v => declarationModifSalarie.NomFam = v);
             hasChanged |= SetterSiChangementEtPropagation(salPrec.sPrenom, salActuel.sPrenom, v => declarationModifSalarie.Prenom = v);
