@@ -83,6 +83,22 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(EtatDsn.GenerationTerminee, Generer().Etat);
 			Assert.Single(Deposes());
 
+			// The other tables the calculation fills: each record is written as its block, with its rubrics.
+			var caisse = ctx.TableDeclarationCaisse.SauvegardeEnregistrement(new() { idDsn = dsn.idId, sOpsId = "78861779300013" });
+			ctx.TableCotisationEtablissement.SauvegardeEnregistrement(new() { idDcc = ctx.TableDeclarationContratCaisse.SauvegardeEnregistrement(new() { idDc = caisse.idId }).idId, sCode = "021", dDateDebRatt = "20260101", dDateFinRatt = "20260131", rMontantCalc = 12.5 });
+			ctx.TableAssujettissementFiscal.SauvegardeEnregistrement(new() { idDsn = dsn.idId, sCode = "001", iMillesime = 2026, rMontantCalc = 2300 });
+			(declCtt.idLt, declCtt.sMotifRupture, declCtt.dDateFin, declCtt.dDateNotifRupture, declCtt.bTransaction) = (ctx.TableLieuTravail.SauvegardeEnregistrement(new() { sSiret = "12345678900039", sCodePostal = "75001" }).idId, "059", "20260131", "20260105", true);
+			ctx.TableDeclarationContrat.SauvegardeEnregistrement(declCtt);
+			ctx.TableRegularisationPas.SauvegardeEnregistrement(new() { idVer = versement.idId, sDateMois = "20251201", sType = "01", rNetFiscalEcart = 100, rTauxErreur = 5.2, rMtt = -5.2 });
+			ctx.TablePenibilite.SauvegardeEnregistrement(new() { idDc = declCtt.idId, sFacteur = "04", iAnneeRatt = 2026 });
+			generation = new GenerationDsn(cnxDia, CancellationToken.None, null, repTemp); // a new run, as the server makes, reads the tables again
+			Assert.Equal(EtatDsn.GenerationTerminee, Generer().Etat);
+			fichier = Assert.Single(Deposes()).Replace("\r", "");
+			foreach (string bloc in new[] { "S21.G00.82.001,'12.50'\nS21.G00.82.002,'021'\nS21.G00.82.003,'01012026'\nS21.G00.82.004,'31012026'\nS21.G00.44.001,'001'\nS21.G00.44.002,'2300.00'\nS21.G00.44.003,'2026'\nS21.G00.85.001,'12345678900039'\nS21.G00.85.004,'75001'",
+				"S21.G00.62.001,'31012026'\nS21.G00.62.002,'059'\nS21.G00.62.003,'05012026'\nS21.G00.62.008,'01'", "S21.G00.56.001,'01122025'\nS21.G00.56.002,'01'\nS21.G00.56.003,'100.00'\nS21.G00.56.005,'5.20'\nS21.G00.56.006,'-5.20'",
+				"S21.G00.34.001,'04'\nS21.G00.34.002,'00001'\nS21.G00.34.003,'2026'" })
+				Assert.Contains(bloc + "\n", fichier);
+
 			// A sender without SIRET: the DSN is in generation error, with the message.
 			DossierDeTest.Executer($"UPDATE {DossierDeTest.BaseCommune}.ADRESSE SET ADR_SIRET = '' WHERE ADR_ID = 9190");
 			cnxDia.SelectionnerAdresse(9104);

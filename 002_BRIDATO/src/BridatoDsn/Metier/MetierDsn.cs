@@ -121,6 +121,37 @@ namespace BridatoDsn.Metier
 			Ecrire("S21.G00.11.005", adresse?.sLocalite);
 			Ecrire("S21.G00.11.008", periode?.iEffectif.ToString(CultureInfo.InvariantCulture));
 			Ecrire("S21.G00.11.017", etab.sNatureJur);
+			// S21.G00.82/44/85 : cotisations établissement, assujettissements fiscaux, lieux de travail des contrats
+			var caissesDsn = Contexte.TableDeclarationCaisse.enregistrements.Where(c => c.idDsn == dsn.Id).Select(c => c.idId).ToList();
+			foreach (var cotisEtab in Contexte.TableCotisationEtablissement.enregistrements.Where(ce => Contexte.TableDeclarationContratCaisse.enregistrements.Any(dcc => dcc.idId == ce.idDcc && caissesDsn.Contains(dcc.idDc))).OrderBy(ce => ce.idId))
+			{
+				Ecrire("S21.G00.82.001", cotisEtab.rMontantCalc);
+				Ecrire("S21.G00.82.002", cotisEtab.sCode);
+				Ecrire("S21.G00.82.003", DateNorme(cotisEtab.dDateDebRatt));
+				Ecrire("S21.G00.82.004", DateNorme(cotisEtab.dDateFinRatt));
+			}
+			foreach (var assujFiscal in Contexte.TableAssujettissementFiscal.enregistrements.Where(af => af.idDsn == dsn.Id).OrderBy(af => af.idId))
+			{
+				Ecrire("S21.G00.44.001", assujFiscal.sCode);
+				Ecrire("S21.G00.44.002", assujFiscal.rMontantCalc == 0 ? null : (object)assujFiscal.rMontantCalc);
+				Ecrire("S21.G00.44.003", assujFiscal.iMillesime == 0 ? null : assujFiscal.iMillesime.ToString(CultureInfo.InvariantCulture));
+				Ecrire("S21.G00.44.004", assujFiscal.sMotifNonAssuj);
+			}
+			var lieuxDsn = Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id).Select(c => c.idLt).ToList();
+			foreach (var lieu in Contexte.TableLieuTravail.enregistrements.Where(lt => lieuxDsn.Contains(lt.idId)).OrderBy(lt => lt.idId))
+			{
+				Ecrire("S21.G00.85.001", lieu.sSiret);
+				Ecrire("S21.G00.85.002", lieu.sApet);
+				Ecrire("S21.G00.85.003", lieu.sNumLib);
+				Ecrire("S21.G00.85.004", lieu.sCodePostal);
+				Ecrire("S21.G00.85.005", lieu.sVille);
+				Ecrire("S21.G00.85.006", lieu.sPays);
+				Ecrire("S21.G00.85.007", lieu.sCodeDistriEtranger);
+				Ecrire("S21.G00.85.008", lieu.sCpltAdresse);
+				Ecrire("S21.G00.85.009", lieu.sServiceDistri);
+				Ecrire("S21.G00.85.010", lieu.sNatureJuridique);
+				Ecrire("S21.G00.85.011", lieu.sCodeInsee);
+			}
 
 			// S21.G00.20/22/23 : versements aux organismes, bordereaux et cotisations agrégées
 			foreach (var caisse in Contexte.TableDeclarationCaisse.enregistrements.Where(c => c.idDsn == dsn.Id))
@@ -199,6 +230,20 @@ namespace BridatoDsn.Metier
 					{
 						Ecrire("S21.G00.62.001", DateNorme(contrat.dDateFin));
 						Ecrire("S21.G00.62.002", contrat.sMotifRupture);
+						Ecrire("S21.G00.62.003", DateNorme(contrat.dDateNotifRupture));
+						Ecrire("S21.G00.62.004", DateNorme(contrat.dDateSignRupture));
+						Ecrire("S21.G00.62.005", DateNorme(contrat.dDateEngLicenc));
+						Ecrire("S21.G00.62.006", DateNorme(contrat.dDateDjtp));
+						Ecrire("S21.G00.62.008", contrat.bTransaction ? "01" : null);
+						Ecrire("S21.G00.62.010", contrat.rNbMoisCsp == 0 ? null : (object)contrat.rNbMoisCsp);
+						Ecrire("S21.G00.62.011", contrat.rIndemnPreavis == 0 ? null : (object)contrat.rIndemnPreavis);
+						Ecrire("S21.G00.62.014", contrat.sStatutPart);
+						Ecrire("S21.G00.62.015", contrat.sMaintienAffiliation);
+						Ecrire("S21.G00.62.016", contrat.sModaliteFinUsage);
+						Ecrire("S21.G00.62.017", contrat.rNbMoisPreavis == 0 ? null : (object)contrat.rNbMoisPreavis);
+						Ecrire("S21.G00.62.018", contrat.rSoldeCongesAcqNonPris == 0 ? null : (object)contrat.rSoldeCongesAcqNonPris);
+						Ecrire("S21.G00.62.019", DateNorme(contrat.sMoisDsnDerElemsDeclFctu));
+						Ecrire("S21.G00.62.020", contrat.sRefusPropositionCdi);
 					}
 					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
 						EcrireVersement(versement, contrat, Ecrire);
@@ -208,6 +253,12 @@ namespace BridatoDsn.Metier
 						Ecrire("S21.G00.86.002", anciennete.sUnite);
 						Ecrire("S21.G00.86.003", anciennete.iValeur.ToString(CultureInfo.InvariantCulture));
 						Ecrire("S21.G00.86.005", contrat.sNumero);
+					}
+					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
+					{
+						Ecrire("S21.G00.34.001", penibilite.sFacteur);
+						Ecrire("S21.G00.34.002", contrat.sNumero);
+						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
 					}
 				}
 			}
@@ -261,6 +312,17 @@ namespace BridatoDsn.Metier
 				Ecrire("S21.G00.54.002", revenu.rMontantCalc);
 				Ecrire("S21.G00.54.003", DateNorme(revenu.dDateDebRatt));
 				Ecrire("S21.G00.54.004", DateNorme(revenu.dDateFinRatt));
+			}
+			foreach (var regulPas in Contexte.TableRegularisationPas.enregistrements.Where(r => r.idVer == versement.idId).OrderBy(r => r.idId))
+			{
+				Ecrire("S21.G00.56.001", DateNorme(regulPas.sDateMois));
+				Ecrire("S21.G00.56.002", regulPas.sType);
+				Ecrire("S21.G00.56.003", regulPas.rNetFiscalEcart);
+				Ecrire("S21.G00.56.004", regulPas.rTauxEcart == 0 ? null : (object)regulPas.rTauxEcart);
+				Ecrire("S21.G00.56.005", regulPas.rTauxErreur == 0 ? null : (object)regulPas.rTauxErreur);
+				Ecrire("S21.G00.56.006", regulPas.rMtt);
+				Ecrire("S21.G00.56.007", regulPas.rMttSoumisPas == 0 ? null : (object)regulPas.rMttSoumisPas);
+				Ecrire("S21.G00.56.008", regulPas.rMttSoumisPasErr == 0 ? null : (object)regulPas.rMttSoumisPasErr);
 			}
 			foreach (var net in Contexte.TableEltRevenuNet.enregistrements.Where(n => n.idVer == versement.idId).OrderBy(n => n.idId))
 			{
