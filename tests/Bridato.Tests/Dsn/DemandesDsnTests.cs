@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using Bridato.Tests.Metier;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.PaieExpert.Gestion.Dossier;
@@ -7,6 +9,9 @@ using BRIDATO.PaieExpert.Metier;
 using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.PaieExpert.Metier.Planning;
 using BRIDATO.Util;
+using BridatoDsn.Contexte.Dossier;
+using BridatoDsn.Entites.Perso;
+using BridatoDsn.Metier;
 using Xunit;
 
 namespace Bridato.Tests.Dsn
@@ -50,6 +55,61 @@ namespace Bridato.Tests.Dsn
 			planning.SupprimerEvenement(idEvt2);
 			Assert.Equal(0, Compter("SELECT COUNT(*) FROM dsn_t_dsn_j10.DSN WHERE DSN_ID = @id", ("@id", idDsn)));
 			Assert.Empty(planning.RecupererEtatDsnArretDeTravail(new[] { idEvt2 }));
+
+			// The server computes the request of a sick leave (reason 01) of one of the establishment's two contracts: its DSN
+			// holds that employee and contract only, with the stoppage, its last day worked and its expected end, which its
+			// file (J4) carries.
+			DossierDeTest.Contrat(cnxDia, "J10B", "20250101");
+			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
+			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '381a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
+			int idEvt3 = planning.SauvegarderEvenement(new BRIDATOEvenements { idIdContrat = idCtt, sEtCode = maladie, dDateDeb = "20260105", dDateFin = "20260116", dDateDernierJourTravail = "20260102" }, new[] { idCtt }).idId;
+			var superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
+			ContexteDossier Calculer()
+			{
+				RalleVo.WindowsService.Program.TraiterBulletins(cnxDia, superviseur.RecupererAvancementDossier(9101, DossierDeTest.Periode), CancellationToken.None);
+				return new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			}
+			string Fichier(long idDsn)
+			{
+				var donnees = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()) { CabinetEnCours = new Cabinet { Siren = "732829320", Nic = "00074" } };
+				string repertoire = Directory.CreateTempSubdirectory("dsn_j10").FullName;
+				string nom = new MetierDsn { MetierAccesDonnees = donnees }.GenererDsn(BRIDATOTableDsn.EnrToEntite(donnees.ContexteDossier.TableDsn.enregistrements.Single(d => d.idId == idDsn)), repertoire, false);
+				return File.ReadAllText(Path.Combine(repertoire, nom)).Replace("\r", "");
+			}
+			planning.CreerDemandesDsnAT(new[] { idEvt3 });
+			var ctx = Calculer();
+			var dsd = planning.RecupererEtatDsnArretDeTravail(new[] { idEvt3 }).Single();
+			Assert.Equal(BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.Calculee, dsd.Etat);
+			Assert.Equal(idCtt, Assert.Single(ctx.TableDeclarationContrat.enregistrements, dc => dc.idDsn == dsd.idDsn).idCt);
+			Assert.Single(ctx.TableDeclarationSalarie.enregistrements, ds => ds.idDsn == dsd.idDsn);
+			var arret = Assert.Single(ctx.TableDeclarationArretTravail.enregistrements, a => a.idDsn == dsd.idDsn);
+			Assert.Equal(("01", "20260102", "20260116", ""), (arret.sMotifDeb, arret.dDateDjtp, arret.dDateFinPrev, arret.dDateFin));
+			Assert.Contains("S21.G00.60.001,'01'\nS21.G00.60.002,'02012026'\nS21.G00.60.003,'16012026'\n", Fichier(dsd.idDsn));
+
+			// The resumption request gives the return date and reason.
+			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.EVENEMENTS SET EVTS_DATE_REPRISE = '20260117', EVTS_MOTIF_REPRISE = '01' WHERE EVTS_ID = @evt", ("@evt", idEvt3));
+			planning.CreerDemandesDsnRepriseTravail(new[] { idEvt3 });
+			ctx = Calculer();
+			dsd = planning.RecupererEtatDsnArretDeTravail(new[] { idEvt3 }).First();
+			Assert.Equal(("04", BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.Calculee), (dsd.sNature, dsd.Etat));
+			arret = Assert.Single(ctx.TableDeclarationArretTravail.enregistrements, a => a.idDsn == dsd.idDsn);
+			Assert.Equal(("20260117", "01"), (arret.dDateFin, arret.sMotifFin));
+
+			// The monthly DSN of the establishment after a change of the contract's PCS code: the stoppage of the month and
+			// the former code (S21.G00.41).
+			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '382a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
+			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnxDia.GetConnexionPaieAdresseEnCours());
+			int idDsd = tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn
+			{
+				idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId, sPeriode = DossierDeTest.Periode, sNature = "01", sType = "01", Etat = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.EnCours
+			}).idId;
+			var avancement = superviseur.RecupererAvancementDossier(9101, DossierDeTest.Periode);
+			avancement.bDsnACalculer = true;
+			superviseur.SauvegarderAvancementDossier(avancement);
+			Calculer();
+			string mensuelle = Fichier(tableDsd.RecupererParFiltre(new BRIDATOEnrDonnees_superviseur_dsn { idId = idDsd }).Single().idDsn);
+			Assert.Contains("S21.G00.41.001,'01012026'\nS21.G00.41.004,'381a'\n", mensuelle);
+			Assert.Contains("S21.G00.60.001,'01'\n", mensuelle);
 		}
 
 		[Fact]

@@ -195,6 +195,13 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.40.021", contrat.sMotifRecours);
 					Ecrire("S21.G00.40.040", contrat.sAtRisque);
 					Ecrire("S21.G00.40.043", contrat.rAtTaux == 0 ? null : (object)contrat.rAtTaux);
+					// S21.G00.41 : les anciennes valeurs du contrat, par date de modification (« date=ancienne valeur »)
+					foreach (var modifs in Contexte.TableDeclarationModifContrat.enregistrements.Where(m => m.idDc == contrat.idId).GroupBy(m => m.sDateValeurs.Split('=')[0]))
+					{
+						Ecrire("S21.G00.41.001", DateNorme(modifs.Key));
+						foreach (var modif in modifs.OrderBy(m => m.sRubrique, StringComparer.Ordinal))
+							Ecrire(modif.sRubrique, modif.sDateValeurs.Substring(modifs.Key.Length + 1));
+					}
 					if (!string.IsNullOrEmpty(contrat.sMotifRupture))
 					{
 						Ecrire("S21.G00.62.001", DateNorme(contrat.dDateFin));
@@ -202,6 +209,37 @@ namespace BridatoDsn.Metier
 					}
 					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
 						EcrireVersement(versement, contrat, Ecrire);
+					// S21.G00.60 : les arrêts de travail du salarié, avec leur temps partiel thérapeutique (S21.G00.61)
+					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal).OrderBy(a => a.idId))
+					{
+						var banque = Contexte.TableBanque.enregistrements.FirstOrDefault(b => b.idId == arret.idBqe);
+						Ecrire("S21.G00.60.001", arret.sMotifDeb);
+						Ecrire("S21.G00.60.002", DateNorme(arret.dDateDjtp));
+						Ecrire("S21.G00.60.003", DateNorme(arret.dDateFinPrev));
+						Ecrire("S21.G00.60.004", arret.bSubrogation ? "01" : null);
+						Ecrire("S21.G00.60.005", DateNorme(arret.dDateDebSub));
+						Ecrire("S21.G00.60.006", DateNorme(arret.dDateFinSub));
+						Ecrire("S21.G00.60.007", banque?.sIban);
+						Ecrire("S21.G00.60.008", banque?.sBic);
+						Ecrire("S21.G00.60.010", DateNorme(arret.dDateFin));
+						Ecrire("S21.G00.60.011", arret.sMotifFin);
+						Ecrire("S21.G00.60.012", DateNorme(arret.dDateAccident));
+						Ecrire("S21.G00.60.600", arret.sSiretCent);
+						foreach (var tpt in Contexte.TableTempsPartielThera.enregistrements.Where(t => t.idDat == arret.idId).OrderBy(t => t.idId))
+						{
+							Ecrire("S21.G00.61.001", DateNorme(tpt.dDateDeb));
+							Ecrire("S21.G00.61.002", DateNorme(tpt.dDateFin));
+							Ecrire("S21.G00.61.003", tpt.rMontantSaisi ?? tpt.rMontantCalc);
+						}
+					}
+					// S21.G00.65 : les autres suspensions du contrat
+					foreach (var suspension in Contexte.TableDeclarationSuspensionTravail.enregistrements.Where(s => s.idDsn == dsn.Id && s.idCt == contrat.idCt).OrderBy(s => s.idId))
+					{
+						Ecrire("S21.G00.65.001", suspension.sMotif);
+						Ecrire("S21.G00.65.002", DateNorme(suspension.dDateDeb));
+						Ecrire("S21.G00.65.003", DateNorme(suspension.dDateFin));
+						Ecrire("S21.G00.65.004", suspension.rNbJoususFrac == 0 ? null : (object)suspension.rNbJoususFrac);
+					}
 					foreach (var anciennete in Contexte.TableAnciennete.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId))
 					{
 						Ecrire("S21.G00.86.001", anciennete.sType);

@@ -24,9 +24,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     /// <summary>
     /// Calcule la DSN d'un établissement pour une période, selon la demande du superviseur : l'entreprise,
     /// l'établissement, ses contacts et organismes destinataires, les caisses de ses adhésions, puis pour chaque
-    /// contrat présent sur la période le salarié, le contrat (sa fin, ses anciennetés, pénibilités et préavis), ses
-    /// affiliations et ses versements (rémunérations, bases et cotisations), les taxes et cotisations de
-    /// l'établissement, enfin le bordereau des cotisations agrégées.
+    /// contrat présent sur la période (celui de la demande d'un événement) le salarié, le contrat (sa fin, ses changements,
+    /// ses arrêts de travail et suspensions, ses anciennetés, pénibilités et préavis), ses affiliations et ses versements
+    /// (rémunérations, bases et cotisations), les taxes et cotisations de l'établissement, enfin le bordereau des
+    /// cotisations agrégées.
     /// </summary>
     /// <returns>La DSN calculée</returns>
     private BRIDATOEnrDsn AlimenterDsnPeriodeSelonEtab(Periode periodeCalcul, BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie,
@@ -40,9 +41,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       ChargerContactsDsn(dsn, contactsEtab);
       ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
 
-      // les contrats de l'établissement présents sur la période
+      // les contrats de l'établissement présents sur la période ; la demande d'un événement (EVTS_ID, CTT_ID) ne porte que
+      // son contrat
       var contratsPaie = enregContratParEtab[etabPaie.idId]
-        .Where(c => c.DateDebut <= periodeCalcul.Fin && (c.DateFin == null || c.DateFin >= periodeCalcul.Debut)).ToList();
+        .Where(c => c.DateDebut <= periodeCalcul.Fin && (c.DateFin == null || c.DateFin >= periodeCalcul.Debut) && (dsnSuperviseur.idCtt == 0 || c.idId == dsnSuperviseur.idCtt)).ToList();
 
       // Les liens que les tables de paie ne portent pas : l'adhésion des informations de paiement (par organisme et
       // établissement), le salarié, l'établissement et l'organisme d'une affiliation (par son contrat et son adhésion)
@@ -69,6 +71,13 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       var orgsPaie = ObtenirListeOrganismesPaie();
       ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, etab, contratsPaie, orgsPaie);
 
+      // Les événements d'un contrat : ceux que la sauvegarde du planning lui lie (EVENEMENT_CONTRAT) et ceux que sa paie a
+      // traités (EVENEMENT_TRAITE) ; leur paramétrage dans le dossier, celui de l'établissement avant celui de tous
+      var liensEvtsContrats = new BRIDATOTableEvenement_contrat(cnx).RecupererTous().Select(ec => (ec.idEvts, ec.idCtt))
+        .Concat(enregEvenement_traite.Value.Select(et => (et.idEvts, et.idCtt))).ToHashSet();
+      var paramsEvt = new BRIDATOTableParam_evenement(cnx).RecupererTous();
+      var tableEtablissement = new BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement(cnx);
+
       if (enregVariable == null) enregVariable = new BRIDATOTableVariable(cnx).enregistrements;
       if (enregHeures_theorique == null) enregHeures_theorique = new BRIDATOTableHeures_theorique(cnx).enregistrements;
       var nbVersementParSalarie = new Dictionary<long, int>();
@@ -82,6 +91,16 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
           ChargerFinContrat(declCnt, cntPaie);
           donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
+          ChargerChangementsContrat(dsn, declCnt, cntPaie, new List<BRIDATOEnrDeclaration_contrat>(), periodeCalcul);
+          // ses événements de la période, ou celui de la demande : chaque chargeur ne garde que les codes de sa liste (un
+          // congé payé ne donne aucun bloc)
+          foreach (var evt in enregEvenements.Value.Where(e => liensEvtsContrats.Contains((e.idId, cntPaie.idId)) && (dsnSuperviseur.idEvts != 0 ? e.idId == dsnSuperviseur.idEvts
+            : string.CompareOrdinal(e.dDateDeb, periodeCalcul.Fin.EnChaine("yyyyMMdd")) <= 0 && string.CompareOrdinal(e.dDateFin, periodeCalcul.Debut.EnChaine("yyyyMMdd")) >= 0)))
+          {
+            var paramEvt = paramsEvt.Where(p => p.sEtCode == evt.sEtCode && (p.idEtab == 0 || p.idEtab == etabPaie.idId)).OrderByDescending(p => p.idEtab).FirstOrDefault();
+            ChargerArretTravail(dsn, evt, cntPaie, paramEvt ?? new BRIDATOEnrParam_evenement(), tableEtablissement, periodeCalcul);
+            ChargerSuspension(dsn, evt, cntPaie.idId);
+          }
           // les anciennetés DSN des contrats du salarié, une fois par salarié
           if (!dicoAnciennetes.ContainsKey(cntPaie.oSalarie.idId))
           {

@@ -336,6 +336,9 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrDeclaration_contrat);
 
 		public BRIDATOTableDeclaration_contrat(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des changements de contrat (S21.G00.41) compare : l'enregistrement.</summary>
+		public static BRIDATOEnrDeclaration_contrat EnrToEntite(BRIDATOEnrDeclaration_contrat enr) => enr;
 	}
 	#endregion classe BRIDATOTableDeclaration_contrat
 }

@@ -45,6 +45,9 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrDeclaration_modif_contrat);
 
 		public BRIDATOTableDeclaration_modif_contrat(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>Les rubriques qu'un changement de contrat peut tenir (un enregistrement n'en tient qu'une).</summary>
+		public static Entites.Dossier.DeclarationModifContrat EnrToEntite(BRIDATOEnrDeclaration_modif_contrat enr) => new Entites.Dossier.DeclarationModifContrat();
 	}
 	#endregion classe BRIDATOTableDeclaration_modif_contrat
 }

@@ -21,9 +21,11 @@ namespace BridatoDsn.Entites.Autres.Dsn
         Individuelle = DSNMensuelle,
         eDeclaration = DSNMensuelle,
         DSN_00005_DEFAUTS = DSNMensuelle,
-        /// <summary>Signalements of a sick leave and of the return, as the calculation names them.</summary>
+        /// <summary>Signalements of a sick leave and of the return, as the calculation names them; CorrectiveAnnule is the
+        /// return, whose stoppage block carries its date and reason.</summary>
         IJBase = EvtAtMp_Prev,
         IJComplement = EvtAtMp_Rep,
+        CorrectiveAnnule = EvtAtMp_Rep,
         /// <summary>Signalement fin du contrat de travail.</summary>
         DSNFin = 5,
         /// <summary>Natures the calculation tests for and no request of this library asks for.</summary>
@@ -31,7 +33,6 @@ namespace BridatoDsn.Entites.Autres.Dsn
         Semestrielle = 51,
         Neant = 52,
         SignalementDDTF = 53,
-        CorrectiveAnnule = 54,
         CorrectiveCorrige = 55,
         CorrectiveExhaustive = 56,
         DSN_00006_TTS = 57,
