@@ -56,12 +56,13 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(0, Compter("SELECT COUNT(*) FROM dsn_t_dsn_j10.DSN WHERE DSN_ID = @id", ("@id", idDsn)));
 			Assert.Empty(planning.RecupererEtatDsnArretDeTravail(new[] { idEvt2 }));
 
-			// The server computes the request of a sick leave (reason 01) of one of the establishment's two contracts: its DSN
-			// holds that employee and contract only, with the stoppage, its last day worked and its expected end, which its
-			// file (J4) carries.
+			// The server computes the request of a sick leave (reason 01) of one of the establishment's two contracts, which has
+			// another one in the month: its DSN holds that employee, contract and stoppage only, with its last day worked and
+			// its expected end, which its file (J4) carries.
 			DossierDeTest.Contrat(cnxDia, "J10B", "20250101");
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '381a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
+			Arret("20260120", "20260121");
 			int idEvt3 = planning.SauvegarderEvenement(new BRIDATOEvenements { idIdContrat = idCtt, sEtCode = maladie, dDateDeb = "20260105", dDateFin = "20260116", dDateDernierJourTravail = "20260102" }, new[] { idCtt }).idId;
 			var superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 			ContexteDossier Calculer()
