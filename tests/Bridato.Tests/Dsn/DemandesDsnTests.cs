@@ -97,8 +97,9 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(("20260117", "01"), (arret.dDateFin, arret.sMotifFin));
 
 			// The monthly DSN of the establishment after a change of the contract's PCS code: the stoppage of the month and
-			// the former code (S21.G00.41).
+			// the former code (S21.G00.41); a paid leave of the month gives no block.
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '382a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
+			planning.SauvegarderEvenement(new BRIDATOEvenements { idIdContrat = idCtt, sEtCode = "1", dDateDeb = "20260126", dDateFin = "20260127" }, new[] { idCtt });
 			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnxDia.GetConnexionPaieAdresseEnCours());
 			int idDsd = tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn
 			{
@@ -111,6 +112,7 @@ namespace Bridato.Tests.Dsn
 			string mensuelle = Fichier(tableDsd.RecupererParFiltre(new BRIDATOEnrDonnees_superviseur_dsn { idId = idDsd }).Single().idDsn);
 			Assert.Contains("S21.G00.41.001,'01012026'\nS21.G00.41.004,'381a'\n", mensuelle);
 			Assert.Contains("S21.G00.60.001,'01'\n", mensuelle);
+			Assert.DoesNotContain("S21.G00.65", mensuelle);
 		}
 
 		[Fact]

@@ -206,6 +206,7 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.31.010", modif.sPrenom);
 					Ecrire("S21.G00.31.011", DateNorme(modif.dNaissance));
 				}
+				var arretsEcrits = new HashSet<long>();
 				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
 				{
 					Ecrire("S21.G00.40.001", DateNorme(contrat.dDateDeb));
@@ -222,6 +223,7 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.40.014", contrat.sModalite);
 					Ecrire("S21.G00.40.017", contrat.sConvColl);
 					Ecrire("S21.G00.40.018", contrat.sRegMaladie);
+					Ecrire("S21.G00.40.019", Contexte.TableLieuTravail.enregistrements.FirstOrDefault(lt => lt.idId == contrat.idLt)?.sSiret);
 					Ecrire("S21.G00.40.020", contrat.sRegVieillesse);
 					Ecrire("S21.G00.40.021", contrat.sMotifRecours);
 					Ecrire("S21.G00.40.040", contrat.sAtRisque);
@@ -254,8 +256,8 @@ namespace BridatoDsn.Metier
 					}
 					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
 						EcrireVersement(versement, contrat, Ecrire);
-					// S21.G00.60 : les arrêts de travail du salarié, avec leur temps partiel thérapeutique (S21.G00.61)
-					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal).OrderBy(a => a.idId))
+					// S21.G00.60 : les arrêts de travail du salarié, sous son premier contrat, avec leur temps partiel thérapeutique (S21.G00.61)
+					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal && arretsEcrits.Add(a.idId)).OrderBy(a => a.idId))
 					{
 						var banque = Contexte.TableBanque.enregistrements.FirstOrDefault(b => b.idId == arret.idBqe);
 						Ecrire("S21.G00.60.001", arret.sMotifDeb);

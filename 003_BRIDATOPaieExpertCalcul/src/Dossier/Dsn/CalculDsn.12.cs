@@ -92,14 +92,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           ChargerFinContrat(declCnt, cntPaie);
           donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
           ChargerChangementsContrat(dsn, declCnt, cntPaie, new List<BRIDATOEnrDeclaration_contrat>(), periodeCalcul);
-          // ses événements de la période, ou celui de la demande : chaque chargeur ne garde que les codes de sa liste (un
-          // congé payé ne donne aucun bloc)
+          // ses événements de la période, ou celui de la demande
           foreach (var evt in enregEvenements.Value.Where(e => liensEvtsContrats.Contains((e.idId, cntPaie.idId)) && (dsnSuperviseur.idEvts != 0 ? e.idId == dsnSuperviseur.idEvts
             : string.CompareOrdinal(e.dDateDeb, periodeCalcul.Fin.EnChaine("yyyyMMdd")) <= 0 && string.CompareOrdinal(e.dDateFin, periodeCalcul.Debut.EnChaine("yyyyMMdd")) >= 0)))
           {
             var paramEvt = paramsEvt.Where(p => p.sEtCode == evt.sEtCode && (p.idEtab == 0 || p.idEtab == etabPaie.idId)).OrderByDescending(p => p.idEtab).FirstOrDefault();
-            ChargerArretTravail(dsn, evt, cntPaie, paramEvt ?? new BRIDATOEnrParam_evenement(), tableEtablissement, periodeCalcul);
-            ChargerSuspension(dsn, evt, cntPaie.idId);
+            // la famille de son paramétrage : un arrêt de travail (2) va au signalement d'arrêt, un congé payé (1) à
+            // aucun bloc, une autre absence aux suspensions
+            if (paramEvt?.sEfCode == "2") ChargerArretTravail(dsn, evt, cntPaie, paramEvt, tableEtablissement, periodeCalcul);
+            else if (paramEvt != null && paramEvt.sEfCode != "1") ChargerSuspension(dsn, evt, cntPaie.idId);
           }
           // les anciennetés DSN des contrats du salarié, une fois par salarié
           if (!dicoAnciennetes.ContainsKey(cntPaie.oSalarie.idId))

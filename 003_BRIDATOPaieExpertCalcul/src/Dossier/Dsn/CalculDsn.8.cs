@@ -82,8 +82,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             // below and trigger the therapeutic part-time block after saving.
             bool contratATempsTherapeutique = evtPaie.sEtCode.In("17", "18", "19", "20");
 
-            // Event codes not listed are no work stoppage and give no notice (a suspension's code
-            // gives its block in ChargerSuspension).
+            // Event codes not listed leave the reason empty, yet the notice is still saved with an
+            // empty reason.
             switch (evtPaie.sEtCode)
             {
                 case "4":
@@ -132,7 +132,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                     motifArretTravail = "99"; // Autre absence
                     break;
                 default:
-                    return;
+                    break;
             }
 
             // idId starts at 0 and is expected to be set on save, because
@@ -276,7 +276,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             }
 
             // Several event codes can share one reason, for example the three strike codes give
-            // "501"; a code not in the map is no suspension and gives no block.
+            // "501"; a code not in the map gives an empty reason.
             Dictionary<String, String> dictionaryMotifSusp = new Dictionary<string, string>
             {
                 {"22", "501"}, // Grève
@@ -324,10 +324,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             if (dictionaryMotifSusp.TryGetValue(evtPaie.sEtCode, out var tmp))
             {
                 motifSusp = tmp;
-            }
-            else
-            {
-                return;
             }
 
             double nbJourOuvre = 0;
