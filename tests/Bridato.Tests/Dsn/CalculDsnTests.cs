@@ -69,6 +69,13 @@ namespace Bridato.Tests.Dsn
 			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION (ADH_ID, ORG_ID, ADH_LIBELLE, ADH_DATE_DEB) VALUES (1, 9001, 'URSSAF', '20250101')");
 			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_ETAB (ADH_ID, ETAB_ID) VALUES (1, @etab)", ("@etab", idEtab));
 			DossierDeTest.Executer($"INSERT INTO `{paie}`.INFO_PAIEMENT (ORG_ID, ETAB_ID, IP_I_PAIEMENT_PERIODICITE, IP_PAIEMENT_MODE) VALUES (9001, @etab, 1, '05')", ("@etab", idEtab));
+			// A provident body (complementary body, type 09, known by its code) and its adhesion (contract, option, population), the contract affiliated through an adhesion line.
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ORGANISME (ORG_ID, ORG_CODE, ORG_TYPE, ORG_SIRET, ORG_LIBELLE, ORG_CODE_DELEG) VALUES (9002, 'P0942', '09', '', 'Prévoyance', 'DLG01')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION (ADH_ID, ORG_ID, ADH_LIBELLE, ADH_REFERENCE_CONTRAT, ADH_CODE_OPTION, ADH_CODE_POPULATION, ADH_DATE_DEB) VALUES (2, 9002, 'Prévoyance', 'CT-PREV-1', 'OPT1', 'CAD', '20250101')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_ETAB (ADH_ID, ETAB_ID) VALUES (2, @etab)", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.INFO_PAIEMENT (ORG_ID, ETAB_ID, IP_I_PAIEMENT_PERIODICITE, IP_PAIEMENT_MODE) VALUES (9002, @etab, 1, '05')", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_LIGNE (AL_ID, ADH_ID, AL_DATE_VALIDITE_DEB) VALUES (1, 2, '20250101')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.CONTRAT_ADHESION_LIGNE (CTT_ID, AL_ID) VALUES (@ctt, 1)", ("@ctt", idCtt));
 			var superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 			BRIDATOEnrAvancement_dossier avancement = superviseur.RecupererAvancementDossier(IdDossier, DossierDeTest.Periode) ?? new BRIDATOEnrAvancement_dossier { idAdr = (int)IdDossier, sPeriode = DossierDeTest.Periode };
 			avancement.bBulletinACalculer = true;
@@ -114,7 +121,11 @@ namespace Bridato.Tests.Dsn
 			var versement = Assert.Single(ctx.TableVersement.enregistrements);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableEltRevenuNet.enregistrements, e => e.idVer == versement.idId).rMttCalc);
-			Assert.Equal("14", Assert.Single(ctx.TableDeclarationCaisse.enregistrements).sType);
+			Assert.Equal(new[] { "09", "14" }, ctx.TableDeclarationCaisse.enregistrements.Select(c => c.sType).OrderBy(t => t));
+			// The provident adhesion (S21.G00.15) and the contract's affiliation to it (S21.G00.70) with its option and population.
+			var adhPrev = Assert.Single(ctx.TableDeclarationContratCaisse.enregistrements, d => d.sReference == "CT-PREV-1");
+			var affPrev = Assert.Single(ctx.TableAffiliationPrev.enregistrements);
+			Assert.Equal((declCnt.idId, adhPrev.idId, "OPT1", "CAD"), (affPrev.idDc, affPrev.idDcc, affPrev.sOption, affPrev.sPopulation));
 			var cotisation = Assert.Single(ctx.TableCotisationAgregee.enregistrements);
 			Assert.Equal(("100", 1820d), (cotisation.sCode, cotisation.rAssMontantCalc));
 

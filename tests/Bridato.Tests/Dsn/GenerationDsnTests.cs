@@ -50,6 +50,13 @@ namespace Bridato.Tests.Dsn
 			var remuneration = ctx.TableRemuneration.SauvegardeEnregistrement(new BRIDATOEnrRemuneration { idVer = versement.idId, sType = "001", dDateDeb = "20260101", dDateFin = "20260131", rMontantCalc = 2300 });
 			ctx.TableActivite.SauvegardeEnregistrement(new BRIDATOEnrActivite { idRem = remuneration.idId, sType = "01", rMesureCalc = 151.67, sUnite = "10" });
 			ctx.TableEltRevenuNet.SauvegardeEnregistrement(new BRIDATOEnrElt_revenu_net { idVer = versement.idId, sType = "03", rMttCalc = 1785.3 });
+			// A provident adhesion (complementary body, type 09) and the contract's affiliation to it; a pension fund's RUAA row is no provident affiliation.
+			foreach (var (type, ops, reference, idTech, option) in new[] { ("09", "P0942", "CT-PREV-1", "7", "OPT1"), ("01", "A700", "", "8", "RUAA") })
+			{
+				var caisse = ctx.TableDeclarationCaisse.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_caisse { idDsn = dsn.idId, sType = type, sOpsId = ops, sDelegataire = "DLG01" });
+				var adhesion = ctx.TableDeclarationContratCaisse.SauvegardeEnregistrement(new BRIDATOEnrDeclaration_contrat_caisse { idDc = caisse.idId, sReference = reference, sPersonnelCouvert = "02", sIdTech = idTech });
+				ctx.TableAffiliationPrev.SauvegardeEnregistrement(new BRIDATOEnrAffiliation_prev { idDc = declCtt.idId, idDcc = adhesion.idId, sOption = option, sPopulation = "CAD", iNbEnfant = 2, iNbAd = 1, sIdTech = "1" });
+			}
 
 			var tableDsd = new BRIDATOTableDonnees_superviseur_dsn(cnxDia.GetConnexionPaieAdresseEnCours());
 			tableDsd.SauvegardeEnregistrement(new BRIDATOEnrDonnees_superviseur_dsn { idEtab = idEtab, sPeriode = DossierDeTest.Periode, idDsn = (int)dsn.idId });
@@ -74,8 +81,10 @@ namespace Bridato.Tests.Dsn
 			foreach (string ligne in new[] { "S10.G00.01.001,'732829320'", "S10.G00.01.002,'00074'", "S21.G00.06.001,'123456789'", "S21.G00.11.001,'00021'",
 				"S21.G00.30.001,'1850175123456'", "S21.G00.31.008,'1850175123457'", "S21.G00.50.002,'1800.50'", "S21.G00.50.004,'1750.25'",
 				"S21.G00.51.013,'2300.00'\r\nS21.G00.53.001,'01'\r\nS21.G00.53.002,'151.67'\r\nS21.G00.53.003,'10'",
-				"S21.G00.58.003,'03'\r\nS21.G00.58.004,'1785.30'", "S21.G00.86.001,'07'\r\nS21.G00.86.002,'02'\r\nS21.G00.86.003,'13'\r\nS21.G00.86.005,'00001'" })
+				"S21.G00.58.003,'03'\r\nS21.G00.58.004,'1785.30'", "S21.G00.15.001,'CT-PREV-1'\r\nS21.G00.15.002,'P0942'\r\nS21.G00.15.003,'DLG01'\r\nS21.G00.15.004,'02'\r\nS21.G00.15.005,'7'\r\nS21.G00.20.001,'P0942'",
+				"S21.G00.70.004,'OPT1'\r\nS21.G00.70.005,'CAD'\r\nS21.G00.70.007,'2'\r\nS21.G00.70.008,'0'\r\nS21.G00.70.009,'1'\r\nS21.G00.70.010,'0'\r\nS21.G00.70.011,'0'\r\nS21.G00.70.012,'1'\r\nS21.G00.70.013,'7'\r\nS21.G00.50.001,'31012026'", "S21.G00.86.001,'07'\r\nS21.G00.86.002,'02'\r\nS21.G00.86.003,'13'\r\nS21.G00.86.005,'00001'" })
 				Assert.Contains(ligne + "\r\n", fichier.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+			Assert.Single(fichier.Split('\n'), l => l.StartsWith("S21.G00.70.004"));
 			Assert.EndsWith($"S90.G00.90.001,'{fichier.Trim().Split('\n').Length}'\nS90.G00.90.002,'1'", fichier.Trim().Replace("\r", ""));
 			Assert.Empty(Directory.GetFiles(repTemp));
 

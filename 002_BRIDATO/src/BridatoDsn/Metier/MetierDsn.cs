@@ -122,6 +122,19 @@ namespace BridatoDsn.Metier
 			Ecrire("S21.G00.11.008", periode?.iEffectif.ToString(CultureInfo.InvariantCulture));
 			Ecrire("S21.G00.11.017", etab.sNatureJur);
 
+			// S21.G00.15 : adhésions prévoyance, les contrats des organismes complémentaires (types 09, 29 à 32)
+			var adhesionsPrev = Contexte.TableDeclarationContratCaisse.enregistrements
+				.Join(Contexte.TableDeclarationCaisse.enregistrements.Where(dc => dc.idDsn == dsn.Id && new[] { "09", "29", "30", "31", "32" }.Contains(dc.sType)),
+					dcc => dcc.idDc, dc => dc.idId, (dcc, dc) => (dcc, dc)).OrderBy(a => a.dcc.idId).ToList();
+			foreach (var (adhesion, caisse) in adhesionsPrev)
+			{
+				Ecrire("S21.G00.15.001", adhesion.sReference);
+				Ecrire("S21.G00.15.002", caisse.sOpsId);
+				Ecrire("S21.G00.15.003", caisse.sDelegataire);
+				Ecrire("S21.G00.15.004", adhesion.sPersonnelCouvert);
+				Ecrire("S21.G00.15.005", adhesion.sIdTech);
+			}
+
 			// S21.G00.20/22/23 : versements aux organismes, bordereaux et cotisations agrégées
 			foreach (var caisse in Contexte.TableDeclarationCaisse.enregistrements.Where(c => c.idDsn == dsn.Id))
 			{
@@ -199,6 +212,22 @@ namespace BridatoDsn.Metier
 					{
 						Ecrire("S21.G00.62.001", DateNorme(contrat.dDateFin));
 						Ecrire("S21.G00.62.002", contrat.sMotifRupture);
+					}
+					// S21.G00.70 : affiliations prévoyance du contrat aux adhésions S21.G00.15 (pas les RUAA des caisses de retraite)
+					foreach (var (affiliation, adhesion) in Contexte.TableAffiliationPrev.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId)
+						.Join(adhesionsPrev, a => a.idDcc, a => a.dcc.idId, (a, adh) => (a, adh.dcc)))
+					{
+						Ecrire("S21.G00.70.004", affiliation.sOption);
+						Ecrire("S21.G00.70.005", affiliation.sPopulation);
+						Ecrire("S21.G00.70.007", affiliation.iNbEnfant);
+						Ecrire("S21.G00.70.008", affiliation.iNbAdAdulte);
+						Ecrire("S21.G00.70.009", affiliation.iNbAd);
+						Ecrire("S21.G00.70.010", affiliation.iNbAdAutre);
+						Ecrire("S21.G00.70.011", affiliation.iNbAdEnfant);
+						Ecrire("S21.G00.70.012", affiliation.sIdTech);
+						Ecrire("S21.G00.70.013", adhesion.sIdTech);
+						Ecrire("S21.G00.70.014", DateNorme(affiliation.dDateDeb));
+						Ecrire("S21.G00.70.015", DateNorme(affiliation.dDateFin));
 					}
 					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
 						EcrireVersement(versement, contrat, Ecrire);
