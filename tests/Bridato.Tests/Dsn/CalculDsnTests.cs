@@ -136,6 +136,13 @@ namespace Bridato.Tests.Dsn
 			Assert.StartsWith("Le contrôleur DSN a remonté 1 erreur(s)", enErreur.sCommentaire);
 			// The identity change (S21.G00.31) holds the former NIR.
 			Assert.Equal("1800175123456", Assert.Single(ctx.TableDeclarationModifSalarie.enregistrements).sNir);
+
+			// A second contract affiliated through the same adhesion line has its own affiliation.
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.CONTRAT_ADHESION_LIGNE (CTT_ID, AL_ID) VALUES (@ctt, 1)", ("@ctt", DossierDeTest.Contrat(cnxDia, "D002", "20250101")));
+			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_TITRE = '01'");
+			Calculer();
+			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			Assert.Equal(2, ctx.TableDeclarationContrat.enregistrements.Count(d => d.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && ctx.TableAffiliationPrev.enregistrements.Any(a => a.idDc == d.idId)));
 		}
 
 		/// <summary>

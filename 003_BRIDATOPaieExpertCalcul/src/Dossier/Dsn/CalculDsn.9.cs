@@ -173,7 +173,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 {
                     long idAffilTableAffiliation = 0;
                     // This searches for a provident affiliation already created for the same
-                    // adhesion through another contract adhesion line. Only the first line stored
+                    // adhesion through another adhesion line of this contract. Only the first line stored
                     // for each entry is compared. If one is found, that affiliation is shared
                     // rather than a second one being created.
                     using (var dico = this.dicoIdsAffilPrevToAffilPaie.GetEnumerator())
@@ -187,7 +187,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                                 var aal = this.enregAdhesion_ligne.FirstOrDefault(x => x.idId == cttadhligne.idAl);
                                 if (aal != null)
                                 {
-                                    if (aal.idAdh == adhLignePaie.idAdh)
+                                    if (aal.idAdh == adhLignePaie.idAdh && cttadhligne.idCtt == CttAdhLigne.idCtt)
                                     {
                                         idAffilTableAffiliation = dico.Current.Key;
                                         break;
