@@ -93,8 +93,8 @@ namespace Bridato.Tests.Dsn
 			Assert.Single(Deposes());
 
 			// The other tables the calculation fills: each record is written as its block, with its rubrics.
-			var caisse = ctx.TableDeclarationCaisse.SauvegardeEnregistrement(new() { idDsn = dsn.idId, sOpsId = "78861779300013" });
-			ctx.TableCotisationEtablissement.SauvegardeEnregistrement(new() { idDcc = ctx.TableDeclarationContratCaisse.SauvegardeEnregistrement(new() { idDc = caisse.idId }).idId, sCode = "021", dDateDebRatt = "20260101", dDateFinRatt = "20260131", rMontantCalc = 12.5 });
+			var caisseEtab = ctx.TableDeclarationCaisse.SauvegardeEnregistrement(new() { idDsn = dsn.idId, sOpsId = "78861779300013" });
+			ctx.TableCotisationEtablissement.SauvegardeEnregistrement(new() { idDcc = ctx.TableDeclarationContratCaisse.SauvegardeEnregistrement(new() { idDc = caisseEtab.idId }).idId, sCode = "021", dDateDebRatt = "20260101", dDateFinRatt = "20260131", rMontantCalc = 12.5 });
 			ctx.TableAssujettissementFiscal.SauvegardeEnregistrement(new() { idDsn = dsn.idId, sCode = "001", iMillesime = 2026, rMontantCalc = 2300 });
 			(declCtt.idLt, declCtt.sMotifRupture, declCtt.dDateFin, declCtt.dDateNotifRupture, declCtt.bTransaction) = (ctx.TableLieuTravail.SauvegardeEnregistrement(new() { sSiret = "12345678900039", sCodePostal = "75001" }).idId, "059", "20260131", "20260105", true);
 			ctx.TableDeclarationContrat.SauvegardeEnregistrement(declCtt);

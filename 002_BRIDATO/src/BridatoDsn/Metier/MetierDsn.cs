@@ -248,43 +248,6 @@ namespace BridatoDsn.Metier
 						foreach (var modif in modifs.OrderBy(m => m.sRubrique, StringComparer.Ordinal))
 							Ecrire(modif.sRubrique, modif.sDateValeurs.Substring(modifs.Key.Length + 1));
 					}
-					if (!string.IsNullOrEmpty(contrat.sMotifRupture))
-					{
-						Ecrire("S21.G00.62.001", DateNorme(contrat.dDateFin));
-						Ecrire("S21.G00.62.002", contrat.sMotifRupture);
-						Ecrire("S21.G00.62.003", DateNorme(contrat.dDateNotifRupture));
-						Ecrire("S21.G00.62.004", DateNorme(contrat.dDateSignRupture));
-						Ecrire("S21.G00.62.005", DateNorme(contrat.dDateEngLicenc));
-						Ecrire("S21.G00.62.006", DateNorme(contrat.dDateDjtp));
-						Ecrire("S21.G00.62.008", contrat.bTransaction ? "01" : null);
-						Ecrire("S21.G00.62.010", contrat.rNbMoisCsp == 0 ? null : (object)contrat.rNbMoisCsp);
-						Ecrire("S21.G00.62.011", contrat.rIndemnPreavis == 0 ? null : (object)contrat.rIndemnPreavis);
-						Ecrire("S21.G00.62.014", contrat.sStatutPart);
-						Ecrire("S21.G00.62.015", contrat.sMaintienAffiliation);
-						Ecrire("S21.G00.62.016", contrat.sModaliteFinUsage);
-						Ecrire("S21.G00.62.017", contrat.rNbMoisPreavis == 0 ? null : (object)contrat.rNbMoisPreavis);
-						Ecrire("S21.G00.62.018", contrat.rSoldeCongesAcqNonPris == 0 ? null : (object)contrat.rSoldeCongesAcqNonPris);
-						Ecrire("S21.G00.62.019", DateNorme(contrat.sMoisDsnDerElemsDeclFctu));
-						Ecrire("S21.G00.62.020", contrat.sRefusPropositionCdi);
-					}
-					// S21.G00.70 : affiliations prévoyance du contrat aux adhésions S21.G00.15 (pas les RUAA des caisses de retraite)
-					foreach (var (affiliation, adhesion) in Contexte.TableAffiliationPrev.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId)
-						.Join(adhesionsPrev, a => a.idDcc, a => a.dcc.idId, (a, adh) => (a, adh.dcc)))
-					{
-						Ecrire("S21.G00.70.004", affiliation.sOption);
-						Ecrire("S21.G00.70.005", affiliation.sPopulation);
-						Ecrire("S21.G00.70.007", affiliation.iNbEnfant);
-						Ecrire("S21.G00.70.008", affiliation.iNbAdAdulte);
-						Ecrire("S21.G00.70.009", affiliation.iNbAd);
-						Ecrire("S21.G00.70.010", affiliation.iNbAdAutre);
-						Ecrire("S21.G00.70.011", affiliation.iNbAdEnfant);
-						Ecrire("S21.G00.70.012", affiliation.sIdTech);
-						Ecrire("S21.G00.70.013", adhesion.sIdTech);
-						Ecrire("S21.G00.70.014", DateNorme(affiliation.dDateDeb));
-						Ecrire("S21.G00.70.015", DateNorme(affiliation.dDateFin));
-					}
-					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
-						EcrireVersement(versement, contrat, Ecrire);
 					// S21.G00.60 : les arrêts de travail du salarié, sous son premier contrat, avec leur temps partiel thérapeutique (S21.G00.61)
 					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal && arretsEcrits.Add(a.idId)).OrderBy(a => a.idId))
 					{
@@ -308,6 +271,25 @@ namespace BridatoDsn.Metier
 							Ecrire("S21.G00.61.003", tpt.rMontantSaisi ?? tpt.rMontantCalc);
 						}
 					}
+					if (!string.IsNullOrEmpty(contrat.sMotifRupture))
+					{
+						Ecrire("S21.G00.62.001", DateNorme(contrat.dDateFin));
+						Ecrire("S21.G00.62.002", contrat.sMotifRupture);
+						Ecrire("S21.G00.62.003", DateNorme(contrat.dDateNotifRupture));
+						Ecrire("S21.G00.62.004", DateNorme(contrat.dDateSignRupture));
+						Ecrire("S21.G00.62.005", DateNorme(contrat.dDateEngLicenc));
+						Ecrire("S21.G00.62.006", DateNorme(contrat.dDateDjtp));
+						Ecrire("S21.G00.62.008", contrat.bTransaction ? "01" : null);
+						Ecrire("S21.G00.62.010", contrat.rNbMoisCsp == 0 ? null : (object)contrat.rNbMoisCsp);
+						Ecrire("S21.G00.62.011", contrat.rIndemnPreavis == 0 ? null : (object)contrat.rIndemnPreavis);
+						Ecrire("S21.G00.62.014", contrat.sStatutPart);
+						Ecrire("S21.G00.62.015", contrat.sMaintienAffiliation);
+						Ecrire("S21.G00.62.016", contrat.sModaliteFinUsage);
+						Ecrire("S21.G00.62.017", contrat.rNbMoisPreavis == 0 ? null : (object)contrat.rNbMoisPreavis);
+						Ecrire("S21.G00.62.018", contrat.rSoldeCongesAcqNonPris == 0 ? null : (object)contrat.rSoldeCongesAcqNonPris);
+						Ecrire("S21.G00.62.019", DateNorme(contrat.sMoisDsnDerElemsDeclFctu));
+						Ecrire("S21.G00.62.020", contrat.sRefusPropositionCdi);
+					}
 					// S21.G00.65 : les autres suspensions du contrat
 					foreach (var suspension in Contexte.TableDeclarationSuspensionTravail.enregistrements.Where(s => s.idDsn == dsn.Id && s.idCt == contrat.idCt).OrderBy(s => s.idId))
 					{
@@ -316,6 +298,24 @@ namespace BridatoDsn.Metier
 						Ecrire("S21.G00.65.003", DateNorme(suspension.dDateFin));
 						Ecrire("S21.G00.65.004", suspension.rNbJoususFrac == 0 ? null : (object)suspension.rNbJoususFrac);
 					}
+					// S21.G00.70 : affiliations prévoyance du contrat aux adhésions S21.G00.15 (pas les RUAA des caisses de retraite)
+					foreach (var (affiliation, adhesion) in Contexte.TableAffiliationPrev.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId)
+						.Join(adhesionsPrev, a => a.idDcc, a => a.dcc.idId, (a, adh) => (a, adh.dcc)))
+					{
+						Ecrire("S21.G00.70.004", affiliation.sOption);
+						Ecrire("S21.G00.70.005", affiliation.sPopulation);
+						Ecrire("S21.G00.70.007", affiliation.iNbEnfant);
+						Ecrire("S21.G00.70.008", affiliation.iNbAdAdulte);
+						Ecrire("S21.G00.70.009", affiliation.iNbAd);
+						Ecrire("S21.G00.70.010", affiliation.iNbAdAutre);
+						Ecrire("S21.G00.70.011", affiliation.iNbAdEnfant);
+						Ecrire("S21.G00.70.012", affiliation.sIdTech);
+						Ecrire("S21.G00.70.013", adhesion.sIdTech);
+						Ecrire("S21.G00.70.014", DateNorme(affiliation.dDateDeb));
+						Ecrire("S21.G00.70.015", DateNorme(affiliation.dDateFin));
+					}
+					foreach (var versement in Contexte.TableVersement.enregistrements.Where(v => v.idDsn == dsn.Id && v.idCt == contrat.idCt).OrderBy(v => v.iNumero))
+						EcrireVersement(versement, contrat, Ecrire);
 					foreach (var anciennete in Contexte.TableAnciennete.enregistrements.Where(a => a.idDc == contrat.idId).OrderBy(a => a.idId))
 					{
 						Ecrire("S21.G00.86.001", anciennete.sType);
