@@ -96,6 +96,12 @@ namespace Bridato.Tests.Dsn
 			arret = Assert.Single(ctx.TableDeclarationArretTravail.enregistrements, a => a.idDsn == dsd.idDsn);
 			Assert.Equal(("20260117", "01"), (arret.dDateFin, arret.sMotifFin));
 
+			// A sick leave saved by the record save counts for its own contract (EVENEMENTS.CTT_ID), which no link repeats.
+			int idEvt4 = planning.SauvegarderEvenement(new BRIDATOEnrEvenements { oContrat = new BRIDATOMetierContrat(cnxDia).RecupererContrat(idCtt), sEtCode = maladie, dDateDeb = "20260122", dDateFin = "20260123", dDateDernierJourTravail = "20260121" }).idId;
+			planning.CreerDemandesDsnAT(new[] { idEvt4 });
+			Calculer();
+			Assert.Contains("S21.G00.60.001,'01'\nS21.G00.60.002,'21012026'\nS21.G00.60.003,'23012026'\n", Fichier(planning.RecupererEtatDsnArretDeTravail(new[] { idEvt4 }).Single().idDsn));
+
 			// The monthly DSN of the establishment after a change of the contract's PCS code: the stoppage of the month and
 			// the former code (S21.G00.41); a paid leave of the month gives no block.
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '382a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));

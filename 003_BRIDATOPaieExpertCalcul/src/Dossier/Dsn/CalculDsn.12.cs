@@ -71,10 +71,12 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       var orgsPaie = ObtenirListeOrganismesPaie();
       ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, etab, contratsPaie, orgsPaie);
 
-      // Les événements d'un contrat : ceux que la sauvegarde du planning lui lie (EVENEMENT_CONTRAT) et ceux que sa paie a
-      // traités (EVENEMENT_TRAITE) ; leur paramétrage dans le dossier, celui de l'établissement avant celui de tous
+      // Les événements d'un contrat : ceux qui le portent (EVENEMENTS.CTT_ID), ceux que la sauvegarde du planning lui lie
+      // (EVENEMENT_CONTRAT) et ceux que sa paie a traités (EVENEMENT_TRAITE) ; leur paramétrage dans le dossier, celui de
+      // l'établissement avant celui de tous
       var liensEvtsContrats = new BRIDATOTableEvenement_contrat(cnx).RecupererTous().Select(ec => (ec.idEvts, ec.idCtt))
-        .Concat(enregEvenement_traite.Value.Select(et => (et.idEvts, et.idCtt))).ToHashSet();
+        .Concat(enregEvenement_traite.Value.Select(et => (et.idEvts, et.idCtt)))
+        .Concat(enregEvenements.Value.Where(e => e.oContrat != null).Select(e => (e.idId, e.oContrat.idId))).ToHashSet();
       var paramsEvt = new BRIDATOTableParam_evenement(cnx).RecupererTous();
       var tableEtablissement = new BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement(cnx);
 
