@@ -18,7 +18,7 @@ import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
-PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("JEDECLARE_PORT", "0"))
+PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("JEDECLARE_PORT", "8082"))
 DOSSIER = sys.argv[2] if len(sys.argv) > 2 else os.environ.get("JEDECLARE_DOSSIER", "/tmp/jedeclare")
 NS = "http://experian.com/communicationV2/schemas"
 BLOCS_OBLIGATOIRES = ["S10.G00.00", "S10.G00.01", "S20.G00.05", "S21.G00.06", "S21.G00.11", "S90.G00.90"]

@@ -22,7 +22,7 @@ import datetime, gzip, hashlib, json, os, re, sys, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
-PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("NETENTREPRISES_PORT", "0"))
+PORT = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("NETENTREPRISES_PORT", "8081"))
 DOSSIER = sys.argv[2] if len(sys.argv) > 2 else os.environ.get("NETENTREPRISES_DOSSIER", "/tmp/netentreprises")
 DEPOTS = os.path.join(DOSSIER, "depots")
 FICHES = os.path.join(DOSSIER, "fiches")
