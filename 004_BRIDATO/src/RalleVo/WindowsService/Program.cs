@@ -78,12 +78,12 @@ namespace RalleVo.WindowsService
 				cnxDia?.Dispose();
 				BaseCommune.CreerSiAbsente(parametres.Hote, parametres.Port, parametres.Utilisateur, parametres.MotDePasse, parametres.BaseCommune, Path.Combine(AppContext.BaseDirectory, "structures"));
 				cnxDia = new BRIDATOBddDiaClientCnx(parametres.Utilisateur, parametres.MotDePasse, parametres.Hote + ":" + parametres.Port, parametres.BaseCommune);
-				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 				// Le moteur de paie et les tables communes qu'il reçoit, une fois la session ouverte.
 				BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.ChargerDll();
 				BridatoTrace.TraceInformation($"Moteur de paie chargé ({BRIDATO.PaieExpert.Calcul.Delphi.AppelMoteurPaie.GetCheminDll()})");
 				BRIDATO.PaieExpert.Calcul.Cache.CacheCPaieBRIDATO.Precharger(cnxDia);
 				BridatoTrace.TraceInformation("Caches des tables communes préchargés");
+				superviseur = new BRIDATOMetierPaieSuperviseur(cnxDia);
 			}
 			BridatoTrace.TraceInformation("Scrutation de la file d'attente");
 			try
