@@ -4,7 +4,8 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc {
 
     /// <summary>
     /// Fiche de paramétrage d'un organisme complémentaire (OC) : l'entreprise, le gestionnaire de la fiche et les groupes de
-    /// paramètres de contrats.
+    /// paramètres de contrats. Ses listes, et celles des éléments qu'elle contient, ne sont jamais null : une liste absente
+    /// de la fiche est vide.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
     [System.SerializableAttribute()]
@@ -16,13 +17,8 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc {
 
         public FICHEContactGestionnaireFiche ContactGestionnaireFiche { get; set; }
 
-        private FICHEGROUPE[] groupeField = new FICHEGROUPE[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("GROUPE")]
-        public FICHEGROUPE[] GROUPE { get => groupeField; set => groupeField = value ?? new FICHEGROUPE[0]; }
+        public FICHEGROUPE[] GROUPE { get; set => field = value ?? new FICHEGROUPE[0]; } = new FICHEGROUPE[0];
 
         [XmlAttributeAttribute()]
         public FICHEVersion Version { get; set; }
@@ -78,13 +74,8 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc {
     [XmlTypeAttribute(AnonymousType=true)]
     public partial class FICHEGROUPE {
 
-        private FICHEGROUPEParametresContrats[] parametresContratsField = new FICHEGROUPEParametresContrats[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("ParametresContrats")]
-        public FICHEGROUPEParametresContrats[] ParametresContrats { get => parametresContratsField; set => parametresContratsField = value ?? new FICHEGROUPEParametresContrats[0]; }
+        public FICHEGROUPEParametresContrats[] ParametresContrats { get; set => field = value ?? new FICHEGROUPEParametresContrats[0]; } = new FICHEGROUPEParametresContrats[0];
     }
 
     /// <summary>
@@ -226,77 +217,32 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc {
     [XmlTypeAttribute(AnonymousType=true)]
     public partial class FICHEGROUPEParametresContratsElementsDeCalculAttendus {
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[] baseMontantSpecifiqueField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("BaseMontantSpecifique")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[] BaseMontantSpecifique { get => baseMontantSpecifiqueField; set => baseMontantSpecifiqueField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[] BaseMontantSpecifique { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusBaseMontantSpecifique[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[] brutPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("BrutPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[] BrutPrev { get => brutPrevField; set => brutPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[] BrutPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusBrutPrev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[] tAPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("TAPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[] TAPrev { get => tAPrevField; set => tAPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[] TAPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTAPrev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[] tBPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("TBPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[] TBPrev { get => tBPrevField; set => tBPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[] TBPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTBPrev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[] tCPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("TCPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[] TCPrev { get => tCPrevField; set => tCPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[] TCPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTCPrev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[] tDPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("TDPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[] TDPrev { get => tDPrevField; set => tDPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[] TDPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTDPrev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[] tD1PrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("TD1Prev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[] TD1Prev { get => tD1PrevField; set => tD1PrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[] TD1Prev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusTD1Prev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[] t2PrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("T2Prev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[] T2Prev { get => t2PrevField; set => t2PrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[] T2Prev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2Prev[0];
 
-        private FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[] t2UPrevField = new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[0];
-
-        /// <summary>
-        /// Jamais null : une liste absente de la fiche est vide.
-        /// </summary>
         [XmlElementAttribute("T2UPrev")]
-        public FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[] T2UPrev { get => t2UPrevField; set => t2UPrevField = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[0]; }
+        public FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[] T2UPrev { get; set => field = value ?? new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[0]; } = new FICHEGROUPEParametresContratsElementsDeCalculAttendusT2UPrev[0];
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
