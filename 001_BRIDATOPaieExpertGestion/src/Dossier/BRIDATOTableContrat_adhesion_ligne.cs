@@ -436,10 +436,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 
         // Noms employés par le calcul de la DSN (partie 003). CONTRAT_ADHESION_LIGNE ne tient que le contrat et la
-        // ligne d'adhésion : elle ne porte ni prestation d'un organisme complémentaire, ni référence de son contrat.
+        // ligne d'adhésion : elle ne porte ni l'adhésion de cette ligne (idAdhesion), ni prestation d'un organisme
+        // complémentaire, ni référence de son contrat.
         public int idCt => idCtt;
         public int idDos => 0;
-        public int idAdhesion { get; set; }
+        public int idAdhesion => 0;
         public string sTypePrestationPMO => "";
         public string sReference => "";
         public int iIdOrgofc => 0;
