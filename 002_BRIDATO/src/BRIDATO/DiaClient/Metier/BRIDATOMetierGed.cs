@@ -187,7 +187,7 @@ namespace BRIDATO.DiaClient.Metier
                 idAdr = document.idAdr,
                 idArboged = document.idArboged,
                 sNom = document.oDocument?.sNom ?? Path.GetFileNameWithoutExtension(cheminFichier),
-                sType = Path.GetExtension(cheminFichier).TrimStart('.'),
+                sType = document.oDocument?.sType ?? Path.GetExtension(cheminFichier).TrimStart('.'),
                 dDate = DateTime.Today.ToString("yyyyMMdd")
             });
             this.SauvegarderDocument(enr.idId, new FileInfo(cheminFichier), true);

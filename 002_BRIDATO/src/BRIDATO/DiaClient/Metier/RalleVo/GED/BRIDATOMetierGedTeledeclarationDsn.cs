@@ -127,12 +127,6 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
 
             // A file downloaded under a temporary name is filed with the type its content shows (XML or PDF).
             string type = TypeDuContenu(fichier) ?? fichier.Extension.TrimStart('.');
-            string chemin = fichier.FullName;
-            if (!string.Equals(fichier.Extension.TrimStart('.'), type, System.StringComparison.OrdinalIgnoreCase))
-            {
-                chemin = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, Path.GetFileNameWithoutExtension(fichier.Name) + "." + type);
-                fichier.CopyTo(chemin);
-            }
             var document = new BRIDATOEnrDoc_arbo_adr
             {
                 idAdr = (int)idAdr,
@@ -140,15 +134,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
                 oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = type },
                 criteres = criteres.Select(c => new BRIDATOEnrDoc_crit { oCritged = this.metierGed.RecupererCritere(c.Key), sValeur = c.Value }).ToArray()
             };
-            try
-            {
-                return this.metierGed.ajouteDocument(document, chemin, BRIDATOEnumModeAjout.ParCopie);
-            }
-            finally
-            {
-                if (chemin != fichier.FullName)
-                    File.Delete(chemin);
-            }
+            return this.metierGed.ajouteDocument(document, fichier.FullName, BRIDATOEnumModeAjout.ParCopie);
         }
 
         /// <summary>
