@@ -1,5 +1,6 @@
 using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Gestion.GED.Enum;
+using Bridato.UtilsDivers.Collections.Generic;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -23,6 +24,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
         {
             this.cnxDia = cnxDia;
             this.metierGed = new BRIDATOMetierGed(cnxDia);
+            this.plansDeClassement = new LazyDictionary<string, long>(RecupererNoeud);
         }
 
         /// <summary>
@@ -74,7 +76,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
         /// <summary>Node of the filing plan of the OC parameter sheets.</summary>
         public const string NoeudFichesParam = "Fiches de paramétrage OC";
 
-        private readonly Dictionary<string, long> plansDeClassement = new Dictionary<string, long>();
+        private readonly LazyDictionary<string, long> plansDeClassement;
 
         /// <summary>
         /// Reads (and creates when absent) the nodes of the filing plan of the teledeclaration.
@@ -82,7 +84,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
         public void ChargerLesPlansDeClassement()
         {
             foreach (string noeud in new[] { NoeudDsnADeposer, NoeudRetoursDsn, NoeudFichesParam })
-                plansDeClassement[noeud] = RecupererNoeud(noeud);
+                _ = plansDeClassement[noeud];
         }
 
         /// <summary>
@@ -111,7 +113,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
 
         private IEnumerable<BRIDATOEnrDoc_arbo_adr> RecupererRapports(string noeud, string codeCritere, IEnumerable<string> valeurs, long idAdr)
         {
-            long idNoeud = plansDeClassement.TryGetValue(noeud, out long id) ? id : (plansDeClassement[noeud] = RecupererNoeud(noeud));
+            long idNoeud = plansDeClassement[noeud];
             var liste = valeurs.ToList();
             return this.metierGed.recupereListeDocument(idAdr, new BRIDATOGedFiltre { Criteres = true }, null)
                 .Where(doc => doc.idArboged == idNoeud && doc.criteres.Any(c => c.sCodeCritere == codeCritere && liste.Contains(c.sValeur)))
@@ -130,7 +132,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
             var document = new BRIDATOEnrDoc_arbo_adr
             {
                 idAdr = (int)idAdr,
-                idArboged = plansDeClassement.TryGetValue(noeud, out long id) ? id : (plansDeClassement[noeud] = RecupererNoeud(noeud)),
+                idArboged = plansDeClassement[noeud],
                 oDocument = new BRIDATOEnrDocument { sNom = Path.GetFileNameWithoutExtension(fichier.Name), sType = type },
                 criteres = criteres.Select(c => new BRIDATOEnrDoc_crit { oCritged = this.metierGed.RecupererCritere(c.Key), sValeur = c.Value }).ToArray()
             };
