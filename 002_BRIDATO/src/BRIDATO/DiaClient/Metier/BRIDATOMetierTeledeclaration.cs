@@ -1,6 +1,7 @@
 using System.Linq;
 using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Metier.Entite;
+using BRIDATO.DiaClient.Metier.RalleVo.GED;
 
 namespace BRIDATO.DiaClient.Metier
 {
@@ -9,10 +10,6 @@ namespace BRIDATO.DiaClient.Metier
     /// </summary>
     public class BRIDATOMetierTeledeclaration
     {
-        /// <summary>Service du compte (CT_SERVICE).</summary>
-        public const int ServiceNetEntreprises = 1;
-        public const int ServiceJeDeclare = 2;
-
         private readonly BRIDATOBddDiaClientCnx cnxDia;
 
         public BRIDATOMetierTeledeclaration(BRIDATOBddDiaClientCnx cnxDia)
@@ -30,8 +27,8 @@ namespace BRIDATO.DiaClient.Metier
             table.recupAll();
             var comptes = (table.enregistrements ?? new BRIDATOEnrCompte_teledeclaration[0])
                 .Where(c => c.idAdr == adresse.idId || c.idAdr == 0).OrderBy(c => c.idAdr == adresse.idId ? 0 : 1).ToList();
-            var ne = comptes.FirstOrDefault(c => c.iService == ServiceNetEntreprises);
-            var jd = comptes.FirstOrDefault(c => c.iService == ServiceJeDeclare);
+            var ne = comptes.FirstOrDefault(c => c.iService == (int)CritereRalleVoGed.ServiceDepot.Valeurs.NetEntreprise);
+            var jd = comptes.FirstOrDefault(c => c.iService == (int)CritereRalleVoGed.ServiceDepot.Valeurs.JeDéclare);
             return new BRIDATOComptesTeledeclaration
             {
                 CompteNE = ne == null ? null : new BRIDATOEntiteCompteNetEntreprise { Siret = ne.sSiret, Nom = ne.sNom, Prenom = ne.sPrenom, MotDePasse = ne.sMotDePasse, ServeurDeTest = ne.bTest, Regime = (EnumDeclarationRegime)ne.iRegime },
