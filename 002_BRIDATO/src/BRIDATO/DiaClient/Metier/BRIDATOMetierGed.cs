@@ -246,7 +246,7 @@ namespace BRIDATO.DiaClient.Metier
             foreach (long idDocument in idsDocuments)
             {
                 tableDocCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId } });
-                BRIDATOEnrGed_doc_critere enr = (tableDocCritere.enregistrements ?? new BRIDATOEnrGed_doc_critere[0]).FirstOrDefault()
+                BRIDATOEnrGed_doc_critere enr = tableDocCritere.enregistrements.FirstOrDefault()
                     ?? new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId };
                 enr.sValeur = valeur;
                 tableDocCritere.SauvegardeEnregistrement(enr);

@@ -24,8 +24,7 @@ namespace BRIDATO.DiaClient.Metier
         public BRIDATOComptesTeledeclaration RecupererCompteAUtiliser(BRIDATOEnrAdresse adresse)
         {
             BRIDATOTableCompte_teledeclaration table = new BRIDATOTableCompte_teledeclaration(this.cnxDia.getConnexionPaieCommun());
-            table.recupAll();
-            var comptes = (table.enregistrements ?? new BRIDATOEnrCompte_teledeclaration[0])
+            var comptes = table.enregistrements
                 .Where(c => c.idAdr == adresse.idId || c.idAdr == 0).OrderBy(c => c.idAdr == adresse.idId ? 0 : 1).ToList();
             var ne = comptes.FirstOrDefault(c => c.iService == (int)CritereRalleVoGed.ServiceDepot.Valeurs.NetEntreprise);
             var jd = comptes.FirstOrDefault(c => c.iService == (int)CritereRalleVoGed.ServiceDepot.Valeurs.JeDéclare);
