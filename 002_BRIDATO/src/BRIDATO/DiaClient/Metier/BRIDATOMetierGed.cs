@@ -225,10 +225,10 @@ namespace BRIDATO.DiaClient.Metier
             byte[] contenu = enr == null ? null : tableDocument.getBlob((int)idDocument, "GDO_CONTENU");
             if (contenu == null)
                 return null;
-            string chemin = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName,
-                enr.sNom + (bAvecExtension && !string.IsNullOrEmpty(enr.sType) ? "." + enr.sType : ""));
-            File.WriteAllBytes(chemin, contenu);
-            return new FileInfo(chemin);
+            FileInfo fichier = new FileInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(),
+                enr.sNom + (bAvecExtension && !string.IsNullOrEmpty(enr.sType) ? "." + enr.sType : "")));
+            BRIDATOFile.ByteToFile(contenu, fichier);
+            return fichier;
         }
 
         /// <summary>
