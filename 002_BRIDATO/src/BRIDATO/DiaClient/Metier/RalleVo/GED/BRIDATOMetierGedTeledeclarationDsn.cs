@@ -147,7 +147,7 @@ namespace BRIDATO.DiaClient.Metier.RalleVo.GED
             byte[] debut = new byte[5];
             using (FileStream flux = fichier.OpenRead())
                 flux.Read(debut, 0, debut.Length);
-            string texte = System.Text.Encoding.ASCII.GetString(debut).TrimStart('\uFEFF', ' ', '\r', '\n');
+            string texte = System.Text.Encoding.ASCII.GetString(debut).TrimStart(' ', '\r', '\n');
             return texte.StartsWith("%PDF") ? "pdf" : texte.StartsWith("<") || debut[0] == 0xEF ? "xml" : null;
         }
 
