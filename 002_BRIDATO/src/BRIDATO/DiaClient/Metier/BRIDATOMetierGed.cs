@@ -187,7 +187,7 @@ namespace BRIDATO.DiaClient.Metier
                 idAdr = document.idAdr,
                 idArboged = document.idArboged,
                 sNom = document.oDocument?.sNom ?? Path.GetFileNameWithoutExtension(cheminFichier),
-                sType = Path.GetExtension(cheminFichier).TrimStart('.'),
+                sType = document.oDocument?.sType ?? Path.GetExtension(cheminFichier).TrimStart('.'),
                 dDate = DateTime.Today.ToString("yyyyMMdd")
             });
             this.SauvegarderDocument(enr.idId, new FileInfo(cheminFichier), true);
@@ -225,10 +225,10 @@ namespace BRIDATO.DiaClient.Metier
             byte[] contenu = enr == null ? null : tableDocument.getBlob((int)idDocument, "GDO_CONTENU");
             if (contenu == null)
                 return null;
-            string chemin = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName,
-                enr.sNom + (bAvecExtension && !string.IsNullOrEmpty(enr.sType) ? "." + enr.sType : ""));
-            File.WriteAllBytes(chemin, contenu);
-            return new FileInfo(chemin);
+            FileInfo fichier = new FileInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(),
+                enr.sNom + (bAvecExtension && !string.IsNullOrEmpty(enr.sType) ? "." + enr.sType : "")));
+            BRIDATOFile.ByteToFile(contenu, fichier);
+            return fichier;
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace BRIDATO.DiaClient.Metier
             foreach (long idDocument in idsDocuments)
             {
                 tableDocCritere.SQLSelectEnregistrements(new[] { new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId } });
-                BRIDATOEnrGed_doc_critere enr = (tableDocCritere.enregistrements ?? new BRIDATOEnrGed_doc_critere[0]).FirstOrDefault()
+                BRIDATOEnrGed_doc_critere enr = tableDocCritere.enregistrements.FirstOrDefault()
                     ?? new BRIDATOEnrGed_doc_critere { idDocument = idDocument, idCritere = critere.idId };
                 enr.sValeur = valeur;
                 tableDocCritere.SauvegardeEnregistrement(enr);
