@@ -1011,7 +1011,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 
 
-        // Noms employés par le calcul de la DSN (partie 003) : l'adhésion d'un établissement n'a pas de dates propres, elle court autant que l'adhésion
+        // Noms employés par le calcul de la DSN (partie 003) : l'adhésion d'un établissement n'a pas de dates propres, elle est sans bornes
         public DateTime? dDebut => DateTime.MinValue;
         public DateTime? dFin => DateTime.MaxValue;
     }

@@ -78,9 +78,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	  public int idSal { get; set; }
 	  public int idEtab { get; set; }
 	  public int Org { get; set; }
-	  /// <summary>L'affiliation n'a pas de dates propres, elle court autant que son adhésion.</summary>
-	  public DateTime? dDebut => DateTime.MinValue;
-	  public DateTime? dFin => DateTime.MaxValue;
+	  /// <summary>L'affiliation n'a pas de dates propres, elle court autant que son adhésion (posées par le calcul, sans bornes sinon).</summary>
+	  public DateTime? dDebut { get; set; } = DateTime.MinValue;
+	  public DateTime? dFin { get; set; } = DateTime.MaxValue;
 	  public int idDos => 0;
   }
 }

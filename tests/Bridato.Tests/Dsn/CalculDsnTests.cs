@@ -143,6 +143,16 @@ namespace Bridato.Tests.Dsn
 			Calculer();
 			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
 			Assert.Equal(2, ctx.TableDeclarationContrat.enregistrements.Count(d => d.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && ctx.TableAffiliationPrev.enregistrements.Any(a => a.idDc == d.idId)));
+
+			// A contract affiliated (AFFILIATION) to an adhesion of the establishment to a body known by a fixed identifier (AG2R, 88): a recipient without affiliation.
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ORGANISME (ORG_ID, ORG_CODE, ORG_TYPE, ORG_SIRET, ORG_LIBELLE) VALUES (9003, 'AG2R', '46', '', 'AG2R')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION (ADH_ID, ORG_ID, ADH_LIBELLE, ADH_DATE_DEB) VALUES (3, 9003, 'AG2R', '20250101')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_ETAB (ADH_ID, ETAB_ID) VALUES (3, @etab)", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.INFO_PAIEMENT (ORG_ID, ETAB_ID, IP_I_PAIEMENT_PERIODICITE, IP_PAIEMENT_MODE) VALUES (9003, @etab, 1, '05')", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.AFFILIATION (CTT_ID, ADH_ID) VALUES (@ctt, 3)", ("@ctt", idCtt));
+			Calculer();
+			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			Assert.Single(ctx.TableDeclarationDestinataire.enregistrements, d => d.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && d.sCode == "88");
 		}
 
 		/// <summary>

@@ -39,7 +39,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       var dsn = CreerDsn(etab, periodeCalcul, dsnSuperviseur.sNature.ToNatureDsn(), dsnSuperviseur.sType.ToTypeDsn(), dsnSuperviseur.sChamp.ToChampDsn(),
         dsnSuperviseur.idDsnLiee, dsnSuperviseur.sDepot, dsnSuperviseur.sEvtDeclencheur, dsnSuperviseur.sDernierSiretConnu);
       ChargerContactsDsn(dsn, contactsEtab);
-      ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
 
       // les contrats de l'établissement présents sur la période ; la demande d'un événement (EVTS_ID, CTT_ID) ne porte que
       // son contrat
@@ -65,8 +64,12 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           aff.idSal = cttAff.oSalarie.idId;
           aff.idEtab = etabPaie.idId;
         }
-        aff.Org = enregAdhesion.FirstOrDefault(a => a.idId == aff.idAdh)?.idOrg ?? 0;
+        var adhAff = enregAdhesion.FirstOrDefault(a => a.idId == aff.idAdh);
+        aff.Org = adhAff?.idOrg ?? 0;
+        // l'affiliation court autant que son adhésion
+        if (adhAff != null) (aff.dDebut, aff.dFin) = (adhAff.dDebut, adhAff.dFin);
       }
+      ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
 
       var orgsPaie = ObtenirListeOrganismesPaie();
       ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, etab, contratsPaie, orgsPaie);

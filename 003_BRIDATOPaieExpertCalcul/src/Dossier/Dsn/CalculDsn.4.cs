@@ -295,7 +295,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                                                                        .Where(c =>  (c.DateFin == null || c.DateFin >= periodeCalcul.Debut) &&
                                                                            c.DateDebut <= periodeCalcul.Fin).ToList();
             //Les affils de la paie associées aux contrats pour trouver leur organisme associé
-            List <BRIDATOEnrAffiliation> affilsPaie = new BRIDATOTableAffiliation(cnx).RecupererParContrats(contratsPaie.Select(x => x.idId)).ToList();
+            List <BRIDATOEnrAffiliation> affilsPaie = enregAffiliation.Where(x => contratsPaie.Any(c => c.idId == x.idCtt)).ToList();
             //Les adhésions à l'établissement et donc aux affiliations de la période
             List<BRIDATOEnrAdhesion_etab> adhsEtabPaie = new BRIDATOTableAdhesion_etab(cnx).RecupererParEtablissement(etabPaie.idId).ToList();
 
