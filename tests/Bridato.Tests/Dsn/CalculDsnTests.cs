@@ -129,6 +129,8 @@ namespace Bridato.Tests.Dsn
 			var cotisation = Assert.Single(ctx.TableCotisationAgregee.enregistrements);
 			Assert.Equal(("100", 1820d), (cotisation.sCode, cotisation.rAssMontantCalc));
 
+			// A second contract of the same employee: his identity change is declared once.
+			new BRIDATOMetierContrat(cnxDia).AjouterContrat(contrat.oSalarie.idId, idEtab, "20250101");
 			// An invalid NIR: the control tool reports a blocking error, the DSN is in control error with the comment.
 			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_NIR = '9800175123456'");
 			var enErreur = Calculer();

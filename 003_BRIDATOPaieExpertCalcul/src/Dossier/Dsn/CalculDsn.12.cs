@@ -86,13 +86,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       if (enregVariable == null) enregVariable = new BRIDATOTableVariable(cnx).enregistrements;
       if (enregHeures_theorique == null) enregHeures_theorique = new BRIDATOTableHeures_theorique(cnx).enregistrements;
       var nbVersementParSalarie = new Dictionary<long, int>();
+      // le salarié (et son changement d'identité S21.G00.31) une fois par salarié, pas par contrat
+      var salariesDeclares = new HashSet<long>();
       using (var iaRegroupement = new IARegroupementDsn(cnxDia))
       {
         foreach (var cntPaie in contratsPaie)
         {
           cancellationToken.ThrowIfCancellationRequested();
           FournirParametres(iaRegroupement, cntPaie, enregVariable, enregHeures_theorique, periodeCalcul);
-          ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
+          if (salariesDeclares.Add(cntPaie.oSalarie.idId)) ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
           var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
           ChargerFinContrat(declCnt, cntPaie);
           donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
