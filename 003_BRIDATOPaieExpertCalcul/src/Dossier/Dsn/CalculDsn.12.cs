@@ -33,7 +33,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     private BRIDATOEnrDsn AlimenterDsnPeriodeSelonEtab(Periode periodeCalcul, BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie,
       StringBuilder commentaires, BRIDATOEnrDonnees_superviseur_dsn dsnSuperviseur, BRIDATOEnrContact[] contactsEtab)
     {
-      ChargerEmetteur();
+      // l'émetteur du fichier que le contrôle écrit ; sans SIRET du cabinet, le contrôle échoue et la DSN reste calculée
+      var soc = this.cnxDia.adresseEnCours.oSociete;
+      if (soc != null && !string.IsNullOrEmpty(soc.sSiret) && soc.sSiret.Length >= 9) ChargerEmetteur(metierDsn);
       ChargerEntreprise(periodeCalcul);
       var etab = ChargerEtablissement(etabPaie, periodeCalcul);
       var dsn = CreerDsn(etab, periodeCalcul, dsnSuperviseur.sNature.ToNatureDsn(), dsnSuperviseur.sType.ToTypeDsn(), dsnSuperviseur.sChamp.ToChampDsn(),
@@ -135,28 +137,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       // la DSN est complète : elle quitte l'état d'erreur posé à sa création
       dsn.iEtat = (int)EtatDsn.Calculee;
       return donneesDsn.ContexteDossier.TableDsn.SauvegardeEnregistrement(dsn);
-    }
-
-    /// <summary>
-    /// L'émetteur (S10.G00.01) du fichier que le contrôle de la DSN écrit : la société du cabinet du dossier ;
-    /// sans elle, le contrôle échoue et la DSN reste calculée.
-    /// </summary>
-    private void ChargerEmetteur()
-    {
-      var soc = this.cnxDia.adresseEnCours.oSociete;
-      if (soc == null || string.IsNullOrEmpty(soc.sSiret) || soc.sSiret.Length < 9)
-      {
-        return;
-      }
-      donneesDsn.CabinetEnCours = new BridatoDsn.Entites.Perso.Cabinet
-      {
-        Siren = soc.sSiret.Substring(0, 9),
-        Nic = soc.sSiret.Substring(9),
-        Rs = soc.sNom,
-        LibVoie = soc.sAdr1,
-        CodePostal = soc.sPostalCode,
-        Localite = soc.sVille
-      };
     }
 
     /// <summary>

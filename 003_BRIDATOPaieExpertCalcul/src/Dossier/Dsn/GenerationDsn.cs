@@ -25,7 +25,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
   {
     private readonly MetierDsn metierDsn;
     private readonly BRIDATOMetierGedTeledeclarationDsn metierGedTeleDecl;
-    private readonly BRIDATOMetierDossier metierDossier;
     private readonly string repTemp;
 
     public override string LibelleTraitement => "génération de fichier DSN";
@@ -36,7 +35,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       {
         MetierAccesDonnees = new MetierPaieAccesDonnees(this.cnxCommun, this.cnxDsn)
       };
-      metierDossier = new BRIDATOMetierDossier(cnxDia);
       metierGedTeleDecl = new BRIDATOMetierGedTeledeclarationDsn(cnxDia);
       repTemp = repertoireTemp;
     }
@@ -83,7 +81,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         // declaration is marked in error with the message and the step still reports success.
         try
         {
-          ChargerEmetteur();
+          ChargerEmetteur(metierDsn);
           ChargerContactEmetteur();
         }
         catch (System.Exception e)
@@ -155,30 +153,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       return retVal;
     }
 
-    private void ChargerEmetteur()
-    {
-      try
-      {
-        var soc = this.cnxDia.adresseEnCours.oSociete;
-        metierDsn.MetierAccesDonnees.CabinetEnCours = new Cabinet
-        {
-          Siren = soc.sSiret.Substring(0, 9),
-          Nic = soc.sSiret.Substring(9),
-          Rs = soc.sNom,
-          LibVoie = soc.sAdr1,
-          CodePostal = soc.sPostalCode,
-          Localite = soc.sVille,
-          Pays = string.IsNullOrWhiteSpace(soc.sPaysCode) ? "" : metierDossier.getPays(soc.sPaysCode).sCodea2,
-          CodeDistrib = "",
-          CpltLoc = "",
-          ServiceDistrib = ""
-        };
-      }
-      catch (Exception e)
-      {
-        throw new Exception("Echec de récupération des données du cabinet (S10.G00.01)", e);
-      }
-    }
     private void ChargerContactEmetteur()
     {
       try
