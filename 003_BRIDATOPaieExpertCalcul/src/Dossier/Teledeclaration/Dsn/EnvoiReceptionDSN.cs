@@ -99,9 +99,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.Dsn
 				int.TryParse(sIdDsn, out var idDsn);
 				EtatDepotDeclaration etat;
 				string messageTrace, messageUtilisateur;
-				FileInfo fichier = metierGed.recupereDocument(doc.idId, true, false, true);
+				FileInfo fichier = null;
 				try
 				{
+					fichier = metierGed.recupereDocument(doc.idId, true, false, true);
 					var retour = await deposer(fichier.FullName);
 					etat = validerDepot(retour, out messageTrace, out messageUtilisateur);
 					if (etat != EtatDepotDeclaration.Erreur)
