@@ -33,13 +33,14 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
     private BRIDATOEnrDsn AlimenterDsnPeriodeSelonEtab(Periode periodeCalcul, BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement etabPaie,
       StringBuilder commentaires, BRIDATOEnrDonnees_superviseur_dsn dsnSuperviseur, BRIDATOEnrContact[] contactsEtab)
     {
-      ChargerEmetteur();
+      // l'émetteur du fichier que le contrôle écrit ; sans SIRET du cabinet, le contrôle échoue et la DSN reste calculée
+      var soc = this.cnxDia.adresseEnCours.oSociete;
+      if (soc != null && !string.IsNullOrEmpty(soc.sSiret) && soc.sSiret.Length >= 9) ChargerEmetteur(metierDsn);
       ChargerEntreprise(periodeCalcul);
       var etab = ChargerEtablissement(etabPaie, periodeCalcul);
       var dsn = CreerDsn(etab, periodeCalcul, dsnSuperviseur.sNature.ToNatureDsn(), dsnSuperviseur.sType.ToTypeDsn(), dsnSuperviseur.sChamp.ToChampDsn(),
         dsnSuperviseur.idDsnLiee, dsnSuperviseur.sDepot, dsnSuperviseur.sEvtDeclencheur, dsnSuperviseur.sDernierSiretConnu);
       ChargerContactsDsn(dsn, contactsEtab);
-      ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
 
       // les contrats de l'établissement présents sur la période ; la demande d'un événement (EVTS_ID, CTT_ID) ne porte que
       // son contrat
@@ -65,8 +66,12 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
           aff.idSal = cttAff.oSalarie.idId;
           aff.idEtab = etabPaie.idId;
         }
-        aff.Org = enregAdhesion.FirstOrDefault(a => a.idId == aff.idAdh)?.idOrg ?? 0;
+        var adhAff = enregAdhesion.FirstOrDefault(a => a.idId == aff.idAdh);
+        aff.Org = adhAff?.idOrg ?? 0;
+        // l'affiliation court autant que son adhésion
+        if (adhAff != null) (aff.dDebut, aff.dFin) = (adhAff.dDebut, adhAff.dFin);
       }
+      ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
 
       var orgsPaie = ObtenirListeOrganismesPaie();
       ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, etab, contratsPaie, orgsPaie);
@@ -83,13 +88,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       if (enregVariable == null) enregVariable = new BRIDATOTableVariable(cnx).enregistrements;
       if (enregHeures_theorique == null) enregHeures_theorique = new BRIDATOTableHeures_theorique(cnx).enregistrements;
       var nbVersementParSalarie = new Dictionary<long, int>();
+      // le salarié (et son changement d'identité S21.G00.31) une fois par salarié, pas par contrat
+      var salariesDeclares = new HashSet<long>();
       using (var iaRegroupement = new IARegroupementDsn(cnxDia))
       {
         foreach (var cntPaie in contratsPaie)
         {
           cancellationToken.ThrowIfCancellationRequested();
           FournirParametres(iaRegroupement, cntPaie, enregVariable, enregHeures_theorique, periodeCalcul);
-          ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
+          if (salariesDeclares.Add(cntPaie.oSalarie.idId)) ChargerDeclarationSalarie(dsn, etabPaie, cntPaie.oSalarie, cntPaie.sNiveauDiplome, periodeCalcul);
           var declCnt = ChargerDeclarationContrat(dsn, etab, cntPaie, iaRegroupement, enregHeures_theorique, cntPaie.DateEntree, enregVariable, periodeCalcul);
           ChargerFinContrat(declCnt, cntPaie);
           donneesDsn.ContexteDossier.TableDeclarationContrat.SauvegardeEnregistrement(declCnt);
@@ -130,28 +137,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       // la DSN est complète : elle quitte l'état d'erreur posé à sa création
       dsn.iEtat = (int)EtatDsn.Calculee;
       return donneesDsn.ContexteDossier.TableDsn.SauvegardeEnregistrement(dsn);
-    }
-
-    /// <summary>
-    /// L'émetteur (S10.G00.01) du fichier que le contrôle de la DSN écrit : la société du cabinet du dossier ;
-    /// sans elle, le contrôle échoue et la DSN reste calculée.
-    /// </summary>
-    private void ChargerEmetteur()
-    {
-      var soc = this.cnxDia.adresseEnCours.oSociete;
-      if (soc == null || string.IsNullOrEmpty(soc.sSiret) || soc.sSiret.Length < 9)
-      {
-        return;
-      }
-      donneesDsn.CabinetEnCours = new BridatoDsn.Entites.Perso.Cabinet
-      {
-        Siren = soc.sSiret.Substring(0, 9),
-        Nic = soc.sSiret.Substring(9),
-        Rs = soc.sNom,
-        LibVoie = soc.sAdr1,
-        CodePostal = soc.sPostalCode,
-        Localite = soc.sVille
-      };
     }
 
     /// <summary>
