@@ -1150,6 +1150,7 @@ static const struct {
 	long rub;
 	int colonne;
 } champs_dsn[] = {
+	{"S21.G00.50.004", 9950, 7}, /* payment: net paid */
 	{"S21.G00.51.012", -1, 1},  /* remuneration: hours */
 	{"S21.G00.51.013", 2000, 3}, /* remuneration: amount = gross salary */
 	{"S21.G00.52.002", -1, 3},  /* bonus amount: the gains */

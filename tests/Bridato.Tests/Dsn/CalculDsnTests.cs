@@ -45,9 +45,9 @@ namespace Bridato.Tests.Dsn
 			// The minimum wage (common variable 4), which the contract memories read.
 			DossierDeTest.Executer($"DELETE FROM `{commun}`.VARIABLE WHERE VAR_I_CODE = 4");
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.VARIABLE (VAR_I_CODE, VAR_I_ANNEE, VAR_I_MOIS, VAR_LIB, VAR_R_BASE_SAL, VAR_R_TX_SAL, VAR_R_MT_SAL) VALUES (4, 2025, 1, 'SMIC', 151.67, 11.88, 1801.80)");
-			// The DSN formulas the engine has for the remuneration's amount and the net to pay.
-			DossierDeTest.Executer($"DELETE FROM `{commun}`.PARAMETRE_DSN WHERE PD_CODE IN ('S21.G00.51.013#001', 'S21.G00.58.004#03')");
-			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3)");
+			// The DSN formulas the engine has for the remuneration's amount, the net to pay and the payment's net paid.
+			DossierDeTest.Executer($"DELETE FROM `{commun}`.PARAMETRE_DSN WHERE PD_CODE IN ('S21.G00.51.013#001', 'S21.G00.58.004#03', 'S21.G00.50.004')");
+			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3), ('S21.G00.50.004', '', '', 'Net versé', 3)");
 			CacheCPaieBRIDATO.Invalider(cnxDia);
 
 			// An employee with his NIR and a contract whose payslip J1 computes: 151.67 h at 12.
@@ -119,6 +119,7 @@ namespace Bridato.Tests.Dsn
 			Assert.Equal(idCtt, declCnt.idCt);
 			Assert.NotEmpty(ctx.TableAnciennete.enregistrements.Where(a => a.idDc == declCnt.idId));
 			var versement = Assert.Single(ctx.TableVersement.enregistrements);
+			Assert.Equal(1820.04, versement.rNetVerseCalc);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableRemuneration.enregistrements, r => r.idVer == versement.idId && r.sType == "001").rMontantCalc);
 			Assert.Equal(1820.04, Assert.Single(ctx.TableEltRevenuNet.enregistrements, e => e.idVer == versement.idId).rMttCalc);
 			Assert.Equal(new[] { "09", "14" }, ctx.TableDeclarationCaisse.enregistrements.Select(c => c.sType).OrderBy(t => t));

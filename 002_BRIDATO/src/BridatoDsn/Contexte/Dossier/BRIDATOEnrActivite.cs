@@ -30,6 +30,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idRem { get { return private_idRem; } set { if (value != private_idRem){private_idRem = value;AjouteHistoriqueModification("private_idRem");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>2)value = value.Substring(0, 2);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.53.002", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMesureCalc { get { return private_rMesureCalc; } set { if (value != private_rMesureCalc){private_rMesureCalc = value;AjouteHistoriqueModification("private_rMesureCalc");} } }
 		public string sUnite { get { return private_sUnite; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sUnite){if (value.Length>2)value = value.Substring(0, 2);private_sUnite = value;AjouteHistoriqueModification("private_sUnite");} } }
 		#endregion proprietes d accés
@@ -45,6 +46,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrActivite);
 
 		public BRIDATOTableActivite(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrActivite EnrToEntite(BRIDATOEnrActivite enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrActivite EntiteToEnr(BRIDATOEnrActivite entite) => entite;
 	}
 	#endregion classe BRIDATOTableActivite
 }

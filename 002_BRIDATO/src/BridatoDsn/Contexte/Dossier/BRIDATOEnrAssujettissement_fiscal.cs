@@ -34,6 +34,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sCode { get { return private_sCode; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCode){if (value.Length>3)value = value.Substring(0, 3);private_sCode = value;AjouteHistoriqueModification("private_sCode");} } }
 		public int iMillesime { get { return private_iMillesime; } set { if (value != private_iMillesime){private_iMillesime = value;AjouteHistoriqueModification("private_iMillesime");} } }
 		public string sMotifNonAssuj { get { return private_sMotifNonAssuj; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sMotifNonAssuj){if (value.Length>2)value = value.Substring(0, 2);private_sMotifNonAssuj = value;AjouteHistoriqueModification("private_sMotifNonAssuj");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.44.002", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		#endregion proprietes d accés
 	}
@@ -48,6 +49,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrAssujettissement_fiscal);
 
 		public BRIDATOTableAssujettissement_fiscal(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrAssujettissement_fiscal EnrToEntite(BRIDATOEnrAssujettissement_fiscal enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrAssujettissement_fiscal EntiteToEnr(BRIDATOEnrAssujettissement_fiscal entite) => entite;
 	}
 	#endregion classe BRIDATOTableAssujettissement_fiscal
 }

@@ -34,6 +34,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public string sCode { get { return private_sCode; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sCode){if (value.Length>3)value = value.Substring(0, 3);private_sCode = value;AjouteHistoriqueModification("private_sCode");} } }
 		public string dDateDebRatt { get { return private_dDateDebRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDebRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateDebRatt = value;AjouteHistoriqueModification("private_dDateDebRatt");} } }
 		public string dDateFinRatt { get { return private_dDateFinRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFinRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateFinRatt = value;AjouteHistoriqueModification("private_dDateFinRatt");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.82.001", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		#endregion proprietes d accés
 	}
@@ -48,6 +49,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrCotisation_etablissement);
 
 		public BRIDATOTableCotisation_etablissement(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrCotisation_etablissement EnrToEntite(BRIDATOEnrCotisation_etablissement enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrCotisation_etablissement EntiteToEnr(BRIDATOEnrCotisation_etablissement entite) => entite;
 	}
 	#endregion classe BRIDATOTableCotisation_etablissement
 }

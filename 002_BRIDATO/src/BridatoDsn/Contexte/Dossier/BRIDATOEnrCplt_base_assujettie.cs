@@ -31,6 +31,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public long idBa { get { return private_idBa; } set { if (value != private_idBa){private_idBa = value;AjouteHistoriqueModification("private_idBa");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>2)value = value.Substring(0, 2);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
 		public double? rMontantSaisi { get { return private_rMontantSaisi; } set { if (value != private_rMontantSaisi){private_rMontantSaisi = value;AjouteHistoriqueModification("private_rMontantSaisi");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.79.004", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		#endregion proprietes d accés
 	}
@@ -45,6 +46,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrCplt_base_assujettie);
 
 		public BRIDATOTableCplt_base_assujettie(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrCplt_base_assujettie EnrToEntite(BRIDATOEnrCplt_base_assujettie enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrCplt_base_assujettie EntiteToEnr(BRIDATOEnrCplt_base_assujettie entite) => entite;
 	}
 	#endregion classe BRIDATOTableCplt_base_assujettie
 }

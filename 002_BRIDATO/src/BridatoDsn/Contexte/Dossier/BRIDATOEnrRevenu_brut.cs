@@ -32,6 +32,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idVer { get { return private_idVer; } set { if (value != private_idVer){private_idVer = value;AjouteHistoriqueModification("private_idVer");} } }
 		public string sType { get { return private_sType; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sType){if (value.Length>2)value = value.Substring(0, 2);private_sType = value;AjouteHistoriqueModification("private_sType");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.54.002", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMontantCalc { get { return private_rMontantCalc; } set { if (value != private_rMontantCalc){private_rMontantCalc = value;AjouteHistoriqueModification("private_rMontantCalc");} } }
 		public string dDateDebRatt { get { return private_dDateDebRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateDebRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateDebRatt = value;AjouteHistoriqueModification("private_dDateDebRatt");} } }
 		public string dDateFinRatt { get { return private_dDateFinRatt; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateFinRatt){if (value.Length>8)value = value.Substring(0, 8);private_dDateFinRatt = value;AjouteHistoriqueModification("private_dDateFinRatt");} } }
@@ -48,6 +49,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrRevenu_brut);
 
 		public BRIDATOTableRevenu_brut(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrRevenu_brut EnrToEntite(BRIDATOEnrRevenu_brut enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrRevenu_brut EntiteToEnr(BRIDATOEnrRevenu_brut entite) => entite;
 	}
 	#endregion classe BRIDATOTableRevenu_brut
 }

@@ -56,7 +56,9 @@ namespace BridatoDsn.Contexte.Dossier
 		public long idCt { get { return private_idCt; } set { if (value != private_idCt){private_idCt = value;AjouteHistoriqueModification("private_idCt");} } }
 		public string dDate { get { return private_dDate; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDate){if (value.Length>8)value = value.Substring(0, 8);private_dDate = value;AjouteHistoriqueModification("private_dDate");} } }
 		public int iNumero { get { return private_iNumero; } set { if (value != private_iNumero){private_iNumero = value;AjouteHistoriqueModification("private_iNumero");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.50.002", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rNetFiscalCalc { get { return private_rNetFiscalCalc; } set { if (value != private_rNetFiscalCalc){private_rNetFiscalCalc = value;AjouteHistoriqueModification("private_rNetFiscalCalc");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.50.004", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rNetVerseCalc { get { return private_rNetVerseCalc; } set { if (value != private_rNetVerseCalc){private_rNetVerseCalc = value;AjouteHistoriqueModification("private_rNetVerseCalc");} } }
 		public double rTauxPas { get { return private_rTauxPas; } set { if (value != private_rTauxPas){private_rTauxPas = value;AjouteHistoriqueModification("private_rTauxPas");} } }
 		public string sTypeTauxPas { get { return private_sTypeTauxPas; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sTypeTauxPas){if (value.Length>2)value = value.Substring(0, 2);private_sTypeTauxPas = value;AjouteHistoriqueModification("private_sTypeTauxPas");} } }
@@ -64,6 +66,7 @@ namespace BridatoDsn.Contexte.Dossier
 		public double rMttPas { get { return private_rMttPas; } set { if (value != private_rMttPas){private_rMttPas = value;AjouteHistoriqueModification("private_rMttPas");} } }
 		public double rMttNonImposableCalc { get { return private_rMttNonImposableCalc; } set { if (value != private_rMttNonImposableCalc){private_rMttNonImposableCalc = value;AjouteHistoriqueModification("private_rMttNonImposableCalc");} } }
 		public double rMttAbattementFiscalCalc { get { return private_rMttAbattementFiscalCalc; } set { if (value != private_rMttAbattementFiscalCalc){private_rMttAbattementFiscalCalc = value;AjouteHistoriqueModification("private_rMttAbattementFiscalCalc");} } }
+		[BridatoDsn.Entites.Autres.Dsn.RubriqueDsn("S21.G00.50.013", BridatoDsn.Entites.Autres.Dsn.RubriqueDsnOption.BesoinCalcul)]
 		public double rMttSoumisPasCalc { get { return private_rMttSoumisPasCalc; } set { if (value != private_rMttSoumisPasCalc){private_rMttSoumisPasCalc = value;AjouteHistoriqueModification("private_rMttSoumisPasCalc");} } }
 		public double rNetFiscalPotentiel { get { return private_rNetFiscalPotentiel; } set { if (value != private_rNetFiscalPotentiel){private_rNetFiscalPotentiel = value;AjouteHistoriqueModification("private_rNetFiscalPotentiel");} } }
 		public bool bCopieVers { get { return private_bCopieVers; } set { if (value != private_bCopieVers){private_bCopieVers = value;AjouteHistoriqueModification("private_bCopieVers");} } }
@@ -81,6 +84,12 @@ namespace BridatoDsn.Contexte.Dossier
 		protected override Type getTypeEnregistrement() => typeof(BRIDATOEnrVersement);
 
 		public BRIDATOTableVersement(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
+
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
+		public static BRIDATOEnrVersement EnrToEntite(BRIDATOEnrVersement enr) => enr;
+
+		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
+		public BRIDATOEnrVersement EntiteToEnr(BRIDATOEnrVersement entite) => entite;
 	}
 	#endregion classe BRIDATOTableVersement
 }
