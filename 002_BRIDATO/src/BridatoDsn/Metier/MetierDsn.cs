@@ -219,6 +219,14 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.31.010", modif.sPrenom);
 					Ecrire("S21.G00.31.011", DateNorme(modif.dNaissance));
 				}
+				// S21.G00.34 : la pénibilité de chacun des contrats du salarié, sous l'individu (après les S21.G00.31, avant les S21.G00.40)
+				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
+					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
+					{
+						Ecrire("S21.G00.34.001", penibilite.sFacteur);
+						Ecrire("S21.G00.34.002", contrat.sNumero);
+						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
+					}
 				var arretsEcrits = new HashSet<long>();
 				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
 				{
@@ -322,12 +330,6 @@ namespace BridatoDsn.Metier
 						Ecrire("S21.G00.86.002", anciennete.sUnite);
 						Ecrire("S21.G00.86.003", anciennete.iValeur.ToString(CultureInfo.InvariantCulture));
 						Ecrire("S21.G00.86.005", contrat.sNumero);
-					}
-					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
-					{
-						Ecrire("S21.G00.34.001", penibilite.sFacteur);
-						Ecrire("S21.G00.34.002", contrat.sNumero);
-						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
 					}
 				}
 			}
