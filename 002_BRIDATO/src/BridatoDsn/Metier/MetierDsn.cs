@@ -249,12 +249,12 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.40.021", contrat.sMotifRecours);
 					Ecrire("S21.G00.40.040", contrat.sAtRisque);
 					Ecrire("S21.G00.40.043", contrat.rAtTaux == 0 ? null : (object)contrat.rAtTaux);
-					// S21.G00.41 : les anciennes valeurs du contrat, par date de modification (« date=ancienne valeur »)
-					foreach (var modifs in Contexte.TableDeclarationModifContrat.enregistrements.Where(m => m.idDc == contrat.idId).GroupBy(m => m.sDateValeurs.Split('=')[0]))
+					// S21.G00.41 : les anciennes valeurs du contrat, par date de modification
+					foreach (var modifs in Contexte.TableDeclarationModifContrat.enregistrements.Where(m => m.idDc == contrat.idId).GroupBy(m => m.dDateModif))
 					{
 						Ecrire("S21.G00.41.001", DateNorme(modifs.Key));
 						foreach (var modif in modifs.OrderBy(m => m.sRubrique, StringComparer.Ordinal))
-							Ecrire(modif.sRubrique, modif.sDateValeurs.Substring(modifs.Key.Length + 1));
+							Ecrire(modif.sRubrique, modif.sAncienneValeur);
 					}
 					// S21.G00.60 : les arrêts de travail du salarié, sous son premier contrat, avec leur temps partiel thérapeutique (S21.G00.61)
 					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal && arretsEcrits.Add(a.idId)).OrderBy(a => a.idId))

@@ -61,8 +61,8 @@ namespace BridatoDsn.Metier
 			{
 				idDc = modif.DeclarationContratId,
 				sRubrique = modif.Rubrique,
-				sDateValeurs = modif.DateValeurs,
-				dDateProfondeurRecalcul = modif.DateProfondeurRecalcul
+				dDateModif = modif.DateValeurs.Split('=')[0],
+				sAncienneValeur = modif.DateValeurs.Substring(modif.DateValeurs.IndexOf('=') + 1)
 			}).ToArray());
 		}
 

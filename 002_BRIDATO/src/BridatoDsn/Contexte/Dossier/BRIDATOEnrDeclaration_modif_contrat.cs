@@ -14,12 +14,12 @@ namespace BridatoDsn.Contexte.Dossier
 		private long private_idId = 0;
 		[BRIDATOAttributRubriqueBdd("DC_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 0)]
 		private long private_idDc = 0;
+		[BRIDATOAttributRubriqueBdd("DMC_D_DATE_MODIF", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 8)]
+		private string private_dDateModif = "";
+		[BRIDATOAttributRubriqueBdd("DMC_ANCIENNE_VALEUR", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 120)]
+		private string private_sAncienneValeur = "";
 		[BRIDATOAttributRubriqueBdd("DMC_RUBRIQUE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 14)]
 		private string private_sRubrique = "";
-		[BRIDATOAttributRubriqueBdd("DMC_DATE_VALEURS", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 150)]
-		private string private_sDateValeurs = "";
-		[BRIDATOAttributRubriqueBdd("DMC_D_DATE_PROFONDEUR_RECALCUL", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 46, 8)]
-		private string private_dDateProfondeurRecalcul = "";
 		#endregion proprietes
 
 		#region BRIDATOEnr
@@ -29,9 +29,9 @@ namespace BridatoDsn.Contexte.Dossier
 		#region proprietes d accés
 		public long idId { get { return private_idId; } set { if (value != private_idId){private_idId = value;AjouteHistoriqueModification("private_idId");} } }
 		public long idDc { get { return private_idDc; } set { if (value != private_idDc){private_idDc = value;AjouteHistoriqueModification("private_idDc");} } }
+		public string dDateModif { get { return private_dDateModif; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateModif){if (value.Length>8)value = value.Substring(0, 8);private_dDateModif = value;AjouteHistoriqueModification("private_dDateModif");} } }
+		public string sAncienneValeur { get { return private_sAncienneValeur; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sAncienneValeur){if (value.Length>120)value = value.Substring(0, 120);private_sAncienneValeur = value;AjouteHistoriqueModification("private_sAncienneValeur");} } }
 		public string sRubrique { get { return private_sRubrique; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sRubrique){if (value.Length>14)value = value.Substring(0, 14);private_sRubrique = value;AjouteHistoriqueModification("private_sRubrique");} } }
-		public string sDateValeurs { get { return private_sDateValeurs; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_sDateValeurs){if (value.Length>150)value = value.Substring(0, 150);private_sDateValeurs = value;AjouteHistoriqueModification("private_sDateValeurs");} } }
-		public string dDateProfondeurRecalcul { get { return private_dDateProfondeurRecalcul; } set { if (String.IsNullOrEmpty(value)) value = ""; if (value != private_dDateProfondeurRecalcul){if (value.Length>8)value = value.Substring(0, 8);private_dDateProfondeurRecalcul = value;AjouteHistoriqueModification("private_dDateProfondeurRecalcul");} } }
 		#endregion proprietes d accés
 	}
 	#endregion classe BRIDATOEnrDeclaration_modif_contrat
