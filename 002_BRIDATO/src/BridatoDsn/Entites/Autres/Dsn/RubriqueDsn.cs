@@ -11,8 +11,6 @@ namespace BridatoDsn.Entites.Autres.Dsn
         Aucune = 0,
         /// <summary>The value is computed by the engine's grouping formula of the rubric.</summary>
         BesoinCalcul = 1,
-        /// <summary>The value comes from a grouping of contributions.</summary>
-        CalculRegroupement = 2
     }
 
     public static class RubriqueDsnOptionExtension
