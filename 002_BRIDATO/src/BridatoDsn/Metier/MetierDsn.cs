@@ -219,6 +219,14 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.31.010", modif.sPrenom);
 					Ecrire("S21.G00.31.011", DateNorme(modif.dNaissance));
 				}
+				// S21.G00.34 : la pénibilité de chacun des contrats du salarié, sous l'individu (après les S21.G00.31, avant les S21.G00.40)
+				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
+					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
+					{
+						Ecrire("S21.G00.34.001", penibilite.sFacteur);
+						Ecrire("S21.G00.34.002", contrat.sNumero);
+						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
+					}
 				var arretsEcrits = new HashSet<long>();
 				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
 				{
@@ -241,12 +249,12 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.40.021", contrat.sMotifRecours);
 					Ecrire("S21.G00.40.040", contrat.sAtRisque);
 					Ecrire("S21.G00.40.043", contrat.rAtTaux == 0 ? null : (object)contrat.rAtTaux);
-					// S21.G00.41 : les anciennes valeurs du contrat, par date de modification (« date=ancienne valeur »)
-					foreach (var modifs in Contexte.TableDeclarationModifContrat.enregistrements.Where(m => m.idDc == contrat.idId).GroupBy(m => m.sDateValeurs.Split('=')[0]))
+					// S21.G00.41 : les anciennes valeurs du contrat, par date de modification
+					foreach (var modifs in Contexte.TableDeclarationModifContrat.enregistrements.Where(m => m.idDc == contrat.idId).GroupBy(m => m.dDateModif))
 					{
 						Ecrire("S21.G00.41.001", DateNorme(modifs.Key));
 						foreach (var modif in modifs.OrderBy(m => m.sRubrique, StringComparer.Ordinal))
-							Ecrire(modif.sRubrique, modif.sDateValeurs.Substring(modifs.Key.Length + 1));
+							Ecrire(modif.sRubrique, modif.sAncienneValeur);
 					}
 					// S21.G00.60 : les arrêts de travail du salarié, sous son premier contrat, avec leur temps partiel thérapeutique (S21.G00.61)
 					foreach (var arret in Contexte.TableDeclarationArretTravail.enregistrements.Where(a => a.idDsn == dsn.Id && a.idSal == salarie.idSal && arretsEcrits.Add(a.idId)).OrderBy(a => a.idId))
@@ -322,12 +330,6 @@ namespace BridatoDsn.Metier
 						Ecrire("S21.G00.86.002", anciennete.sUnite);
 						Ecrire("S21.G00.86.003", anciennete.iValeur.ToString(CultureInfo.InvariantCulture));
 						Ecrire("S21.G00.86.005", contrat.sNumero);
-					}
-					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
-					{
-						Ecrire("S21.G00.34.001", penibilite.sFacteur);
-						Ecrire("S21.G00.34.002", contrat.sNumero);
-						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
 					}
 				}
 			}
