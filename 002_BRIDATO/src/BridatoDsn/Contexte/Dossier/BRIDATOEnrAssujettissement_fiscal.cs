@@ -50,8 +50,10 @@ namespace BridatoDsn.Contexte.Dossier
 
 		public BRIDATOTableAssujettissement_fiscal(BRIDATOBddCnx bddcnx) : base(bddcnx) { }
 
-		/// <summary>L'entité que le calcul des regroupements DSN remplit : l'enregistrement, dont les propriétés portent leurs rubriques.</summary>
-		public static BRIDATOEnrAssujettissement_fiscal EnrToEntite(BRIDATOEnrAssujettissement_fiscal enr) => enr;
+		/// <summary>L'entité que le calcul des regroupements DSN remplit : une copie de l'enregistrement sans son montant, que le
+		/// calcul des assujettissements ajoute ensuite au montant enregistré.</summary>
+		public static BRIDATOEnrAssujettissement_fiscal EnrToEntite(BRIDATOEnrAssujettissement_fiscal enr) =>
+			new BRIDATOEnrAssujettissement_fiscal { idId = enr.idId, idDsn = enr.idDsn, sCode = enr.sCode, iMillesime = enr.iMillesime, sMotifNonAssuj = enr.sMotifNonAssuj };
 
 		/// <summary>L'enregistrement d'une entité remplie par le calcul des regroupements DSN.</summary>
 		public BRIDATOEnrAssujettissement_fiscal EntiteToEnr(BRIDATOEnrAssujettissement_fiscal entite) => entite;
