@@ -219,8 +219,9 @@ namespace BridatoDsn.Metier
 					Ecrire("S21.G00.31.010", modif.sPrenom);
 					Ecrire("S21.G00.31.011", DateNorme(modif.dNaissance));
 				}
+				var contratsSalarie = Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId).ToList();
 				// S21.G00.34 : la pénibilité de chacun des contrats du salarié, sous l'individu (après les S21.G00.31, avant les S21.G00.40)
-				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
+				foreach (var contrat in contratsSalarie)
 					foreach (var penibilite in Contexte.TablePenibilite.enregistrements.Where(p => p.idDc == contrat.idId).OrderBy(p => p.idId))
 					{
 						Ecrire("S21.G00.34.001", penibilite.sFacteur);
@@ -228,7 +229,7 @@ namespace BridatoDsn.Metier
 						Ecrire("S21.G00.34.003", penibilite.iAnneeRatt.ToString(CultureInfo.InvariantCulture));
 					}
 				var arretsEcrits = new HashSet<long>();
-				foreach (var contrat in Contexte.TableDeclarationContrat.enregistrements.Where(c => c.idDsn == dsn.Id && c.idSal == salarie.idSal).OrderBy(c => c.idId))
+				foreach (var contrat in contratsSalarie)
 				{
 					Ecrire("S21.G00.40.001", DateNorme(contrat.dDateDeb));
 					Ecrire("S21.G00.40.002", contrat.sStatutConv);
