@@ -123,6 +123,9 @@ namespace Bridato.Tests.Bulletin
 			DossierDeTest.Executer($"INSERT IGNORE INTO `{DossierDeTest.BaseCommune}`.PLAN_PAIE (PP_CODE, PP_LIB) VALUES ('PT02', 'Plan vide')");
 			CacheCPaieBRIDATO.Invalider(cnxDia);
 			DossierDeTest.Executer("UPDATE `paie_t_bul_er`.CONTRAT SET PP_CODE = 'PT02' WHERE CTT_ID = @id", ("@id", contrats[1]));
+			// A third contract whose employee has no civility: his checks stop its payslip.
+			int idSansCivilite = DossierDeTest.Contrat(cnxDia, "B003", "20250101");
+			DossierDeTest.Executer("UPDATE `paie_t_bul_er`.SALARIE SET SAL_TITRE = '' WHERE SAL_MATRICULE = 'B003'; UPDATE `paie_t_bul_er`.CONTRAT SET CTT_I_ETAT = 10, PP_CODE = 'PT01' WHERE CTT_ID = @id", ("@id", idSansCivilite));
 			BRIDATOEnrAvancement_dossier avancement = Avancement(cnxDia, DossierDeTest.Periode);
 
 			new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(avancement);
@@ -133,6 +136,11 @@ namespace Bridato.Tests.Bulletin
 			Assert.Contains("PT02", enErreur.sCommentaire);
 			Assert.Equal(BRIDATOEnrContrat.EtatContrat.BLOQUE, new BRIDATOTableContrat(cnx).SelectUnEnregistrement(contrats[1]).Etat);
 			Assert.Single(new BRIDATOTableBulletin(cnx).enregistrements, b => b.idCtt == contrats[0]);
+			BRIDATOEnrDonnees_superviseur_bulletin sansCivilite = new BRIDATOTableDonnees_superviseur_bulletin(cnx).enregistrements.Single(d => d.idCtt == idSansCivilite);
+			Assert.Equal(BRIDATOEnrDonnees_superviseur_bulletin.EtatBulletin.erreur, sansCivilite.EtatBull);
+			Assert.Contains("Le salarié présente des erreurs", sansCivilite.sCommentaire);
+			Assert.Contains("Civilité du salarié manquante.", sansCivilite.sCommentaire);
+			Assert.DoesNotContain(new BRIDATOTableBulletin(cnx).enregistrements, b => b.idCtt == idSansCivilite);
 		}
 
 		[Fact]

@@ -60,7 +60,6 @@ namespace Bridato.Tests.Dsn
 			// another one in the month: its DSN holds that employee, contract and stoppage only, with its last day worked and
 			// its expected end, which its file (J4) carries.
 			DossierDeTest.Contrat(cnxDia, "J10B", "20250101");
-			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '381a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
 			Arret("20260120", "20260121");
 			int idEvt3 = planning.SauvegarderEvenement(new BRIDATOEvenements { idIdContrat = idCtt, sEtCode = maladie, dDateDeb = "20260105", dDateFin = "20260116", dDateDernierJourTravail = "20260102" }, new[] { idCtt }).idId;

@@ -1,4 +1,6 @@
 using BRIDATO.DiaClient.Metier;
+using BRIDATO.PaieExpert.Metier;
+using BRIDATO.PaieExpert.Metier.Entites;
 using MySqlConnector;
 using System;
 using System.IO;
@@ -65,14 +67,30 @@ namespace Bridato.Tests.Metier
 		}
 
 		/// <summary>
-		/// An employee with a contract in the establishment the file was created with; returns the
-		/// contract id.
+		/// An employee with a contract in the establishment the file was created with, saved with the
+		/// values their checks require (the NIR's order number is the employee's rank, so that each is
+		/// unique); returns the contract id.
 		/// </summary>
 		internal static int Contrat(BRIDATOBddDiaClientCnx cnxDia, string matricule, string dateEntree)
 		{
-			int idSalarie = new BRIDATO.PaieExpert.Metier.BRIDATOMetierSalarie(cnxDia).AjouterSalarie(new BRIDATO.PaieExpert.Metier.Entites.BRIDATOSalarie { sMatricule = matricule, sNomNaissance = matricule });
-			int idEtab = new BRIDATO.PaieExpert.Metier.BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
-			return new BRIDATO.PaieExpert.Metier.BRIDATOMetierContrat(cnxDia).AjouterContrat(idSalarie, idEtab, dateEntree);
+			BRIDATOMetierSalarie metierSalarie = new BRIDATOMetierSalarie(cnxDia);
+			int idSalarie = metierSalarie.SauvegarderSalarie(new BRIDATOSalarie { sMatricule = matricule, sTitre = "01", sPrenom = "Paul", sNomNaissance = matricule, dDateNaissance = "19800101",
+				sNir = $"1800175123{metierSalarie.RecupererSalaries().Length + 1:D3}", sDepartNaissance = "75", sLieuNaissance = "Paris", sCodePostal = "75001", sVille = "Paris", sNumLibVoie = "1 rue de Rivoli" });
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements()[0].idId;
+			BRIDATOMetierContrat metierContrat = new BRIDATOMetierContrat(cnxDia);
+			BRIDATOContrat contrat = metierContrat.RecupererContratEnEntite(metierContrat.AjouterContrat(idSalarie, idEtab, dateEntree));
+			contrat.sConvCol = "1486";
+			contrat.sPcCode = "1486A";
+			contrat.sLibelleEmploi = "Ingénieur";
+			contrat.sStatutConv = "04";
+			contrat.sStatutCategoriel = "01";
+			contrat.sNatureContrat = "01";
+			contrat.sModaliteExercice = "10";
+			contrat.sNumContrat = matricule + "-00001";
+			contrat.sDispositifPublic = "99";
+			contrat.sCodePcs = "382a";
+			metierContrat.SauvegarderContratAffecteHoraire(contrat);
+			return contrat.idId;
 		}
 
 		internal static object Executer(string sql, params (string, object)[] parametres)

@@ -91,12 +91,8 @@ namespace BRIDATO.PaieExpert.Metier
             /// </summary>
             avertissement,
             erreur,
-            /// <summary>
-            /// Erreur qui empêche le calcul du bulletin (partie 003) ; aucun contrôle de la partie 004 ne la donne.
-            /// </summary>
-            Blocage,
             // Noms employés par la partie 003 (calcul)
-            information = avertissement, ERR_ALERTE = avertissement, Erreur = erreur, ERREUR = erreur,
+            information = avertissement, ERR_ALERTE = avertissement, Erreur = erreur, ERREUR = erreur, Blocage = erreur,
         }
 
         /// <summary>
