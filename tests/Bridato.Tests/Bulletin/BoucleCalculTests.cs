@@ -39,7 +39,6 @@ namespace Bridato.Tests.Bulletin
 			CacheCPaieBRIDATO.Invalider(cnxDia);
 
 			int[] contrats = { DossierDeTest.Contrat(cnxDia, "B001", "20250101"), DossierDeTest.Contrat(cnxDia, "B002", "20250601") };
-			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101'");
 			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();
 			BRIDATOTableContrat tableContrat = new BRIDATOTableContrat(cnx);
 			foreach (int id in contrats)

@@ -52,7 +52,7 @@ namespace Bridato.Tests.Dsn
 
 			// An employee with his NIR and a contract whose payslip J1 computes: 151.67 h at 12.
 			int idCtt = DossierDeTest.Contrat(cnxDia, "D001", "20250101");
-			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_NIR = '1800175123456', SAL_TITRE = '01'");
+			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_NIR = '1800175123456'");
 			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();
 			BRIDATOTableContrat tableContrat = new BRIDATOTableContrat(cnx);
 			BRIDATOEnrContrat contrat = tableContrat.SelectUnEnregistrement(idCtt);
@@ -142,7 +142,6 @@ namespace Bridato.Tests.Dsn
 
 			// A second contract affiliated through the same adhesion line has its own affiliation.
 			DossierDeTest.Executer($"INSERT INTO `{paie}`.CONTRAT_ADHESION_LIGNE (CTT_ID, AL_ID) VALUES (@ctt, 1)", ("@ctt", DossierDeTest.Contrat(cnxDia, "D002", "20250101")));
-			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_DATE_NAISSANCE = '19800101', SAL_TITRE = '01'");
 			Calculer();
 			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
 			Assert.Equal(2, ctx.TableDeclarationContrat.enregistrements.Count(d => d.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && ctx.TableAffiliationPrev.enregistrements.Any(a => a.idDc == d.idId)));
