@@ -182,8 +182,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 }
             }
 
-            // Only the resumption signalling (nature 04, which CorrectiveAnnule names) carries the
-            // return-to-work date and reason.
+            // Only the resumption signalling (nature 04, which CorrectiveAnnule names) and a corrective
+            // declaration (CorrectiveCorrige) carry the return-to-work date and reason.
             if (dsn.sNature == NatureDsnExtension.EnChaine(NatureDsn.CorrectiveAnnule) || dsn.sNature == NatureDsnExtension.EnChaine(NatureDsn.CorrectiveCorrige))
             {
                 dat.dDateFin = evtPaie.dDateReprise;
