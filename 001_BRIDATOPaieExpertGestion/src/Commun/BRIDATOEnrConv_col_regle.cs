@@ -403,7 +403,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
 			var filters = new List<BRIDATOEnrConv_col_regle>(cles.Count());
 			foreach(var cle in cles)
 			{
-				BRIDATOEnrConv_col_regle enr = new BRIDATOEnrConv_col_regle();
+				BRIDATOEnrConv_col_regle enr = new BRIDATOEnrConv_col_regle { sPcCode = "VALEUR_TMP_FICHIER_TT" };
 				enr.sPcCode = cle;
 				filters.Add(enr);
 			}
@@ -443,7 +443,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
 			var filters = new List<BRIDATOEnrConv_col_regle>(cles.Count());
 			foreach(var cle in cles)
 			{
-				BRIDATOEnrConv_col_regle enr = new BRIDATOEnrConv_col_regle();
+				BRIDATOEnrConv_col_regle enr = new BRIDATOEnrConv_col_regle { idReg = Int32.MinValue };
 				enr.idReg = cle;
 				filters.Add(enr);
 			}
