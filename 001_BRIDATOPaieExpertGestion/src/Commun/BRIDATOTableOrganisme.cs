@@ -187,7 +187,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
         /// <returns>Résultat de la suppression</returns>
         public override bool DeleteEnregistrements(string condition)
         {
-            BRIDATOEnrOrganisme[] enregs = RecupererParCondition(condition);
+            BRIDATOEnrOrganisme[] enregs = GetTableInterne().RecupererParCondition(condition);
 
             //L'ensemble est vide, rien à supprimer, on passe !
             if (!enregs.Any())
