@@ -47,10 +47,12 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             #region récupération codes dispo
             // Only iCode is set in the filter record; the other fields keep their defaults when
             // the filter is built.
-            return RecupererParFiltre(new BRIDATOEnrVariable
+            var tempo = new BRIDATOEnrVariable
             {
-                iCode = iCode,
-            });
+                iCode = int.MinValue,
+            };
+            tempo.iCode = iCode;
+            return RecupererParFiltre(tempo);
             #endregion
         }
         #endregion
