@@ -438,7 +438,8 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrGrille_conventionnelle> enrsFiltre = new List<BRIDATOEnrGrille_conventionnelle>(cles.Count());
             foreach (String cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrGrille_conventionnelle();
+                // The placeholder makes an empty code register as a change, so it stays in the filter.
+                var enrFiltre = new BRIDATOEnrGrille_conventionnelle { sGriCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sGriCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
