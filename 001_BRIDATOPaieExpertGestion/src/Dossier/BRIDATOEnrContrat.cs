@@ -1072,7 +1072,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Contrat à durée indéterminée intermittent")]
             CDIIntermittent = 7,
 
-            [Description("Contrat de travail à durée déterminée de droit privé")]
+            [Description("Contrat à durée indéterminée intérimaire")]
             CDIInterimaire = 8,
 
             [Description("Contrat de travail à durée indéterminée de droit public")]
