@@ -26,14 +26,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		public bool TransfertOdSalairesEstFait
 		{
 			get => ((iSuivcompta & SUIVI_COMPTA_TRF_OD_SALAIRE) == SUIVI_COMPTA_TRF_OD_SALAIRE);
-			// The setter only sets the bit and ignores the value assigned, so assigning false
-			// leaves an already set flag unchanged.
-			set => iSuivcompta |= 1;
+			// The setter sets or clears the bit according to the value assigned.
+			set => iSuivcompta = value ? (iSuivcompta | SUIVI_COMPTA_TRF_OD_SALAIRE) : (iSuivcompta & ~SUIVI_COMPTA_TRF_OD_SALAIRE);
 		}
 		public bool TransfertOdChargesEstFait
 		{
 			get => ((iSuivcompta & SUIVI_COMPTA_TRF_OD_CHARGE) == SUIVI_COMPTA_TRF_OD_CHARGE);
-			set => iSuivcompta |= 2;
+			set => iSuivcompta = value ? (iSuivcompta | SUIVI_COMPTA_TRF_OD_CHARGE) : (iSuivcompta & ~SUIVI_COMPTA_TRF_OD_CHARGE);
 		}
 		[BRIDATOAttributRubriqueBdd("DSE_PERIODE", false, DefautValeurBdd.NonRenseigne, true, false, 222, 6)]
 		private string private_sPeriode = "";
