@@ -247,7 +247,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		/// Copy constructor. It goes through the setters, so every field that differs from its
-		/// default is added to the change history. sLibelleBul and rHeuresVentil are not copied.
+		/// default is added to the change history. Every column is copied.
 		/// </summary>
 		public BRIDATOEnrHeure_parametrage(BRIDATOEnrHeure_parametrage enr)
 		{
@@ -262,6 +262,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			bInclusCalcul = enr.bInclusCalcul;
 			bAlimProvision = enr.bAlimProvision;
 			bAlimAbsMaintien = enr.bAlimAbsMaintien;
+			rHeuresVentil = enr.rHeuresVentil;
+			sLibelleBul = enr.sLibelleBul;
 		}
 	}
 }
