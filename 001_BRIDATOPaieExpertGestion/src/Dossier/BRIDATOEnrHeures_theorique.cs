@@ -429,7 +429,9 @@ public class BRIDATOEnrHeures_theorique : BRIDATOEnr
     this.iJour = enr.iJour;
     this.bChomeHebdo = enr.bChomeHebdo;
     this.bReposHebdo = enr.bReposHebdo;
-    // bTravaille and rHeuresPublicFragile are not copied and keep their defaults.
+    // bTravaille and rHeuresPublicFragile are copied as well.
+    this.bTravaille = enr.bTravaille;
+    this.rHeuresPublicFragile = enr.rHeuresPublicFragile;
     this.sDateDeb = enr.sDateDeb;
     this.sDateFin = enr.sDateFin;
   }
