@@ -80,10 +80,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         string private_sServiceDistri = "";
         
         /// <summary>
-        /// Unlike the other text columns, this one is declared with the NEXTVAL SQL type and
-        /// without isString. Its setter still caps the value at 50 characters.
+        /// Like the other text columns, this one is declared with isString. Its setter caps the
+        /// value at 50 characters.
         /// </summary>
-        [BRIDATOAttributRubriqueBdd("LT_CODE_DISTRI_ETRANGER", clPrimaire: false, typeSQL: BRIDATOAttributRubriqueBdd.ACDSQLConst.NEXTVAL, taille: 50)]
+        [BRIDATOAttributRubriqueBdd("LT_CODE_DISTRI_ETRANGER", clPrimaire: false, isString: true, taille: 50)]
         string private_sCodeDistriEtranger = "";
         /// <summary>
         /// All text fields start as "", so every getter returns a non-null string even before
@@ -379,8 +379,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {   if (String.IsNullOrEmpty(value)) value = "";
                 if (value != private_sCodeDistriEtranger)
                 {
-                    // The cap is 50 characters, applied here even though the column is declared
-                    // with the NEXTVAL type.
+                    // The cap is 50 characters, matching the declared column size.
                     if (!String.IsNullOrEmpty(value) && value.Length > 50)
                         value = value.Substring(0,50);
                     private_sCodeDistriEtranger = value;
