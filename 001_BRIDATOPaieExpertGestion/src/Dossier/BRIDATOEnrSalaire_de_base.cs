@@ -875,6 +875,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			rMontantSalFictif = enrACopier.rMontantSalFictif;
 			bRemMinVrp = enrACopier.bRemMinVrp;
 			bJoursReels = enrACopier.bJoursReels;
+			sDateDeb = enrACopier.sDateDeb;
+			sDateFin = enrACopier.sDateFin;
+			bComFraisProInc = enrACopier.bComFraisProInc;
 			rMttSaisi = enrACopier.rMttSaisi;
 			bLongueDuree = enrACopier.bLongueDuree;
 		}
