@@ -207,9 +207,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrDonnees_mensuelles_adhesions_exclues> enrsFiltre = new List<BRIDATOEnrDonnees_mensuelles_adhesions_exclues>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrDonnees_mensuelles_adhesions_exclues enrFiltre = new BRIDATOEnrDonnees_mensuelles_adhesions_exclues();
-                // Only idCtt is set, so each filter matches on the contract; with no placeholder
-                // step a contract of 0 is not marked as changed.
+                BRIDATOEnrDonnees_mensuelles_adhesions_exclues enrFiltre = new BRIDATOEnrDonnees_mensuelles_adhesions_exclues() { idCtt = int.MinValue };
+                // Only idCtt is set, so each filter matches on the contract; the placeholder step
+                // marks even a contract of 0 as changed.
                 enrFiltre.idCtt = cle;
                 enrsFiltre.Add(enrFiltre);
             }
