@@ -332,6 +332,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
             if (enrsFiltre != null)
             {
+                if (!enrsFiltre.Any())
+                {
+                    return 0;
+                }
+
                 foreach (BRIDATOEnrEvenement_duree enrFiltre in enrsFiltre)
                 {
                     // Filter records are combined with OR. A null filter counts the whole table.
