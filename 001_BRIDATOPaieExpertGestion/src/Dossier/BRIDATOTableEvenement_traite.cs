@@ -305,7 +305,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                         getNomTable(), BRIDATOTableEvenement_traite.ETR_DATE_FIN, outilSQL.Quote(enrs.dDateFin),
                         getNomTable(), BRIDATOTableEvenement_traite.EVTS_ID, enrs.idEvts,
                         getNomTable(), BRIDATOTableEvenement_traite.ETR_I_PERIODE, enrs.iPeriode,
-                        getNomTable(), BRIDATOTableEvenement_traite.ETR_R_NB_PCT_INDEM, enrs.rNbPctIndem,
+                        getNomTable(), BRIDATOTableEvenement_traite.ETR_R_NB_PCT_INDEM, enrs.rNbPctIndem.ToString("R", System.Globalization.CultureInfo.InvariantCulture),
                         getNomTable(), BRIDATOTableEvenement_traite.CTT_ID, enrs.idCtt,
                         getNomTable(), BRIDATOTableEvenement_traite.ETR_ID, enrs.idId), "OR");
             // Runs on this table, which replaces its loaded records with the conflicting rows
