@@ -273,8 +273,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
          BRIDATOTableHoraire_etab tableHoraire_etab = new BRIDATOTableHoraire_etab(cnx);
          BRIDATOEnrHoraire_etab[] liaisonsHorairesEtabs = tableHoraire_etab.RecupererParEtablissements(idEtabTab);
 
-         // On retire les enregistrements faisant doublons entre ceux récupérés via les établissements et ceux récupérés via les contrats
-         int[] idsFichesHorairesEtabs = liaisonsHorairesEtabs.Where(enr => !idsFichesHorairesCtts.Contains(enr.idId)).Select(enr => enr.idHor).ToArray();
+         // Horaires des établissements, gardés en entier pour le repli des contrats sans horaire ; les doublons avec les horaires contrats sont retirés à la fusion
+         int[] idsFichesHorairesEtabs = liaisonsHorairesEtabs.Select(enr => enr.idHor).ToArray();
 
          // Fusion des identifiants des horaires contrats et des horaires établissements pour permettre la dernière requête
          int[] idsFondsHoraires = idsFichesHorairesCtts.Concat(idsFichesHorairesEtabs).Distinct().ToArray();
@@ -295,7 +295,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             int idCtt = enrCtt.idId;
 
             // Clé de l'établissement en cours d'utilisation
-            int idEtab = enrCtt.oEtablissement.idId;
+            int? idEtab = enrCtt.oEtablissement?.idId;
 
             // Affiner la sélection pour ne récupérer que les enregistrements associés aux fiches horaires des contrats qui nous intéressent ici
             BRIDATOEnrHeures_theorique[] fondsHorairesCttHeuresTheo = fondsHorairesHeuresTheos.Where(heureTheo => idsFichesHorairesCtts.Length > 0 && horairesHeuresTheos.Where(horaireHeureTheo => idsFichesHorairesCtts.Contains(horaireHeureTheo.idHor) && liaisonsHorairesCtts.Where(liaisonHoraireCt => liaisonHoraireCt.idCtt == idCtt).Select(liaisonHoraireCt => liaisonHoraireCt.idHor).Contains(horaireHeureTheo.idHor)).Select(horaireHeureTheo => horaireHeureTheo.idHtheo).Contains(heureTheo.idId)).ToArray();
