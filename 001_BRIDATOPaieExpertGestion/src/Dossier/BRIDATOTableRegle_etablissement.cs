@@ -397,10 +397,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var TableEtab = new BRIDATOTableEtablissement(cnx);
             TableEtab.SQLSelectEnregistrements(new BRIDATOEnrEtablissement[0]);
             foreach (var etab in TableEtab.enregistrements) {
-                // Every link is created with id 0, so an establishment that already has this rule
-                // raises ViolationCleUniqueException and stops the loop, leaving the earlier links
-                // saved.
-                var enr = new BRIDATOEnrRegle_etablissement() { idId = 0, idReg = regleID, idEtab = etab.idId };
+                // An existing link is reused, so an establishment that already has this rule keeps
+                // it and the loop goes on; other links are created with id 0.
+                var enr = GetTableInterne().RecupererParCleUnique(regleID, etab.idId) ?? new BRIDATOEnrRegle_etablissement() { idId = 0, idReg = regleID, idEtab = etab.idId };
                 new BRIDATOTableRegle_etablissement(cnx).SauvegardeEnregistrement(enr);
             }
         }
