@@ -227,7 +227,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrInfo_paiement> filtres = new List<BRIDATOEnrInfo_paiement>(cles.Count());
             foreach (Int32 cle in cles)
             {
-                BRIDATOEnrInfo_paiement filtre = new BRIDATOEnrInfo_paiement();
+                BRIDATOEnrInfo_paiement filtre = new BRIDATOEnrInfo_paiement { idEtab = Int32.MinValue };
                 filtre.idEtab = cle;
                 filtres.Add(filtre);
             }
