@@ -171,7 +171,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrJour_ferie> filtres = new List<BRIDATOEnrJour_ferie>(cles.Count());
             foreach (Int32 cle in cles)
             {
-                BRIDATOEnrJour_ferie filtre = new BRIDATOEnrJour_ferie();
+                BRIDATOEnrJour_ferie filtre = new BRIDATOEnrJour_ferie { idEtab = Int32.MinValue };
                 filtre.idEtab = cle;
                 filtres.Add(filtre);
             }
