@@ -24,6 +24,8 @@ namespace Bridato.UtilsDivers
 
 		private readonly MemoryMappedFile fichierMemoire;
 
+		private int tailleContenu = -1;
+
 		private BRIDATOFichierMemoire(string nom, MemoryMappedFile fichier)
 		{
 			Nom = nom;
@@ -44,6 +46,7 @@ namespace Bridato.UtilsDivers
 			{
 				stream.Write(contenu, 0, contenu.Length);
 			}
+			fichierMemoire.tailleContenu = contenu.Length;
 
 			return fichierMemoire;
 		}
@@ -135,7 +138,7 @@ namespace Bridato.UtilsDivers
 					tailleMemoire += bytesLus;
 				}
 
-				return res.ToArray();
+				return tailleContenu >= 0 ? res.Take(tailleContenu).ToArray() : res.ToArray();
 			}
 		}
 
@@ -146,8 +149,7 @@ namespace Bridato.UtilsDivers
 		public string GetString(Encoding enc)
 		{
 			var bytes = GetBytes();
-			// Trailing '\0' padding from the page-sized view is removed; real trailing nulls are
-			// lost with it.
+			// Trailing '\0' characters are removed, also those the text itself ended with.
 			return enc.GetString(bytes).TrimEnd('\0');
 		}
 	}
