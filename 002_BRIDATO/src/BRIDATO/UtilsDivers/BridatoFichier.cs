@@ -301,7 +301,7 @@ namespace Bridato.UtilsDivers
 		/// <returns>C'est de type T.</returns>
 		public static T LireXML<T>(string nomFichier)
 		{
-			using (FileStream fsLecture = new FileStream(nomFichier, FileMode.Open))
+			using (FileStream fsLecture = new FileStream(nomFichier, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				// A null XmlResolver stops external entities and DTDs from being fetched while
 				// reading.
