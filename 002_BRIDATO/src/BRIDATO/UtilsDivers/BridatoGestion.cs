@@ -168,7 +168,7 @@ namespace Bridato.UtilsDivers
 
 			// Words made of letters joined by a single hyphen, apostrophe or space, with an
 			// optional leading apostrophe and at most one "--" separating two parts.
-			if (!Regex.IsMatch(nom, @"^'?\w([-' ]?\w+)*(--'?\w([-' ]?\w+)*)?$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
+			if (!Regex.IsMatch(nom, @"^'?\w+([-' ]\w+)*(--'?\w+([-' ]\w+)*)?$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
 			{
 				return false;
 			}
@@ -205,7 +205,7 @@ namespace Bridato.UtilsDivers
 				return false;
 			}
 
-			if (!Regex.IsMatch(prenom, @"^\w([-' ]?\w+)*$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
+			if (!Regex.IsMatch(prenom, @"^\w+([-' ]\w+)*$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant))
 			{
 				return false;
 			}
