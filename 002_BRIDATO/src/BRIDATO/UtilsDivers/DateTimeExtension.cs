@@ -57,7 +57,7 @@ namespace Bridato.UtilsDivers
 			// A partial month at either end is removed. Example: Jan 15 to Mar 31 gives 3 - 1 = 2.
 			nombre = debut == debut.PremierJourDuMois() ? nombre : nombre - 1;
 			nombre = fin == fin.DernierJourDuMois() ? nombre : nombre - 1;
-			return nombre;
+			return Math.Max(0, nombre);
 		}
 
 		/// <summary>
