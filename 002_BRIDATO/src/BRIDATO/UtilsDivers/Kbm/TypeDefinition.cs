@@ -146,9 +146,8 @@ public abstract class TypeDefinitionMembre<T> : TypeDefinition<T>
         }
         else if (String.IsNullOrEmpty(valeur) && GetTypeMembre().IsPrimitive)
         {
-            // Boxed int 0: setting it on a primitive member of another type, such as double,
-            // throws.
-            val = 0;
+            // Zero boxed as the member's own primitive type, so it can be set on the member.
+            val = Activator.CreateInstance(GetTypeMembre());
         }
         else if (String.IsNullOrEmpty(valeur) && GetTypeMembre().IsGenericType)
         {
