@@ -208,9 +208,9 @@ namespace BRIDATO.PaieExpert.UtilTNR.Donnee
             // Without any taxes, a single null keeps the combination alive.
             if (taxes == null) return new BRIDATOEnrTaxe[] { null! };
 
-            var taxesFiltrees = taxes.Where(t =>
+            var taxesFiltrees = taxes.Where(t => t != null && (
                 (typeOrganisme == "10" && t.idRub == 4960) ||
-                (typeOrganisme == "14" && (t.idRub == 4945 || t.idRub == 4920 || t.idRub == 4908 || t.idRub == 4921))
+                (typeOrganisme == "14" && (t.idRub == 4945 || t.idRub == 4920 || t.idRub == 4908 || t.idRub == 4921)))
             );
 
             return taxesFiltrees.Any() ? taxesFiltrees : new BRIDATOEnrTaxe[] { null! };
