@@ -178,7 +178,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bordereaux
 						// present. They are netted into one line: the adjustment line is kept if
 						// the total is positive, otherwise the reduction line. Example: adjustment
 						// 120 plus reduction -150 gives one reduction line at -30.
-						if (p.Count() == 2)
+						if (p.Count() == 2 && p.Count(lbl => lbl.Ctp == c.sRegul) == 1 && p.Count(lbl => lbl.Ctp == c.sReduc) == 1)
 						{
 							double mp = p.Sum(l => l.MontantPatronal);
 							double ms = p.Sum(l => l.MontantSalarial);
