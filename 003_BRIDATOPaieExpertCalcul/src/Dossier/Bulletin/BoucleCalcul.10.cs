@@ -294,9 +294,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                         .Where(_ => listeRubAbs.Concat(listeRubAbsHSup).Contains(_.idRub));
                                     // The rate is the total amount over the total hours across
                                     // every absence line, normal and overtime; if those lines hold
-                                    // no hours, the division by zero yields infinity or NaN rather
-                                    // than throwing.
-                                    double tauxMaintienBrut = lignesAbsTotal.Sum(_ => _.rMt3) / lignesAbsTotal.Sum(_ => _.rMt1);
+                                    // no hours, the rate is zero and no maintenance is reversed.
+                                    double nbHAbsTotal = lignesAbsTotal.Sum(_ => _.rMt1);
+                                    double tauxMaintienBrut = nbHAbsTotal != 0 ? lignesAbsTotal.Sum(_ => _.rMt3) / nbHAbsTotal : 0.0;
                                     //maintien 1m
                                     if (nbHMaintenue1 != 0)
                                     {
