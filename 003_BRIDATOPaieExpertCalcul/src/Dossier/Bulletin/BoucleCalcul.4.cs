@@ -95,7 +95,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                                     // Without an exit date, replay runs up to the current period.
                                     // Otherwise it runs up to the exit month.
-                                    derniereperiodeAReprendre.sPeriode = activite.DateSortie == null ? avanc.sPeriode : BRIDATODate.DateTimeVersDateChaine(activite.DateSortie.Value);
+                                    derniereperiodeAReprendre.sPeriode = activite.DateSortie == null ? avanc.sPeriode : BRIDATODate.DateTimeVersDateChaine(activite.DateSortie.Value, BRIDATODate.Format.annee_et_mois);
 
                                     while (BRIDATODate.DateChaineVersDateTime($"{periodeAReprendre.sPeriode}01") < BRIDATODate.DateChaineVersDateTime($"{derniereperiodeAReprendre.sPeriode}01")
                                     || bulletinForce && BRIDATODate.DateChaineVersDateTime($"{periodeAReprendre.sPeriode}01") == BRIDATODate.DateChaineVersDateTime($"{derniereperiodeAReprendre.sPeriode}01") && BRIDATODate.DateChaineVersDateTime($"{periodeAReprendre.sPeriode}01") < BRIDATODate.DateChaineVersDateTime($"{avanc.sPeriode}01"))
