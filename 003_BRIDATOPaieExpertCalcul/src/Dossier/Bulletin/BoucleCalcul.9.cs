@@ -160,11 +160,11 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                     IEnumerable<BRIDATOEnrHoraire> fichesHoraire = this.tableHoraires.enregistrements.Where(ho => (idHoraireEtab != null && idHoraireEtab.Contains(ho.idId) && ho.bDefaut) || (idHoraireCtt != null && ho.idId == idHoraireCtt.idHor));
                     IEnumerable<BRIDATOEnrHoraire_heure_theo> fichesHoraireHeureTheoriques = this.tableHoraireHeureTheoriques.enregistrements.Where(hht => fichesHoraire.Select(fh => fh.idId).Contains(hht.idHor));
                     // A theoretical-hours row applies when it has no dates, when it has a start
-                    // date on or before the start of the month and no end date, or when its date
+                    // date on or before the end of the month and no end date, or when its date
                     // range overlaps the month. A row with an end date but no start date never
                     // applies.
                     IEnumerable<BRIDATOEnrHeures_theorique> fichesHeuresTheoriques = this.tableHeuresTheoriques.enregistrements.Where(ht => (string.IsNullOrEmpty(ht.sDateDeb) && string.IsNullOrEmpty(ht.sDateFin))
-                                                                                                                        || (!string.IsNullOrEmpty(ht.sDateDeb) && string.IsNullOrEmpty(ht.sDateFin) && BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATODate.Format.AAAAMMJJ) <= periodeCalcul.Debut.Value)
+                                                                                                                        || (!string.IsNullOrEmpty(ht.sDateDeb) && string.IsNullOrEmpty(ht.sDateFin) && BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATODate.Format.AAAAMMJJ) <= periodeCalcul.Fin.Value)
                                                                                                                         || (!string.IsNullOrEmpty(ht.sDateDeb) && !string.IsNullOrEmpty(ht.sDateFin)
                                                                                                                             && periodeCalcul.Chevaucher(new Periode(new DateTime?(BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATODate.Format.AAAAMMJJ)), new DateTime?(BRIDATODate.DateChaineVersDateTime(ht.sDateFin, BRIDATODate.Format.AAAAMMJJ))))));
 
