@@ -320,7 +320,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                          Where(r => r.idCtt == contrat.idId);
 
             // When the establishment has no hour settings, heuresParamsCalc is null, and the Join
-            // below would then fail.
+            // below then uses an empty set.
             heuresParams.TryGetValue(contrat.oEtablissement.idId, out var heuresParamsCalc);
 
             // For each hour type, the default hours come from the latest setting that takes effect
@@ -335,7 +335,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
             // hour count falls back to the default, and then to 0.
             var param = tableHeureContrat.enregistrements.Where(h => h.idCtt == contrat.idId &&
                         (h.sPeriode + "01").Parse("yyyyMMdd").Value.Equals(periodeCalcul.Debut.Value)).
-                        Join(heuresParamsCalc, hc => hc.idHe, th => th.Id,
+                        Join(heuresParamsCalc ?? Array.Empty<BRIDATOHeureParam>(), hc => hc.idHe, th => th.Id,
                         (hc, th) => new HeuresSupParam(th.IdHt,
                                                        th.Majoration ?? 0,
                                                        th.LibelleBul ?? "",
