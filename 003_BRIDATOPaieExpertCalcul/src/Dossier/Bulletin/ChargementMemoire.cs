@@ -799,7 +799,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                     // Reasons "043" and "038" date the computation from the exit date. The other
                     // branch needs a notification date.
-                    DateTime dateFinConnue = (contrat.sMotifFin == "043" || contrat.sMotifFin == "038") ? contrat.DateSortie.Value : contrat.DateNotifRupture.Value;
+                    DateTime dateFinConnue = (contrat.sMotifFin == "043" || contrat.sMotifFin == "038") && contrat.DateSortie != null ? contrat.DateSortie.Value : contrat.DateNotifRupture.Value;
 
                     // For reasons "087" and "088" without the more favourable indemnity, 220 and
                     // 221 are stored as 0 and the indemnity codes are not set.
@@ -1050,7 +1050,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                 memoire.Add(new MemoireBulletin(178, cpPartHorsTaux));
                 memoire.Add(new MemoireBulletin(179, cpPartTaux));
 
-                if (new string[] { "463a", "463b", "463c", "463d", "463e" }.Any(contrat.sCodePcs.Contains) || contrat.sCodePcs == "376g" && contrat.sCompltPcs == "38")
+                if (new string[] { "463a", "463b", "463c", "463d", "463e" }.Any(contrat.sCodePcs.ToLower().Contains) || contrat.sCodePcs.ToLower() == "376g" && contrat.sCompltPcs == "38")
                 {
                     int[] try855 = { 770, 776, 793, 796, 798, 799, 813 };
                     int[] try856 = try855.Concat(new int[] { 769 }).ToArray();
@@ -1065,7 +1065,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                         DateTime finPeriodeCalcul = periodeCalcul.Fin.Value;
 
                         int nbJoursOuvresTrimestre = new Periode(debutTrimestre, finPeriodeCalcul).NbJoursOuvres();
-                        int nbJoursOuvresPresence = new Periode(contrat.DateEntree > debutTrimestre ? contrat.DateEntree : debutTrimestre, contrat.DateSortie ?? finPeriodeCalcul).NbJoursOuvres();
+                        int nbJoursOuvresPresence = new Periode(contrat.DateEntree > debutTrimestre ? contrat.DateEntree : debutTrimestre, contrat.DateSortie != null && contrat.DateSortie.Value < finPeriodeCalcul ? contrat.DateSortie.Value : finPeriodeCalcul).NbJoursOuvres();
 
                         // The 520 minimum is prorated by working days of presence in the quarter.
                         // Example: 32 of 64 days gives 260. This is only done in the last month of
@@ -1123,7 +1123,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                             anneeFinTrimestre = dateReference.Year;
                         }
 
-                        DateTime finTrimestrePrecedent = new DateTime(anneeFinTrimestre, moisFinTrimestre, dateReference.Day);
+                        DateTime finTrimestrePrecedent = new DateTime(anneeFinTrimestre, moisFinTrimestre, DateTime.DaysInMonth(anneeFinTrimestre, moisFinTrimestre));
 
                         FichierBulletin bulletinCommissionsTrimestre = FichierBulletin.CreerFichierBulletinReel(cnx, activites.activites, new Periode(finTrimestrePrecedent.AddMonths(-2), finTrimestrePrecedent), true, try855);
                         double commissionsMoyennes = bulletinCommissionsTrimestre.Table.Enregistrements.Sum(lb => lb.rMt3) / 3;
