@@ -38,11 +38,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 // payment and both attachment dates, so several provident affiliations of the same
                 // period share one subject base instead of saving duplicates.
                 var baseAssujExistant = dBA.sCodeBa == "31" ? dicoBaCp.Keys.Where(ba => ba.idAp == baseAssuj.idAp && ba.idVer == baseAssuj.idVer && ba.dDateDebRatt == baseAssuj.dDateDebRatt && ba.dDateFinRatt == baseAssuj.dDateFinRatt).FirstOrDefault() : null;
-                // Once a definition with a code other than "31" is seen, the flag stays false for
-                // every later definition in this loop, because it is reassigned from its own
-                // previous value.
-                remonteAZero = remonteAZero && (dBA.sCodeBa == "31");                
-                var cplts = CreerListeCompBA(iaRegroupement, contratPaie, baseAssuj, dBA.sCodeCptBa, commentaires, remonteAZero);
+                // The zero mode applies only to definitions with code "31"; other definitions in
+                // this loop use the normal rules.
+                var remonteAZeroBa = remonteAZero && (dBA.sCodeBa == "31");                
+                var cplts = CreerListeCompBA(iaRegroupement, contratPaie, baseAssuj, dBA.sCodeCptBa, commentaires, remonteAZeroBa);
 
                 if (typeBaseCpltBA != 0 && cplts.FirstOrDefault() is BRIDATOEnrCplt_base_assujettie firstCplt)
                 {
@@ -58,7 +57,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 // The guard can never yield null, because the flag is only true when the code is
                 // "31"; contributions are therefore always computed and later read for the merge.
                 var cis = (existenceCotisationDejaCalculeExistant && dBA.sCodeBa != "31" ) ? null :
-                    CreerListeCotisIndiv(iaRegroupement, contratPaie, declCntCaisse, baseAssuj, dBA.sCodeCi, commentaires, remonteAZero);
+                    CreerListeCotisIndiv(iaRegroupement, contratPaie, declCntCaisse, baseAssuj, dBA.sCodeCi, commentaires, remonteAZeroBa);
 
                 // A base is saved only when it carries at least one component or contribution;
                 // otherwise nothing is written for this definition.
@@ -294,14 +293,14 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                                                     . Lignes pour le sous-organisme de prévoyance (affil paie trouvé pour l'affil prevoyance )
                                                     . Lignes articulés avec le mixte */
                                                 iaRegroupement.SpecifierFichierBulletin(fichierBulletin.Where(lb =>
-                                                    ((lb.idAff == 0 && !(lb.idRub >= 3100 && (!lb.idRub.In(4995, 4997) || (lb.idRub >= 6551 && lb.idRub <= 6555)))) || idAffPaie == lb.idAff || idCalEnfant.Contains(lb.idAff))
+                                                    ((lb.idAff == 0 && (!(lb.idRub >= 3100 && !lb.idRub.In(4995, 4997)) || (lb.idRub >= 6551 && lb.idRub <= 6555))) || idAffPaie == lb.idAff || idCalEnfant.Contains(lb.idAff))
                                                 ));
 
                                                 // When heading 2000 has a zero amount and the fund
                                                 // defines base "31" with contribution "059", the
                                                 // base is forced to type 23 and sent even at zero.
-                                                // If heading 2000 is absent, this line throws.
-                                                var controBAsaufRetraiteModeBase = fichierBulletin.Table.Enregistrements.Where(fb => fb.idRub == 2000).FirstOrDefault().rMt3 == 0 
+                                                // If heading 2000 is absent, the mode is not forced.
+                                                var controBAsaufRetraiteModeBase = fichierBulletin.Table.Enregistrements.Where(fb => fb.idRub == 2000).FirstOrDefault()?.rMt3 == 0 
                                                     && defsBA.Where(dBA => dBA.sCodeBa == "31" && dBA.sCodeCi == "059").Count()>0;
                                                 typeBaseCpltBA = (controBAsaufRetraiteModeBase) ? 23 : typeBaseCpltBA;
 
