@@ -342,7 +342,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
         {
             var dcc = donneesDsn.ContexteDossier.TableDeclarationContratCaisse.enregistrements.FirstOrDefault(
                 dcc1 => dcc1.idDc == declCaisse.idId &&
-                        (dcc1.sReference == reference && dcc1.sEntite == entite && dcc1.sTypePop == typePop));
+                        (dcc1.sReference == (declCaisse.sType != TypeCaisse.Carcicass.EnChaine() ? reference : "") && dcc1.sEntite == entite && dcc1.sTypePop == typePop));
             if (dcc == null)
             {
                 dcc = new BRIDATOEnrDeclaration_contrat_caisse
