@@ -94,7 +94,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 etabVLU = enregEtablissement.Where(e => e.sCode == itemParDossierVLU.sValeur).FirstOrDefault();
 
                 // L'etablissement VLU est différent de l'établissement déclarant
-                if (etabVLU.idId != etab.idId)
+                if (etabVLU != null && etabVLU.idId != etab.idId)
                 {
                     // Reference identifier of the third-party site: SIREN followed by NIC.
                     txt_idEtabRef = etabVLU.sSiren + etabVLU.sNic;
@@ -103,7 +103,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 
                     // Picks the in-period adhesion with the earliest membership date among those
                     // subject to a third-party administrator.
-                    usrrafVluId = listeAdhesions.Where(a => a.dDateAdhesion == listeAdhesions.Min(a2 => a2.dDateAdhesion)).FirstOrDefault().idId;
+                    usrrafVluId = listeAdhesions.Where(a => a.dDateAdhesion == listeAdhesions.Min(a2 => a2.dDateAdhesion)).FirstOrDefault()?.idId ?? 0;
                 }
             }
 
@@ -116,7 +116,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 List<BRIDATOEnrAdhesion> listeEtablissementa = adhsEtab.Where(eltab => eltab.sVie == VieCotisationTypeExtension.EnChaine(VieCotisationType.COTISE)).ToList();
                 var tableAdhLigneContrat = enregAdhesion_ligne.Where(lc => lc.iTaux > 0 || lc.iTauxTotal > 0);
 
-                List<BRIDATOEnrAdhesion> formuleTP = adhsEtab.Where(eltab => eltab.iIdOrgAdhesion > 0 && (eltab.sTypePopulationPerimetre == TypePopulationPerimetreTypeExtension.EnChaine(TypePopulationPerimetreType.TP_PP))).ToList();
+                List<BRIDATOEnrAdhesion> formuleTP = adhsEtab.Where(eltab => eltab.iIdOrgAdhesion > 0 && (eltab.sTypePopulationPerimetre == TypePopulationPerimetreTypeExtension.EnChaine(TypePopulationPerimetreType.TP_PP))).Except(listeEtablissementa).ToList();
                 listeEtablissementa.AddRange(formuleTP);
 
                 adhsEtab = listeEtablissementa;
@@ -146,7 +146,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                             decContratCaisse.idDc = ChargerDeclarationCaisse(dsn,
                                 ChargerEtablissement(enregEtablissement.Where(e => e.sCode == ParamDossier.ETABLISSEMENT_VLU).FirstOrDefault(), periodeCalcul),
                                 orgsPaie,
-                                adhsEtab.Where(aef => aef.bAdminTiersAssuje).FirstOrDefault()).idId;
+                                adhsEtab.Where(aef => aef.bAdminTiersAssuje).FirstOrDefault())?.idId ?? decContratCaisse.idDc;
 
                         // The old label is kept only for retirement funds; every other type gets
                         // an empty string.
