@@ -136,9 +136,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                             sInsee = lb.Insee
                         }).ToArray());
 
-                        // Summed over every non-300 contract on each pass of the
-                        // regularisation-period loop, so each bordereau gets its own 995 line
-                        // computed from all contracts.
+                        // Summed over every non-300 contract, and written only on the
+                        // current-period bordereau (empty key), so the 995 line computed from all
+                        // contracts is declared once.
                         double assietteExceptionelle = 0.0;
 
                         // les parts patronales taxées à 0,09 %
@@ -146,7 +146,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                         {
                             assietteExceptionelle += this.CalculerTaxeApp(periodeCalcul, etab, contrat);
                         }
-                        if (assietteExceptionelle > 0.0)
+                        if (string.IsNullOrEmpty(sPeriodeRegul) && assietteExceptionelle > 0.0)
                         {
                             BRIDATOEnrCotisation_agregee cotiAgre = new BRIDATOEnrCotisation_agregee()
 
