@@ -365,10 +365,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             foreach (var taxe in enregTaxe.Where(t => t.idEtab == etabPaie.idId))
             {
                 var assujFiscal = RecupererOuCreerAssujettissementFiscal(taxe, periodeCalcul, etabPaie);
-                // An empty code comes from a rubric not handled in the code mapping, and it ends
-                // the whole loop, so taxes after it for this establishment are not saved.
+                // An empty code comes from a rubric not handled in the code mapping, and only
+                // that tax is skipped; later taxes for this establishment are still saved.
                 if (assujFiscal.sCode == "")
-                    return;
+                    continue;
 
                 donneesDsn.ContexteDossier.TableAssujettissementFiscal.SauvegardeEnregistrement(assujFiscal);
             }
