@@ -232,8 +232,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 
         private void ChargerPreavis(BRIDATOEnrDsn dsn, BRIDATOEnrContrat cttPaie)
         {
-            // This block is built only for Null and exhaustive corrective declarations.
-            if (!dsn.sNature.In(NatureDsnExtension.EnChaine(NatureDsn.Neant), NatureDsnExtension.EnChaine(NatureDsn.CorrectiveExhaustive)))
+            // Null declarations carry no notice periods, so this block is not built for them.
+            if (dsn.sNature == NatureDsnExtension.EnChaine(NatureDsn.Neant))
             {
                 return;
             }
