@@ -285,6 +285,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                     throw new BRIDATOException("Aucun organisme MSA de renseigné");
 
                 var declCntCaisse = ObtenirDeclarationContratCaisseDepuisAdhesion(adh);
+                if (declCntCaisse == null)
+                    throw new BRIDATOException($"Aucune caisse lié a l'adhésion '{adh.sLibelle}'. Veuillez vérifier le contrat '{declContrat.sNumero}' dans l'organisme MSA.");
 
                 affilImport = new BRIDATOEnrAffiliation_prev()
                 {
