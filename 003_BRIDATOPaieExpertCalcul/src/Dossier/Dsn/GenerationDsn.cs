@@ -226,7 +226,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
       {
         dsnSuperviseur.Etat = BRIDATOEnrDonnees_superviseur_dsn.EtatDsn.ErreurGeneration;
         // The new error is placed ahead of any earlier comment.
-        dsnSuperviseur.sCommentaire = "Erreur lors de la génération de la DSN : " + e.Message + "\r\n" + dsnSuperviseur.sCommentaire.Trim();
+        dsnSuperviseur.sCommentaire = "Erreur lors de la génération de la DSN : " + e.Message + "\r\n" + dsnSuperviseur.sCommentaire?.Trim();
         // This save happens before rethrowing, because the caller's own save is skipped when the
         // exception propagates.
         tableDsnSuperviseur.SauvegardeEnregistrement(dsnSuperviseur);
