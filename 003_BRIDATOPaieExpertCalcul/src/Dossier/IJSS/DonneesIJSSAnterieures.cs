@@ -120,8 +120,8 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.IJSS
                 new[] { 2100 });
 
             // Migrated lines are kept only when the 3-month window starts in January or the line
-            // falls in a later year than the window start. BaseCotis6Mois below reuses the 3-month
-            // start for this test.
+            // falls in a later year than the window start. BaseCotis6Mois below applies the same
+            // test to the 6-month start.
             NbHeures3Mois = fbB6.Table.Enregistrements.Where(lb => (!lb.bMigration ||
                 (periode3DerniersMois.Debut.Value.Month == 1 || lb.dDateFin.DateChaineVersDateTime().Year > periode3DerniersMois.Debut.Value.Year))
                 && periode3DerniersMois.Contenir(lb.dDateFin.DateChaineVersDateTime())).Sum(lb => lb.rMt1);
@@ -129,7 +129,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.IJSS
             // migrated lines are included.
             NbHeures12Mois = fbB6.Table.Enregistrements.Sum(lb => lb.rMt1);
             BaseCotis6Mois = fbB7.Table.Enregistrements.Where(lb => (!lb.bMigration ||
-                (periode3DerniersMois.Debut.Value.Month == 1 || lb.dDateFin.DateChaineVersDateTime().Year > periode3DerniersMois.Debut.Value.Year))
+                (periode6DerniersMois.Debut.Value.Month == 1 || lb.dDateFin.DateChaineVersDateTime().Year > periode6DerniersMois.Debut.Value.Year))
                 && periode6DerniersMois.Contenir(lb.dDateFin.DateChaineVersDateTime())).Sum(lb => lb.rMt1);
             BaseCotis12Mois = fbB7.Table.Enregistrements.Sum(lb => lb.rMt1);
 
