@@ -165,7 +165,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.IJSS
                     // With no processed record yet, Maladie assumes 3 waiting days and every other
                     // type assumes none. For example, 10 days of absence give 7 indemnified days.
                     ijss.NbJoursCarence = (typeIJSS == TypeIJSS.Maladie) ? 3 : 0;
-                    ijss.NbJoursIndemises = ijss.NbJoursAbs - ijss.NbJoursCarence;
+                    ijss.NbJoursIndemises = Math.Max(0, ijss.NbJoursAbs - ijss.NbJoursCarence);
                 }
 
                 retour.Add(ijss);
