@@ -134,9 +134,15 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.FicheParametrageOC
               var tPdf = creerFichierPdf(f);
 
               Task[] listeTaches = { tXml, tPdf };
-              // WaitAll also throws when either task faults or is cancelled, which sends control
-              // to the per-sheet handler before any report is deleted.
-              Task.WaitAll(listeTaches, cancellationToken);
+              // WaitAll throws when either task faults or is cancelled; only an XML failure is sent
+              // to the per-sheet handler, before any report is deleted.
+              try
+              {
+                Task.WaitAll(listeTaches, cancellationToken);
+              }
+              catch (AggregateException) when (tXml.Status == TaskStatus.RanToCompletion)
+              {
+              }
 
               if (cancellationToken.IsCancellationRequested)
               {
@@ -160,7 +166,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.FicheParametrageOC
               new BRIDATO.PaieExpert.Metier.BRIDATOMetierPaieSuperviseur(cnxDia).AffecterFicheParamDispo(cnxDia.adresseEnCours.idId, true);
 
               // The PDF is optional: a failed or null PDF still leaves the XML stored.
-              if (tPdf.Exception == null && tPdf.Result != null)
+              if (tPdf.Status == TaskStatus.RanToCompletion && tPdf.Result != null)
               {
                 crit.Remove("IMPORTE");
                 metierGed.AjouterRapportFicheParam(tPdf.Result, crit, cnxDia.adresseEnCours.idId);
