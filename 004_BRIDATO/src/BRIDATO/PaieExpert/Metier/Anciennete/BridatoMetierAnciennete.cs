@@ -111,6 +111,7 @@ namespace BRIDATO.PaieExpert.Metier.Anciennete
 					if(ancsSal.Count() < listeTypeAncDSN.Count)
 					{
 						AjouterAnciennetesAuto(idSal, ctt.idId, ctt.dDateEntree, ancsEnr);
+						ancsSal = AffecterAnciennetesComplets(tableAnciennete.RecupererParFiltre(new BRIDATOEnrAnciennete[]{new BRIDATOEnrAnciennete(){idCtt = ctt.idId}}));
 						ancsEnr = ancsSal.Where(anc => anc.idCtt == ctt.idId && (!exclureTypesAPI || anc.sType.In(listeTypeAncDSN.Select(typeAnc => typeAnc.Key).ToArray()))).ToArray();
 					}
 					else
@@ -199,6 +200,8 @@ namespace BRIDATO.PaieExpert.Metier.Anciennete
 					idSal = salarieID,
 					idCtt = contratID
 				}).ToList();
+			if (anciennetes.Count == 0)
+				return;
 			var contrat = new BRIDATOMetierContrat(cnxDia).RecupererContratEnEntite(contratID);
 			var ancs_contrat = CalculerAncs(anciennetes.ToArray(), contrat, salarieID, bRecupAncienneteChange: true, exclureTypesAPI: false);
 			SauvegarderAnciennete(ancs_contrat);
