@@ -76,11 +76,15 @@ namespace BRIDATO.PaieExpert.Metier {
         }
         
         /// <summary>
-        /// The code is built from the current number of grids plus one. Example: 4 existing grids
-        /// give "ANC5".
+        /// The code is built from the current number of grids plus one, moving up until no grid
+        /// uses it. Example: 4 existing grids give "ANC5" when that code is free.
         /// </summary>
         private string CreerCodeGrille() {
-            return ("ANC" + (this.tableGrille.RecupererTous().Length + 1).ToString());
+            int numero = this.tableGrille.RecupererTous().Length + 1;
+            while (this.tableGrille.SelectUnEnregistrement("ANC" + numero.ToString()) != null) {
+                numero++;
+            }
+            return ("ANC" + numero.ToString());
         }
         
         /// <summary>
@@ -327,9 +331,8 @@ namespace BRIDATO.PaieExpert.Metier {
             }
             // Heures contingentees de l'entreprises
             BRIDATOEnrHeures_contingentees entreprise = this.tableHCont.RecupererEntreprise();
-            // entreprise is dereferenced here without a check, so a company record must exist at
-            // this point.
-            if (entreprise.rContingent.HasValue && (entreprise.rContingent != 0)) {
+            // A missing company record moves on to the next level.
+            if ((entreprise != null) && entreprise.rContingent.HasValue && (entreprise.rContingent != 0)) {
                 return entreprise.rContingent;
             }
             // Valeurs conventionnelles
