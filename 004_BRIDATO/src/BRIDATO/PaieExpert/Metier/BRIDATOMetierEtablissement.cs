@@ -282,7 +282,7 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 // Shorter values keep the whole string as SIREN only when it is 9 characters or
                 // fewer; anything between 10 and 13 characters leaves both codes empty.
-                etablissement.sSiren = adrDossier.sSiret.Length <= 9 ? adrDossier.sSiret : "";
+                etablissement.sSiren = adrDossier.sSiret?.Length <= 9 ? adrDossier.sSiret : "";
                 etablissement.sNic = "";
             }
 
