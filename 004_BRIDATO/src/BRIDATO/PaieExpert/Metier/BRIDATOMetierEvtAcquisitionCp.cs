@@ -114,15 +114,14 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 foreach (var evtAcquisitionCpCommunEtab in listeEvtsAcquisitionCpFinale)
                 {
-                    // Every line starts as a common-establishment line dated with the requested
-                    // period, whatever date its source row carries; the establishment overrides
-                    // below only replace id, rate and idEtab.
+                    // Every line starts as a common-establishment line carrying the date of its
+                    // source row; the establishment overrides below replace id, rate, date and idEtab.
                     listeEvtsAcquisitionCp.Add(new BRIDATOEvtAcquisitionCp()
                     {
                         idId = evtAcquisitionCpCommunEtab.idId,
                         idEtab = ETABLISSEMENT_COMMUN,
-                        sDate = periode,
-                        TauxParDefaut = listeEvtsAcquisitionCpCommunFinale.FirstOrDefault(c => c.sEtCode == evtAcquisitionCpCommunEtab.sEtCode).rTaux,
+                        sDate = evtAcquisitionCpCommunEtab.sDate,
+                        TauxParDefaut = listeEvtsAcquisitionCpCommunFinale.FirstOrDefault(c => c.sEtCode == evtAcquisitionCpCommunEtab.sEtCode)?.rTaux ?? evtAcquisitionCpCommunEtab.rTaux,
                         rTaux = evtAcquisitionCpCommunEtab.rTaux,
                         sEtCode = evtAcquisitionCpCommunEtab.sEtCode,
                         LibelleMotif = listeTypeEvtFinale.FirstOrDefault(c => c.sCode == evtAcquisitionCpCommunEtab.sEtCode)?.sLibelle
@@ -157,6 +156,7 @@ namespace BRIDATO.PaieExpert.Metier
                 {
                     evtAcquisitionCp.idId = enrEvtAcquisitionEtab.idId;
                     evtAcquisitionCp.rTaux = enrEvtAcquisitionEtab.rTaux;
+                    evtAcquisitionCp.sDate = enrEvtAcquisitionEtab.sDate;
                     evtAcquisitionCp.idEtab = enrEvtAcquisitionEtab.idEtab;
                 }
             }
