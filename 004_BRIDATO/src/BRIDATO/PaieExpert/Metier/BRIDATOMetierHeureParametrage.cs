@@ -230,9 +230,8 @@ namespace BRIDATO.PaieExpert.Metier
                 double? valeurConvention = estMajoration ? valeurConv.TxSal : valeurConv.MtSal;
                 double? valeurParam = estMajoration ? heureParam.rMajoration : heureParam.rContingent;
                 // The convention value becomes the maximum only when the parameter itself has no
-                // value. If the convention has a value and the parameter also has one, the maximum
-                // stays null and the check below returns false.
-                maximum = valeurConvention.HasValue && !valeurParam.HasValue ? valeurConvention : null;
+                // value. When the parameter has a value, that value is the maximum.
+                maximum = valeurParam ?? valeurConvention;
             }
             else
             {
