@@ -206,14 +206,13 @@ namespace BRIDATO.PaieExpert.Metier
         DateTime dateTime4 = dateTime1;
         DateTime dateTime5 = dateTime2;
         int num = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
-        // Days before the entry date are skipped. The exit date shortens the range only when it
-        // lies strictly inside it.
+        // Days before the entry date are skipped. Days after the exit date are skipped.
         if (BRIDATODate.DateValide(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) && BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) > dateTime1)
           dateTime4 = BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD);
         if (BRIDATODate.DateValide(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD))
         {
           DateTime dateTime6 = BRIDATODate.DateChaineVersDateTime(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD);
-          if (dateTime6 < dateTime5 && dateTime6 > dateTime4)
+          if (dateTime6 < dateTime5)
             dateTime5 = dateTime6;
         }
         BRIDATOEnrHeures_theorique[] heursTheoriques = this.metierHrsTheo.RecupererHeuresTheoriques(contrat.idId, contrat.oEtablissement.idId);
@@ -255,8 +254,8 @@ namespace BRIDATO.PaieExpert.Metier
     {
       DateTime? dateTime1 = BRIDATODate.DateChaineVersDateTimeNullable(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
       DateTime? dateTime2 = BRIDATODate.DateChaineVersDateTimeNullable(dateFin, BRIDATODate.Format.YYYY_MM_DD);
-      // The null check is on the strings, so an unparsable non-null date still reaches .Value.
-      return dateDebut != null && dateFin != null ? this.CalculerHeuresEffectuees(contratId, dateTime1.Value, dateTime2.Value).Item1 : 0.0;
+      // An empty or unparsable date gives zero.
+      return dateTime1.HasValue && dateTime2.HasValue ? this.CalculerHeuresEffectuees(contratId, dateTime1.Value, dateTime2.Value).Item1 : 0.0;
     }
 
     public (double DureeHeures, double DureeHeuresPublicFragile, int NbJoursTravailles) CalculerDureeHeuresEvt(
