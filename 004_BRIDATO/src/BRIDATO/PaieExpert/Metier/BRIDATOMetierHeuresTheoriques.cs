@@ -279,18 +279,21 @@ namespace BRIDATO.PaieExpert.Metier
             }
 
             var idHtheo = 0;
-            // Defaults are copied by position: the n-th default record goes to heures[n]. Only the
-            // flag that is missing from the input is overwritten.
+            // Defaults are copied by day: each default record goes to the input entries with the
+            // same iJour. Only the flag that is missing from the input is overwritten.
             foreach (var enr in heuresDefautEtab)
             {
-                if (!ChomeHebdo)
+                foreach (var heure in heures.Where(h => h.iJour == enr.iJour))
                 {
-                    heures[idHtheo].bChomeHebdo = enr.bChomeHebdo;
-                }
+                    if (!ChomeHebdo)
+                    {
+                        heure.bChomeHebdo = enr.bChomeHebdo;
+                    }
 
-                if (!ReposHebdo)
-                {
-                    heures[idHtheo].bReposHebdo = enr.bReposHebdo;
+                    if (!ReposHebdo)
+                    {
+                        heure.bReposHebdo = enr.bReposHebdo;
+                    }
                 }
 
                 idHtheo++;
