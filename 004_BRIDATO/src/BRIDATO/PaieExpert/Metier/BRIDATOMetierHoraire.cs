@@ -991,14 +991,16 @@ namespace BRIDATO.PaieExpert.Metier
                 this.SupprimerDesHoraireCtt(tabASuppr.Select(element => element.idId).ToArray());
             }
 
+            // Ajouter les liaisons en fonctions des id de contrat passé en parametre.
+            BRIDATOHoraireContrat[] horairesCttAjoutes = this.SauvegarderDesHorairesContratAvecListeContrat(idHor, tabIdCttAAjouter).
+                Select(enr => new BRIDATOHoraireContrat(enr)).
+                ToArray();
+
             // Removing links can leave a custom schedule unused, so such schedules are deleted
             // here. This also recreates the default schedule and reattaches orphans.
             this.SupprimerHorairesPersoInutiles();
 
-            // Ajouter les liaisons en fonctions des id de contrat passé en parametre.
-            return this.SauvegarderDesHorairesContratAvecListeContrat(idHor, tabIdCttAAjouter).
-                Select(enr => new BRIDATOHoraireContrat(enr)).
-                ToArray();
+            return horairesCttAjoutes;
         }
 
         public void MettreAJourHoraires(BRIDATOEnrHoraire[] tousLesHoraires)
