@@ -58,7 +58,9 @@ namespace BRIDATO.PaieExpert.Metier
             BRIDATOTableWuser_droit tabMtfAutorise = new BRIDATOTableWuser_droit(cnx);
 
             tabMtfAutorise.SQLSelectEnregistrements(new[] {new BRIDATOEnrWuser_droit() {
-                sCode = enrMotif.sCode
+                iType = -1, // MOTIFABS
+                sCode = enrMotif.sCode,
+                idWuser = 0
             } }, "", "");
 
             var enrSupp = tabMtfAutorise.enregistrements.First();
