@@ -1725,6 +1725,7 @@ namespace BRIDATO.PaieExpert.Metier
 			enrBase.idId = enr.idId;
 			enrBase.idEtab = enr.idEtab;
 			enrBase.idRub = enr.idRub;
+			enrBase.sPeriode = enr.sPeriode;
 			enrBase.sMotif = enr.sMotif;
 			// Rubrique 4922 is always stored as assujetti, whatever the caller sent.
 			// MettreAJourTaxesOrganismes enforces the same rule on existing rows.
