@@ -463,11 +463,15 @@ public class BRIDATOMetierParamEvenement : BRIDATOMetierPaieExpert
             paramEvt.CopierValeursVersEnr(ref enr);
 
             // The existing id is reused only when the etab matches, so the row is updated in
-            // place. When it falls back to company-wide rows, idId keeps the value copied from the
-            // input, so the company-wide rows are not overwritten with etab values.
+            // place. When it falls back to company-wide rows, idId is reset so new etab rows are
+            // created and the company-wide rows are not overwritten with etab values.
             if (paramEvt.idEtab == enrAtEnBase.idEtab)
             {
                 enr.idId = enrAtEnBase.idId;
+            }
+            else
+            {
+                enr.idId = 0;
             }
 
             enr.sEtCode = enrAtEnBase.sEtCode;
@@ -495,10 +499,9 @@ public class BRIDATOMetierParamEvenement : BRIDATOMetierPaieExpert
         enrsParamEvtsDossier ??= tableParamEvenement.RecupererTous();
 
         var evtsTypesCommuns = tableEvtTypeCommun.RecupererTous();
-        // A dossier parameter is obsolete when no shared type has its type code. That covers
-        // family-level parameters whose code is empty or "0" when no shared type carries that
-        // code.
-        var paramEvtsObsoletes = enrsParamEvtsDossier.Where(p => !evtsTypesCommuns.Any(eT => eT.sCode == p.sEtCode)).ToArray();
+        // A dossier parameter is obsolete when no shared type has its type code. Family-level
+        // parameters, whose code is empty or "0", are never treated as obsolete.
+        var paramEvtsObsoletes = enrsParamEvtsDossier.Where(p => !string.IsNullOrWhiteSpace(p.sEtCode) && p.sEtCode != "0" && !evtsTypesCommuns.Any(eT => eT.sCode == p.sEtCode)).ToArray();
         if (paramEvtsObsoletes.Length == 0)
             return;
 
@@ -877,10 +880,10 @@ public class BRIDATOMetierParamEvenement : BRIDATOMetierPaieExpert
             }
             int[] idsPourMiseAJour = enrsParamEvtsDossierParamDoss.Select(enr => enr.idId).ToArray();
 
-            // The saved records are followed by the input records that have the same ids, so the
-            // returned array can hold each refreshed record twice.
+            // The saved records are followed by the input records that were not saved, so the
+            // returned array holds each record once.
             enrsParamEvtsDossier = tableParamEvenement.SauvegardeEnregistrements(enrsParamEvtsDossierParamDoss.ToArray())
-                                            .Concat(enrsParamEvtsDossier.Where(enr => idsPourMiseAJour.Contains(enr.idId))).ToArray();
+                                            .Concat(enrsParamEvtsDossier.Where(enr => !idsPourMiseAJour.Contains(enr.idId))).ToArray();
 
             // A single version row is kept: the first existing one is updated, or a new one is
             // created.
@@ -1009,7 +1012,7 @@ public class BRIDATOMetierParamEvenement : BRIDATOMetierPaieExpert
 
         var idsParamsEvtDossierSauvegardes = desc.Select(enr => enr.idId).ToArray();
         return tableParamEvenement.SauvegardeEnregistrements(desc.ToArray()).
-                Concat(paramEvtsDossier.Where(enr => idsParamsEvtDossierSauvegardes.Contains(enr.idId))).ToArray();
+                Concat(paramEvtsDossier.Where(enr => !idsParamsEvtDossierSauvegardes.Contains(enr.idId))).ToArray();
     }
 
     internal void CreerParamEvtParDefautCPPourDossierAvecEtabUnique(BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement[] etabsDuDossier = null)
