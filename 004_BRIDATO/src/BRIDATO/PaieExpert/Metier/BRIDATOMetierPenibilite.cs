@@ -61,7 +61,7 @@ namespace BRIDATO.PaieExpert.Metier
 
         public void SauvegarderPenibilite(BRIDATOPenibilite penibilite)
         {
-            SauvegarderPenibilites(new BRIDATOPenibilite[] { penibilite });
+            tablePenibilite.Sauvegarder(new BRIDATOPenibilite[] { penibilite });
         }
 
         /// <summary>
