@@ -50,7 +50,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
             var c = metierContrat.RecupererContratEnEntite(idCtt);
 
-            return metierParamEvenement.RecupererParamEvenementsSelonEtab(c.idIdEtablissement).FirstOrDefault(p => p.sEtCode == CODE_RTT_JOURS).iDebPerForfait;
+            return metierParamEvenement.RecupererParamEvenementsSelonEtab(c.idIdEtablissement).FirstOrDefault(p => p.sEtCode == CODE_RTT_JOURS)?.iDebPerForfait ?? 1;
         }
 
         public BRIDATOEnrRtt_suivi[] RecupererRttSuivis(int[] cttId)
@@ -192,6 +192,10 @@ namespace BRIDATO.PaieExpert.Metier
             if (pEvenement != null)
             {
                 periodeAnalyse = new DateTime(periode.Year, Math.Max(1, pEvenement.iDebPerForfait), 1);
+                if (periodeAnalyse > periode)
+                {
+                    periodeAnalyse = periodeAnalyse.AddYears(-1);
+                }
             }
 
             return metierValeurAnterieureSaisie.CalculerSoldeReposEtCumulJrsAvecPeriodesAnterieures(ctt.idId, periode, periodeAnalyse);
@@ -310,7 +314,7 @@ namespace BRIDATO.PaieExpert.Metier
                     var dteFin = evtTvl.DateFin > periodeRefFin ? periodeRefFin : evtTvl.DateFin;
                     NbJrsFerieTvl += (dteFin - dteDeb).Days + 1;
 
-                    if (dteDeb >= periodePaie && dteFin >= finPeriodePaie)
+                    if (dteDeb >= periodePaie && dteFin <= finPeriodePaie)
                     {
                         NbJrsFerieTvlVerifEntree += (dteFin - dteDeb).Days + 1;
                     }
@@ -497,7 +501,7 @@ namespace BRIDATO.PaieExpert.Metier
             if (contrats.Any())
             {
                 // Lire les enrgistrements de la table Rtt_Suivis pour la période en cours.
-                var periodeChaine = BRIDATODate.DateTimeVersDateChaine(RecupererPeriodePaie(), BRIDATODate.Format.YYYYMMDD01);
+                var periodeChaine = BRIDATODate.DateTimeVersDateChaine(RecupererPeriodePaie(), BRIDATODate.Format.YYYYMM);
 
                 foreach (var contrat in contrats)
                 {
@@ -577,8 +581,8 @@ namespace BRIDATO.PaieExpert.Metier
                 throw new BRIDATOException("Suivi des RTT invalide");
             }
 
-            // An existing record is returned unchanged. Otherwise a new record keyed by the given
-            // Id, for the current period, is created for saving.
+            // The existing record is used. Otherwise a new record keyed by the given Id, for the
+            // current period, is created. The edited acquired rest is copied in for saving.
             var enr = tableRttSuivi.SelectUnEnregistrement(suivi.Id);
             if (enr == null)
             {
@@ -589,6 +593,8 @@ namespace BRIDATO.PaieExpert.Metier
                     sPeriode = RecupererPeriodePaieChaine()
                 };
             }
+
+            enr.rReposAcquis = suivi.ReposAcquis;
 
             return enr;
         }
