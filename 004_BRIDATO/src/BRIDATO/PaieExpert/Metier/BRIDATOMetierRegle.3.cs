@@ -17,11 +17,10 @@ namespace BRIDATO.PaieExpert.Metier
         {
             if (idCtt != 0)
             {
-                // Grouping by idReg never yields an empty group, so the Any filter keeps every
-                // rule id that has at least one contract link; a rule linked to several contracts
-                // is not excluded despite the variable name.
+                // Grouping by idReg keeps only rule ids that have exactly one contract link; a
+                // rule linked to several contracts is excluded.
                 IEnumerable<int> listeIdCttSolo = from rc in this.tableRegleCtt.RecupererTous().GroupBy(rc => rc.idReg)
-                                                  where rc.Any()
+                                                  where rc.Count() == 1
                                                   select rc.Key;
 
                 // With a contract id, the establishment id is ignored; the contract filter takes
@@ -252,12 +251,12 @@ namespace BRIDATO.PaieExpert.Metier
         public BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable RecupererBaremeLegalAnNourriture()
         {
             var periodeEnCours = this.RecupererPeriodePaie();
-            // Code 6 holds the meal-benefit rate. The month bound is compared independently of the
-            // year, so for a period in March 2024 an entry from November 2023 is excluded.
+            // Code 6 holds the meal-benefit rate. The most recent entry not after the period is
+            // kept, so for a period in March 2024 an entry from November 2023 is eligible.
             var result = this.tableVariable.RecupererTous()
-                .Where(c => c.iCode == 6 && c.iAnnee <= periodeEnCours.Year && c.iMois <= periodeEnCours.Month)
+                .Where(c => c.iCode == 6 && (c.iAnnee < periodeEnCours.Year || (c.iAnnee == periodeEnCours.Year && c.iMois <= periodeEnCours.Month)))
                 .OrderByDescending(c => c.iAnnee)
-                .ThenBy(c => c.iMois)
+                .ThenByDescending(c => c.iMois)
                 .FirstOrDefault();
             return result;
         }
