@@ -111,14 +111,14 @@ namespace BRIDATO.PaieExpert.Metier
 
         if (enrRegle.reglesCalcul.Length > 0)
         {
-          // FirstOrDefault may give null, and its components are read before the null test below,
-          // so a rule with no calculation of type component or rule fails here.
+          // FirstOrDefault may give null when no calculation is of type component or rule; its
+          // components are then not read.
           var regleDeType1ou3 = enrRegle.reglesCalcul
               .FirstOrDefault(r => r.iType == (int)TypeRegleCalculComposition.eEltComposant
                                 || r.iType == (int)TypeRegleCalculComposition.eRegleCalcul);
 
-          var composants = regleDeType1ou3.eltsComposant;
-          if (composants.Length > 0 && regleDeType1ou3 != null)
+          var composants = regleDeType1ou3?.eltsComposant;
+          if (regleDeType1ou3 != null && composants.Length > 0)
           {
             composantTrouve = true;
             composantADetecter = composants[0];
@@ -155,19 +155,19 @@ namespace BRIDATO.PaieExpert.Metier
 
       var regleFraisProForfait = regle.iFamille == FAMILLE_FP_FORFAIT;
 
-      if (regleFraisProForfait ? IdentifierFraisProSansValeur(regle) : IdentifierRegleSansMontant(regle))
+      if ((regleFraisProForfait ? IdentifierFraisProSansValeur(regle) : IdentifierRegleSansMontant(regle)) &&
+          regle.reglesCalcul.Length > 0 && regle.reglesCalcul[0].eltsComposant.Length > 0)
       {
         // Rule with no amount or no value: its only entered reference is deleted with it. The
-        // index [0][0] assumes the check above found a component; on the forfait path it can also
-        // pass when no calculation rule exists at all.
+        // index [0][0] is read only when the first calculation rule has a component; on the forfait
+        // path the check above can also pass when no calculation rule exists at all.
         tableReferenceDossier.DeleteEnregistrement(regle.reglesCalcul[0].eltsComposant[0].idRef);
       }
 
       // For a mandatory rule of type 2, the scale named by the second calculation rule is deleted
-      // too. Only the first calculation rule is checked for components; the second is indexed as
-      // given.
+      // too. The second calculation rule is checked for components before it is indexed.
       if (regle.iFamille == (int)COD_REGLE_FAMILLE.eRFObligatoire && regle.iType == 2 &&
-          regle.reglesCalcul.Length > 1 && regle.reglesCalcul[0].eltsComposant.Length > 0 &&
+          regle.reglesCalcul.Length > 1 && regle.reglesCalcul[1].eltsComposant.Length > 0 &&
           !string.IsNullOrEmpty(regle.reglesCalcul[1].eltsComposant[0].sGriCode))
       {
         var metierGrille = new BRIDATOMetierGrille(cnxDia);
