@@ -75,6 +75,7 @@ namespace BRIDATO.PaieExpert.Metier
                         // idId is reset to 0 so the parameter is saved as a new row.
                         if (regle.iFamille != 32)
                         {
+                            tableEltRegleParam.DeleteEnregistrements(regParamsExisants.Where(enr => enr.idId == eltRegleParam.idId).ToArray());
                             tableColonneTraitementsMensuels.DeleteEnregistrements(tableColonneTraitementsMensuels.RecupererParReferences(new int[] { eltRegleParam.idRef }));
                             tableReference.DeleteEnregistrements(tableReference.RecupererParListeCles(new int[] { eltRegleParam.idRef }));
                             eltRegleParam.idId = 0;
