@@ -302,7 +302,11 @@ namespace BRIDATO.PaieExpert.Metier
             if (regle.reglesCalcul != null && regle.reglesCalcul.Any())
             {
                 foreach (var elt in regle.reglesCalcul)
+                {
                     elt.idReg = idReg;
+                    // saved as a new row, the old rows of this rule being deleted above
+                    elt.idId = 0;
+                }
                 tableEltRegleCalcul.SauvegarderEltsRegleCalcul(regle.reglesCalcul);
             }
 
