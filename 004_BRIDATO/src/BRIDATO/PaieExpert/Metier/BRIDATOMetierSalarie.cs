@@ -71,6 +71,10 @@ namespace BRIDATO.PaieExpert.Metier
         public BRIDATOSalarie RecupererSalarieEnObjet(int idSal)
         {
             BRIDATOEnrSalarie enrSalarie = tableSalarie.SelectUnEnregistrement(idSal);
+            if (enrSalarie == null)
+            {
+                return null;
+            }
 
             return ConvertirEnrsSalariesEnEntiteEtAffecterCtts(new[] { enrSalarie })?.FirstOrDefault();
         }
@@ -792,7 +796,7 @@ namespace BRIDATO.PaieExpert.Metier
                 nbContratsNonSortis++;
             }
 
-            if (nbContratsNonSortis > 1)
+            if (nbContratsNonSortis > 0)
             {
                 throw new Exception("Impossible de supprimer ce salarié, ce dernier possède encore des contrats actifs.");
             }
@@ -1115,7 +1119,7 @@ namespace BRIDATO.PaieExpert.Metier
                 // For example, civility "01" must go with a NIR starting with "1". The check
                 // applies only to French nationality and to civility codes of at least two
                 // characters.
-                if (salarie.sTitre.Length >= 2 &&
+                if (salarie.sTitre?.Length >= 2 &&
                     salarie.sTitre.Substring(1, 1) != salarie.sNir.Substring(0, 1))
                     listeErreurs.Add(new BRIDATOMetierPaieExpert.Erreur("Le numéro de sécurité sociale est incohérent avec la civilité du salarié", "sNir"));
             }
