@@ -70,12 +70,14 @@ namespace BRIDATO.PaieExpert.Metier
             var eCorresp = tCorresp.RecupererCorrespondant(dirigeant.oCorresp.idId);
             // The signatory's name is built as the contact's last name, a space, then the first
             // name, for example "Nom Prenom". The function label is used as the title.
-            var signataire = new BRIDATOSignataire
+            var nomPrenom = eCorresp.sNom+" "+ eCorresp.sPrenom;
+            var signataire = RecupererSignatairesSurEtab(idEtab).FirstOrDefault(s => s.sNomPrenom == nomPrenom)
+                ?? new BRIDATOSignataire
             {
                 idEtab = idEtab,
-                sNomPrenom = eCorresp.sNom+" "+ eCorresp.sPrenom,
-                sQualite = dirigeant.oFonction.sLibelle
+                sNomPrenom = nomPrenom
             };
+            signataire.sQualite = dirigeant.oFonction.sLibelle;
             SauvegarderSignataire(signataire);
         }
 
