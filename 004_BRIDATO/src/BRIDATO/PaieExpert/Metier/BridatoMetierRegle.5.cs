@@ -404,7 +404,7 @@ namespace BRIDATO.PaieExpert.Metier
                 // Only the MT_SAL element of this type is text-typed; base and value stay amounts.
                 case (int)ENTypeChoix.CATEGORIE_MENSUEL:
                     bool baseSal = eltRegleParam.sEltVar == "BASE_SAL";
-                    bool txSal = eltRegleParam.sEltVar == "TAUX_SAL";
+                    bool txSal = eltRegleParam.sEltVar == "TX_SAL";
                     bool mtSalCat = eltRegleParam.sEltVar == "MT_SAL";
                     if (baseSal)
                     {
