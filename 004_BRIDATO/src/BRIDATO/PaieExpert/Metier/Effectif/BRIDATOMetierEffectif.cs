@@ -230,7 +230,7 @@ namespace BRIDATO.PaieExpert.Metier.Effectif
             if (effectifs.Any())
                 return;
 
-            BRIDATOEnrEffectif_annuel enrEffectifAnnuel = new BRIDATOEnrEffectif_annuel() { idEtab = 0, sDateAnnee = annee, rValSsCalcul = 0, rValSsSaisie = 0, rValGlobalCalcul = 0, rValGlobalSaisie = 0 };
+            BRIDATOEnrEffectif_annuel enrEffectifAnnuel = new BRIDATOEnrEffectif_annuel() { idEtab = 0, sDateAnnee = annee, rValSsCalcul = 0, rValSsSaisie = defautSaisie, rValGlobalCalcul = 0, rValGlobalSaisie = defautSaisie };
             tableEffAnnuel.SauvegardeEnregistrement(enrEffectifAnnuel);
 
         }
