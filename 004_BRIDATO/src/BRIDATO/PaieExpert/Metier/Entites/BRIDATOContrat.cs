@@ -2152,9 +2152,8 @@ namespace BRIDATO.PaieExpert.Metier.Entites
             enr.sModaliteActivite = sModaliteActivite;
         }
         /// <summary>
-        /// Public export to a record. Unlike CopierValeursVersEnr, it also writes idId. It does not
-        /// write bRefusCdi, sNomTuteur, sPrenomTuteur or iIdCttLien, so those keep whatever the
-        /// target record already held. The salary and establishment ids are not written either.
+        /// Public export to a record. Unlike CopierValeursVersEnr, it also writes idId. The salary
+        /// and establishment ids are not written.
         /// </summary>
         public void ExporterVersBRIDATOEnrContrat(ref BRIDATOEnrContrat enr)
         {
@@ -2292,6 +2291,10 @@ namespace BRIDATO.PaieExpert.Metier.Entites
             enr.rNbJoursReposAnnuel = rNbJoursReposAnnuel;
             enr.rMttIndemnLicConv = rMttIndemnLicConv;
             enr.rMttIndemnLicConvPse = rMttIndemnLicConvPse;
+            enr.bRefusCdi = bRefusCdi;
+            enr.sNomTuteur = sNomTuteur;
+            enr.sPrenomTuteur = sPrenomTuteur;
+            enr.iIdCttLien = iIdCttLien;
             enr.bPaiementCpMois = bPaiementCpMois;
             enr.rTauxCpMois = rTauxCpMois;
             enr.sLibelleBulCpMois = sLibelleBulCpMois;
