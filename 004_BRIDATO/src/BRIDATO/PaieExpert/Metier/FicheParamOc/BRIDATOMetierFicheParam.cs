@@ -250,7 +250,7 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc
                                     anciensContratsMaj.ToList().ForEach((a) => a.idOrg = nouvelOrganisme.idId);
                                     tableAdhesion.SauvegardeEnregistrements(anciensContratsMaj);
                                     List<BRIDATOEnrAdhesion_etab> sLiensActivite = new List<BRIDATOEnrAdhesion_etab>();
-                                    foreach(var cto in nouvelOrganismes)
+                                    foreach(var cto in anciensContratsMaj)
                                     {
                                         sLiensActivite.Add(new BRIDATOEnrAdhesion_etab()
                                         {
@@ -285,7 +285,7 @@ namespace BRIDATO.PaieExpert.Metier.FicheParamOc
                             && a.sLibellePopulation == parametreContrat.LibellePopulation
                             && a.sReferenceContrat == parametreContrat.Contrat.ReferenceContrat
                             && a.DateDeb == BRIDATODate.DateChaineVersDateTime(parametreContrat.DateDebutValidite)
-                            && (((a.iTypeOps == 0 && parametreContrat.ListeCotisationEtablissement != null) || (a.iTypeOps == 5 && parametreContrat.ListeCotisationEtablissement != null)))
+                            && (((a.iTypeOps == 0 && parametreContrat.ListeCotisationEtablissement == null) || (a.iTypeOps == 5 && parametreContrat.ListeCotisationEtablissement != null)))
                         );
                         if (adhesionParamContrat == null)
                         {
