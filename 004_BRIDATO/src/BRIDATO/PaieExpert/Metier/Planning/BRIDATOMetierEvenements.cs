@@ -109,7 +109,8 @@ namespace BRIDATO.PaieExpert.Metier.Planning
         /// <returns>BRIDATOEnrEvenements: Entitée correspondante de l'evenement</returns>
         public BRIDATOEnrEvenements RecupererEvenement(BRIDATOFiltreEvenements filtreEvenements)
         {
-            return this.tableEvenement.RecupererEvenements(filtreEvenements)[0];
+            BRIDATOEnrEvenements[] evenements = this.tableEvenement.RecupererEvenements(filtreEvenements);
+            return evenements.Length > 0 ? evenements[0] : null;
         }
 
         public BRIDATOEnrEvenements[] recupEvenements(BRIDATOFiltreEvenements filtreEvenements)
