@@ -104,8 +104,8 @@ namespace BRIDATO.PaieExpert.Metier.Planning
                 var heures = retourHeures.FirstOrDefault(jourAffichage => jourAffichage.Item1 == contrat.idId).Item2;
                 // Day-rate contracts store a number of days parsed as a double. Other contracts
                 // store "hh:mm" strings, summed as hours. A blank value counts as zero.
-                var tempsTot = heures.Select(h => { if (string.IsNullOrWhiteSpace(h.Valeur)) return 0d; return estForfaitJour ? Convert.ToDouble(h.Valeur) : TimeSpan.Parse(h.Valeur).TotalHours; }).Sum();
-                var tempsPublicFragileTot = heures.Select(h => { if (string.IsNullOrWhiteSpace(h.ValeurHrsPublicFragile)) return 0d; return TimeSpan.Parse(h.ValeurHrsPublicFragile).TotalHours; }).Sum();
+                var tempsTot = heures.Select(h => { if (string.IsNullOrWhiteSpace(h.Valeur)) return 0d; if (estForfaitJour) return Convert.ToDouble(h.Valeur); var parties = h.Valeur.Split(':'); return int.Parse(parties[0]) + int.Parse(parties[1]) / 60d; }).Sum();
+                var tempsPublicFragileTot = heures.Select(h => { if (string.IsNullOrWhiteSpace(h.ValeurHrsPublicFragile)) return 0d; var parties = h.ValeurHrsPublicFragile.Split(':'); return int.Parse(parties[0]) + int.Parse(parties[1]) / 60d; }).Sum();
 
                 retour.Add(new InfosPlanning
                 {
@@ -218,7 +218,7 @@ namespace BRIDATO.PaieExpert.Metier.Planning
                     {
                         Valeur = (heureEffective != null && heureEffective.TotalTempsSurJour != 0d) ? s : "",
                         Date = date.Date,
-                        IdHEff = hrsEff.FirstOrDefault(h => h.dDate == date.DateTimeVersDateChaine(BRIDATODate.Format.YYYYMMDD))?.idId ?? 0,
+                        IdHEff = hrsEff.FirstOrDefault(h => h.oContrat?.idId == ctt.idId && h.dDate == date.DateTimeVersDateChaine(BRIDATODate.Format.YYYYMMDD))?.idId ?? 0,
                         BActif = ctt == null ? false : ((ctt.DateEntree <= date) && (ctt.DateSortie is null || ctt.DateSortie >= date)),
                         Evenements = evtsParJour.ToArray(),
                         ValeurHrsPublicFragile = (heureEffective != null && heureEffective.TotalHeuresPublicFragileSurJour != 0d) ? FormaterValeurPanning(heureEffective.TotalHeuresPublicFragileSurJour) : "",
@@ -693,7 +693,7 @@ namespace BRIDATO.PaieExpert.Metier.Planning
 
                 // A recalled contract skips the check that the event lies inside the contract's
                 // entry and exit dates.
-                if (evenement.oContrat.bRappele is false && (evenement.oContrat.DateEntree > debuEvt || (evenement.oContrat.DateSortie is not null && evenement.oContrat.DateSortie < finEvt)))
+                if (evenement.oContrat.bRappele is false && (evenement.oContrat.DateEntree > debuEvt || (evenement.oContrat.DateSortie is not null && evenement.oContrat.DateSortie < finEvt.Date)))
                     throw new BRIDATOException("Les dates de l'événement doivent se situer dans la période d'activité du contrat.");
 
                 if (controle)
