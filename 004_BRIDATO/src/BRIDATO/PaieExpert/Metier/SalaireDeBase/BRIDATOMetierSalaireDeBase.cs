@@ -44,6 +44,7 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
                 iPeriodicite = sdb.iPeriodicite,
                 bIndemCpInclus = sdb.bIndemCpInclus,
                 bComFraisProInc = sdb.bComFraisProInc,
+                bRemMinVrp = sdb.bRemMinVrp,
                 bJoursReels = sdb.bJoursReels,
                 sDateDeb = sdb.dDateDeb,
                 sDateFin = sdb.dDateFin
@@ -256,9 +257,10 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
                 .OrderByDescending(e => e.dDatePeriode.DateChaineVersDateTime(BRIDATODate.Format.ALL));
 
             // The first normal entry in descending period order is the most recent one on or
-            // before the period. Commission and remuneration lines are taken from the same
-            // filtered set.
+            // before the period. Commission and remuneration lines are taken from the most recent
+            // period of the same filtered set.
             BRIDATOEnrSalaire_de_base enrSdb = enrsSalaireDeBase.FirstOrDefault(c => c.iType == (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbNormal);
+            DateTime? dateDernierePeriode = enrsSalaireDeBase.Select(e => (DateTime?)e.dDatePeriode.DateChaineVersDateTime(BRIDATODate.Format.ALL)).FirstOrDefault();
 
             // When the contract has no normal entry yet, a blank one is built for the first day of
             // the period ("periode" + "01"), with 4 decimals and iMtType 1. It is not saved here.
@@ -271,10 +273,12 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
                 enrSdb.iMtType = 1;
             }
 
-            DetailSalaireDeBase[] detailSalaireDeBase = enrsSalaireDeBase.ToArray().Where(c => c.iType == (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbCommission)
+            DetailSalaireDeBase[] detailSalaireDeBase = enrsSalaireDeBase.ToArray().Where(c => c.iType == (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbCommission
+                && c.dDatePeriode.DateChaineVersDateTime(BRIDATODate.Format.ALL) == dateDernierePeriode)
                 .Select((enrCom) => new DetailSalaireDeBase(enrCom)).ToArray();
 
-            DetailSalaireDeBase[] remunerationDetailSdb = enrsSalaireDeBase.ToArray().Where(c => c.iType == (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbRemuneration)
+            DetailSalaireDeBase[] remunerationDetailSdb = enrsSalaireDeBase.ToArray().Where(c => c.iType == (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbRemuneration
+                && c.dDatePeriode.DateChaineVersDateTime(BRIDATODate.Format.ALL) == dateDernierePeriode)
                 .Select((enrRemun) => new DetailSalaireDeBase(enrRemun)).ToArray();
 
             SalaireDeBase sdb = new SalaireDeBase(enrSdb, metierContrat.RecupererContrat(contratId), detailSalaireDeBase.ToArray(), remunerationDetailSdb.ToArray());
@@ -372,8 +376,8 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
         }
 
         /// <summary>
-        /// Every field of the saved entry is copied over each later entry, except its own period
-        /// date, which is restored afterwards.
+        /// Every field of the saved entry is copied over each later entry of the same type (and
+        /// label for detail lines), except its own period date, which is restored afterwards.
         /// </summary>
         private void DupliquerSalaireDeBaseSurPeriodeSuivanteExistante(BRIDATOEnrSalaire_de_base[] enrs)
         {
@@ -385,6 +389,11 @@ namespace BRIDATO.PaieExpert.Metier.SalaireDeBase
                 {
                     foreach (var enrSdb in enrSdbs)
                     {
+                        if (enrSdb.iType != enr.iType
+                            || (enr.iType != (int)BRIDATOEnrSalaire_de_base.TypeSDBEnBase.SdbNormal && enrSdb.sLibelle != enr.sLibelle))
+                        {
+                            continue;
+                        }
                         var datePer = enrSdb.dDatePeriode;
                         enrSdb.CopierBRIDATOEnrSalaire_de_base(enr);
                         enrSdb.dDatePeriode = datePer;
