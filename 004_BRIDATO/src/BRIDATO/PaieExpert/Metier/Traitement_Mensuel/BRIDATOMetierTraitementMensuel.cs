@@ -184,14 +184,16 @@ namespace BRIDATO.PaieExpert.Metier.Traitement_Mensuel
                     {
                         enrSal = metierSdB.ConvertirEnEnr(salSB);
                         // The typed text wins, then the computed text, otherwise the element is
-                        // cleared to null. Parsing uses the invariant culture, so "1500.50" reads
-                        // as 1500.5 and a comma decimal does not.
-                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.BASE) enrSal.rBaseSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.InvariantCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
-                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.TAUX) enrSal.rTxSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.InvariantCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
-                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.MONTANT) enrSal.rMtSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.InvariantCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
+                        // cleared to null. Typed text is parsed with the invariant culture, so
+                        // "1500.50" reads as 1500.5 and a comma decimal does not. Computed text was
+                        // formatted in the current culture and is read back with it.
+                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.BASE) enrSal.rBaseSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.CurrentCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
+                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.TAUX) enrSal.rTxSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.CurrentCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
+                        if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.MONTANT) enrSal.rMtSal = string.IsNullOrEmpty(valeur.ValeurTexteSaisie) ? (string.IsNullOrEmpty(valeur.ValeurTexteCalculee) ? (double?)null : Convert.ToDouble(valeur.ValeurTexteCalculee, CultureInfo.CurrentCulture)) : Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
                     }
                     else
                     {
+                        if (string.IsNullOrEmpty(valeur.ValeurTexteSaisie)) continue;
                         enrSal.idCtt = valeur.IdContrat;
                         enrSal.DatePeriode = periode;
                         if (col.EltSalBase == BRIDATOEnrColonne_traitements_mensuels.EltSalaireDeBase.BASE) enrSal.rBaseSal = Convert.ToDouble(valeur.ValeurTexteSaisie, CultureInfo.InvariantCulture);
@@ -224,6 +226,7 @@ namespace BRIDATO.PaieExpert.Metier.Traitement_Mensuel
                         else
                         {
                             valref.idCtt = valeur.IdContrat;
+                            valref.idRef = col.IdRef;
                             valref.sPeriode = BRIDATODate.DateTimeVersDateChaine(periode, BRIDATODate.Format.AAAAMMJJ);
                             valref.sValeur = valeur.ValeurTexteSaisie != null ? valeur.ValeurTexteSaisie : valeur.ValeurTexteCalculee;
                         }
@@ -231,6 +234,7 @@ namespace BRIDATO.PaieExpert.Metier.Traitement_Mensuel
                     else
                     {
                         valref.idCtt = valeur.IdContrat;
+                        valref.idRef = col.IdRef;
                         valref.sPeriode = BRIDATODate.DateTimeVersDateChaine(periode, BRIDATODate.Format.AAAAMMJJ);
                         valref.sValeur = valeur.ValeurTexteSaisie != null ? valeur.ValeurTexteSaisie : valeur.ValeurTexteCalculee;
                     }
