@@ -297,7 +297,7 @@ namespace BRIDATO.PaieExpert.Metier.Traitements.Dossier.Bulletin
 
       memoire.Add(new MemoireBulletin { Numero = 113, Valeur = Convertir(contrat.sCategorieQualif) });
       memoire.Add(new MemoireBulletin { Numero = 114, Valeur = Convertir(contrat.sEchelonQualif) });
-      memoire.Add(new MemoireBulletin { Numero = 115, Valeur = Convertir(contrat.sNiveauFormation) });
+      memoire.Add(new MemoireBulletin { Numero = 115, Valeur = Convertir(contrat.sNiveauQualif) });
       memoire.Add(new MemoireBulletin { Numero = 116, Valeur = Convertir(contrat.sPositionQualif) });
 
       var coeff = 0.0;
