@@ -254,55 +254,63 @@ namespace BRIDATO.PaieExpert.Metier.Traitements.Dossier.Dsn
             BRIDATOEnrEtablissement dsnEtab = this.ChargerEtablissement(etabPaie, periodeCalcul);
             BRIDATOEnrDsn dsn = this.CreerDsn(dsnEtab, periodeCalcul, dsnSuperviseur.sNature.ToNatureDsn(), dsnSuperviseur.sType.ToTypeDsn(), dsnSuperviseur.sChamp.ToChampDsn(), dsnSuperviseur.idDsnLiee);
 
-            // An employee with several contracts in the establishment is declared only once per
-            // DSN.
-            HashSet<long> salariesTraites = new HashSet<long>();
-            // Payment numbers run per employee across all of that employee's contracts. For
-            // example, contract A with 2 payslips and then contract B with 1 payslip gives numbers
-            // 1, 2 and 3.
-            Dictionary<long, int> nbVersementParSalarie = new Dictionary<long, int>();
-            // Only contracts whose entry/exit span overlaps the computed period are kept.
-            List<BRIDATOEnrContrat> contratsEtab = new BRIDATOTableContrat(this.cnx).RecupererParEtablissement(etabPaie.idId).Where(ct => new Periode(ct.dDateEntree.Parse("yyyyMMdd"), ct.dDateSortie.Parse("yyyyMMdd")).Chevaucher(periodeCalcul)).ToList();
-
-            List<BRIDATOEnrOrganisme> orgsPaie = this.ObtenirListeOrganismesPaie();
-            this.ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, dsnEtab, contratsEtab, orgsPaie);
-            this.ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
-
-            // The paie database structure is written to a temporary file that IARegroupementDsn
-            // reads. The finally block deletes that file even when computing fails.
-            byte[] fichierFormatPaie = new Gestion.Commun.BRIDATOTableVersion_base(this.cnxCommun).RecupererStructureDal(Gestion.Commun.BRIDATOTableVersion_base.TypeBDD.Paie, 0);
-            FileInfo tempBDD = BRIDATOFile.getFichierTemporaire();
             try
             {
-                BRIDATOFile.ByteToFile(fichierFormatPaie, tempBDD);
-                foreach (BRIDATOEnrContrat cntPaie in contratsEtab)
+                // An employee with several contracts in the establishment is declared only once per
+                // DSN.
+                HashSet<long> salariesTraites = new HashSet<long>();
+                // Payment numbers run per employee across all of that employee's contracts. For
+                // example, contract A with 2 payslips and then contract B with 1 payslip gives numbers
+                // 1, 2 and 3.
+                Dictionary<long, int> nbVersementParSalarie = new Dictionary<long, int>();
+                // Only contracts whose entry/exit span overlaps the computed period are kept.
+                List<BRIDATOEnrContrat> contratsEtab = new BRIDATOTableContrat(this.cnx).RecupererParEtablissement(etabPaie.idId).Where(ct => new Periode(ct.dDateEntree.Parse("yyyyMMdd"), ct.dDateSortie.Parse("yyyyMMdd")).Chevaucher(periodeCalcul)).ToList();
+
+                List<BRIDATOEnrOrganisme> orgsPaie = this.ObtenirListeOrganismesPaie();
+                this.ChargerDeclarationsContratsCaisses(dsn, periodeCalcul, dsnEtab, contratsEtab, orgsPaie);
+                this.ChargerOrgsSansAffil(etabPaie, dsn, periodeCalcul);
+
+                // The paie database structure is written to a temporary file that IARegroupementDsn
+                // reads. The finally block deletes that file even when computing fails.
+                byte[] fichierFormatPaie = new Gestion.Commun.BRIDATOTableVersion_base(this.cnxCommun).RecupererStructureDal(Gestion.Commun.BRIDATOTableVersion_base.TypeBDD.Paie, 0);
+                FileInfo tempBDD = BRIDATOFile.getFichierTemporaire();
+                try
                 {
-                    // One regroupement is created and disposed per contract, using the dossier
-                    // system account.
-                    using (IARegroupementDsn iaRegroupement = new IARegroupementDsn(this.cnxCommun, this.cnxCommun.database, $"{this.cnxCommun.host}:{this.cnxCommun.port}",
-                        this.cnxDia.RecupCompteSystem().user, this.cnxDia.RecupCompteSystem().password, tempBDD.FullName))
+                    BRIDATOFile.ByteToFile(fichierFormatPaie, tempBDD);
+                    foreach (BRIDATOEnrContrat cntPaie in contratsEtab)
                     {
-                        iaRegroupement.FournirParametres(cntPaie, cntPaie.oSalarie, cntPaie.oEtablissement, new Bulletin.FichierBulletin(this.cnx, cntPaie, periodeCalcul, false), periodeCalcul.Debut.Value.Year, periodeCalcul.Debut.Value.Month);
-
-                        if (!salariesTraites.Contains(cntPaie.oSalarie.idId))
+                        // One regroupement is created and disposed per contract, using the dossier
+                        // system account.
+                        using (IARegroupementDsn iaRegroupement = new IARegroupementDsn(this.cnxCommun, this.cnxCommun.database, $"{this.cnxCommun.host}:{this.cnxCommun.port}",
+                            this.cnxDia.RecupCompteSystem().user, this.cnxDia.RecupCompteSystem().password, tempBDD.FullName))
                         {
-                            this.ChargerDeclarationSalarie(dsn, cntPaie.oEtablissement, cntPaie.oSalarie);
-                            salariesTraites.Add(cntPaie.oSalarie.idId);
+                            iaRegroupement.FournirParametres(cntPaie, cntPaie.oSalarie, cntPaie.oEtablissement, new Bulletin.FichierBulletin(this.cnx, cntPaie, periodeCalcul, false), periodeCalcul.Debut.Value.Year, periodeCalcul.Debut.Value.Month);
+
+                            if (!salariesTraites.Contains(cntPaie.oSalarie.idId))
+                            {
+                                this.ChargerDeclarationSalarie(dsn, cntPaie.oEtablissement, cntPaie.oSalarie);
+                                salariesTraites.Add(cntPaie.oSalarie.idId);
+                            }
+
+                            BRIDATOEnrDeclaration_contrat declCnt = this.ChargerDeclarationContrat(dsn, periodeCalcul, dsnEtab, cntPaie, iaRegroupement, orgsPaie);
+
+                            this.ChargerVersements(dsn, declCnt, cntPaie, periodeCalcul, iaRegroupement, nbVersementParSalarie, commentaires);
                         }
-
-                        BRIDATOEnrDeclaration_contrat declCnt = this.ChargerDeclarationContrat(dsn, periodeCalcul, dsnEtab, cntPaie, iaRegroupement, orgsPaie);
-
-                        this.ChargerVersements(dsn, declCnt, cntPaie, periodeCalcul, iaRegroupement, nbVersementParSalarie, commentaires);
                     }
-                }
 
-                // The declaration is closed only after every contract is loaded. If an exception
-                // occurs, this is skipped and the caller deletes the DSN.
-                this.metierDsn.TerminerDeclaration(dsn.idId);
+                    // The declaration is closed only after every contract is loaded. If an exception
+                    // occurs, this is skipped and the partial DSN is deleted.
+                    this.metierDsn.TerminerDeclaration(dsn.idId);
+                }
+                finally
+                {
+                    tempBDD.Delete();
+                }
             }
-            finally
+            catch
             {
-                tempBDD.Delete();
+                this.donneesDsn.ContexteDossier.TableDsn.DeleteEnregistrement(dsn);
+                throw;
             }
             return dsn;
         }
@@ -1331,7 +1339,7 @@ namespace BRIDATO.PaieExpert.Metier.Traitements.Dossier.Dsn
         {
             // Affiliations are not loaded for these natures, so the prevoyance map keeps the
             // content of the previous contract.
-            if (dsn.sNature.In(new string[] { NatureDsn.EvtPeriodePaie.EnChaine(), NatureDsn.EvtRepriseTotale.EnChaine(), NatureDsn.EvtRepriseReconstitution.EnChaine() }))
+            if (dsn.sNature.In(new string[] { NatureDsn.EvtRepriseTotale.EnChaine(), NatureDsn.EvtRepriseReconstitution.EnChaine() }))
             {
                 return;
             }
