@@ -76,7 +76,7 @@ namespace BRIDATO.PaieExpert.Metier.Utilitaire
                 }
                 else
                 {
-                    baseMaxE1 = ligneGrilles.Max(lg => double.Parse(lg.sValE1)).ToString();
+                    baseMaxE1 = ligneGrilles.OrderByDescending(lg => double.Parse(lg.sValE1)).First().sValE1;
                 }
 
                 if (grille.sTypValE2 == "T")
@@ -85,7 +85,7 @@ namespace BRIDATO.PaieExpert.Metier.Utilitaire
                 }
                 else
                 {
-                    baseMaxE2 = ligneGrilles.Max(lg => double.Parse(lg.sValE2)).ToString();
+                    baseMaxE2 = ligneGrilles.OrderByDescending(lg => double.Parse(lg.sValE2)).First().sValE2;
                 }
                 // The latest date is taken over the raw dDate strings, not over converted dates.
                 dateMax = ligneGrilles.Max(lg => lg.dDate);
