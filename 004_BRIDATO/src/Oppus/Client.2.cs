@@ -86,6 +86,11 @@ namespace Oppus
 						}
 
 						var status_ = (int)response_.StatusCode;
+						if (status_ < 200 || status_ >= 300)
+						{
+							var errorText_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+							throw new ApiException("The HTTP status code of the response was not expected (" + status_ + ").", status_, errorText_, headers_, null);
+						}
 						var responseData_ = await ReadObjectResponseAsync<string>(response_, headers_, cancellationToken).ConfigureAwait(false);
 						// The service is expected to answer with a JSON string; an empty or null
 						// payload is treated as an error even when the status code reports
