@@ -103,8 +103,8 @@ namespace Bridato.UtilsDivers
             {
                 using (MemoryMappedViewStream str = fic.CreateViewStream())
                 {
-                    // The view length is the mapped capacity, not the written content length, so
-                    // the result may include trailing zero bytes.
+                    // The view can be longer than the file, rounded up to a page, so the result is
+                    // cut to the file's length.
                     List<byte> resultat = new List<byte>((Int32)str.Length);
                     byte[] buffer = new byte[TailleBuffer];
                     int taille_lu = 0;
@@ -112,7 +112,7 @@ namespace Bridato.UtilsDivers
                     {
                         resultat.AddRange(buffer.Take(taille_lu));
                     }
-                    return resultat.ToArray();
+                    return resultat.Take((int)new FileInfo(Path.Combine(Repertoire, nom)).Length).ToArray();
                 }
             }
         }
@@ -123,9 +123,7 @@ namespace Bridato.UtilsDivers
         public static string GetString(string nom, Encoding enc)
         {
             byte[] buffer = GetBytes(nom);
-            // The view can be longer than the bytes written, since capacity rounds up to a page,
-            // so the unwritten tail reads back as zero bytes; trimming '\0' removes it, along with
-            // any NUL the text itself ended with.
+            // Trailing '\0' characters are removed, also those the text itself ended with.
             return enc.GetString(buffer).TrimEnd('\0');
         }
     }
