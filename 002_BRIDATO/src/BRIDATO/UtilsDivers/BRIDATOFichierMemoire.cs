@@ -106,7 +106,7 @@ namespace Bridato.UtilsDivers
 		{
 			// The name must have been created by another instance that is still open, since a
 			// non-persisted mapping disappears once every handle is closed.
-			return new BRIDATOFichierMemoire(nom, GestionFichierMemoire.OuvrirFichierNomme(nom));
+			return new BRIDATOFichierMemoire(nom, GestionFichierMemoire.OuvrirFichierNomme(nom)) { tailleContenu = (int)new FileInfo(Path.Combine(GestionFichierMemoire.Repertoire, nom)).Length };
 		}
 
 		/// <summary>
