@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Bridato.UtilsDivers;
 using Xunit;
 
@@ -24,6 +25,16 @@ namespace Bridato.Tests.Part002
 			Assert.True(BridatoGestion.ControleEMail("paie.client@exemple.fr"));
 			Assert.False(BridatoGestion.ControleEMail("paie.client@exemple"));
 			Assert.False(BridatoGestion.ControleEMail(""));
+		}
+
+		[Fact]
+		public void NomEtPrenomLongsSuivisDUnSigneInterditSontRefusesSansAttendre()
+		{
+			var controle = Task.Run(() => BridatoGestion.EstNomCorrect(new string('a', 79) + "!") || BridatoGestion.EstPrenomCorrect(new string('a', 39) + "!"));
+			Assert.True(controle.Wait(TimeSpan.FromSeconds(5)));
+			Assert.False(controle.Result);
+			Assert.True(BridatoGestion.EstNomCorrect("Le Gall--D'Arc"));
+			Assert.True(BridatoGestion.EstPrenomCorrect("Jean-Pierre"));
 		}
 
 		[Fact]

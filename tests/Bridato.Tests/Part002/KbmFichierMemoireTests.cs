@@ -22,6 +22,15 @@ namespace Bridato.Tests.Part002
 		public int? Num;
 	}
 
+	public class LigneKbmCourte
+	{
+		[KbmField("CODE", FieldType.String, 20, 0)]
+		public string Code;
+
+		[KbmField("NOMBRE", FieldType.SmallInt, 0, 1)]
+		public short Nombre;
+	}
+
 	public class KbmFichierMemoireTests
 	{
 		static KbmFichierMemoireTests()
@@ -56,6 +65,19 @@ namespace Bridato.Tests.Part002
 					Assert.Equal(table.Enregistrements[i].Num, relue.Enregistrements[i].Num);
 				}
 			}
+		}
+
+		[Fact]
+		public void CelluleNumeriqueVideEstRelueAZero()
+		{
+			var table = new KbmMemTableAuto<LigneKbmCourte>();
+			table.Enregistrements.Add(new LigneKbmCourte { Code = "A", Nombre = 7 });
+
+			var relue = new KbmMemTableAuto<LigneKbmCourte>();
+			relue.ChargerDepuisCsv(table.EcrireStringCsv().Replace("\"A\";\"7\"", "\"A\";"), OptionChargement.ViderEnregistrement);
+
+			Assert.Equal("A", relue.Enregistrements[0].Code);
+			Assert.Equal(0, relue.Enregistrements[0].Nombre);
 		}
 
 		[Fact]
