@@ -175,13 +175,13 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
             var heuresTheoriques = tableHoraireHeureTheoriques.enregistrements.
                 Where(hht => fichesHoraire.Select(fh => fh.idId).Contains(hht.idHor));
 
-            // Theoretical hours are kept when they are open-ended and started by the first day of
+            // Theoretical hours are kept when they are open-ended and started by the last day of
             // the month, when their dated range overlaps the month, or when they have no dates at
             // all.
             var heuresTheoFiltered = tableHeuresTheoriques.enregistrements.
                 Where(ht => (!string.IsNullOrEmpty(ht.sDateDeb) &&
                             string.IsNullOrEmpty(ht.sDateFin) &&
-                            ht.sDateDeb.DateChaineVersDateTime() <= periodeCalcul.Debut.Value)
+                            ht.sDateDeb.DateChaineVersDateTime() <= periodeCalcul.Fin.Value)
                          || (!string.IsNullOrEmpty(ht.sDateDeb)
                             && !string.IsNullOrEmpty(ht.sDateFin)
                             && periodeCalcul.Chevaucher(new Periode(ht.sDateDeb.DateChaineVersDateTime(), ht.sDateFin.DateChaineVersDateTime())))
