@@ -910,7 +910,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                 IEnumerable<BRIDATOEnrHeures_theorique> heuresTheoriques = tableHeuresTheoriques.RecupererHeuresTheoriqueContrat(contrat.idId)
                     .Where(ht =>
                         (!string.IsNullOrEmpty(ht.sDateDeb) && string.IsNullOrEmpty(ht.sDateFin) &&
-                            BRIDATO.Util.BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATO.Util.BRIDATODate.Format.JJMMAAAA) <= periodeCalcul.Debut.Value) ||
+                            BRIDATO.Util.BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATO.Util.BRIDATODate.Format.JJMMAAAA) <= periodeCalcul.Fin.Value) ||
                         (!string.IsNullOrEmpty(ht.sDateDeb) && !string.IsNullOrEmpty(ht.sDateFin) &&
                             periodeCalcul.Chevaucher(new Periode(
                                 BRIDATO.Util.BRIDATODate.DateChaineVersDateTime(ht.sDateDeb, BRIDATO.Util.BRIDATODate.Format.JJMMAAAA),
@@ -1088,9 +1088,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                         int moisCloture = new BRIDATOMetierParamEvenement(cnxDia).RecupererParamEvtSelonTypeEtEtab("1", contrat.oEtablissement.idId).iMoisCloture;
                         // The closure date uses the reference day in the closure month: last year
-                        // if the current month is not yet past it. A day that does not exist in
-                        // that month throws.
-                        DateTime dateCloture = new DateTime(dateReference.Month <= moisCloture ? dateReference.Year - 1 : dateReference.Year, moisCloture, dateReference.Day);
+                        // if the current month is not yet past it. A day past the end of that
+                        // month gives its last day.
+                        DateTime dateCloture = new DateTime(dateReference.Month <= moisCloture ? dateReference.Year - 1 : dateReference.Year, moisCloture, 1);
+                        dateCloture = dateCloture.AddDays(Math.Min(dateReference.Day, DateTime.DaysInMonth(dateCloture.Year, moisCloture)) - 1);
 
                         FichierBulletin bulletinPeriodeReference = FichierBulletin.CreerFichierBulletinReel(cnx, activites.activites, new Periode(dateCloture.AddMonths(-12), dateCloture), true, try856);
                         // This is a tenth of the reference-year pay, divided by 30 per day. The
