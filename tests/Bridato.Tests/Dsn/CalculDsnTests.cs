@@ -155,6 +155,15 @@ namespace Bridato.Tests.Dsn
 			Calculer();
 			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
 			Assert.Single(ctx.TableDeclarationDestinataire.enregistrements, d => d.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && d.sCode == "88");
+
+			// A notice period of the contract, and two taxes of the establishment, the first on a heading no tax code maps: the monthly
+			// DSN carries the notice (S21.G00.63) and the tax liability that follows (S21.G00.44).
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.PREAVIS (CTT_ID, PRE_TYPE, PRE_DATE_DEB, PRE_DATE_FIN) VALUES (@ctt, '01', '20260105', '20260131')", ("@ctt", idCtt));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.TAXE (TAX_ID, ETAB_ID, RUB_ID, TAX_B_ASSUJETTI) VALUES (1, @etab, 4999, 1), (2, @etab, 4915, 1)", ("@etab", idEtab));
+			Calculer();
+			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			Assert.Single(ctx.TablePreavis.enregistrements, p => p.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && p.idCt == idCtt);
+			Assert.Contains(ctx.TableAssujettissementFiscal.enregistrements, a => a.sCode == "001");
 		}
 
 		/// <summary>
