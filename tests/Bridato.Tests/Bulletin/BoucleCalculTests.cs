@@ -125,6 +125,9 @@ namespace Bridato.Tests.Bulletin
 			// A third contract whose employee has no civility: his checks stop its payslip.
 			int idSansCivilite = DossierDeTest.Contrat(cnxDia, "B003", "20250101");
 			DossierDeTest.Executer("UPDATE `paie_t_bul_er`.SALARIE SET SAL_TITRE = '' WHERE SAL_MATRICULE = 'B003'; UPDATE `paie_t_bul_er`.CONTRAT SET CTT_I_ETAT = 10, PP_CODE = 'PT01' WHERE CTT_ID = @id", ("@id", idSansCivilite));
+			// A fourth contract notified of its end (reason 043) before its exit date is entered: its payslip is computed.
+			int idNotifie = DossierDeTest.Contrat(cnxDia, "B004", "20250101");
+			DossierDeTest.Executer("UPDATE `paie_t_bul_er`.CONTRAT SET CTT_I_ETAT = 10, PP_CODE = 'PT01', CTT_MOTIF_FIN = '043', CTT_DATE_NOTIF_RUPTURE = '20260115' WHERE CTT_ID = @id", ("@id", idNotifie));
 			BRIDATOEnrAvancement_dossier avancement = Avancement(cnxDia, DossierDeTest.Periode);
 
 			new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(avancement);
@@ -140,6 +143,7 @@ namespace Bridato.Tests.Bulletin
 			Assert.Contains("Le salarié présente des erreurs", sansCivilite.sCommentaire);
 			Assert.Contains("Civilité du salarié manquante.", sansCivilite.sCommentaire);
 			Assert.DoesNotContain(new BRIDATOTableBulletin(cnx).enregistrements, b => b.idCtt == idSansCivilite);
+			Assert.Single(new BRIDATOTableBulletin(cnx).enregistrements, b => b.idCtt == idNotifie);
 		}
 
 		[Fact]
