@@ -41,8 +41,9 @@ namespace BRIDATO.PaieExpert.Metier
             sauvegarde.idWuser = 0;
             tabMtfAutorise.SauvegardeEnregistrement(sauvegarde);
 
-            // The read-back filters on sCode alone. First throws if nothing comes back.
+            // The read-back filters on type -1 and sCode. First throws if nothing comes back.
             tabMtfAutorise.SQLSelectEnregistrements(new[] {new BRIDATOEnrWuser_droit() {
+                iType = -1, // MOTIFABS
                 sCode = enrMotif.sCode
             } }, "", "");
 
