@@ -47,6 +47,20 @@ namespace Bridato.Tests.Metier
 		}
 
 		[Fact]
+		public void UnSalarieDontLeSeulContratCourtEncoreNEstPasSupprime()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_del", 9300010);
+			BRIDATOMetierSalarie metierSalarie = new BRIDATOMetierSalarie(cnxDia);
+			int idSalarie = metierSalarie.AjouterSalarie(new BRIDATOSalarie { sMatricule = "M010", sNomNaissance = "DURAND" });
+			new BRIDATOMetierContrat(cnxDia).AjouterContrat(idSalarie, new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId, "20260105");
+
+			var refus = Assert.Throws<System.Exception>(() => metierSalarie.SupprimerSalarie(idSalarie));
+
+			Assert.Contains("contrats actifs", refus.Message);
+			Assert.Equal("DURAND", metierSalarie.RecupererSalarieEnEntite(idSalarie).sNomNaissance);
+		}
+
+		[Fact]
 		public void UnNicDejaPrisEtUneRegleProratiseeSansCasSontRefuses()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_cle", 9300003);
