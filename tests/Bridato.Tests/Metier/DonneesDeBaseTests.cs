@@ -61,6 +61,22 @@ namespace Bridato.Tests.Metier
 		}
 
 		[Fact]
+		public void UneRegleDUsageEnregistreeDeNouveauGardeSesElementsDeCalcul()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_rgu", 9300011);
+			BRIDATOMetierRegle metierRegle = new BRIDATOMetierRegle(cnxDia);
+			int idRegle = metierRegle.SauvegarderRegleEtRecupId(new BRIDATOEnrRegle { sLibelle = "Prime", iFamille = 1, iType = 99, bProrataAbs = true });
+			BRIDATORegleDossier regle = metierRegle.RecupererRegleEnEntite(idRegle);
+			regle.reglesCalcul = new[] { new BRIDATOEnrElt_regle_calcul { iType = 1, eltsComposant = new[] { new BRIDATOEnrElt_composant { sGriCode = "G1" } } } };
+			metierRegle.SauverRegleUsage(regle);
+
+			metierRegle.SauverRegleUsage(metierRegle.RecupererRegleEnEntite(idRegle));
+
+			BRIDATOEnrElt_regle_calcul element = Assert.Single(metierRegle.RecupererRegleEnEntite(idRegle).reglesCalcul);
+			Assert.Equal("G1", Assert.Single(element.eltsComposant).sGriCode);
+		}
+
+		[Fact]
 		public void UnNicDejaPrisEtUneRegleProratiseeSansCasSontRefuses()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_cle", 9300003);
