@@ -1038,10 +1038,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Contrat à durée indéterminée intermittent")]
             CDIIntermittent = 7,
 
-            /// <summary>
-            /// The name and the description differ. Only the value 8 is stored.
-            /// </summary>
-            [Description("Contrat de travail à durée déterminée de droit privé")]
+            [Description("Contrat à durée indéterminée intérimaire")]
             CDIInterimaire = 8,
 
             [Description("Contrat de travail à durée indéterminée de droit public")]
@@ -1103,7 +1100,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             [Description("Contrat à durée indéterminée intermittent")]
             CDIIntermittent = 7,
 
-            [Description("Contrat de travail à durée déterminée de droit privé")]
+            [Description("Contrat à durée indéterminée intérimaire")]
             CDIInterimaire = 8,
 
             [Description("Contrat de travail à durée indéterminée de droit public")]
