@@ -297,7 +297,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
 			var filters = new List<BRIDATOEnrConv_col_regle>(cles.Count());
 			foreach(var cle in cles)
 			{
-				var enr = new BRIDATOEnrConv_col_regle();
+				var enr = new BRIDATOEnrConv_col_regle { sPcCode = "VALEUR_TMP_FICHIER_TT" };
 				enr.sPcCode = cle;
 				filters.Add(enr);
 			}
