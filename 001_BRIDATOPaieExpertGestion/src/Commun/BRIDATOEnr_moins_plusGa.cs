@@ -173,7 +173,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
           List<BRIDATOEnrHeure_type> enrs = new List<BRIDATOEnrHeure_type>(cles.Count());
           foreach (int cle in cles)
           {
-              BRIDATOEnrHeure_type enr = new BRIDATOEnrHeure_type();
+              BRIDATOEnrHeure_type enr = new BRIDATOEnrHeure_type { idHf = int.MinValue };
               enr.idHf = cle;
               enrs.Add(enr);
           }
