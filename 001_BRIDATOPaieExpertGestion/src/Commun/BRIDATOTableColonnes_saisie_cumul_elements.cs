@@ -113,7 +113,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             foreach(int cle in cles)
             {
                 // Each filter has only idCsc set, so it matches every element row of that column.
-                BRIDATOEnrColonnes_saisie_cumul_elements filtre = new BRIDATOEnrColonnes_saisie_cumul_elements();
+                BRIDATOEnrColonnes_saisie_cumul_elements filtre = new BRIDATOEnrColonnes_saisie_cumul_elements { idCsc = int.MinValue };
                 filtre.idCsc = cle;
                 listeFiltre.Add(filtre);
             }
