@@ -112,7 +112,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             {
                 // A record with only idElt set matches every limit row of that element. The
                 // filters are combined so that matching any one is enough.
-                BRIDATOEnrElt_limite_prorata_abs filtre = new BRIDATOEnrElt_limite_prorata_abs();
+                BRIDATOEnrElt_limite_prorata_abs filtre = new BRIDATOEnrElt_limite_prorata_abs { idElt = int.MinValue };
                 filtre.idElt = cle;
                 listeFiltre.Add(filtre);
             }
