@@ -109,7 +109,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             foreach(int cle in cles)
             {
                 // Each filter sets only idElt, so it matches every row of that element.
-                BRIDATOEnrElt_prorata_abs filtre = new BRIDATOEnrElt_prorata_abs();
+                BRIDATOEnrElt_prorata_abs filtre = new BRIDATOEnrElt_prorata_abs { idElt = int.MinValue };
                 filtre.idElt = cle;
                 listeFiltre.Add(filtre);
             }
