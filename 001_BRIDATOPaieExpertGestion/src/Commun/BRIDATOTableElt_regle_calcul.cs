@@ -249,7 +249,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrElt_regle_calcul> filtre = new List<BRIDATOEnrElt_regle_calcul>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrElt_regle_calcul enr = new BRIDATOEnrElt_regle_calcul();
+                BRIDATOEnrElt_regle_calcul enr = new BRIDATOEnrElt_regle_calcul { idReg = int.MinValue };
                 enr.idReg = cle;
                 filtre.Add(enr);
             }
