@@ -126,7 +126,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrFamille_rubrique> enrsFiltre = new List<BRIDATOEnrFamille_rubrique>(cles.Count());
             foreach (string cle in cles)
             {
-                BRIDATOEnrFamille_rubrique enrFiltre = new BRIDATOEnrFamille_rubrique();
+                BRIDATOEnrFamille_rubrique enrFiltre = new BRIDATOEnrFamille_rubrique { sFamCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sFamCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
@@ -182,7 +182,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrFamille_rubrique> enrsFiltre = new List<BRIDATOEnrFamille_rubrique>(cles.Count());
             foreach (string cle in cles)
             {
-                BRIDATOEnrFamille_rubrique enrFiltre = new BRIDATOEnrFamille_rubrique();
+                BRIDATOEnrFamille_rubrique enrFiltre = new BRIDATOEnrFamille_rubrique { sFamCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sFamCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
