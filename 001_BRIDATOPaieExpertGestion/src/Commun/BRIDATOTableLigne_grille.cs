@@ -149,7 +149,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrLigne_grille> enrsFiltre = new List<BRIDATOEnrLigne_grille>(cles.Count());
             foreach (var cle in cles)
             {
-                BRIDATOEnrLigne_grille enr = new BRIDATOEnrLigne_grille();
+                BRIDATOEnrLigne_grille enr = new BRIDATOEnrLigne_grille { sGriCode = "VALEUR_TMP_FICHIER_TT" };
                 enr.sGriCode = cle;
                 enrsFiltre.Add(enr);
             }
@@ -225,7 +225,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrLigne_grille> enrsFiltre = new List<BRIDATOEnrLigne_grille>(cles.Count());
             foreach (var cle in cles)
             {
-                BRIDATOEnrLigne_grille enr = new BRIDATOEnrLigne_grille();
+                BRIDATOEnrLigne_grille enr = new BRIDATOEnrLigne_grille { sGriCode = "VALEUR_TMP_FICHIER_TT" };
                 enr.sGriCode = cle;
                 enrsFiltre.Add(enr);
             }
