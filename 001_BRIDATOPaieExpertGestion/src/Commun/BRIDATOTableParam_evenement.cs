@@ -113,7 +113,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParam_evenement();
+                var item = new BRIDATOEnrParam_evenement { sEfCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sEfCode = cle;
                 filtre.Add(item);
             }
@@ -136,7 +136,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParam_evenement();
+                var item = new BRIDATOEnrParam_evenement { sEtCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sEtCode = cle;
                 filtre.Add(item);
             }
@@ -159,7 +159,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParam_evenement();
+                var item = new BRIDATOEnrParam_evenement { sEfCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sEfCode = cle;
                 filtre.Add(item);
             }
@@ -187,7 +187,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParam_evenement();
+                var item = new BRIDATOEnrParam_evenement { sEtCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sEtCode = cle;
                 filtre.Add(item);
             }
