@@ -101,7 +101,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParametre_conventionnel>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParametre_conventionnel();
+                var item = new BRIDATOEnrParametre_conventionnel { sCcCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sCcCode = cle;
                 filtre.Add(item);
             }
@@ -125,7 +125,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var filtre = new List<BRIDATOEnrParametre_conventionnel>(cles.Count());
             foreach (var cle in cles)
             {
-                var item = new BRIDATOEnrParametre_conventionnel();
+                var item = new BRIDATOEnrParametre_conventionnel { sCcCode = "VALEUR_TMP_FICHIER_TT" };
                 item.sCcCode = cle;
                 filtre.Add(item);
             }
