@@ -108,7 +108,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var enrsFiltre = new List<BRIDATOEnrQualification>(cles.Count());
             foreach (var cle in cles)
             {
-                BRIDATOEnrQualification enrFiltreTmp = new BRIDATOEnrQualification();
+                BRIDATOEnrQualification enrFiltreTmp = new BRIDATOEnrQualification { sPcCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltreTmp.sPcCode = cle;
 
                enrsFiltre.Add(enrFiltreTmp);
@@ -167,7 +167,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var enrsFiltre = new List<BRIDATOEnrQualification>(cles.Count());
             foreach (var cle in cles)
             {
-                BRIDATOEnrQualification enrFiltreTmp = new BRIDATOEnrQualification();
+                BRIDATOEnrQualification enrFiltreTmp = new BRIDATOEnrQualification { sPcCode = "VALEUR_TMP_FICHIER_TT" };
             enrFiltreTmp.sPcCode = cle;
 
                enrsFiltre.Add(enrFiltreTmp);
