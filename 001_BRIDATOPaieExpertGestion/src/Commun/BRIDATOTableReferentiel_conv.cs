@@ -238,7 +238,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
 
 			foreach (string cle in cles)
 			{
-				BRIDATOEnrReferentiel_conv enrFiltre = new BRIDATOEnrReferentiel_conv();
+				BRIDATOEnrReferentiel_conv enrFiltre = new BRIDATOEnrReferentiel_conv { sPcCode = "VALEUR_TMP_FICHIER_TT" };
 				enrFiltre.sPcCode = cle;
 				lstFiltre.Add(enrFiltre);
 			}
