@@ -116,7 +116,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             {
                 // A blank record with only idReg set acts as a filter on the rule. Several filters
                 // select the rows that match any one of them.
-                BRIDATOEnrRegle_api_el filtre = new BRIDATOEnrRegle_api_el();
+                BRIDATOEnrRegle_api_el filtre = new BRIDATOEnrRegle_api_el { idReg = int.MinValue };
                 filtre.idReg = cle;
                 listeFiltre.Add(filtre);
             }
