@@ -326,7 +326,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var enrsFiltre = new List<BRIDATOEnrGrille_conventionnelle>(cles.Count());
             foreach (String cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrGrille_conventionnelle();
+                var enrFiltre = new BRIDATOEnrGrille_conventionnelle { sGriCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sGriCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
@@ -361,7 +361,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var enrsFiltre = new List<BRIDATOEnrGrille_conventionnelle>(cles.Count());
             foreach (String cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrGrille_conventionnelle();
+                var enrFiltre = new BRIDATOEnrGrille_conventionnelle { sPcCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sPcCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
@@ -481,7 +481,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrGrille_conventionnelle> enrsFiltre = new List<BRIDATOEnrGrille_conventionnelle>(cles.Count());
             foreach (String cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrGrille_conventionnelle();
+                var enrFiltre = new BRIDATOEnrGrille_conventionnelle { sPcCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sPcCode = cle;
                 enrsFiltre.Add(enrFiltre);
             }
