@@ -103,7 +103,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each filter record carries only idCv, one per key, so the lookup matches any
                 // link to any of the given vouchers.
-                BRIDATOEnrCheques_vacances_contrat ef = new BRIDATOEnrCheques_vacances_contrat();
+                BRIDATOEnrCheques_vacances_contrat ef = new BRIDATOEnrCheques_vacances_contrat { idCv = Int32.MinValue };
                 ef.idCv = cleP;
 
                 ls.Add(ef);
