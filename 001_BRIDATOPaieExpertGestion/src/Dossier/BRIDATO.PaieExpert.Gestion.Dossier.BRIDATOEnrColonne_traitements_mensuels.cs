@@ -127,7 +127,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each filter record carries only idEtab, so the OR-combined filter matches
                 // columns of any listed establishment.
-                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels();
+                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels { idEtab = Int32.MinValue };
                 ef.idEtab = cleP;
 
                 ls.Add(ef);
@@ -150,7 +150,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             foreach (int cleP in cles)
             {
                 // Each filter record carries only idRef, one per key.
-                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels();
+                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels { idRef = Int32.MinValue };
                 ef.idRef = cleP;
 
                 ls.Add(ef);
