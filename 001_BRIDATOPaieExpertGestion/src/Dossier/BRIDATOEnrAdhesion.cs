@@ -749,7 +749,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrAdhesion_etab> enrsFiltre = new System.Collections.Generic.List<BRIDATOEnrAdhesion_etab>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrAdhesion_etab enrFiltre = new BRIDATOEnrAdhesion_etab();
+                BRIDATOEnrAdhesion_etab enrFiltre = new BRIDATOEnrAdhesion_etab { idAdh = int.MinValue };
                 enrFiltre.idAdh = cle;
                 enrsFiltre.Add(enrFiltre);
             }
@@ -780,7 +780,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrAdhesion_etab> enrsFiltre = new System.Collections.Generic.List<BRIDATOEnrAdhesion_etab>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrAdhesion_etab enrFiltre = new BRIDATOEnrAdhesion_etab();
+                BRIDATOEnrAdhesion_etab enrFiltre = new BRIDATOEnrAdhesion_etab { idEtab = int.MinValue };
                 enrFiltre.idEtab = cle;
                 enrsFiltre.Add(enrFiltre);
             }
