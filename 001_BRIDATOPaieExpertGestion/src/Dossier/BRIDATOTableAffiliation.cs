@@ -152,7 +152,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		  List<BRIDATOEnrAffiliation> filtres = new List<BRIDATOEnrAffiliation>(cles.Count());
 		  foreach (int cle in cles)
 		  {
-			  BRIDATOEnrAffiliation filtre = new BRIDATOEnrAffiliation();
+			  BRIDATOEnrAffiliation filtre = new BRIDATOEnrAffiliation { idAdh = int.MinValue };
 			  filtre.idAdh = cle;
 			  filtres.Add(filtre);
 		  }
@@ -184,7 +184,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		  List<BRIDATOEnrAffiliation> filtres = new List<BRIDATOEnrAffiliation>(cles.Count());
 		  foreach (int cle in cles)
 		  {
-			  BRIDATOEnrAffiliation filtre = new BRIDATOEnrAffiliation();
+			  BRIDATOEnrAffiliation filtre = new BRIDATOEnrAffiliation { idCtt = int.MinValue };
 			  filtre.idCtt = cle;
 			  filtres.Add(filtre);
 		  }
