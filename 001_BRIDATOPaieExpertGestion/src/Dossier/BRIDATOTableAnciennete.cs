@@ -149,7 +149,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		  List<BRIDATOEnrAnciennete> filtres = new List<BRIDATOEnrAnciennete>(cles.Count());
 		  foreach (int cle in cles)
 		  {
-			  BRIDATOEnrAnciennete filtre = new BRIDATOEnrAnciennete();
+			  BRIDATOEnrAnciennete filtre = new BRIDATOEnrAnciennete { idSal = int.MinValue };
 			  filtre.idSal = cle;
 			  filtres.Add(filtre);
 		  }
