@@ -153,7 +153,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier {
       var filtreSuppression = new System.Collections.Generic.List<BRIDATOEnrAvance_saisie_salaire>(cles.Count());
       // Filter records carry only idCtt; the remaining fields stay at their defaults.
       foreach (var cle in cles) {
-        var enr = new BRIDATOEnrAvance_saisie_salaire();
+        var enr = new BRIDATOEnrAvance_saisie_salaire { idCtt = int.MinValue };
         enr.idCtt = cle;
         filtreSuppression.Add(enr);
       }
