@@ -154,7 +154,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier {
       // construction du filtre de suppression
       var filtreSuppression = new System.Collections.Generic.List<BRIDATOEnrAyant_droit>(cles.Count());
       foreach (var cle in cles) {
-        var enr = new BRIDATOEnrAyant_droit();
+        var enr = new BRIDATOEnrAyant_droit { idSal = int.MinValue };
         enr.idSal = cle;
         filtreSuppression.Add(enr);
       }
