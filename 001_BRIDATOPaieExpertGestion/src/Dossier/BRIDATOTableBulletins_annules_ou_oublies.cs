@@ -194,7 +194,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrBulletins_annules_ou_oublies> enrs = new List<BRIDATOEnrBulletins_annules_ou_oublies>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrBulletins_annules_ou_oublies enr = new BRIDATOEnrBulletins_annules_ou_oublies();
+                BRIDATOEnrBulletins_annules_ou_oublies enr = new BRIDATOEnrBulletins_annules_ou_oublies { idCtt = Int32.MinValue };
                 enr.idCtt = cle;
                 enrs.Add(enr);
             }
