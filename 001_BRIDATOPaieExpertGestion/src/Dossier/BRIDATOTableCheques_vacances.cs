@@ -187,7 +187,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrCheques_vacances> enrs = new List<BRIDATOEnrCheques_vacances>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrCheques_vacances enr = new BRIDATOEnrCheques_vacances();
+                BRIDATOEnrCheques_vacances enr = new BRIDATOEnrCheques_vacances { idReg = Int32.MinValue };
                 enr.idReg = cle;
                 enrs.Add(enr);
             }
