@@ -176,7 +176,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
             foreach (int cle in cles)
             {
-                BRIDATOEnrCondition_critere enrFiltre = new BRIDATOEnrCondition_critere();
+                BRIDATOEnrCondition_critere enrFiltre = new BRIDATOEnrCondition_critere { idCr = int.MinValue };
                 enrFiltre.idCr = cle;
                 enrsFiltre.Add(enrFiltre);
             }
@@ -213,7 +213,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
             foreach (int cle in cles)
             {
-                BRIDATOEnrCondition_critere enrFiltre = new BRIDATOEnrCondition_critere();
+                BRIDATOEnrCondition_critere enrFiltre = new BRIDATOEnrCondition_critere { idRef = int.MinValue };
                 enrFiltre.idRef = cle;
                 enrsFiltre.Add(enrFiltre);
             }
