@@ -143,7 +143,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
             foreach (int cle in cles)
             {
-                BRIDATOEnrCondition_regle enrFiltre = new BRIDATOEnrCondition_regle();
+                BRIDATOEnrCondition_regle enrFiltre = new BRIDATOEnrCondition_regle { idReg = int.MinValue };
                 enrFiltre.idReg = cle;
                 enrsFiltre.Add(enrFiltre);
             }
