@@ -184,7 +184,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var lstFiltre = new List<BRIDATOEnrContrat_adhesion_ligne>(cles.Count());
             foreach (var cle in cles)
             {
-                var enr = new BRIDATOEnrContrat_adhesion_ligne();
+                var enr = new BRIDATOEnrContrat_adhesion_ligne { idAl = Int32.MinValue };
                 enr.idAl = cle;
                 lstFiltre.Add(enr);
             }
@@ -214,7 +214,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var lstFiltre = new List<BRIDATOEnrContrat_adhesion_ligne>(cles.Count());
             foreach (var cle in cles)
             {
-                var enr = new BRIDATOEnrContrat_adhesion_ligne();
+                var enr = new BRIDATOEnrContrat_adhesion_ligne { idCtt = Int32.MinValue };
                 enr.idCtt = cle;
                 lstFiltre.Add(enr);
             }
