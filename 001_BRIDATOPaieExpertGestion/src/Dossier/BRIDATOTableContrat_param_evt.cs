@@ -174,7 +174,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var lstFiltre = new List<BRIDATOEnrContrat_param_evt>(cles.Count());
             foreach (var cle in cles)
             {
-                var enr = new BRIDATOEnrContrat_param_evt();
+                var enr = new BRIDATOEnrContrat_param_evt { idCtt = Int32.MinValue };
                 enr.idCtt = cle;
                 lstFiltre.Add(enr);
             }
@@ -203,7 +203,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var lstFiltre = new List<BRIDATOEnrContrat_param_evt>(cles.Count());
             foreach (var cle in cles)
             {
-                var enr = new BRIDATOEnrContrat_param_evt();
+                var enr = new BRIDATOEnrContrat_param_evt { idPe = Int32.MinValue };
                 enr.idPe = cle;
                 lstFiltre.Add(enr);
             }
