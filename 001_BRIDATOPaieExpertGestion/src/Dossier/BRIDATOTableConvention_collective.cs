@@ -154,7 +154,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 					List<BRIDATOEnrConvention_collective> enrsFiltre = new List<BRIDATOEnrConvention_collective>(cles.Count());
 					foreach (int cle in cles)
 					{
-						BRIDATOEnrConvention_collective enrFiltre = new BRIDATOEnrConvention_collective();
+						BRIDATOEnrConvention_collective enrFiltre = new BRIDATOEnrConvention_collective { idEtab = int.MinValue };
 						enrFiltre.idEtab = cle;
 						enrsFiltre.Add(enrFiltre);
 					}
