@@ -144,7 +144,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 					List<BRIDATOEnrCritere_valeurs> enrsFiltre = new List<BRIDATOEnrCritere_valeurs>(cles.Count());
 					foreach (int cle in cles)
 					{
-						BRIDATOEnrCritere_valeurs enrFiltre = new BRIDATOEnrCritere_valeurs();
+						BRIDATOEnrCritere_valeurs enrFiltre = new BRIDATOEnrCritere_valeurs { idCri = int.MinValue };
 						enrFiltre.idCri = cle;
 						enrsFiltre.Add(enrFiltre);
 					}
