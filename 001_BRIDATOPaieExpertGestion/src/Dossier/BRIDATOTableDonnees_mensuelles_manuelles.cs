@@ -275,9 +275,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             foreach (int cle in cles)
             {
                 // Only idCtt is set, so every entry of the contract matches whatever its type or
-                // period. Note that a contract id of 0 matches the field's default, so the setter
-                // records no change for it.
-                BRIDATOEnrDonnees_mensuelles_manuelles enr = new BRIDATOEnrDonnees_mensuelles_manuelles();
+                // period. The placeholder makes the setter record even a contract id of 0.
+                BRIDATOEnrDonnees_mensuelles_manuelles enr = new BRIDATOEnrDonnees_mensuelles_manuelles { idCtt = int.MinValue };
                 enr.idCtt = cle;
                 enrsFiltre.Add(enr);
             }
