@@ -177,7 +177,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrDonnees_superviseur_bulletin> lEnrTemp = new List<BRIDATOEnrDonnees_superviseur_bulletin>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrDonnees_superviseur_bulletin enrTemp = new BRIDATOEnrDonnees_superviseur_bulletin();
+                BRIDATOEnrDonnees_superviseur_bulletin enrTemp = new BRIDATOEnrDonnees_superviseur_bulletin { idBul = int.MinValue };
                 enrTemp.idBul = cle;
                 lEnrTemp.Add(enrTemp);
             }
@@ -206,7 +206,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrDonnees_superviseur_bulletin> lEnrTemp = new List<BRIDATOEnrDonnees_superviseur_bulletin>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrDonnees_superviseur_bulletin enrTemp = new BRIDATOEnrDonnees_superviseur_bulletin();
+                BRIDATOEnrDonnees_superviseur_bulletin enrTemp = new BRIDATOEnrDonnees_superviseur_bulletin { idCtt = int.MinValue };
                 enrTemp.idCtt = cle;
                 lEnrTemp.Add(enrTemp);
             }
