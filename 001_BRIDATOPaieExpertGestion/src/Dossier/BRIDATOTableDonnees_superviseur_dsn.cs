@@ -161,7 +161,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrDonnees_superviseur_dsn> lEnrTemp = new List<BRIDATOEnrDonnees_superviseur_dsn>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrDonnees_superviseur_dsn enrTemp = new BRIDATOEnrDonnees_superviseur_dsn();
+                BRIDATOEnrDonnees_superviseur_dsn enrTemp = new BRIDATOEnrDonnees_superviseur_dsn { idEtab = int.MinValue };
                 enrTemp.idEtab = cle;
                 lEnrTemp.Add(enrTemp);
             }
