@@ -143,7 +143,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// Only idElt is set, so each filter record matches the rows of one calculation
 				// rule.
-				var enrCle = new BRIDATOEnrElt_composant();
+				var enrCle = new BRIDATOEnrElt_composant { idElt = Int32.MinValue };
 				enrCle.idElt = cleLoop;
 				enrsCle.Add(enrCle);
 			}
