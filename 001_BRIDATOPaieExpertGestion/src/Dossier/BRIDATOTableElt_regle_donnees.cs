@@ -122,7 +122,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrElt_regle_donnees> enrsfiltres = new List<BRIDATOEnrElt_regle_donnees>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrElt_regle_donnees enr = new BRIDATOEnrElt_regle_donnees();
+                BRIDATOEnrElt_regle_donnees enr = new BRIDATOEnrElt_regle_donnees { idReg = int.MinValue };
                 enr.idReg = cle;
                 enrsfiltres.Add(enr);
             }
