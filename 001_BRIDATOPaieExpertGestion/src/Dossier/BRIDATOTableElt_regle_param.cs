@@ -131,7 +131,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrElt_regle_param> enrsfiltres = new List<BRIDATOEnrElt_regle_param>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrElt_regle_param enr = new BRIDATOEnrElt_regle_param();
+                BRIDATOEnrElt_regle_param enr = new BRIDATOEnrElt_regle_param { idRef = int.MinValue };
                 enr.idRef = cle;
                 enrsfiltres.Add(enr);
             }
@@ -152,7 +152,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrElt_regle_param> enrsfiltres = new List<BRIDATOEnrElt_regle_param>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrElt_regle_param enr = new BRIDATOEnrElt_regle_param();
+                BRIDATOEnrElt_regle_param enr = new BRIDATOEnrElt_regle_param { idReg = int.MinValue };
                 enr.idReg = cle;
                 enrsfiltres.Add(enr);
             }
