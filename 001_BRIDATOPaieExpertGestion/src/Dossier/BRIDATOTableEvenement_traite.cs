@@ -195,7 +195,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var filtres = new List<BRIDATOEnrEvenement_traite>(cles.Count());
             foreach (var cle in cles)
             {
-                BRIDATOEnrEvenement_traite filtre = new BRIDATOEnrEvenement_traite();
+                BRIDATOEnrEvenement_traite filtre = new BRIDATOEnrEvenement_traite { idEvts = Int32.MinValue };
                 filtre.idEvts = cle;
                 filtres.Add(filtre);
             }
