@@ -129,7 +129,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // events.
             var enrsFiltre = new List<BRIDATOEnrEvt_suivi>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_suivi();
+                var enrt = new BRIDATOEnrEvt_suivi { idEvts = int.MinValue };
                 enrt.idEvts = cle;
                 enrsFiltre.Add(enrt);
             }
