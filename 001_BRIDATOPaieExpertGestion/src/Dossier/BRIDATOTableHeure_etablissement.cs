@@ -167,7 +167,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var temp = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
             foreach (var cle in cles)
             {
-                var e = new BRIDATOEnrHeure_etablissement();
+                var e = new BRIDATOEnrHeure_etablissement { idEtab = Int32.MinValue };
                 e.idEtab = cle;
                 temp.Add(e);
             }
@@ -196,7 +196,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var temp = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
             foreach (var cle in cles)
             {
-                var e = new BRIDATOEnrHeure_etablissement();
+                var e = new BRIDATOEnrHeure_etablissement { idHp = Int32.MinValue };
                 e.idHp = cle;
                 temp.Add(e);
             }
