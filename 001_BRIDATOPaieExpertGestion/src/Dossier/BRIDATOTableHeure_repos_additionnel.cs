@@ -132,7 +132,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrHeure_repos_additionnel> filtres = new List<BRIDATOEnrHeure_repos_additionnel>(cles.Count());
 			foreach (int cle in cles)
 			{
-				BRIDATOEnrHeure_repos_additionnel filtre = new BRIDATOEnrHeure_repos_additionnel();
+				BRIDATOEnrHeure_repos_additionnel filtre = new BRIDATOEnrHeure_repos_additionnel { idCtt = int.MinValue };
 				filtre.idCtt = cle;
 				filtres.Add(filtre);
 			}
