@@ -181,7 +181,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// One filter record per establishment; the filters are combined so any matching
 				// idEtab is selected.
-				BRIDATOEnrHeures_contingentees enregistrement = new BRIDATOEnrHeures_contingentees();
+				BRIDATOEnrHeures_contingentees enregistrement = new BRIDATOEnrHeures_contingentees { idEtab = int.MinValue };
 				enregistrement.idEtab = cle;
 				enrs.Add(enregistrement);
 			}
