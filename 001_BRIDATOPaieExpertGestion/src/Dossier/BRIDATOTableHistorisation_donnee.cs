@@ -126,7 +126,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrHistorisation_donnee> filtres = new List<BRIDATOEnrHistorisation_donnee>(cles.Count());
 			foreach (int cle in cles)
 			{
-				BRIDATOEnrHistorisation_donnee filtre = new BRIDATOEnrHistorisation_donnee();
+				BRIDATOEnrHistorisation_donnee filtre = new BRIDATOEnrHistorisation_donnee { idCtt = int.MinValue };
 				filtre.idCtt = cle;
 				filtres.Add(filtre);
 			}
