@@ -160,7 +160,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var liste = new List<BRIDATOEnrHoraire_contrat>(cles.Count());
 			foreach (int key in cles)
 			{
-				BRIDATOEnrHoraire_contrat enr = new BRIDATOEnrHoraire_contrat();
+				BRIDATOEnrHoraire_contrat enr = new BRIDATOEnrHoraire_contrat { idCtt = int.MinValue };
 				enr.idCtt = key;
 				liste.Add(enr);
 			}
@@ -186,7 +186,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var liste = new List<BRIDATOEnrHoraire_contrat>(cles.Count());
 			foreach (int key in cles)
 			{
-				BRIDATOEnrHoraire_contrat enr = new BRIDATOEnrHoraire_contrat();
+				BRIDATOEnrHoraire_contrat enr = new BRIDATOEnrHoraire_contrat { idHor = int.MinValue };
 				enr.idHor = key;
 				liste.Add(enr);
 			}
