@@ -147,7 +147,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var liste = new List<BRIDATOEnrHoraire_etab>(cles.Count());
 			foreach (int key in cles)
 			{
-				BRIDATOEnrHoraire_etab enr = new BRIDATOEnrHoraire_etab();
+				BRIDATOEnrHoraire_etab enr = new BRIDATOEnrHoraire_etab { idEtab = int.MinValue };
 				enr.idEtab = key;
 				liste.Add(enr);
 			}
@@ -173,7 +173,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var liste = new List<BRIDATOEnrHoraire_etab>(cles.Count());
 			foreach (int key in cles)
 			{
-				BRIDATOEnrHoraire_etab enr = new BRIDATOEnrHoraire_etab();
+				BRIDATOEnrHoraire_etab enr = new BRIDATOEnrHoraire_etab { idHor = int.MinValue };
 				enr.idHor = key;
 				liste.Add(enr);
 			}
