@@ -122,7 +122,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var liste = new List<BRIDATOEnrHoraire_heure_theo>(cles.Count());
 			foreach (int key in cles)
 			{
-				BRIDATOEnrHoraire_heure_theo enr = new BRIDATOEnrHoraire_heure_theo();
+				BRIDATOEnrHoraire_heure_theo enr = new BRIDATOEnrHoraire_heure_theo { idHor = int.MinValue };
 				enr.idHor = key;
 				liste.Add(enr);
 			}
