@@ -154,7 +154,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var filtres = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (string cle in cles)
             {
-                BRIDATOEnrParam_evenement enrFiltre = new BRIDATOEnrParam_evenement();
+                BRIDATOEnrParam_evenement enrFiltre = new BRIDATOEnrParam_evenement { sEtCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sEtCode = cle;
                 filtres.Add(enrFiltre);
             }
@@ -177,7 +177,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var filtres = new List<BRIDATOEnrParam_evenement>(cles.Count());
             foreach (string cle in cles)
             {
-                BRIDATOEnrParam_evenement enrFiltre = new BRIDATOEnrParam_evenement();
+                BRIDATOEnrParam_evenement enrFiltre = new BRIDATOEnrParam_evenement { sEtCode = "VALEUR_TMP_FICHIER_TT" };
                 enrFiltre.sEtCode = cle;
                 filtres.Add(enrFiltre);
             }
