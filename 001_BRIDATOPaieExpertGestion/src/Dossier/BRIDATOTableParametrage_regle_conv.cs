@@ -181,7 +181,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var tousEnrs = new List<BRIDATOEnrParametrage_regle_conv>(cles.Count());
 			foreach (var cle in cles)
 			{
-				var enr = new BRIDATOEnrParametrage_regle_conv();
+				var enr = new BRIDATOEnrParametrage_regle_conv { idEtab = int.MinValue };
 				enr.idEtab = cle;
 				tousEnrs.Add(enr);
 			}
