@@ -369,7 +369,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrPied_bulletin> enrFiltres = new System.Collections.Generic.List<BRIDATOEnrPied_bulletin>(idContrats.Count());
             foreach (int idContrat in idContrats)
             {
-                BRIDATOEnrPied_bulletin enrFiltre = new BRIDATOEnrPied_bulletin();
+                BRIDATOEnrPied_bulletin enrFiltre = new BRIDATOEnrPied_bulletin { idCtt = Int32.MinValue };
                 enrFiltre.idCtt = idContrat;
                 // The period goes through the DatePeriode setter, which stores it as a date
                 // string.
