@@ -121,7 +121,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrReferentiel_valeur_contrat> list = new System.Collections.Generic.List<BRIDATOEnrReferentiel_valeur_contrat>(cles.Count());
             foreach (int cle in cles)
             {
-                var enr = new BRIDATOEnrReferentiel_valeur_contrat();
+                var enr = new BRIDATOEnrReferentiel_valeur_contrat { idCtt = int.MinValue };
                 enr.idCtt = cle;
                 list.Add(enr);
             }
