@@ -221,7 +221,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrRegle_etablissement> enrs = new List<BRIDATOEnrRegle_etablissement>(cles.Count());
 			foreach (var cle in cles)
 			{
-				BRIDATOEnrRegle_etablissement enr = new BRIDATOEnrRegle_etablissement();
+				BRIDATOEnrRegle_etablissement enr = new BRIDATOEnrRegle_etablissement { idEtab = int.MinValue };
 				enr.idEtab = cle;
 				enrs.Add(enr);
 			}
@@ -250,7 +250,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrRegle_etablissement> enrs = new List<BRIDATOEnrRegle_etablissement>(cles.Count());
 			foreach (var cle in cles)
 			{
-				BRIDATOEnrRegle_etablissement enr = new BRIDATOEnrRegle_etablissement();
+				BRIDATOEnrRegle_etablissement enr = new BRIDATOEnrRegle_etablissement { idReg = int.MinValue };
 				enr.idReg = cle;
 				enrs.Add(enr);
 			}
