@@ -178,7 +178,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrRegle_organisme> enrs = new List<BRIDATOEnrRegle_organisme>(cles.Count());
 			foreach (var cle in cles)
 			{
-				BRIDATOEnrRegle_organisme enr = new BRIDATOEnrRegle_organisme();
+				BRIDATOEnrRegle_organisme enr = new BRIDATOEnrRegle_organisme { idAdh = int.MinValue };
 				enr.idAdh = cle;
 				enrs.Add(enr);
 			}
@@ -206,7 +206,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			List<BRIDATOEnrRegle_organisme> enrs = new List<BRIDATOEnrRegle_organisme>(cles.Count());
 			foreach (var cle in cles)
 			{
-				BRIDATOEnrRegle_organisme enr = new BRIDATOEnrRegle_organisme();
+				BRIDATOEnrRegle_organisme enr = new BRIDATOEnrRegle_organisme { idReg = int.MinValue };
 				enr.idReg = cle;
 				enrs.Add(enr);
 			}
