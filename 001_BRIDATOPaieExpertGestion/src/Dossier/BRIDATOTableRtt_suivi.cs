@@ -138,7 +138,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var enrs = new List<BRIDATOEnrRtt_suivi>(cles.Count());
             foreach (int cle in cles)
             {
-                var enr = new BRIDATOEnrRtt_suivi();
+                var enr = new BRIDATOEnrRtt_suivi { idCtt = Int32.MinValue };
                 enr.idCtt = cle;
                 enrs.Add(enr);
             }
