@@ -136,7 +136,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             var enrs = new List<BRIDATOEnrRu_prorata_abs>(cles.Count());
             foreach (int cle in cles)
             {
-                var enr = new BRIDATOEnrRu_prorata_abs();
+                var enr = new BRIDATOEnrRu_prorata_abs { idReg = Int32.MinValue };
                 enr.idReg = cle;
                 enrs.Add(enr);
             }
