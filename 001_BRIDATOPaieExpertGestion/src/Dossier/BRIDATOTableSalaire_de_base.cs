@@ -131,7 +131,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var enrs = new System.Collections.Generic.List<BRIDATOEnrSalaire_de_base>(System.Linq.Enumerable.Count(cles));
 			foreach (int cle in cles)
 			{
-				var filtre = new BRIDATOEnrSalaire_de_base();
+				var filtre = new BRIDATOEnrSalaire_de_base { idCtt = int.MinValue };
 				filtre.idCtt = cle;
 				enrs.Add(filtre);
 			}
@@ -229,7 +229,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var enrs = new System.Collections.Generic.List<BRIDATOEnrSalaire_de_base>(System.Linq.Enumerable.Count(cles));
 			foreach (int cle in cles)
 			{
-				var filtre = new BRIDATOEnrSalaire_de_base();
+				var filtre = new BRIDATOEnrSalaire_de_base { idCtt = int.MinValue };
 				filtre.idCtt = cle;
 				// Each filter sets both the contract and the period in Période format, so a line
 				// must match both of them.
