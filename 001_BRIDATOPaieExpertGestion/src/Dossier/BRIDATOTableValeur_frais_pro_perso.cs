@@ -140,7 +140,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			var enrsFiltre = new System.Collections.Generic.List<BRIDATOEnrValeur_frais_pro_perso>(cles.Count());
 			foreach (var cle in cles)
 			{
-				var enr = new BRIDATOEnrValeur_frais_pro_perso();
+				var enr = new BRIDATOEnrValeur_frais_pro_perso { idReg = Int32.MinValue };
 				enr.idReg = cle;
 				enrsFiltre.Add(enr);
 			}
