@@ -166,7 +166,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrValeur_reference> enrs = new List<BRIDATOEnrValeur_reference>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference();
+                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference { idCtt = Int32.MinValue };
                 enr.idCtt = cle;
                 enrs.Add(enr);
             }
@@ -189,7 +189,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrValeur_reference> enrs = new List<BRIDATOEnrValeur_reference>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference();
+                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference { idEtab = Int32.MinValue };
                 enr.idEtab = cle;
                 enrs.Add(enr);
             }
@@ -209,7 +209,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrValeur_reference> enrs = new List<BRIDATOEnrValeur_reference>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference();
+                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference { idRef = Int32.MinValue };
                 enr.idRef = cle;
                 enrs.Add(enr);
             }
@@ -229,7 +229,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrValeur_reference> enrs = new List<BRIDATOEnrValeur_reference>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference();
+                BRIDATOEnrValeur_reference enr = new BRIDATOEnrValeur_reference { idSal = Int32.MinValue };
                 enr.idSal = cle;
                 enrs.Add(enr);
             }
@@ -313,7 +313,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         {
             // Only idCtt and sPeriode are set on the filter record. An empty period is passed as
             // it is.
-            BRIDATOEnrValeur_reference valeur_reference = new BRIDATOEnrValeur_reference();
+            BRIDATOEnrValeur_reference valeur_reference = new BRIDATOEnrValeur_reference { idCtt = Int32.MinValue };
             valeur_reference.idCtt = idContrat;
             valeur_reference.sPeriode = periode;
             return RecupererParFiltre(valeur_reference);
@@ -326,7 +326,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <param name="idRef"> Identifiant de valeur référence </param>
         public BRIDATOEnrValeur_reference[] RecupererValeursReferenceDunContratSelonIdRef(int idContrat, int idRef)
         {
-            BRIDATOEnrValeur_reference valeur_reference = new BRIDATOEnrValeur_reference();
+            BRIDATOEnrValeur_reference valeur_reference = new BRIDATOEnrValeur_reference { idCtt = Int32.MinValue };
             valeur_reference.idCtt = idContrat;
             valeur_reference.idRef = idRef;
             return RecupererParFiltre(valeur_reference);
@@ -347,7 +347,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrValeur_reference> valeursReferenceFiltre = new List<BRIDATOEnrValeur_reference>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrValeur_reference valeurReference = new BRIDATOEnrValeur_reference();
+                BRIDATOEnrValeur_reference valeurReference = new BRIDATOEnrValeur_reference { idCtt = Int32.MinValue };
                 valeurReference.idCtt = cle;
                 valeurReference.sPeriode = periode;
                 valeursReferenceFiltre.Add(valeurReference);
