@@ -229,7 +229,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrVehicule> enrs = new System.Collections.Generic.List<BRIDATOEnrVehicule>(cles.Count());
             foreach (var cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrVehicule();
+                var enrFiltre = new BRIDATOEnrVehicule { idCtt = int.MinValue };
                 enrFiltre.idCtt = cle;
                 enrs.Add(enrFiltre);
             }
