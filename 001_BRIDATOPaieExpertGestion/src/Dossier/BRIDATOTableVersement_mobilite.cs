@@ -202,7 +202,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             System.Collections.Generic.List<BRIDATOEnrVersement_mobilite> enrs = new System.Collections.Generic.List<BRIDATOEnrVersement_mobilite>(cles.Count());
             foreach (var cle in cles)
             {
-                var enrFiltre = new BRIDATOEnrVersement_mobilite();
+                var enrFiltre = new BRIDATOEnrVersement_mobilite { idAdh = int.MinValue };
                 enrFiltre.idAdh = cle;
                 enrs.Add(enrFiltre);
             }
