@@ -150,7 +150,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // records are combined with OR, so rows of any listed establishment match.
             var enrsFiltre = new List<BRIDATOEnrEvt_acquisition_cp>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_acquisition_cp();
+                var enrt = new BRIDATOEnrEvt_acquisition_cp { idEtab = int.MinValue };
                 enrt.idEtab = cle;
                 enrsFiltre.Add(enrt);
             }
