@@ -138,7 +138,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // OR, so rows of every listed event are removed.
             var enrsFiltre = new List<BRIDATOEnrEvt_periode>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_periode();
+                var enrt = new BRIDATOEnrEvt_periode { idEvts = int.MinValue };
                 enrt.idEvts = cle;
                 enrsFiltre.Add(enrt);
             }
