@@ -410,7 +410,7 @@ internal class BRIDATOTableHeure_contrat : BRIDATOTable<BRIDATOEnrHeure_contrat>
     List<BRIDATOEnrHeure_contrat> lstEnrsFiltre = new List<BRIDATOEnrHeure_contrat>(cles.Count());
     foreach (int cle in cles)
     {
-      BRIDATOEnrHeure_contrat enrTmp = new BRIDATOEnrHeure_contrat();
+      BRIDATOEnrHeure_contrat enrTmp = new BRIDATOEnrHeure_contrat { idCtt = int.MinValue };
       enrTmp.idCtt = cle;
       lstEnrsFiltre.Add(enrTmp);
     }
@@ -449,7 +449,7 @@ internal class BRIDATOTableHeure_contrat : BRIDATOTable<BRIDATOEnrHeure_contrat>
     List<BRIDATOEnrHeure_contrat> lstEnrsFiltre = new List<BRIDATOEnrHeure_contrat>(cles.Count());
     foreach (int cle in cles)
     {
-      BRIDATOEnrHeure_contrat enrTmp = new BRIDATOEnrHeure_contrat();
+      BRIDATOEnrHeure_contrat enrTmp = new BRIDATOEnrHeure_contrat { idHe = int.MinValue };
       enrTmp.idHe = cle;
       lstEnrsFiltre.Add(enrTmp);
     }
