@@ -139,7 +139,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each contract becomes a filter record with only idCtt set; RecupererParFiltre
                 // ORs them together.
-                var filtre = new BRIDATOEnrPreavis();
+                var filtre = new BRIDATOEnrPreavis { idCtt = Int32.MinValue };
                 filtre.idCtt = cle;
                 filtres.Add(filtre);
             }
