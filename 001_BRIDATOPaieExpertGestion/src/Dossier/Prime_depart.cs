@@ -135,7 +135,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each contract becomes a filter record with only idCtt set; the filters are ORed
                 // together.
-                var filtre = new BRIDATOEnrPrime_depart();
+                var filtre = new BRIDATOEnrPrime_depart { idCtt = Int32.MinValue };
                 filtre.idCtt = cle;
                 filtres.Add(filtre);
             }
