@@ -826,7 +826,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrRegul_rappel_paie_adhesion> filtres = new List<BRIDATOEnrRegul_rappel_paie_adhesion>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrRegul_rappel_paie_adhesion filtre = new BRIDATOEnrRegul_rappel_paie_adhesion();
+                BRIDATOEnrRegul_rappel_paie_adhesion filtre = new BRIDATOEnrRegul_rappel_paie_adhesion { idAdh = int.MinValue };
                 filtre.idAdh = cle;
                 filtres.Add(filtre);
             }
