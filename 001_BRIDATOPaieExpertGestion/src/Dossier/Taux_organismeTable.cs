@@ -216,7 +216,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrTaux_organisme> filtres = new List<BRIDATOEnrTaux_organisme>(cles.Count());
             foreach (int idReg in cles)
             {
-                BRIDATOEnrTaux_organisme enrFiltre = new BRIDATOEnrTaux_organisme();
+                BRIDATOEnrTaux_organisme enrFiltre = new BRIDATOEnrTaux_organisme { idReg = int.MinValue };
                 enrFiltre.idReg = idReg;
                 filtres.Add(enrFiltre);
             }
