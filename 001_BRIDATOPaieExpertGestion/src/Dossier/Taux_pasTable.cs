@@ -64,7 +64,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrTaux_pas> filtres = new List<BRIDATOEnrTaux_pas>(cles.Count());
             foreach (int idSal in cles)
             {
-                BRIDATOEnrTaux_pas enrFiltre = new BRIDATOEnrTaux_pas();
+                BRIDATOEnrTaux_pas enrFiltre = new BRIDATOEnrTaux_pas { idSal = int.MinValue };
                 enrFiltre.idSal = idSal;
                 filtres.Add(enrFiltre);
             }
