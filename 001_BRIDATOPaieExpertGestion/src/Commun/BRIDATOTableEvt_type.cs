@@ -278,7 +278,9 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             List<BRIDATOEnrEvt_type> enrs = new List<BRIDATOEnrEvt_type>(sEtCodes.Count());
             foreach (String sEtCode in sEtCodes)
             {
-                enrs.Add(new BRIDATOEnrEvt_type() { sCode = sEtCode });
+                BRIDATOEnrEvt_type enr = new BRIDATOEnrEvt_type() { sCode = "VALEUR_TMP_FICHIER_TT" };
+                enr.sCode = sEtCode;
+                enrs.Add(enr);
             }
 
             // An empty array of codes returns an empty result without a query.
