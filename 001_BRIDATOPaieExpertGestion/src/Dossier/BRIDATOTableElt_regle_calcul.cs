@@ -252,7 +252,9 @@ public BRIDATOTableElt_regle_calcul(BRIDATOBddCnx bddcnx):base(bddcnx,false)
 			List<BRIDATOEnrElt_regle_calcul> enrsFiltre = new List<BRIDATOEnrElt_regle_calcul>();
 			foreach (int idReg in idsRegs)
             {
-				enrsFiltre.Add(new BRIDATOEnrElt_regle_calcul { idReg = idReg });
+				var enr = new BRIDATOEnrElt_regle_calcul { idReg = int.MinValue };
+				enr.idReg = idReg;
+				enrsFiltre.Add(enr);
             }
 
 			BRIDATOEnrElt_regle_calcul[] eltsRegsCalculs = RecupererParFiltre(enrsFiltre.ToArray());
