@@ -206,7 +206,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrEvenement_contrat> enrsFiltre = new List<BRIDATOEnrEvenement_contrat>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrEvenement_contrat enr = new BRIDATOEnrEvenement_contrat() { idCtt = cle };
+                BRIDATOEnrEvenement_contrat enr = new BRIDATOEnrEvenement_contrat() { idCtt = int.MinValue };
+                enr.idCtt = cle;
                 enrsFiltre.Add(enr);
             }
 
@@ -244,7 +245,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrEvenement_contrat> enrsFiltre = new List<BRIDATOEnrEvenement_contrat>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrEvenement_contrat enr = new BRIDATOEnrEvenement_contrat() { idEvts = cle };
+                BRIDATOEnrEvenement_contrat enr = new BRIDATOEnrEvenement_contrat() { idEvts = int.MinValue };
+                enr.idEvts = cle;
                 enrsFiltre.Add(enr);
             }
 
