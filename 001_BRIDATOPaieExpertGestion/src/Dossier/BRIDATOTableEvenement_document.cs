@@ -170,7 +170,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrEvenement_document> enrsFiltre = new List<BRIDATOEnrEvenement_document>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrEvenement_document enr = new BRIDATOEnrEvenement_document() { idEvts = cle };
+                BRIDATOEnrEvenement_document enr = new BRIDATOEnrEvenement_document() { idEvts = int.MinValue };
+                enr.idEvts = cle;
                 enrsFiltre.Add(enr);
             }
 
