@@ -210,7 +210,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrEvenement_duree> enrsFiltre = new List<BRIDATOEnrEvenement_duree>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrEvenement_duree enr = new BRIDATOEnrEvenement_duree() { idCtt = cle };
+                BRIDATOEnrEvenement_duree enr = new BRIDATOEnrEvenement_duree() { idCtt = int.MinValue };
+                enr.idCtt = cle;
                 enrsFiltre.Add(enr);
             }
 
@@ -248,7 +249,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             List<BRIDATOEnrEvenement_duree> enrsFiltre = new List<BRIDATOEnrEvenement_duree>(cles.Count());
             foreach (int cle in cles)
             {
-                BRIDATOEnrEvenement_duree enr = new BRIDATOEnrEvenement_duree() { idEvts = cle };
+                BRIDATOEnrEvenement_duree enr = new BRIDATOEnrEvenement_duree() { idEvts = int.MinValue };
+                enr.idEvts = cle;
                 enrsFiltre.Add(enr);
             }
 
