@@ -198,7 +198,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// </summary>
         public BRIDATOEnrHeure_parametrage[] RecupererParType(int idType)
 		{
-			var filter = new BRIDATOEnrHeure_parametrage { idHt = idType };
+			var filter = new BRIDATOEnrHeure_parametrage { idHt = int.MinValue };
+			filter.idHt = idType;
 			return RecupererParFiltre(filter);
 		}
 
