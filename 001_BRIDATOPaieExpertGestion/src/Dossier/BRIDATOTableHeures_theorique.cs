@@ -133,7 +133,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
          List<BRIDATOEnrHeures_theorique> enrsFiltre = new List<BRIDATOEnrHeures_theorique>(cles.Count());
          foreach (int cle in cles)
          {
-            BRIDATOEnrHeures_theorique enrFiltre = new BRIDATOEnrHeures_theorique { idCtt = cle };
+            BRIDATOEnrHeures_theorique enrFiltre = new BRIDATOEnrHeures_theorique { idCtt = int.MinValue };
+            enrFiltre.idCtt = cle;
             enrsFiltre.Add(enrFiltre);
          }
          // Each filter record matches one contract and the filters are combined, so one query
@@ -159,7 +160,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
          List<BRIDATOEnrHeures_theorique> enrsFiltre = new List<BRIDATOEnrHeures_theorique>(cles.Count());
          foreach (int cle in cles)
          {
-            BRIDATOEnrHeures_theorique enrFiltre = new BRIDATOEnrHeures_theorique { idEtab = cle };
+            BRIDATOEnrHeures_theorique enrFiltre = new BRIDATOEnrHeures_theorique { idEtab = int.MinValue };
+            enrFiltre.idEtab = cle;
             enrsFiltre.Add(enrFiltre);
          }
          BRIDATOEnrHeures_theorique[] enregsAdetruire = GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
