@@ -269,7 +269,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
             foreach (var cle in cles)
             {
-                liste.Add(new BRIDATOEnrLigne_grille { sGriCode = cle });
+                var enr = new BRIDATOEnrLigne_grille { sGriCode = "VALEUR_TMP_FICHIER_TT" };
+                enr.sGriCode = cle;
+                liste.Add(enr);
             }
 
             // The lookup goes through the internal table so the records loaded in this instance
