@@ -292,7 +292,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // One filter record per id. These are joined with OR, so all the rules linked to
                 // any of the given ids are loaded in one query.
-                enrsFiltre.Add(new BRIDATOEnrRegle() { idIdLien = idRegle });
+                BRIDATOEnrRegle enr = new BRIDATOEnrRegle() { idIdLien = int.MinValue };
+                enr.idIdLien = idRegle;
+                enrsFiltre.Add(enr);
             }
             return RecupererParFiltre(enrsFiltre.ToArray());
         }
