@@ -243,7 +243,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			// Loads every line of the contract and filters in memory. A line whose period equals
 			// the given one is excluded.
-			var res = RecupererParFiltre(new BRIDATOEnrSalaire_de_base { idCtt = idContrat });
+			var filtre = new BRIDATOEnrSalaire_de_base { idCtt = int.MinValue };
+			filtre.idCtt = idContrat;
+			var res = RecupererParFiltre(filtre);
 			return System.Linq.Enumerable.ToArray(
 				System.Linq.Enumerable.Where(
 					res,
@@ -258,7 +260,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public BRIDATOEnrSalaire_de_base RecupererParContratDernierSalaireConnu(int idContrat, System.DateTime periodeMax)
 		{
-			var res = RecupererParFiltre(new BRIDATOEnrSalaire_de_base { idCtt = idContrat });
+			var filtre = new BRIDATOEnrSalaire_de_base { idCtt = int.MinValue };
+			filtre.idCtt = idContrat;
+			var res = RecupererParFiltre(filtre);
 			// The descending sort works on the period string, not on the parsed date. The latest
 			// line is picked only if the Période text sorts the same way as the date.
 			return System.Linq.Enumerable.FirstOrDefault(
