@@ -2,6 +2,7 @@ using BRIDATO.PaieExpert.Gestion.Dossier;
 using BRIDATO.SQL;
 using Bridato.UtilsDivers;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -63,6 +64,40 @@ namespace Bridato.Tests.Part001
 			Assert.Equal(new[] { 3 }, Codes(table.RecupererVariablesRegulPourActivites(new[] { 1, 2 }, new Periode(2024, 3), "20240201")));
 			Assert.Equal(new[] { 4, 6 }, Codes(table.RecupererVariablesRegulDunContrat(1, new Periode(new DateTime(2024, 2, 10), new DateTime(2024, 2, 20)), "")));
 			Assert.Equal(new[] { 1, 2, 3 }, Codes(table.RecupererVariablesDunContrat(1, "202403")));
+		}
+
+		[Fact]
+		public void LaSuppressionDesJoursFeriesDeLEntrepriseGardeCeuxDesEtablissements()
+		{
+			var table = new BRIDATOTableJour_ferie(cnx);
+			table.SauvegardeEnregistrements(new[]
+			{
+				new BRIDATOEnrJour_ferie { sCode = "0101", sLibelle = "Jour de l'an", bActif = true },
+				new BRIDATOEnrJour_ferie { sCode = "0805", sLibelle = "Victoire 1945", bActif = true, idEtab = 7 },
+			});
+
+			// Établissement 0 : les jours fériés de l'entreprise.
+			Assert.True(table.DeleteEnregistrementsParEtablissement(0));
+
+			Assert.Equal(new[] { 7 }, new BRIDATOTableJour_ferie(cnx).RecupererTous().Select(j => j.idEtab).ToArray());
+		}
+
+		[Fact]
+		public void DesEvenementsTraitesAuPourcentageDecimalSEnregistrentSousUneCultureFrancaise()
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("fr-FR");
+			try
+			{
+				var enr = new BRIDATOEnrEvenement_traite { dDateDeb = "20240304", dDateFin = "20240308", idEvts = 3, iPeriode = 202403, rNbPctIndem = 12.5, idCtt = 1 };
+				new BRIDATOTableEvenement_traite(cnx).SauvegardeEnregistrements(new[] { enr });
+
+				Assert.Equal(12.5, new BRIDATOTableEvenement_traite(cnx).RecupererTous().Single().rNbPctIndem);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 	}
 }
