@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the native stand-ins with gcc into the folder given (default: stubs/bin):
 #   BridatoMoteurPaie.dll  the payroll engine (stubs/moteur), an ELF shared library under the
-#                          name the code loads it by (kernel32 LoadLibrary, and J25's update);
+#                          name the code loads it by (kernel32 LoadLibrary, and the engine's update);
 #   BridatoMoteurPaie.dll.so  a copy, the first name .NET tries for DllImport("BridatoMoteurPaie.dll")
 #                          (004 Traitements/D5): updating the first file then never rewrites a
 #                          library the runtime keeps mapped;

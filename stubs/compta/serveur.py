@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in for the accounting web API (iSuiteExpert compta) that 004 Metier/LienCompta/ComptaBRIDATO
-/AlimentationComptaViaApi calls through BRIDATO.API.Client and ClientV2 (J18). Python 3 standard
+/AlimentationComptaViaApi calls through BRIDATO.API.Client and ClientV2. Python 3 standard
 library only.
 
     python3 stubs/compta/serveur.py PORT FOLDER

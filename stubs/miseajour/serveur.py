@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in for the update server (awupdate/awupdate.php) that 002 TelechargementMaj/BridatoMiseAJour
-queries and whose files it downloads (J24). Python 3 standard library only.
+queries and whose files it downloads. Python 3 standard library only.
 
     python3 stubs/miseajour/serveur.py PORT FOLDER
 

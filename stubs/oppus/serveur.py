@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the Oppus documents platform: the routes of its BRIDATO connector that 004
 Metier/API_Oppus/BRIDATOMetierAPIOppusCommun and Metier/BRIDATOMetierAPIOppus call through
-004 src/Oppus/Client (J19). Python 3 standard library only.
+004 src/Oppus/Client. Python 3 standard library only.
 
     python3 stubs/oppus/serveur.py PORT FOLDER
 

@@ -16,7 +16,7 @@ using Xunit;
 namespace Bridato.Tests.Api
 {
 	/// <summary>
-	/// J18: the accounting link, through the accounting API (stand-in stubs/compta) or an IN file.
+	/// The accounting link, through the accounting API (stand-in stubs/compta) or an IN file.
 	/// </summary>
 	public class LienComptaTests
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Bridato.Tests.Api
 {
 	/// <summary>
-	/// J24: the update check asks the update server (stand-in stubs/miseajour) for the newest version of
+	/// The update check asks the update server (stand-in stubs/miseajour) for the newest version of
 	/// a program, and downloads it with its readme.
 	/// </summary>
 	public class MiseAJourTests : IClassFixture<MiseAJourTests.Serveur>

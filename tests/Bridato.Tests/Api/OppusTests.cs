@@ -11,7 +11,7 @@ using Xunit;
 namespace Bridato.Tests.Api
 {
 	/// <summary>
-	/// J19: the Oppus connector (stand-in stubs/oppus): the cabinet's token, the establishment and its
+	/// The Oppus connector (stand-in stubs/oppus): the cabinet's token, the establishment and its
 	/// employees sent, the employment contracts filed in the document store, an employee's link.
 	/// </summary>
 	public class OppusTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace Bridato.Tests.Bulletin
 {
 	/// <summary>
-	/// J1: payroll preparation and payslips of a queued client file, through the engine stand-in, as the
+	/// Payroll preparation and payslips of a queued client file, through the engine stand-in, as the
 	/// calculation server runs them.
 	/// </summary>
 	public class BoucleCalculTests

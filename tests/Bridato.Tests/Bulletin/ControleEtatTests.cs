@@ -11,7 +11,7 @@ using Xunit;
 namespace Bridato.Tests.Bulletin
 {
 	/// <summary>
-	/// J2: the consistency checks of a queued client file, as the calculation server runs them.
+	/// The consistency checks of a queued client file, as the calculation server runs them.
 	/// </summary>
 	public class ControleEtatTests
 	{

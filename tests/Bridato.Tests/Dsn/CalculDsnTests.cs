@@ -19,7 +19,7 @@ using EtatDsn = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrDonnees_superviseur
 namespace Bridato.Tests.Dsn
 {
 	/// <summary>
-	/// J3: the DSN of a period computed from the payslips J1 computed, as the server runs it for a queued row, then
+	/// The DSN of a period computed from the calculated payslips, as the server runs it for a queued row, then
 	/// checked by the DSN control tool (stand-in stubs/dsn).
 	/// </summary>
 	public class CalculDsnTests : IDisposable
@@ -27,7 +27,7 @@ namespace Bridato.Tests.Dsn
 		private const long IdDossier = 9400310;
 
 		[Fact]
-		public void J3_le_calcul_remplit_la_DSN_depuis_les_bulletins_et_un_constat_bloquant_la_met_en_erreur_de_controle()
+		public void Le_calcul_remplit_la_DSN_depuis_les_bulletins_et_un_constat_bloquant_la_met_en_erreur_de_controle()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j3", IdDossier);
 			// The cabinet of the file, sender of the DSN file the control tool checks.
@@ -50,7 +50,7 @@ namespace Bridato.Tests.Dsn
 			DossierDeTest.Executer($"INSERT INTO `{commun}`.PARAMETRE_DSN (PD_CODE, PD_DATE_DEBUT, PD_DATE_FIN, PD_LIB, PD_I_PHASE) VALUES ('S21.G00.51.013#001', '', '', 'Montant', 3), ('S21.G00.58.004#03', '', '', 'Montant', 3), ('S21.G00.50.004', '', '', 'Net versé', 3)");
 			CacheCPaieBRIDATO.Invalider(cnxDia);
 
-			// An employee with his NIR and a contract whose payslip J1 computes: 151.67 h at 12.
+			// An employee with his NIR and a contract whose payslip is calculated: 151.67 h at 12.
 			int idCtt = DossierDeTest.Contrat(cnxDia, "D001", "20250101");
 			DossierDeTest.Executer($"UPDATE `{paie}`.SALARIE SET SAL_NIR = '1800175123456'");
 			BRIDATOBddCnx cnx = cnxDia.GetConnexionPaieAdresseEnCours();

@@ -17,14 +17,14 @@ using Xunit;
 namespace Bridato.Tests.Dsn
 {
 	/// <summary>
-	/// DSN requests of the front end: those of the planning's work-stoppage events (J10) and the DSN bootstrap (J11).
+	/// DSN requests of the front end: those of the planning's work-stoppage events and the DSN bootstrap.
 	/// </summary>
 	public class DemandesDsnTests
 	{
 		private static long Compter(string sql, params (string, object)[] parametres) => Convert.ToInt64(DossierDeTest.Executer(sql, parametres));
 
 		[Fact]
-		public void J10_un_arret_de_travail_demande_sa_DSN_et_la_supprimer_supprime_la_demande_et_la_DSN()
+		public void Un_arret_de_travail_demande_sa_DSN_et_la_supprimer_supprime_la_demande_et_la_DSN()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j10", 9101);
 			int idCtt = DossierDeTest.Contrat(cnxDia, "J10", "20250101");
@@ -58,7 +58,7 @@ namespace Bridato.Tests.Dsn
 
 			// The server computes the request of a sick leave (reason 01) of one of the establishment's two contracts, which has
 			// another one in the month: its DSN holds that employee, contract and stoppage only, with its last day worked and
-			// its expected end, which its file (J4) carries.
+			// its expected end, which its file carries.
 			DossierDeTest.Contrat(cnxDia, "J10B", "20250101");
 			DossierDeTest.Executer("UPDATE paie_t_dsn_j10.CONTRAT SET CTT_CODE_PCS = '381a' WHERE CTT_ID = @ctt", ("@ctt", idCtt));
 			Arret("20260120", "20260121");
@@ -121,7 +121,7 @@ namespace Bridato.Tests.Dsn
 		}
 
 		[Fact]
-		public void J11_un_amorcage_enregistre_une_demande_par_contrat_et_demande_le_calcul_des_DSN()
+		public void Un_amorcage_enregistre_une_demande_par_contrat_et_demande_le_calcul_des_DSN()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_dsn_j11", 9102);
 			int idCtt1 = DossierDeTest.Contrat(cnxDia, "J11A", "20250101");

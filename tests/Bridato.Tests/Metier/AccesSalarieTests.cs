@@ -11,7 +11,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J21: employee portal accounts (activate, change the e-mail, deactivate), with the e-mail of
+	/// Employee portal accounts (activate, change the e-mail, deactivate), with the e-mail of
 	/// the codes dropped in a pickup folder.
 	/// </summary>
 	public class AccesSalarieTests

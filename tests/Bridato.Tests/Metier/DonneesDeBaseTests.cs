@@ -8,7 +8,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J12: master data kept through the business classes the front end calls, on a client file
+	/// Master data kept through the business classes the front end calls, on a client file
 	/// whose pay period is DossierDeTest.Periode (January 2026).
 	/// </summary>
 	public class DonneesDeBaseTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J23: headcount of the firm, employee-savings eligibility, legislative editions and counter
+	/// Headcount of the firm, employee-savings eligibility, legislative editions and counter
 	/// editions of a contract.
 	/// </summary>
 	public class EffectifEpargneEditionsTests

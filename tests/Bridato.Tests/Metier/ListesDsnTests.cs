@@ -8,7 +8,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J12 on the DSN lists the common database ships (DSN_CONTROLE and LISTE_DSN of structures/commun.sql).
+	/// Master data on the DSN lists the common database ships (DSN_CONTROLE and LISTE_DSN of structures/commun.sql).
 	/// </summary>
 	public class ListesDsnTests
 	{

@@ -6,7 +6,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J9: validating and un-validating the pay period of contracts.
+	/// Validating and un-validating the pay period of contracts.
 	/// </summary>
 	public class PeriodeTests
 	{

@@ -5,7 +5,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J22: the blocks a session may open follow the level of the firm's licence (ACCES_SECURITE
+	/// The blocks a session may open follow the level of the firm's licence (ACCES_SECURITE
 	/// gives the minimum level of each block).
 	/// </summary>
 	public class SecuriteTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Bridato.Tests.Metier
 {
 	/// <summary>
-	/// J8: progress of a client file in the supervisor queue, its restoration lock, its payslip
+	/// Progress of a client file in the supervisor queue, its restoration lock, its payslip
 	/// counts and the states of its DSN.
 	/// </summary>
 	public class SuperviseurTests

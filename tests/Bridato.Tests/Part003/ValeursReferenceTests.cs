@@ -10,7 +10,7 @@ using Xunit;
 namespace Bridato.Tests.Part003
 {
 	/// <summary>
-	/// Reference values to enter (J14) and the monthly inputs grid (J13): a contract under a rule of
+	/// Reference values to enter and the monthly inputs grid: a contract under a rule of
 	/// its file whose calculation element takes a reference with no value.
 	/// </summary>
 	public class ValeursReferenceTests
@@ -62,7 +62,7 @@ namespace Bridato.Tests.Part003
 
 			valeur.ValeurTexteSaisie = "150";
 			new BRIDATOMetierTraitementMensuel(cnxDia).SauvegarderTraitementMensuelContrat(tm, idContrat, periode);
-			// An advance of the same month (J12) is kept beside the bonus.
+			// An advance of the same month is kept beside the bonus.
 			var metierReference = new BRIDATOMetierReference(cnxDia);
 			metierReference.SauvegarderAcompteSalarie(new BRIDATOEnrValeur_reference { idCtt = idContrat, idRef = 141, sValeur = "300", sDateDeb = DossierDeTest.Periode, sDateFin = DossierDeTest.Periode }, new BRIDATOEnrColonne_traitements_mensuels[0]);
 			Assert.Equal("300", Assert.Single(metierReference.RecupererAcomptesDuContrat(idContrat)).sValeur);

@@ -13,7 +13,7 @@ using Xunit;
 namespace Bridato.Tests.Session
 {
 	/// <summary>
-	/// Session, client files and per-file databases (J7) against the MariaDB of .ci/mariadb, in a
+	/// Session, client files and per-file databases against the MariaDB of .ci/mariadb, in a
 	/// common database of their own (t_dia_commun) and client files coded t_dia_*.
 	/// </summary>
 	public class SessionTests

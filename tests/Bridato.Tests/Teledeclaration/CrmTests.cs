@@ -13,7 +13,7 @@ using Xunit;
 namespace Bridato.Tests.Teledeclaration
 {
 	/// <summary>
-	/// J15 and J16: the rates a return report (CRM) of the DSN gives are imported into the client file.
+	/// The rates a return report (CRM) of the DSN gives are imported into the client file.
 	/// </summary>
 	public class CrmTests
 	{

@@ -14,7 +14,7 @@ using TypeOrganisme = BRIDATO.PaieExpert.Gestion.Tous.TypeOrganisme;
 namespace Bridato.Tests.Teledeclaration
 {
 	/// <summary>
-	/// J17: the OC parameter sheets waiting in the document store are imported into the client file.
+	/// The OC parameter sheets waiting in the document store are imported into the client file.
 	/// </summary>
 	public class FicheParamTests
 	{

@@ -17,7 +17,7 @@ using Xunit;
 namespace Bridato.Tests.Teledeclaration
 {
 	/// <summary>
-	/// J5 and J5b: the DSN files waiting in the document store are deposited on a portal (the stand-ins of stubs/,
+	/// The DSN files waiting in the document store are deposited on a portal (the stand-ins of stubs/,
 	/// started here on a free port), their deposit state recorded, their returns filed in the document store.
 	/// </summary>
 	public class TeledeclarationTests

@@ -118,8 +118,8 @@ namespace RalleVo.WindowsService
 		}
 
 		/// <summary>
-		/// J2 puis J1 pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins, le calcul (J3) et
-		/// la génération (J4, dans le dossier temporaire) des DSN quand la ligne le demande, Executer étant rappelé tant qu'il
+		/// Pour une ligne de la file : les contrôles de cohérence, puis le calcul des bulletins, le calcul et
+		/// la génération (dans le dossier temporaire) des DSN quand la ligne le demande, Executer étant rappelé tant qu'il
 		/// rend false (plafond de tours par appel atteint). Une erreur d'un traitement est journalisée avec le code du dossier
 		/// et n'arrête pas les suivants.
 		/// </summary>
@@ -130,7 +130,7 @@ namespace RalleVo.WindowsService
 			Executer(() => new ControleEtat(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
 			if (avanc.bBulletinACalculer)
 				Executer(() => new BoucleCalcul(cnxDia, token, surErreur), avanc, token, surErreur, infoTrace);
-			// J3 : calcul des DSN demandées (AD_DSN_A_CALCULER), à partir des bulletins calculés.
+			// Calcul des DSN demandées (AD_DSN_A_CALCULER), à partir des bulletins calculés.
 			if (avanc.bDsnACalculer)
 				Executer(() => new BRIDATO.PaieExpert.Calcul.Dossier.Dsn.CalculDsn(cnxDia, token, surErreur, 20), avanc, token, surErreur, infoTrace);
 			if (avanc.bDsnAGenerer)
