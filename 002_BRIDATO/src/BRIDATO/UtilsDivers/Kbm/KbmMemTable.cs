@@ -108,12 +108,12 @@ public abstract class KbmMemTable<T> : KbmMemTableCSV<T> where T : new()
     {
         var t = new T();
 
-        foreach (var chtypVal in listeChampValeur)
+        foreach (var champValeur in listeChampValeur)
         {
-            var ch = chtypVal.Item1;
-            var val = chtypVal.Item2;
+            var champ = champValeur.Item1;
+            var valeur = champValeur.Item2;
 
-            ch.SetValeurStr(t, val);
+            champ.SetValeurStr(t, valeur);
         }
 
         return t;

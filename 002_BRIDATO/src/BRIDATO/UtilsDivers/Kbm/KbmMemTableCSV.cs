@@ -56,8 +56,8 @@ public abstract class KbmMemTableCSV<T>
     /// </summary>
     public void ChargerDepuisFichierMemoireCsv(string nomFichier, OptionChargement options)
     {
-        using (var x = GestionFichierMemoire.OuvrirFichierNomme(nomFichier))
-        using (var myView = x.CreateViewStream())
+        using (var fichier = GestionFichierMemoire.OuvrirFichierNomme(nomFichier))
+        using (var myView = fichier.CreateViewStream())
         {
             ChargerDepuisStreamCsv(myView, options);
         }
@@ -68,24 +68,22 @@ public abstract class KbmMemTableCSV<T>
         var res = new StringBuilder();
         int bufferSize = 1000 ;
         var byteArray = new byte[bufferSize];
-        int lusize = 0;
+        int tailleLue = 0;
 
-        Int32 nbOctetLus = 0;
         // Each chunk is decoded separately, which is valid because Windows-1252 is one byte per
         // character.
-        while ((lusize = fs.Read(byteArray, 0, bufferSize)) > 0)
+        while ((tailleLue = fs.Read(byteArray, 0, bufferSize)) > 0)
         {
-            nbOctetLus += lusize;
             // pour gérer les caractère français accentués comme é
             // (export en codepage 1252 pour Windows Europe occidentale) - est considéré en dur ici
-            string s = Encoding.GetEncoding(1252).GetString(byteArray, 0, lusize);
+            string s = EncodingParDefaut.GetString(byteArray, 0, tailleLue);
             res.Append(s);
         }
         // Trailing NULs are stripped because a memory-mapped view is usually larger than the data
         // written into it and is zero-padded.
-        var csv = res.ToString().TrimEnd((char)0);
+        var csv = res.ToString().TrimEnd('\0');
         if ((options & OptionChargement.Base64) == OptionChargement.Base64)
-            csv = Encoding.GetEncoding(1252).GetString(Convert.FromBase64String(csv));
+            csv = EncodingParDefaut.GetString(Convert.FromBase64String(csv));
         ChargerDepuisCsv(csv, options);
     }
 
@@ -141,11 +139,11 @@ public abstract class KbmMemTableCSV<T>
         {
             var taille = c.Taille;
             // LargeInt is written with the Integer type name.
-            var tyChamp = c.Type == FieldType.LargeInt ? FieldTypeExtension.Constantes.Integer : c.Type.EnChaine();
+            var typeChamp = c.Type == FieldType.LargeInt ? FieldTypeExtension.Constantes.Integer : c.Type.EnChaine();
 
             // Example for field Nom of String size 30: "Nom=String,30,""Nom"","""",30,Data,""""".
             // The doubled quotes nest each inner quoted value inside the outer quotes.
-            csv.AppendLine($"\"{c.Nom}={tyChamp},{taille}," + "\"\"" + $"{c.Nom}" + "\"\",\"\"\"\"," + $"{c.TailleAffichage}" + $",{FieldKindExtension.EnChaine(c.Genre)}" + ",\"\"\"\"\"");
+            csv.AppendLine($"\"{c.Nom}={typeChamp},{taille}," + "\"\"" + $"{c.Nom}" + "\"\",\"\"\"\"," + $"{c.TailleAffichage}" + $",{FieldKindExtension.EnChaine(c.Genre)}" + ",\"\"\"\"\"");
         }
 
         //DEF INDEXE
@@ -294,19 +292,19 @@ public abstract class KbmMemTableCSV<T>
 
             var p = ligne.IndexOf('=');
 
-            var ph = ligne.Substring(p + 1).Split(',');
+            var proprietesChamp = ligne.Substring(p + 1).Split(',');
 
             var nomChamp = ligne.Substring(0, p);
-            var typeChamp = ph[0];
-            var tailleChamp = Int32.Parse(ph[1]);
-            var nbCol = ph.Count();
+            var typeChamp = proprietesChamp[0];
+            var tailleChamp = Int32.Parse(proprietesChamp[1]);
+            var nbCol = proprietesChamp.Count();
 
             // With more than six comma parts the last one is skipped, so the kind is taken from
             // the part before it; five or fewer parts default to Data.
             if (nbCol > 6)
                 nbCol--;
 
-            var fieldKind = (nbCol > 5) ? ph[nbCol - 1] : "Data";
+            var fieldKind = (nbCol > 5) ? proprietesChamp[nbCol - 1] : "Data";
 
             var nouvelleDefinitionChamp = CreerDefinitionChamp(
                 nomChamp,
@@ -342,10 +340,10 @@ public abstract class KbmMemTableCSV<T>
 
             // Field list is the text between '=' and the last occurrence of the index name; the
             // options are whatever follows that name.
-            var cd = ligne.Substring(p + 1, ligne.LastIndexOf(nom) - p - 1).Replace("\"", String.Empty);
+            var champsIndex = ligne.Substring(p + 1, ligne.LastIndexOf(nom) - p - 1).Replace("\"", String.Empty);
             var options_Str = ligne.Substring(ligne.LastIndexOf(nom) + nom.Length);
 
-            indexDefCsv.Add(LireIndexDefDepuisCsv(nom, IndexOptionExtension.Parse(options_Str), cd.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)));
+            indexDefCsv.Add(LireIndexDefDepuisCsv(nom, IndexOptionExtension.Parse(options_Str), champsIndex.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)));
 
             i++;
         }
@@ -401,14 +399,14 @@ public abstract class KbmMemTableCSV<T>
         while (i < tableau.Count())
         {
             parties = new string[typeDefsCsv.Count()];
-            var l = tableau[i].TrimEnd(',');
+            var ligne = tableau[i].TrimEnd(',');
 
             int j = 0;
             // A value is split at every ';', and pieces are rejoined until the quotes balance, so
             // a quoted value containing ';' stays one value.
-            while (!String.IsNullOrEmpty(l))
+            while (!String.IsNullOrEmpty(ligne))
             {
-                parties[j] += (String.IsNullOrEmpty(parties[j]) ? "" : ";") + StringExtension.ExtraireEltSyntaxical(ref l, ";", false);
+                parties[j] += (String.IsNullOrEmpty(parties[j]) ? "" : ";") + StringExtension.ExtraireEltSyntaxical(ref ligne, ";", false);
 
                 if (parties[j].Count(c => c == '"') % 2 == 0)
                 {
@@ -424,16 +422,16 @@ public abstract class KbmMemTableCSV<T>
             }
 
 
-            var chtyValCsv = new List<(TypeDefinition<T>, string)>();
+            var champsValeurs = new List<(TypeDefinition<T>, string)>();
 
             // The k-th value is paired with the k-th sorted definition, so column order must match
             // Ordre. Values missing from a short line are null.
             for (var k = 0; k < parties.Count(); k++)
             {
-                chtyValCsv.Add((typeDefsCsv.ElementAt(k), CodedStringToString(parties[k])));
+                champsValeurs.Add((typeDefsCsv.ElementAt(k), CodedStringToString(parties[k])));
             }
 
-            enregistrementsCsv.Add(LireEnregistrementDepuisCsv(chtyValCsv));
+            enregistrementsCsv.Add(LireEnregistrementDepuisCsv(champsValeurs));
 
             i++;
         }
