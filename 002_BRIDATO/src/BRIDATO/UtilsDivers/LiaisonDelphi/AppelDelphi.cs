@@ -28,10 +28,10 @@ namespace Bridato.UtilsDivers.LiaisonDelphi {
         public static string GetString(byte[] b, int idx, int nb, Encoding enc = null) {
             // Without an explicit encoding, bytes are read as UTF-16 as for Delphi 10 DLLs; pass
             // EncodingD5 for code page 1252 buffers.
-            var enc2 = enc == null ? EncodingD10 : enc;
+            var encodage = enc == null ? EncodingD10 : enc;
 
             // Trims NUL padding at both ends left by fixed-size native buffers.
-            return enc2.GetString(b, idx, nb).Trim('\0');
+            return encodage.GetString(b, idx, nb).Trim('\0');
         }
     }
 }
