@@ -47,12 +47,12 @@ namespace Bridato.UtilsDivers.Teledeclaration.NetEntreprises
 		/// </summary>
 		public static void UtiliserServeur(string adresseBase)
 		{
-			string b = adresseBase.TrimEnd('/') + "/";
+			string racine = adresseBase.TrimEnd('/') + "/";
 			ConnexionNetEntreprises.UrlAuthentificationRG = ConnexionNetEntreprises.UrlAuthentificationMSA =
-				ConnexionNetEntreprises.UrlAuthentificationRGTest = ConnexionNetEntreprises.UrlAuthentificationMSATest = b + "authentifier_dsn/1.0/";
-			UrlDepotRG = UrlDepotMSA = UrlDepotRGTest = UrlDepotMSATest = b + "deposer-dsn/1.0/";
-			UrlRechercheRG = UrlRechercheMSA = UrlRechercheRGTest = UrlRechercheMSATest = b;
-			UrlFicheParam = UrlFicheParamTest = b;
+				ConnexionNetEntreprises.UrlAuthentificationRGTest = ConnexionNetEntreprises.UrlAuthentificationMSATest = racine + "authentifier_dsn/1.0/";
+			UrlDepotRG = UrlDepotMSA = UrlDepotRGTest = UrlDepotMSATest = racine + "deposer-dsn/1.0/";
+			UrlRechercheRG = UrlRechercheMSA = UrlRechercheRGTest = UrlRechercheMSATest = racine;
+			UrlFicheParam = UrlFicheParamTest = racine;
 		}
 
 		#region Retours
