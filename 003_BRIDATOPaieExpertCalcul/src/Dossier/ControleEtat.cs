@@ -65,14 +65,14 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier
 
             foreach (var item in tabEtab.enregistrements)
             {
-                // Each establishment restarts from the pay period, because temp is moved backward
+                // Each establishment restarts from the pay period, because periodeMois is moved backward
                 // month by month.
-                Periode temp = new Periode(periode.Debut, periode.Fin);
+                Periode periodeMois = new Periode(periode.Debut, periode.Fin);
                 // Walks back from the pay month to January of the same year; a pay period in April
                 // yields April, March, February and January, four entries per establishment.
-                while (temp.Debut.Value.Year == periode.Debut.Value.Year)
+                while (periodeMois.Debut.Value.Year == periode.Debut.Value.Year)
                 {
-                    string dateString = BRIDATO.Util.BRIDATODate.DateTimeVersDateChaine(temp.Debut.Value, BRIDATO.Util.BRIDATODate.Format.AAAAMM);
+                    string dateString = BRIDATO.Util.BRIDATODate.DateTimeVersDateChaine(periodeMois.Debut.Value, BRIDATO.Util.BRIDATODate.Format.AAAAMM);
 
                     // tabEffMensuel.enregistrements is read before any save, so every month is
                     // computed from the stored values, not the ones produced in this pass.
@@ -83,7 +83,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier
                                                         tabEffMensuel.enregistrements,
                                                         arrEnrTempTabEvts)
                         );
-                    temp.Debut = temp.Debut.Value.AddMonths(-1);
+                    periodeMois.Debut = periodeMois.Debut.Value.AddMonths(-1);
                 }  
             }
             // All monthly records are saved in a single batch after the loop.

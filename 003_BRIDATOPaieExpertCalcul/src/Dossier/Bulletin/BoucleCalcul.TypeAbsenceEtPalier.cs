@@ -50,17 +50,17 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
         private void InitVariablesPalier(BRIDATOEnrVariable[] variables, Bridato.UtilsDivers.Periode periodeCalcul, ListeActivite activites)
         {
-            variables.ToList().ForEach(var =>
+            variables.ToList().ForEach(variablePalier =>
             {
-                if (var.iCode == 1089)
+                if (variablePalier.iCode == 1089)
                 {
                     // The month stored in rBaseSal decides the reference year: if that month is
                     // later than the calculation month, the reference month belongs to the
                     // previous year (month 11 while computing March 2024 gives November 2023).
-                    int anneeReference = (int)var.rBaseSal.Value > periodeCalcul.Debut.Value.Month ? periodeCalcul.Debut.Value.Year - 1 : periodeCalcul.Debut.Value.Year;
+                    int anneeReference = (int)variablePalier.rBaseSal.Value > periodeCalcul.Debut.Value.Month ? periodeCalcul.Debut.Value.Year - 1 : periodeCalcul.Debut.Value.Year;
 
                     // Le 1er mois de référence est le mois de la "date d'effet du palier"
-                    DateTime moisReferenceOriginal = new DateTime(anneeReference, (int)var.rBaseSal.Value, 1);
+                    DateTime moisReferenceOriginal = new DateTime(anneeReference, (int)variablePalier.rBaseSal.Value, 1);
 
                     // 1er mois antérieur au mois de référence
                     DateTime mois1 = moisReferenceOriginal.AddMonths(-1);
@@ -73,7 +73,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                     double remunerationMoisPrec = 0, mttTot = 0, mttPat = 0, mttSal = 0;
                     // A non-zero rElt10 replaces the computed average with an entered amount.
-                    if (var.rElt10 == 0)
+                    if (variablePalier.rElt10 == 0)
                     {
                         int nombreDeBulletins = 0;
                         foreach (FichierBulletinLigne lb in bulletins)
@@ -87,12 +87,12 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                         remunerationMoisPrec = nombreDeBulletins != 0 ? remunerationMoisPrec / nombreDeBulletins : remunerationMoisPrec;
                     }
                     else
-                        remunerationMoisPrec = (double)var.rElt10;
+                        remunerationMoisPrec = (double)variablePalier.rElt10;
 
                     // Read at the day before the period start, so the ceiling in force for the
                     // previous month is used; a missing variable gives 0.
-                    BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable tmp = CacheCPaieBRIDATO.GetVariable(this.cnxDia, 1, periodeCalcul.Debut.Value.AddDays(-1));
-                    double? PMSSMensuel = tmp != null ? tmp.rBaseSal : 0;
+                    BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable variablePMSS = CacheCPaieBRIDATO.GetVariable(this.cnxDia, 1, periodeCalcul.Debut.Value.AddDays(-1));
+                    double? PMSSMensuel = variablePMSS != null ? variablePMSS.rBaseSal : 0;
 
                     // A missing rate gives 0, which makes the base computed at the end 0.
                     BRIDATO.PaieExpert.Gestion.Commun.BRIDATOEnrVariable taux = CacheCPaieBRIDATO.GetVariable(this.cnxDia, 4, new DateTime(periodeCalcul.Debut.Value.Year, 1, 1)); // taux horaire minimum industrie en metropole au 01/01/year
@@ -121,7 +121,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                         {
                             mttTot = (double)vari.rBaseSal.Value;
 
-                            if (var.rElt7 == 1)
+                            if (variablePalier.rElt7 == 1)
                             {
                                 // Below the monthly ceiling the employee-side columns of 7105 are
                                 // used, otherwise the employer-side ones; the child bonus is added
@@ -135,7 +135,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                     mttPat = mttPat + (double)(vari.rTxPat == null ? mttTot * (vari.rBasePat + (majoEnfant / 100)) : vari.rTxPat + (mttTot * majoEnfant) / 100);
                                 }
                             }
-                            else if (var.rElt7 == 2)
+                            else if (variablePalier.rElt7 == 2)
                             {
                                 mttPat = mttPat + (double)(vari.rMtPat != null ? vari.rMtPat : 0.0);
                             }
@@ -148,46 +148,46 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                     // Whatever share was not computed directly is the remainder of the total, so
                     // employer and employee shares always add up to mttTot.
-                    if (var.rElt7 == 3)
+                    if (variablePalier.rElt7 == 3)
                         mttPat = mttTot - mttSal;
                     else
                         mttSal = mttTot - mttPat;
 
                     // rMtPat, rTxSal and rTxPat act here as settings of the step rule, not
                     // amounts; they are read before being overwritten below.
-                    if (var.rMtPat == 1)
+                    if (variablePalier.rMtPat == 1)
                     {
                         // A zero step size sets the employee share to 0 to avoid a division by
                         // zero.
-                        if (var.rTxSal != 0)
+                        if (variablePalier.rTxSal != 0)
                         {
-                            mttSal = mttSal - (double)(Math.Floor(mttSal / (double)var.rTxSal) * (var.rTxSal - 1)) + (Math.Floor(mttSal / (double)var.rTxSal) * ((double)var.rTxSal - (double)var.rTxPat - 1));
+                            mttSal = mttSal - (double)(Math.Floor(mttSal / (double)variablePalier.rTxSal) * (variablePalier.rTxSal - 1)) + (Math.Floor(mttSal / (double)variablePalier.rTxSal) * ((double)variablePalier.rTxSal - (double)variablePalier.rTxPat - 1));
                         }
                         else
                             mttSal = 0;
                     }
-                    else if (var.rMtPat == 2)
+                    else if (variablePalier.rMtPat == 2)
                     {
-                        if (var.rTxSal != 0)
+                        if (variablePalier.rTxSal != 0)
                         {
-                            mttSal = Math.Floor(mttSal / (double)var.rTxSal) * (double)var.rTxPat * (-1);
+                            mttSal = Math.Floor(mttSal / (double)variablePalier.rTxSal) * (double)variablePalier.rTxPat * (-1);
                         }
                         else
                             mttSal = 0;
                     }
                     else
                     {
-                        if (var.rTxSal != 0)
+                        if (variablePalier.rTxSal != 0)
                         {
-                            if (var.rTxSal > 1)
+                            if (variablePalier.rTxSal > 1)
                             {
-                                if (var.rMtSal == 1)
+                                if (variablePalier.rMtSal == 1)
                                 {
-                                    mttSal = mttSal - (double)(Math.Floor(mttSal / (double)var.rTxSal) * (var.rTxSal - 1));
+                                    mttSal = mttSal - (double)(Math.Floor(mttSal / (double)variablePalier.rTxSal) * (variablePalier.rTxSal - 1));
                                 }
                                 else
                                 {
-                                    mttSal = Math.Floor(mttSal / (double)var.rTxSal);
+                                    mttSal = Math.Floor(mttSal / (double)variablePalier.rTxSal);
                                 }
                             }
                         }
@@ -197,16 +197,16 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 
                     // The settings fields are reused to hold the results, so this order matters:
                     // rMtPat and rBasePat are still read as settings before being replaced.
-                    var.rBaseSal = var.rBasePat == 1 ? mttTot : 0.0;
-                    var.rTxSal = 0.0;
-                    var.rMtSal = mttSal;
-                    var.rTxPat = 0.0;
-                    var.rMtPat = var.rMtPat == 2 ? -mttPat : var.rBasePat == 1 ? mttPat : 0.0;
+                    variablePalier.rBaseSal = variablePalier.rBasePat == 1 ? mttTot : 0.0;
+                    variablePalier.rTxSal = 0.0;
+                    variablePalier.rMtSal = mttSal;
+                    variablePalier.rTxPat = 0.0;
+                    variablePalier.rMtPat = variablePalier.rMtPat == 2 ? -mttPat : variablePalier.rBasePat == 1 ? mttPat : 0.0;
 
                     bool estProA = (activites.activiteTraitement.sNatureContrat == "80" || activites.activiteTraitement.sCategorieQualif == "D");
                     // The base is set only for rElt7 = 1 and rElt9 = 1 outside contract nature 80
                     // and category D: 30 % of the monthly rate over 151.67 hours.
-                    var.rBasePat = ((var.rElt7 == 1 && var.rElt9 == 1 && !estProA)) ? tauxMensuel * (151.67) * (0.3) : 0.0;
+                    variablePalier.rBasePat = ((variablePalier.rElt7 == 1 && variablePalier.rElt9 == 1 && !estProA)) ? tauxMensuel * (151.67) * (0.3) : 0.0;
                 }
             });
         }

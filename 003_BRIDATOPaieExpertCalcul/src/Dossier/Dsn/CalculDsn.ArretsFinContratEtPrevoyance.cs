@@ -321,9 +321,9 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
             };
 
             String motifSusp = "";
-            if (dictionaryMotifSusp.TryGetValue(evtPaie.sEtCode, out var tmp))
+            if (dictionaryMotifSusp.TryGetValue(evtPaie.sEtCode, out var motif))
             {
-                motifSusp = tmp;
+                motifSusp = motif;
             }
 
             double nbJourOuvre = 0;
