@@ -142,28 +142,28 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 						return;
 					}
 
-					variables.ToList().ForEach(var =>
+					variables.ToList().ForEach(variable =>
 					{
-						if (var.iTableLiee != 2 || var.iIdTableLiee != evtTrt.idId)
+						if (variable.iTableLiee != (int)EmTableSource.EvtTrt || variable.iIdTableLiee != evtTrt.idId)
 						{
 							return;
 						}
 
-						var.rMtSal = infosIJSS.SalaireReference;
+						variable.rMtSal = infosIJSS.SalaireReference;
 						if (typeIJSS == GestionIJSS.TypeIJSS.Maladie)
 						{
 							// Days from the stop start to this event's start, or to the period
 							// start if the event began earlier; e.g. a stop from the 1st with an
 							// event in the period from the 15th gives 14.
-							var.rTxSal = Math.Abs(((evt.DateDebut < periodeCalcul.Debut ? periodeCalcul.Debut.Value : evt.DateDebut) - dateDebutArret.Value).TotalDays);   //rg:Nb de jours d arret de travail pour maladie
+							variable.rTxSal = Math.Abs(((evt.DateDebut < periodeCalcul.Debut ? periodeCalcul.Debut.Value : evt.DateDebut) - dateDebutArret.Value).TotalDays);   //rg:Nb de jours d arret de travail pour maladie
 						}
 						// Events starting six months or more after the stop start use code 1,
 						// otherwise 2.
-						var.rMtPat = (dateDebutArret.Value.AddMonths(6) <= evt.DateDebut) ? 1 : 2; // (1=6 derniers mois, 2=12 derniers mois)
-						var.rElt7 = infosIJSS.NbHeures3Mois;
-						var.rElt8 = infosIJSS.NbHeures12Mois;
-						var.rElt9 = infosIJSS.BaseCotis6Mois;
-						var.rElt10 = infosIJSS.BaseCotis12Mois;
+						variable.rMtPat = (dateDebutArret.Value.AddMonths(6) <= evt.DateDebut) ? 1 : 2; // (1=6 derniers mois, 2=12 derniers mois)
+						variable.rElt7 = infosIJSS.NbHeures3Mois;
+						variable.rElt8 = infosIJSS.NbHeures12Mois;
+						variable.rElt9 = infosIJSS.BaseCotis6Mois;
+						variable.rElt10 = infosIJSS.BaseCotis12Mois;
 					});
 				});
 			});
@@ -179,13 +179,13 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
 		/// <param name="listeVariable"></param>
 		private void EnregistrerEvtTrtEtMAJVar(BRIDATOEnrEvenement_traite enreg, BRIDATOTableEvenement_traite tableEvenement_Traite, BRIDATOEnrVariable[] listeVariable)
 		{
-			int idTmp = enreg.idId;
+			int ancienId = enreg.idId;
 			// A zero key makes the save insert a new row rather than update the old one.
 			enreg.idId = 0; // clé primaire réinitialisée
 			int nouvelId = tableEvenement_Traite.SauvegardeEnregistrement(enreg).idId;
 			// The old id must be kept before the save so table-2 variables can be moved from it to
 			// the new key.
-			listeVariable.Where(v => v.iTableLiee == 2 && v.iIdTableLiee == idTmp).ToList().ForEach(v => v.iIdTableLiee = nouvelId);
+			listeVariable.Where(v => v.iTableLiee == (int)EmTableSource.EvtTrt && v.iIdTableLiee == ancienId).ToList().ForEach(v => v.iIdTableLiee = nouvelId);
 		}
 	}
 
