@@ -10,7 +10,6 @@ using BridatoDsn.Contexte.Dossier;
 using BridatoDsn.Entites.Autres.Dsn;
 using BridatoDsn.Metier;
 using DateUtils = BRIDATO.Util.BRIDATODate;
-using Strings = System.String;
 
 using BRIDATOEnrEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOEnrEtablissement;
 using BRIDATOTableEtablissement = BRIDATO.PaieExpert.Gestion.Dossier.BRIDATOTableEtablissement;
@@ -76,7 +75,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 return;
             }
 
-            String motifArretTravail = Strings.Empty;
+            String motifArretTravail = String.Empty;
 
             // Codes 17 to 20 are the therapeutic part-time events; they map to reasons 15 to 18
             // below and trigger the therapeutic part-time block after saving.

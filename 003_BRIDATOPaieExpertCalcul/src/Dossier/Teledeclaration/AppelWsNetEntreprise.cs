@@ -17,7 +17,7 @@ using BRIDATO.DiaClient.Gestion;
 
 using PE = BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration;
 using NS = Bridato.UtilsDivers.Teledeclaration.NetEntreprises;
-using ALD = BRIDATO.Util.BRIDATODate;
+using BRIDATODate = BRIDATO.Util.BRIDATODate;
 
 namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
 {
@@ -263,10 +263,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration
             // Blank publication or production strings give null dates instead of a parse attempt.
             // Non-blank values are parsed as ISO dates.
             var datePubV2 = string.IsNullOrWhiteSpace(crm.publication) ? null
-                    : (DateTime?)ALD.DateChaineVersDateTime(crm.publication, ALD.Format.ISO);
+                    : (DateTime?)BRIDATODate.DateChaineVersDateTime(crm.publication, BRIDATODate.Format.ISO);
 
             var datePubV1 = string.IsNullOrWhiteSpace(crm.production) ? null
-                    : (DateTime?)ALD.DateChaineVersDateTime(crm.production, ALD.Format.ISO);
+                    : (DateTime?)BRIDATODate.DateChaineVersDateTime(crm.production, BRIDATODate.Format.ISO);
 
             return (statutValeur, ops, delegataire, nature, datePubV2, datePubV1);
         }
