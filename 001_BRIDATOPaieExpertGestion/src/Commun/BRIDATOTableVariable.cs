@@ -47,12 +47,12 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             #region récupération codes dispo
             // Only iCode is set in the filter record; the other fields keep their defaults when
             // the filter is built.
-            var tempo = new BRIDATOEnrVariable
+            var enrFiltre = new BRIDATOEnrVariable
             {
                 iCode = int.MinValue,
             };
-            tempo.iCode = iCode;
-            return RecupererParFiltre(tempo);
+            enrFiltre.iCode = iCode;
+            return RecupererParFiltre(enrFiltre);
             #endregion
         }
         #endregion
@@ -139,17 +139,17 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
         {
             // The fields are first set to int.MinValue and then to the real values, so each setter
             // sees a change and records it in the history even when the requested value is 0.
-            var tempo = new BRIDATOEnrVariable
+            var enrFiltre = new BRIDATOEnrVariable
             {
                 iCode = int.MinValue,
                 iAnnee = int.MinValue,
                 iMois = int.MinValue,
             };
-            tempo.iCode = _iCode;
-            tempo.iAnnee = _iAnnee;
-            tempo.iMois = _iMois;
+            enrFiltre.iCode = _iCode;
+            enrFiltre.iAnnee = _iAnnee;
+            enrFiltre.iMois = _iMois;
 
-            return RecupererParFiltre(tempo).FirstOrDefault();
+            return RecupererParFiltre(enrFiltre).FirstOrDefault();
         }
 
         /// <summary>Retourne les enregistrements ayant les clés uniques
@@ -162,16 +162,16 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var objetsInternes = new List<BRIDATOEnrVariable>(liste.Count());
             foreach((int _iCode, int _iAnnee, int _iMois) in liste)
             {
-                var tempo = new BRIDATOEnrVariable
+                var enrFiltre = new BRIDATOEnrVariable
                 {
                     iCode = int.MinValue,
                     iAnnee = int.MinValue,
                     iMois = int.MinValue,
                 };
-                tempo.iCode = _iCode;
-                tempo.iAnnee = _iAnnee;
-                tempo.iMois = _iMois;
-                objetsInternes.Add(tempo);
+                enrFiltre.iCode = _iCode;
+                enrFiltre.iAnnee = _iAnnee;
+                enrFiltre.iMois = _iMois;
+                objetsInternes.Add(enrFiltre);
             }
 
             return RecupererParFiltre(objetsInternes.ToArray());
