@@ -103,10 +103,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each filter record carries only idCv, one per key, so the lookup matches any
                 // link to any of the given vouchers.
-                BRIDATOEnrCheques_vacances_contrat ef = new BRIDATOEnrCheques_vacances_contrat { idCv = Int32.MinValue };
-                ef.idCv = cleP;
+                BRIDATOEnrCheques_vacances_contrat enrFiltre = new BRIDATOEnrCheques_vacances_contrat { idCv = Int32.MinValue };
+                enrFiltre.idCv = cleP;
 
-                ls.Add(ef);
+                ls.Add(enrFiltre);
             }
 			
             // The lookup goes through a separate table instance so that this instance's loaded

@@ -127,10 +127,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             {
                 // Each filter record carries only idEtab, so the OR-combined filter matches
                 // columns of any listed establishment.
-                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels { idEtab = Int32.MinValue };
-                ef.idEtab = cleP;
+                BRIDATOEnrColonne_traitements_mensuels enrFiltre = new BRIDATOEnrColonne_traitements_mensuels { idEtab = Int32.MinValue };
+                enrFiltre.idEtab = cleP;
 
-                ls.Add(ef);
+                ls.Add(enrFiltre);
             }
 			
             // The lookup goes through a separate table instance so that this instance's loaded
@@ -150,10 +150,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             foreach (int cleP in cles)
             {
                 // Each filter record carries only idRef, one per key.
-                BRIDATOEnrColonne_traitements_mensuels ef = new BRIDATOEnrColonne_traitements_mensuels { idRef = Int32.MinValue };
-                ef.idRef = cleP;
+                BRIDATOEnrColonne_traitements_mensuels enrFiltre = new BRIDATOEnrColonne_traitements_mensuels { idRef = Int32.MinValue };
+                enrFiltre.idRef = cleP;
 
-                ls.Add(ef);
+                ls.Add(enrFiltre);
             }
 			
             BRIDATOEnrColonne_traitements_mensuels[] enrs = GetTableInterne().RecupererParFiltre(ls.ToArray());

@@ -129,9 +129,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // events.
             var enrsFiltre = new List<BRIDATOEnrEvt_suivi>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_suivi { idEvts = int.MinValue };
-                enrt.idEvts = cle;
-                enrsFiltre.Add(enrt);
+                var enrFiltre = new BRIDATOEnrEvt_suivi { idEvts = int.MinValue };
+                enrFiltre.idEvts = cle;
+                enrsFiltre.Add(enrFiltre);
             }
             var enrs = GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
         

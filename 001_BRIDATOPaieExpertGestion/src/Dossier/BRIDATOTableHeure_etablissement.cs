@@ -164,16 +164,16 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             }
             // Each key becomes its own filter record with only idEtab set. RecupererParFiltre
             // combines these filters, so a row matches if it has any of the keys.
-            var temp = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
+            var enrsFiltre = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
             foreach (var cle in cles)
             {
-                var e = new BRIDATOEnrHeure_etablissement { idEtab = Int32.MinValue };
-                e.idEtab = cle;
-                temp.Add(e);
+                var enrFiltre = new BRIDATOEnrHeure_etablissement { idEtab = Int32.MinValue };
+                enrFiltre.idEtab = cle;
+                enrsFiltre.Add(enrFiltre);
             }
             // The lookup runs on a separate internal table instance, so this instance's loaded
             // records are not replaced before the delete.
-            var enregs = GetTableInterne().RecupererParFiltre(temp.ToArray());
+            var enregs = GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
             if (enregs.Length == 0)
             {
                 return true;
@@ -193,14 +193,14 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
                 return true;
             }
             // The same one-filter-per-key pattern as above, here on idHp.
-            var temp = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
+            var enrsFiltre = new List<BRIDATOEnrHeure_etablissement>(cles.Count());
             foreach (var cle in cles)
             {
-                var e = new BRIDATOEnrHeure_etablissement { idHp = Int32.MinValue };
-                e.idHp = cle;
-                temp.Add(e);
+                var enrFiltre = new BRIDATOEnrHeure_etablissement { idHp = Int32.MinValue };
+                enrFiltre.idHp = cle;
+                enrsFiltre.Add(enrFiltre);
             }
-            var enregs = GetTableInterne().RecupererParFiltre(temp.ToArray());
+            var enregs = GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
             if (enregs.Length == 0)
             {
                 return true;

@@ -150,9 +150,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // records are combined with OR, so rows of any listed establishment match.
             var enrsFiltre = new List<BRIDATOEnrEvt_acquisition_cp>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_acquisition_cp { idEtab = int.MinValue };
-                enrt.idEtab = cle;
-                enrsFiltre.Add(enrt);
+                var enrFiltre = new BRIDATOEnrEvt_acquisition_cp { idEtab = int.MinValue };
+                enrFiltre.idEtab = cle;
+                enrsFiltre.Add(enrFiltre);
             }
             // The select runs on the internal table, so the later delete works on a fresh result
             // and not on whatever this instance last loaded.

@@ -138,9 +138,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier{
             // OR, so rows of every listed event are removed.
             var enrsFiltre = new List<BRIDATOEnrEvt_periode>(cles.Count());
             foreach (int cle in cles) {
-                var enrt = new BRIDATOEnrEvt_periode { idEvts = int.MinValue };
-                enrt.idEvts = cle;
-                enrsFiltre.Add(enrt);
+                var enrFiltre = new BRIDATOEnrEvt_periode { idEvts = int.MinValue };
+                enrFiltre.idEvts = cle;
+                enrsFiltre.Add(enrFiltre);
             }
             // Uses the companion instance, so the selected set is independent of this instance's
             // loaded records.
