@@ -73,8 +73,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_idId;
-				if (flag)
+				if (value != this.private_idId)
 				{
 					this.private_idId = value;
 					base.AjouteHistoriqueModification("private_idId");
@@ -89,8 +88,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_idSal;
-				if (flag)
+				if (value != this.private_idSal)
 				{
 					this.private_idSal = value;
 					base.AjouteHistoriqueModification("private_idSal");
@@ -107,18 +105,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// Null is folded to "" before comparing, so setting null on an empty name is not
 				// recorded as a change.
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sNom;
-				if (flag2)
+				if (value != this.private_sNom)
 				{
 					// Values longer than 80 characters are silently cut to the first 80, matching
 					// the column width; no exception is thrown.
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 80;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 80)
 					{
 						value = value.Substring(0, 80);
 					}
@@ -135,16 +130,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sPrenom;
-				if (flag2)
+				if (value != this.private_sPrenom)
 				{
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 80;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 80)
 					{
 						value = value.Substring(0, 80);
 					}
@@ -161,17 +153,14 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sSexe;
-				if (flag2)
+				if (value != this.private_sSexe)
 				{
 					// Cut to 2 characters: "ABC" is stored as "AB".
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 2;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 2)
 					{
 						value = value.Substring(0, 2);
 					}
@@ -190,18 +179,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// Dates are kept as strings in JJMMAAAA form. An empty value clears the date; any
 				// other text must pass BRIDATODate.DateValide.
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_dDateNaissance;
-				if (flag2)
+				if (value != this.private_dDateNaissance)
 				{
 					// An invalid date throws BRIDATOEnrExceptionDateInvalide before the field is
 					// touched, so the previous value and the modification history stay unchanged.
-					bool flag3 = !string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA);
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA))
 					{
 						throw new BRIDATOEnrExceptionDateInvalide("Date invalide  ");
 					}
@@ -218,17 +204,14 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sNirRattachement;
-				if (flag2)
+				if (value != this.private_sNirRattachement)
 				{
 					// Cut to 15 characters, the width of AYD_NIR_RATTACHEMENT.
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 15;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 15)
 					{
 						value = value.Substring(0, 15);
 					}
@@ -245,16 +228,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sNirOuvrantDroit;
-				if (flag2)
+				if (value != this.private_sNirOuvrantDroit)
 				{
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 15;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 15)
 					{
 						value = value.Substring(0, 15);
 					}
@@ -271,8 +251,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_bACharge;
-				if (flag)
+				if (value != this.private_bACharge)
 				{
 					this.private_bACharge = value;
 					base.AjouteHistoriqueModification("private_bACharge");
@@ -287,18 +266,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sType;
-				if (flag2)
+				if (value != this.private_sType)
 				{
 					// Truncation to 2 characters means sType never holds more than the two-digit
 					// code read back by Type.
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 2;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 2)
 					{
 						value = value.Substring(0, 2);
 					}
@@ -315,16 +291,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sOption;
-				if (flag2)
+				if (value != this.private_sOption)
 				{
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 30;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 30)
 					{
 						value = value.Substring(0, 30);
 					}
@@ -341,16 +314,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_sOrganisme;
-				if (flag2)
+				if (value != this.private_sOrganisme)
 				{
-					bool flag3 = !string.IsNullOrEmpty(value) && value.Length > 30;
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && value.Length > 30)
 					{
 						value = value.Substring(0, 30);
 					}
@@ -367,18 +337,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_dDateDebutRatt;
-				if (flag2)
+				if (value != this.private_dDateDebutRatt)
 				{
 					// Same JJMMAAAA check as the birth date; no ordering against dDateFinRatt is
 					// enforced here.
-					bool flag3 = !string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA);
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA))
 					{
 						throw new BRIDATOEnrExceptionDateInvalide("Date invalide  ");
 					}
@@ -395,16 +362,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = string.IsNullOrEmpty(value);
-				if (flag)
+				if (string.IsNullOrEmpty(value))
 				{
 					value = "";
 				}
-				bool flag2 = value != this.private_dDateFinRatt;
-				if (flag2)
+				if (value != this.private_dDateFinRatt)
 				{
-					bool flag3 = !string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA);
-					if (flag3)
+					if (!string.IsNullOrEmpty(value) && !BRIDATODate.DateValide(value, BRIDATODate.Format.JJMMAAAA))
 					{
 						throw new BRIDATOEnrExceptionDateInvalide("Date invalide  ");
 					}
@@ -421,8 +385,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_bAlsaceMoselle;
-				if (flag)
+				if (value != this.private_bAlsaceMoselle)
 				{
 					this.private_bAlsaceMoselle = value;
 					base.AjouteHistoriqueModification("private_bAlsaceMoselle");
@@ -437,8 +400,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_bEnfantSituHandicap;
-				if (flag)
+				if (value != this.private_bEnfantSituHandicap)
 				{
 					this.private_bEnfantSituHandicap = value;
 					base.AjouteHistoriqueModification("private_bEnfantSituHandicap");

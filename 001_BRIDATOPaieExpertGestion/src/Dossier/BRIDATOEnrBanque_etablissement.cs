@@ -24,8 +24,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_idId;
-				if (flag)
+				if (value != this.private_idId)
 				{
 					this.private_idId = value;
 					base.AjouteHistoriqueModification("private_idId");
@@ -44,8 +43,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_idEtab;
-				if (flag)
+				if (value != this.private_idEtab)
 				{
 					this.private_idEtab = value;
 					base.AjouteHistoriqueModification("private_idEtab");
@@ -60,8 +58,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			set
 			{
-				bool flag = value != this.private_idBqClt;
-				if (flag)
+				if (value != this.private_idBqClt)
 				{
 					this.private_idBqClt = value;
 					base.AjouteHistoriqueModification("private_idBqClt");

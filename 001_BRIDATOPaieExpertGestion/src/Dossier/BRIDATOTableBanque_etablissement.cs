@@ -161,8 +161,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			// Rebuilt when the connection changed, so the helper never queries through a stale
 			// connection.
-			bool flag = this.tableInterne == null || this.tableInterne.cnx != this.cnx;
-			if (flag)
+			if (this.tableInterne == null || this.tableInterne.cnx != this.cnx)
 			{
 				this.tableInterne = new BRIDATOTableBanque_etablissement(this.cnx);
 			}
@@ -231,8 +230,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		public int Compter(IEnumerable<BRIDATOEnrBanque_etablissement> enrsFiltre = null)
 		{
 			string prefixName = "";
-			bool flag = enrsFiltre != null;
-			if (flag)
+			if (enrsFiltre != null)
 			{
 				foreach (BRIDATOEnrBanque_etablissement eQAnd in enrsFiltre)
 				{
