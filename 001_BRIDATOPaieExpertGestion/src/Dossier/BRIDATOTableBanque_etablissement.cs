@@ -56,7 +56,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		}
 		public BRIDATOEnrBanque_etablissement[] RecupererParFiltre(params BRIDATOEnrBanque_etablissement[] enrsFiltre)
 		{
-			return this.RecupererParFiltre((IEnumerable<BRIDATOEnrBanque_etablissement>)enrsFiltre, string.Empty, string.Empty);
+			return this.RecupererParFiltre(enrsFiltre, string.Empty, string.Empty);
 		}
 		public BRIDATOEnrBanque_etablissement[] RecupererParFiltre(IEnumerable<BRIDATOEnrBanque_etablissement> enrsFiltre, string psOrderBy, string psLimit = "")
 		{
@@ -90,12 +90,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// Builds ",1,2,3", and Substring(1) drops the leading comma to give "1,2,3". The
 				// emptiness check above guarantees at least one key, so Substring never sees "".
-				string text = "";
-				foreach (int num in cles)
+				string condition = "";
+				foreach (int idCle in cles)
 				{
-					text = text + "," + num.ToString();
+					condition = condition + "," + idCle.ToString();
 				}
-				result = this.RecupererParCondition("(" + base.getNomTable() + ".BQET_ID IN (" + text.Substring(1) + "))");
+				result = this.RecupererParCondition("(" + base.getNomTable() + ".BQET_ID IN (" + condition.Substring(1) + "))");
 			}
 			return result;
 		}
@@ -108,12 +108,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			else
 			{
-				string text = "";
-				foreach (int num in cles)
+				string condition = "";
+				foreach (int idCle in cles)
 				{
-					text = text + "," + num.ToString();
+					condition = condition + "," + idCle.ToString();
 				}
-				result = this.RecupererParCondition("(" + base.getNomTable() + ".ETAB_ID IN (" + text.Substring(1) + "))");
+				result = this.RecupererParCondition("(" + base.getNomTable() + ".ETAB_ID IN (" + condition.Substring(1) + "))");
 			}
 			return result;
 		}
@@ -135,18 +135,18 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				// One filter record per site with only idEtab set; the filters are combined to
 				// fetch every link for those sites.
-				List<BRIDATOEnrBanque_etablissement> list = new List<BRIDATOEnrBanque_etablissement>(cles.Count<int>());
-				foreach (int value in cles)
+				List<BRIDATOEnrBanque_etablissement> enrsFiltre = new List<BRIDATOEnrBanque_etablissement>(cles.Count<int>());
+				foreach (int cle in cles)
 				{
-					BRIDATOEnrBanque_etablissement o = new BRIDATOEnrBanque_etablissement();
-					o.idEtab = value;
-					list.Add(o);
+					BRIDATOEnrBanque_etablissement enrFiltre = new BRIDATOEnrBanque_etablissement();
+					enrFiltre.idEtab = cle;
+					enrsFiltre.Add(enrFiltre);
 				}
 				// The lookup uses the internal table so that this instance's loaded records are
 				// not replaced by the query.
-				BRIDATOEnrBanque_etablissement[] array = this.GetTableInterne().RecupererParFiltre(list.ToArray());
+				BRIDATOEnrBanque_etablissement[] enrs = this.GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
 				// Nothing found counts as success.
-				result = ((array.Length == 0) ? true : this.DeleteEnregistrements(array));
+				result = ((enrs.Length == 0) ? true : this.DeleteEnregistrements(enrs));
 			}
 			return result;
 		}
@@ -187,15 +187,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			// The key is resolved through the internal table; a missing record is treated as
 			// already deleted and returns true.
-			BRIDATOEnrBanque_etablissement bridaToEnrBanque_etablissement = this.GetTableInterne().SelectUnEnregistrement(clePrimaire, null);
+			BRIDATOEnrBanque_etablissement enr = this.GetTableInterne().SelectUnEnregistrement(clePrimaire, null);
 			bool result;
-			if (bridaToEnrBanque_etablissement == null)
+			if (enr == null)
 			{
 				result = true;
 			}
 			else
 			{
-				result = this.DeleteEnregistrement(bridaToEnrBanque_etablissement);
+				result = this.DeleteEnregistrement(enr);
 			}
 			return result;
 		}
@@ -214,33 +214,33 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		}
 		public override bool DeleteEnregistrements(string condition)
 		{
-			BRIDATOEnrBanque_etablissement[] array = this.RecupererParCondition(condition);
+			BRIDATOEnrBanque_etablissement[] enrs = this.RecupererParCondition(condition);
 			bool result;
 			// No matching rows is reported as success without calling the base delete.
-			if (!array.Any<BRIDATOEnrBanque_etablissement>())
+			if (!enrs.Any<BRIDATOEnrBanque_etablissement>())
 			{
 				result = true;
 			}
 			else
 			{
-				result = this.DeleteEnregistrements(array);
+				result = this.DeleteEnregistrements(enrs);
 			}
 			return result;
 		}
 		public int Compter(IEnumerable<BRIDATOEnrBanque_etablissement> enrsFiltre = null)
 		{
-			string prefixName = "";
+			string filtre = "";
 			if (enrsFiltre != null)
 			{
-				foreach (BRIDATOEnrBanque_etablissement eQAnd in enrsFiltre)
+				foreach (BRIDATOEnrBanque_etablissement enrFiltre in enrsFiltre)
 				{
 					// Each filter record becomes one bracketed condition joined with OR, so a row
 					// is counted if it matches any filter. A null or empty filter leaves the
 					// condition "" and counts the whole table.
-					prefixName = this.outilSQL.ajouteCondition(prefixName, "(" + this.cnx.construitConditionFiltre(base.shema, eQAnd) + ")", "OR");
+					filtre = this.outilSQL.ajouteCondition(filtre, "(" + this.cnx.construitConditionFiltre(base.shema, enrFiltre) + ")", "OR");
 				}
 			}
-			return base.SQLCompte(prefixName);
+			return base.SQLCompte(filtre);
 		}
 		public int MaxClePrimaire()
 		{

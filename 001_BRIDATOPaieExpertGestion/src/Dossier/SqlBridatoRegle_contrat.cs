@@ -74,12 +74,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return new BRIDATOEnrRegle_contrat[0];
 			}
-			string text = "";
-			foreach (int current in cles)
+			string condition = "";
+			foreach (int idCle in cles)
 			{
-				text = text + "," + current.ToString();
+				condition = condition + "," + idCle.ToString();
 			}
-			return this.RecupererParCondition("(" + this.getNomTable() + ".RC_ID IN (" + text.Substring(1) + "))");
+			return this.RecupererParCondition("(" + this.getNomTable() + ".RC_ID IN (" + condition.Substring(1) + "))");
 		}
 		public BRIDATOEnrRegle_contrat[] RecupererParContrats(IEnumerable<int> cles)
 		{
@@ -87,12 +87,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return new BRIDATOEnrRegle_contrat[0];
 			}
-			string text = "";
-			foreach (int current in cles)
+			string condition = "";
+			foreach (int idCle in cles)
 			{
-				text = text + "," + current.ToString();
+				condition = condition + "," + idCle.ToString();
 			}
-			return this.RecupererParCondition("(" + this.getNomTable() + ".CTT_ID IN (" + text.Substring(1) + "))");
+			return this.RecupererParCondition("(" + this.getNomTable() + ".CTT_ID IN (" + condition.Substring(1) + "))");
 		}
 		public BRIDATOEnrRegle_contrat[] RecupererParContrat(int cle)
 		{
@@ -107,12 +107,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return new BRIDATOEnrRegle_contrat[0];
 			}
-			string text = "";
-			foreach (int current in cles)
+			string condition = "";
+			foreach (int idCle in cles)
 			{
-				text = text + "," + current.ToString();
+				condition = condition + "," + idCle.ToString();
 			}
-			return this.RecupererParCondition("(" + this.getNomTable() + ".REG_ID IN (" + text.Substring(1) + "))");
+			return this.RecupererParCondition("(" + this.getNomTable() + ".REG_ID IN (" + condition.Substring(1) + "))");
 		}
 		public BRIDATOEnrRegle_contrat[] RecupererParRegle(int cle)
 		{
@@ -142,17 +142,17 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public BRIDATOEnrRegle_contrat[] RecupererParListeCleUnique(IEnumerable<ValueTuple<int, int>> liste)
 		{
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>(liste.Count<ValueTuple<int, int>>());
-			foreach (ValueTuple<int, int> current in liste)
+			List<BRIDATOEnrRegle_contrat> enrsFiltre = new List<BRIDATOEnrRegle_contrat>(liste.Count<ValueTuple<int, int>>());
+			foreach (ValueTuple<int, int> cle in liste)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat();
 				filtre.idReg = int.MinValue;
 				filtre.idCtt = int.MinValue;
-				filtre.idReg = current.Item1;
-				filtre.idCtt = current.Item2;
-				list.Add(filtre);
+				filtre.idReg = cle.Item1;
+				filtre.idCtt = cle.Item2;
+				enrsFiltre.Add(filtre);
 			}
-			return this.RecupererParFiltre(list.ToArray());
+			return this.RecupererParFiltre(enrsFiltre.ToArray());
 		}
 		/// <summary>
 		/// Null or empty input counts as success. Only idCtt is set on each filter, so every rule
@@ -164,19 +164,19 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return true;
 			}
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>(cles.Count<int>());
-			foreach (int current in cles)
+			List<BRIDATOEnrRegle_contrat> enrsFiltre = new List<BRIDATOEnrRegle_contrat>(cles.Count<int>());
+			foreach (int cle in cles)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat();
-				filtre.idCtt = current;
-				list.Add(filtre);
+				filtre.idCtt = cle;
+				enrsFiltre.Add(filtre);
 			}
-			BRIDATOEnrRegle_contrat[] array = this.GetTableInterne().RecupererParFiltre(list.ToArray());
-			if (array.Length == 0)
+			BRIDATOEnrRegle_contrat[] enrs = this.GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
+			if (enrs.Length == 0)
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 		public bool DeleteEnregistrementsParContrat(int cle)
 		{
@@ -194,19 +194,19 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return true;
 			}
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>(cles.Count<int>());
-			foreach (int current in cles)
+			List<BRIDATOEnrRegle_contrat> enrsFiltre = new List<BRIDATOEnrRegle_contrat>(cles.Count<int>());
+			foreach (int cle in cles)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat();
-				filtre.idReg = current;
-				list.Add(filtre);
+				filtre.idReg = cle;
+				enrsFiltre.Add(filtre);
 			}
-			BRIDATOEnrRegle_contrat[] array = this.GetTableInterne().RecupererParFiltre(list.ToArray());
-			if (array.Length == 0)
+			BRIDATOEnrRegle_contrat[] enrs = this.GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
+			if (enrs.Length == 0)
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 		public bool DeleteEnregistrementsParRegle(int cle)
 		{
@@ -253,21 +253,21 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		}
 		public override bool DeleteEnregistrements(string condition)
 		{
-			BRIDATOEnrRegle_contrat[] array = this.RecupererParCondition(condition);
-			if (!array.Any<BRIDATOEnrRegle_contrat>())
+			BRIDATOEnrRegle_contrat[] enrs = this.RecupererParCondition(condition);
+			if (!enrs.Any<BRIDATOEnrRegle_contrat>())
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 		public int Compter(IEnumerable<BRIDATOEnrRegle_contrat> enrsFiltre = null)
 		{
 			string condition = "";
 			if (enrsFiltre != null)
 			{
-				foreach (BRIDATOEnrRegle_contrat current in enrsFiltre)
+				foreach (BRIDATOEnrRegle_contrat enrFiltre in enrsFiltre)
 				{
-					condition = this.outilSQL.ajouteCondition(condition, "(" + this.cnx.construitConditionFiltre(base.shema, current) + ")", "OR");
+					condition = this.outilSQL.ajouteCondition(condition, "(" + this.cnx.construitConditionFiltre(base.shema, enrFiltre) + ")", "OR");
 				}
 			}
 			return base.SQLCompte(condition);
@@ -288,45 +288,44 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			}
 			// Rejects a batch holding the same rule/contract pair twice. For example, (5,12) and
 			// (5,12) form the group key "5;12" with a count of 2.
-			IEnumerable<BRIDATOEnrRegle_contrat> enumerable = (from o in enregistrements
+			IEnumerable<BRIDATOEnrRegle_contrat> doublon = (from o in enregistrements
 			group o by o.idReg.ToString() + ";" + o.idCtt.ToString() into g
 			where g.Count<BRIDATOEnrRegle_contrat>() > 1
 			select g).FirstOrDefault<System.Linq.IGrouping<string, BRIDATOEnrRegle_contrat>>();
-			if (enumerable != null)
+			if (doublon != null)
 			{
 				throw new ViolationCleUniqueException("Impossible de sauvegarder deux \"Regle Contrat\" identiques ({0} / {1})", new object[]
 				{
-					enumerable.First<BRIDATOEnrRegle_contrat>().idReg,
-					enumerable.First<BRIDATOEnrRegle_contrat>().idCtt
+					doublon.First<BRIDATOEnrRegle_contrat>().idReg,
+					doublon.First<BRIDATOEnrRegle_contrat>().idCtt
 				});
 			}
-			string text = "";
-			BRIDATOEnrRegle_contrat[] array = null;
-			foreach (BRIDATOEnrRegle_contrat current in enregistrements)
+			string condition = "";
+			BRIDATOEnrRegle_contrat[] enrsExistants = null;
+			foreach (BRIDATOEnrRegle_contrat enr in enregistrements)
 			{
 				// Looks for stored rows with the same pair but a different RC_ID, so a record
 				// being updated does not clash with itself. New records have idId 0.
-				text = this.outilSQL.ajouteCondition(text, string.Format("(({0}.{1} = {2}) AND ({3}.{4} = {5}) AND ({6}.{7}<>{8}))", new object[]
+				condition = this.outilSQL.ajouteCondition(condition, string.Format("(({0}.{1} = {2}) AND ({3}.{4} = {5}) AND ({6}.{7}<>{8}))", new object[]
 				{
 					base.getNomTable(),
 					"REG_ID",
-					current.idReg,
+					enr.idReg,
 					base.getNomTable(),
 					"CTT_ID",
-					current.idCtt,
+					enr.idCtt,
 					base.getNomTable(),
 					"RC_ID",
-					current.idId
+					enr.idId
 				}), "OR");
 			}
-			array = this.RecupererParCondition(text);
-			if (array.Any<BRIDATOEnrRegle_contrat>())
+			enrsExistants = this.RecupererParCondition(condition);
+			if (enrsExistants.Any<BRIDATOEnrRegle_contrat>())
 			{
 				string doublons = "";
-				BRIDATOEnrRegle_contrat[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < enrsExistants.Length; i++)
 				{
-					BRIDATOEnrRegle_contrat existant = array2[i];
+					BRIDATOEnrRegle_contrat existant = enrsExistants[i];
 					doublons += string.Format("({0} / {1}) ", existant.idReg, existant.idCtt);
 				}
 				throw new ViolationCleUniqueException("\"Regle Contrat\" déjà existants : " + doublons);
@@ -362,7 +361,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public void SauvegarderRegleContrats(int regleID, int[] cttsID)
 		{
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>();
+			List<BRIDATOEnrRegle_contrat> enrs = new List<BRIDATOEnrRegle_contrat>();
 			foreach (int cttID in cttsID)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat
@@ -381,15 +380,15 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 					existant.idReg = regleID;
 					existant.idCtt = cttID;
 				}
-				list.Add(existant);
+				enrs.Add(existant);
 			}
 			// Saves through a fresh table on the same connection, applying the batch duplicate
 			// checks.
-			new BRIDATOTableRegle_contrat(this.cnx).SauvegardeEnregistrements(list.ToArray());
+			new BRIDATOTableRegle_contrat(this.cnx).SauvegardeEnregistrements(enrs.ToArray());
 		}
 		public void SauvegarderReglesContrat(int[] reglesIds, int cttId)
 		{
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>();
+			List<BRIDATOEnrRegle_contrat> enrs = new List<BRIDATOEnrRegle_contrat>();
 			foreach (int regleID in reglesIds)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat
@@ -408,9 +407,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 					existant.idReg = regleID;
 					existant.idCtt = cttId;
 				}
-				list.Add(existant);
+				enrs.Add(existant);
 			}
-			new BRIDATOTableRegle_contrat(this.cnx).SauvegardeEnregistrements(list.ToArray());
+			new BRIDATOTableRegle_contrat(this.cnx).SauvegardeEnregistrements(enrs.ToArray());
 		}
 		public void SupprimerRegleContrat(int regleID, int contratID)
 		{
@@ -424,7 +423,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public void SupprimerRegleContrats(int idReg, int[] cttsId)
 		{
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>();
+			List<BRIDATOEnrRegle_contrat> enrs = new List<BRIDATOEnrRegle_contrat>();
 			foreach (int cttId in cttsId)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat
@@ -438,10 +437,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 				}).FirstOrDefault<BRIDATOEnrRegle_contrat>();
 				if (existant != null)
 				{
-					list.Add(existant);
+					enrs.Add(existant);
 				}
 			}
-			new BRIDATOTableRegle_contrat(this.cnx).DeleteEnregistrements(list.ToArray());
+			new BRIDATOTableRegle_contrat(this.cnx).DeleteEnregistrements(enrs.ToArray());
 		}
 		/// <summary>
 		/// The filter sets only idReg, so every contract link of that rule is removed.
@@ -452,13 +451,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				idReg = idReg
 			};
-			BRIDATOEnrRegle_contrat[] array = this.RecupererParFiltre(new BRIDATOEnrRegle_contrat[]
+			BRIDATOEnrRegle_contrat[] enrs = this.RecupererParFiltre(new BRIDATOEnrRegle_contrat[]
 			{
 				filtre
 			});
-			if (array.Length != 0)
+			if (enrs.Length != 0)
 			{
-				new BRIDATOTableRegle_contrat(this.cnx).DeleteEnregistrements(array);
+				new BRIDATOTableRegle_contrat(this.cnx).DeleteEnregistrements(enrs);
 			}
 		}
 		public bool SupprimerReglesContrat(IEnumerable<int> idRegs, int idCtt)
@@ -468,20 +467,20 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return true;
 			}
-			List<BRIDATOEnrRegle_contrat> list = new List<BRIDATOEnrRegle_contrat>(idRegs.Count<int>());
-			foreach (int current in idRegs)
+			List<BRIDATOEnrRegle_contrat> enrsFiltre = new List<BRIDATOEnrRegle_contrat>(idRegs.Count<int>());
+			foreach (int idReg in idRegs)
 			{
 				BRIDATOEnrRegle_contrat filtre = new BRIDATOEnrRegle_contrat();
-				filtre.idReg = current;
+				filtre.idReg = idReg;
 				filtre.idCtt = idCtt;
-				list.Add(filtre);
+				enrsFiltre.Add(filtre);
 			}
-			BRIDATOEnrRegle_contrat[] array = this.RecupererParFiltre(list.ToArray());
-			if (!array.Any<BRIDATOEnrRegle_contrat>())
+			BRIDATOEnrRegle_contrat[] enrs = this.RecupererParFiltre(enrsFiltre.ToArray());
+			if (!enrs.Any<BRIDATOEnrRegle_contrat>())
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 	}
 	/// <summary>

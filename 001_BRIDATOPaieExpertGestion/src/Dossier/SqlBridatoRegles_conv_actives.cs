@@ -87,13 +87,13 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return new BRIDATOEnrRegles_conv_actives[0];
 			}
-			string text = "";
-			foreach (int current in cles)
+			string condition = "";
+			foreach (int idCle in cles)
 			{
 				// Builds ",3,7,9", and Substring(1) then turns it into "3,7,9" for the IN clause.
-				text = text + "," + current.ToString();
+				condition = condition + "," + idCle.ToString();
 			}
-			return this.RecupererParCondition("(" + this.getNomTable() + ".RCA_ID IN (" + text.Substring(1) + "))");
+			return this.RecupererParCondition("(" + this.getNomTable() + ".RCA_ID IN (" + condition.Substring(1) + "))");
 		}
 		public BRIDATOEnrRegles_conv_actives[] RecupererParEtablissements(IEnumerable<int> cles)
 		{
@@ -101,12 +101,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return new BRIDATOEnrRegles_conv_actives[0];
 			}
-			string text = "";
-			foreach (int current in cles)
+			string condition = "";
+			foreach (int idCle in cles)
 			{
-				text = text + "," + current.ToString();
+				condition = condition + "," + idCle.ToString();
 			}
-			return this.RecupererParCondition("(" + this.getNomTable() + ".ETAB_ID IN (" + text.Substring(1) + "))");
+			return this.RecupererParCondition("(" + this.getNomTable() + ".ETAB_ID IN (" + condition.Substring(1) + "))");
 		}
 		public BRIDATOEnrRegles_conv_actives[] RecupererParEtablissement(int cle)
 		{
@@ -125,21 +125,21 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			{
 				return true;
 			}
-			List<BRIDATOEnrRegles_conv_actives> list = new List<BRIDATOEnrRegles_conv_actives>(cles.Count<int>());
-			foreach (int current in cles)
+			List<BRIDATOEnrRegles_conv_actives> enrsFiltre = new List<BRIDATOEnrRegles_conv_actives>(cles.Count<int>());
+			foreach (int cle in cles)
 			{
 				// A new record is used as a filter with only idEtab set, one filter per
 				// establishment.
 				BRIDATOEnrRegles_conv_actives filtre = new BRIDATOEnrRegles_conv_actives();
-				filtre.idEtab = current;
-				list.Add(filtre);
+				filtre.idEtab = cle;
+				enrsFiltre.Add(filtre);
 			}
-			BRIDATOEnrRegles_conv_actives[] array = this.GetTableInterne().RecupererParFiltre(list.ToArray());
-			if (array.Length == 0)
+			BRIDATOEnrRegles_conv_actives[] enrs = this.GetTableInterne().RecupererParFiltre(enrsFiltre.ToArray());
+			if (enrs.Length == 0)
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 		public bool DeleteEnregistrementsParEtablissement(int cle)
 		{
@@ -195,12 +195,12 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			// Rows matching the condition are read first and then deleted as records, never
 			// through a raw conditional delete.
-			BRIDATOEnrRegles_conv_actives[] array = this.RecupererParCondition(condition);
-			if (!array.Any<BRIDATOEnrRegles_conv_actives>())
+			BRIDATOEnrRegles_conv_actives[] enrs = this.RecupererParCondition(condition);
+			if (!enrs.Any<BRIDATOEnrRegles_conv_actives>())
 			{
 				return true;
 			}
-			return this.DeleteEnregistrements(array);
+			return this.DeleteEnregistrements(enrs);
 		}
 		/// <summary>
 		/// Each filter record becomes one parenthesised condition, and they are joined with OR. A
@@ -211,9 +211,9 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			string condition = "";
 			if (enrsFiltre != null)
 			{
-				foreach (BRIDATOEnrRegles_conv_actives current in enrsFiltre)
+				foreach (BRIDATOEnrRegles_conv_actives enrFiltre in enrsFiltre)
 				{
-					condition = this.outilSQL.ajouteCondition(condition, "(" + this.cnx.construitConditionFiltre(base.shema, current) + ")", "OR");
+					condition = this.outilSQL.ajouteCondition(condition, "(" + this.cnx.construitConditionFiltre(base.shema, enrFiltre) + ")", "OR");
 				}
 			}
 			return base.SQLCompte(condition);
