@@ -459,10 +459,10 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             var enrs = RecupererParCondition(condition);
             if (enrs.Any())
             {
-                var tmp = "";
+                var doublons = "";
                 foreach (BRIDATOEnrVariable_conventionnelle enr in enrs)
-                    tmp += $"({enr.sPcCode} / {enr.sTbCode} / {enr.iCode} / {enr.iAnnee} / {enr.iMois}) ";
-                throw new ViolationCleUniqueException($"\"Variable Conventionnelle\" déjà existants : {tmp}");
+                    doublons += $"({enr.sPcCode} / {enr.sTbCode} / {enr.iCode} / {enr.iAnnee} / {enr.iMois}) ";
+                throw new ViolationCleUniqueException($"\"Variable Conventionnelle\" déjà existants : {doublons}");
             }
 
 			return base.SauvegardeEnregistrements(enregistrements);

@@ -415,19 +415,18 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		{
 			get
 			{
-				string text = this.sType;
-				string text2 = text;
-				if (text2 != null)
+				string code = this.sType;
+				if (code != null)
 				{
-					if (text2 == "01")
+					if (code == "01")
 					{
 						return BRIDATOEnrAyant_droit.TypeAyantDroit.Adulte;
 					}
-					if (text2 == "02")
+					if (code == "02")
 					{
 						return BRIDATOEnrAyant_droit.TypeAyantDroit.Enfant;
 					}
-					if (text2 == "03")
+					if (code == "03")
 					{
 						return BRIDATOEnrAyant_droit.TypeAyantDroit.Autre;
 					}

@@ -19,11 +19,11 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier {
         /// outilSQL, which ToSqlQuery must create first.
         /// </summary>
         private string ajouteCondition(string sRub, string sVal) {
-            string str = "";
+            string condition = "";
             if (!string.IsNullOrEmpty(sVal)) {
-                str = " AND " + sRub + "=" + this.outilSQL.Quote(sVal);
+                condition = " AND " + sRub + "=" + this.outilSQL.Quote(sVal);
             }
-            return str;
+            return condition;
         }
 
         public override string ToString() {
@@ -36,46 +36,46 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier {
             this.outilSQL = new BRIDATOChaineSQL(cnx);
             // The result always starts with " AND", so the caller appends it after an existing
             // WHERE clause. Each criterion then adds one more " AND" term.
-            string str = " AND 1";
+            string condition = " AND 1";
             if (this.eveId > 0) {
-                str = str + " AND EVENEMENTS.EVTS_ID=" + this.eveId.ToString();
+                condition = condition + " AND EVENEMENTS.EVTS_ID=" + this.eveId.ToString();
             }
             // A non-null array adds an IN condition. An empty array is still passed on to
             // construitConditionIn.
             if (this.tabEveId != null) {
-                str = str + " AND " + this.outilSQL.construitConditionIn(this.tabEveId, "EVENEMENTS.EVTS_ID");
+                condition = condition + " AND " + this.outilSQL.construitConditionIn(this.tabEveId, "EVENEMENTS.EVTS_ID");
             }
             if (this.tabCttId != null) {
-                str = str + " AND " + this.outilSQL.construitConditionIn(this.tabCttId, "EVENEMENTS.CTT_ID");
+                condition = condition + " AND " + this.outilSQL.construitConditionIn(this.tabCttId, "EVENEMENTS.CTT_ID");
             }
             // A state of zero adds no state condition. The constructor sets _TOUS.
             if (((int) this.etat) != 0) {
-                str = str + " AND EVTS_I_ETAT = " + ((int) this.etat).ToString();
+                condition = condition + " AND EVTS_I_ETAT = " + ((int) this.etat).ToString();
             }
             // Keeps events whose range overlaps the period: the event ends on or after dateDeb and
             // starts on or before dateFin.
             if (this.filtreEvenementsPeriode != null) {
                 string queryValueFin = BRIDATODate.DateTimeVersDateChaine(this.filtreEvenementsPeriode.dateDeb, BRIDATODate.Format.jjmmaaaa);
-                str = str + " AND EVTS_DATE_FIN >= " + this.outilSQL.Quote(queryValueFin);
+                condition = condition + " AND EVTS_DATE_FIN >= " + this.outilSQL.Quote(queryValueFin);
                 // A positive day count replaces dateFin on the caller's period object. For
                 // example, dateDeb of 1 March with inbjour 10 gives a dateFin of 11 March.
                 if (this.filtreEvenementsPeriode.inbjour > 0) {
                     this.filtreEvenementsPeriode.dateFin = this.filtreEvenementsPeriode.dateDeb.AddDays((double) this.filtreEvenementsPeriode.inbjour);
                 }
                 string sQL_Date = BRIDATODate.DateTimeVersDateChaine(this.filtreEvenementsPeriode.dateFin, BRIDATODate.Format.jjmmaaaa);
-                str = (str + " AND EVTS_DATE_DEB <= " + this.outilSQL.Quote(sQL_Date));
+                condition = (condition + " AND EVTS_DATE_DEB <= " + this.outilSQL.Quote(sQL_Date));
             }
             if (this.bEvenementsAValider) {
                 // The period text has "31" appended. For example, "202403" becomes "20240331" in
                 // the comparison.
-                str = (str + " AND (EVTS_I_ETAT = 1 OR EVTS_I_ETAT = 5) AND EVTS_DATE_DEB <= " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "31"));
+                condition = (condition + " AND (EVTS_I_ETAT = 1 OR EVTS_I_ETAT = 5) AND EVTS_DATE_DEB <= " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "31"));
             }
             if (this.bEvenementsADevalider) {
                 // Matches state 2 events that start between day "01" and day "31" of the given
                 // period, for example "20240301" to "20240331".
-                str = str + " AND EVTS_I_ETAT=2 AND EVTS_DATE_DEB between " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "01") + " AND " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "31");
+                condition = condition + " AND EVTS_I_ETAT=2 AND EVTS_DATE_DEB between " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "01") + " AND " + this.outilSQL.Quote(periodeEnCoursAAAAMM + "31");
             }
-            return str;
+            return condition;
         }
 
         public int eveId { get; set; }

@@ -101,10 +101,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 			// Builds a comma list of keys. For keys 3, 7, 9 it gives ",3,7,9", and Substring(1)
 			// drops the leading comma to give "IN (3,7,9)". The empty check above guarantees at
 			// least one key.
-			string tmp = "";
+			string condition = "";
 			foreach (int cle in cles)
-				tmp += "," + cle;
-			return RecupererParCondition("(" + getNomTable() + "." + SDB_ID + " IN (" + tmp.Substring(1) + "))");
+				condition += "," + cle;
+			return RecupererParCondition("(" + getNomTable() + "." + SDB_ID + " IN (" + condition.Substring(1) + "))");
 		}
 
 		public BRIDATOEnrSalaire_de_base[] RecupererParContrats(System.Collections.Generic.IEnumerable<int> cles)
@@ -113,10 +113,10 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 				return new BRIDATOEnrSalaire_de_base[0];
 			// Same comma list as in RecupererParListeCles, but matched on the contract column
 			// instead of the primary key.
-			string tmp = "";
+			string condition = "";
 			foreach (int cle in cles)
-				tmp += "," + cle;
-			return RecupererParCondition("(" + getNomTable() + "." + CTT_ID + " IN (" + tmp.Substring(1) + "))");
+				condition += "," + cle;
+			return RecupererParCondition("(" + getNomTable() + "." + CTT_ID + " IN (" + condition.Substring(1) + "))");
 		}
 
 		public BRIDATOEnrSalaire_de_base[] RecupererParContrat(int cle) => RecupererParContrats(new int[] { cle });

@@ -99,8 +99,8 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public BRIDATOEnrMotif_abs[] recupMotifAbsAffectes(long actId)
 		{
-			string str = "MA_CODE IN (SELECT DISTINCT MA_CODE FROM evenements WHERE CTT_ID = " + actId.ToString() + ")";
-			this.SQLSelectEnregistrements(str);
+			string condition = "MA_CODE IN (SELECT DISTINCT MA_CODE FROM evenements WHERE CTT_ID = " + actId.ToString() + ")";
+			this.SQLSelectEnregistrements(condition);
 			return this.enregistrements;
 		}
 
@@ -110,23 +110,23 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 		/// </summary>
 		public BRIDATOEnrMotif_abs[] recupMotifAbsEmploye(string[] caisses)
 		{
-			string str = "MA_B_INVISIBLE=0 AND (MA_CAISSE= ''";
+			string condition = "MA_B_INVISIBLE=0 AND (MA_CAISSE= ''";
 			if (caisses.Length  != 0)
 			{
 				foreach (string caisse in caisses)
 				{
-					str += " OR MA_CAISSE LIKE " + outilSQL.Quote("%" + caisse + "%");
+					condition += " OR MA_CAISSE LIKE " + outilSQL.Quote("%" + caisse + "%");
 				}
 			}
-			str += ")";
+			condition += ")";
 			// The security clause is added only when non-empty, wrapped in parentheses so the OR
-			// inside str keeps its meaning.
+			// inside condition keeps its meaning.
 			string sqlCondApplication = new BRIDATOAttributSecuriteMotifAbs().getWhereSecurite(cnx, shema);
 			if (!string.IsNullOrEmpty(sqlCondApplication))
 			{
-				str = "(" + str + ") AND ( " + sqlCondApplication + ")";
+				condition = "(" + condition + ") AND ( " + sqlCondApplication + ")";
 			}
-			SQLSelectEnregistrements(str);
+			SQLSelectEnregistrements(condition);
 			return enregistrements;
 		}
 
