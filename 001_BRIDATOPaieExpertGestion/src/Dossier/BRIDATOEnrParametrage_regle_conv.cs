@@ -13,7 +13,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	{
 		/// <summary>
 		///<para>Code Fonctionnel : PRC_ID</para>
-		///<para>Type CQL : int</para>
+		///<para>Type SQL : int</para>
 		///<para>Type XML : entier</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -28,7 +28,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : ETAB_ID</para>
-		///<para>Type CQL : int</para>
+		///<para>Type SQL : int</para>
 		///<para>Type XML : entier</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -43,7 +43,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : REG_ID</para>
-		///<para>Type CQL : int</para>
+		///<para>Type SQL : int</para>
 		///<para>Type XML : entier</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -58,7 +58,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PRC_B_DANS_CALCUL_HS</para>
-		///<para>Type CQL : boolean</para>
+		///<para>Type SQL : boolean</para>
 		///<para>Type XML : logique</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -73,7 +73,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PRC_B_PROV_CP</para>
-		///<para>Type CQL : boolean</para>
+		///<para>Type SQL : boolean</para>
 		///<para>Type XML : logique</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -88,7 +88,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PRC_B_MAINTIEN</para>
-		///<para>Type CQL : boolean</para>
+		///<para>Type SQL : boolean</para>
 		///<para>Type XML : logique</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -103,7 +103,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PRC_B_SOUMIS_COT</para>
-		///<para>Type CQL : boolean</para>
+		///<para>Type SQL : boolean</para>
 		///<para>Type XML : logique</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>

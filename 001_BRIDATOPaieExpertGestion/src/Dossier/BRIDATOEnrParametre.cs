@@ -13,7 +13,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 	{
 		/// <summary>
 		///<para>Code Fonctionnel : PAR_ID</para>
-		///<para>Type CQL : bigint</para>
+		///<para>Type SQL : bigint</para>
 		///<para>Type XML : entier</para>
 		///<para>Requis par accès sql.</para>
 		///<para>Non NULL.</para>
@@ -28,7 +28,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PAR_SECTION</para>
-		///<para>Type CQL : char(64)</para>
+		///<para>Type SQL : char(64)</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 64 en 64 caractères</para>
 		///<para>Requis par accès sql.</para>
@@ -45,7 +45,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PAR_ENTREE</para>
-		///<para>Type CQL : char(64)</para>
+		///<para>Type SQL : char(64)</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 64 en 64 caractères</para>
 		///<para>Requis par accès sql.</para>
@@ -62,7 +62,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PAR_VAL</para>
-		///<para>Type CQL : char(254)</para>
+		///<para>Type SQL : char(254)</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 254 en 254 caractères</para>
 		///<para>Requis par accès sql.</para>
@@ -79,7 +79,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : PAR_MEMO</para>
-		///<para>Type CQL : text</para>
+		///<para>Type SQL : text</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 254 en 254 caractères</para>
 		///<para>Non requis par accès sql.</para>
@@ -95,7 +95,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : SOC_CODE</para>
-		///<para>Type CQL : char(64)</para>
+		///<para>Type SQL : char(64)</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 64 en 64 caractères</para>
 		///<para>Non requis par accès sql.</para>
@@ -112,7 +112,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
 		/// <summary>
 		///<para>Code Fonctionnel : COL_CODE</para>
-		///<para>Type CQL : char(64)</para>
+		///<para>Type SQL : char(64)</para>
 		///<para>Type XML : string</para>
 		///<para>Lit de 64 en 64 caractères</para>
 		///<para>Non requis par accès sql.</para>
