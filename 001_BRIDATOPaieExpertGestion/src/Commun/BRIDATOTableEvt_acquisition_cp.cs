@@ -55,7 +55,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
                 // Re-sorted by idId on every read, so callers get a stable ascending order
                 // whatever order the base cache holds; the psOrderBy passed to a select is
                 // therefore overridden here.
-                return ((IEnumerable<BRIDATOEnrEvt_acquisition_cp>)base.enregistrements).OrderBy(enr => enr.idId).ToArray<BRIDATOEnrEvt_acquisition_cp>();
+                return base.enregistrements.OrderBy(enr => enr.idId).ToArray<BRIDATOEnrEvt_acquisition_cp>();
             }
         }
 

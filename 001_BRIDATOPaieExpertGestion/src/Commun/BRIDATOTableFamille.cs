@@ -52,7 +52,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             {
                 // Sorted by family code on every read so results come back in code order
                 // regardless of psOrderBy.
-                return ((IEnumerable<BRIDATOEnrFamille>)base.enregistrements).OrderBy(enr => enr.sCode).ToArray();
+                return base.enregistrements.OrderBy(enr => enr.sCode).ToArray();
             }
         }
 

@@ -54,7 +54,7 @@ namespace BRIDATO.PaieExpert.Gestion.Commun
             get
             {
                 // Sorted by idId on every read, overriding any requested ordering.
-                return ((IEnumerable<BRIDATOEnrFamille_rubrique>)base.enregistrements).OrderBy(enr => enr.idId).ToArray<BRIDATOEnrFamille_rubrique>();
+                return base.enregistrements.OrderBy(enr => enr.idId).ToArray<BRIDATOEnrFamille_rubrique>();
             }
         }
 

@@ -84,7 +84,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// </summary>
         /// <param name="enrsFiltre">Enregistrements utilisés en tant que filtre</param>
         public BRIDATOEnrEvt_type[] RecupererParFiltre(params BRIDATOEnrEvt_type[] enrsFiltre)
-            => RecupererParFiltre((IEnumerable<BRIDATOEnrEvt_type>)enrsFiltre, string.Empty, string.Empty);
+            => RecupererParFiltre(enrsFiltre, string.Empty, string.Empty);
 
         /// <summary>
         /// Récupère les enregistrements correspondant aux filtres

@@ -83,7 +83,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// </summary>
         /// <param name="enrsFiltre">Enregistrements utilisés en tant que filtre</param>
         public BRIDATOEnrExoneration[] RecupererParFiltre(params BRIDATOEnrExoneration[] enrsFiltre)
-            => RecupererParFiltre((IEnumerable<BRIDATOEnrExoneration>)enrsFiltre, string.Empty, string.Empty);
+            => RecupererParFiltre(enrsFiltre, string.Empty, string.Empty);
 
         /// <summary>
         /// Récupère les enregistrements correspondant aux filtres

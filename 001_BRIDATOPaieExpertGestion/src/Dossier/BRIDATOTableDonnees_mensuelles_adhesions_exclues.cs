@@ -79,7 +79,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
             get
             {
                 //le ToArray est nécessaire, car on fait du delete juste après(l'énumérable invoqué par delete va être évalué avant le delete, et du coup la denière it,ération foire)
-                return ((IEnumerable<BRIDATOEnrDonnees_mensuelles_adhesions_exclues>)base.enregistrements).OrderBy(enr => enr.idId).ToArray();
+                return base.enregistrements.OrderBy(enr => enr.idId).ToArray();
             }
         }
 

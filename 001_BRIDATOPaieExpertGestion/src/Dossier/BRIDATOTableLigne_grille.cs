@@ -97,7 +97,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
         /// <returns>le tableau d'enregistrements sélectionnés</returns>
         public BRIDATOEnrLigne_grille[] RecupererParFiltre(params BRIDATOEnrLigne_grille[] enrsFiltre)
         {
-            return this.RecupererParFiltre((IEnumerable<BRIDATOEnrLigne_grille>)enrsFiltre, string.Empty, string.Empty);
+            return this.RecupererParFiltre(enrsFiltre, string.Empty, string.Empty);
         }
 
         /// <summary>

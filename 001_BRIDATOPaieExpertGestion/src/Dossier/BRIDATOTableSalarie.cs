@@ -102,7 +102,7 @@ namespace BRIDATO.PaieExpert.Gestion.Dossier
 
         public BRIDATOEnrSalarie[] RecupererParFiltre(params BRIDATOEnrSalarie[] enrsFiltre)
         {
-            return RecupererParFiltre((IEnumerable<BRIDATOEnrSalarie>)enrsFiltre, string.Empty, string.Empty);
+            return RecupererParFiltre(enrsFiltre, string.Empty, string.Empty);
         }
 
         public BRIDATOEnrSalarie[] RecupererParFiltre(IEnumerable<BRIDATOEnrSalarie> enrsFiltre, string psOrderBy, string psLimit = "")

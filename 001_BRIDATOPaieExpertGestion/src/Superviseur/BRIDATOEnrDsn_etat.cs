@@ -11,7 +11,7 @@ namespace BRIDATO.PaieExpert.Gestion.Superviseur
     {
 		#region propriétés
 		[BRIDATOAttributRubriqueBdd("DE_ID", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 1, 0)]
-		private int private_iId = (int)0;
+		private int private_iId = 0;
 		[BRIDATOAttributRubriqueBdd("DE_LIBELLE", false, BRIDATOAttributRubriqueBdd.ACDSQLConst.Raz, true, false, 1, 100)]
 		private String private_sLibelle = ""; //CharMax
 		#endregion proprietes

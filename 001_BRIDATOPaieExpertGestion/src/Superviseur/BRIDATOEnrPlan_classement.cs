@@ -11,7 +11,7 @@ namespace BRIDATO.PaieExpert.Gestion.Superviseur
     {
 		#region propriétés
 		[BRIDATOAttributRubriqueBdd("ARBOGED_ID", false, "-1", true, false, 2, 0)]
-		private int private_iArbogedId = (int)0;
+		private int private_iArbogedId = 0;
 		/// <summary>
 		/// Primary key, limited to 4 characters.
 		/// </summary>
