@@ -262,17 +262,17 @@ namespace BRIDATO.PaieExpert.Metier
 
     #region public generic result
 
-    public BRIDATOEnrListe_type_regle[] RecupererListeFamille() { return metierCommon.RecupererListeRegleCommun(1); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeFamille() { return metierCommon.RecupererListeRegleCommun(TypeRegleFamille); }
     public BRIDATOEnrListe_type_regle[] RecupererListeFamilleOptionLegale() { return metierCommon.RecupererListeRegleCommun(TypeOptionLegaleFamille); }
     public BRIDATOEnrListe_type_regle[] RecupererListeCadreAN() { return metierCommon.RecupererListeRegleCommun(REGLE_CADRE_AN); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeType() { return metierCommon.RecupererListeRegleCommun(2); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeType() { return metierCommon.RecupererListeRegleCommun(TypeRegleType); }
     public BRIDATOEnrListe_type_regle[] RecupererListeTypeOptionLegale() { return metierCommon.RecupererListeRegleCommun(TypeOptionLegaleType); }
     public BRIDATOEnrListe_type_regle[] RecupererListeNbMensuel() { return metierCommon.RecupererListeRegleCommun(OPTION_LEGALE_NB_MENSUEL); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeInclureExclure() { return metierCommon.RecupererListeRegleCommun(6); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeModeCalcul() { return metierCommon.RecupererListeRegleCommun(3); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeEltTypeRegleCalcul() { return metierCommon.RecupererListeRegleCommun(5); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeArrondi() { return metierCommon.RecupererListeRegleCommun(4); }
-    public BRIDATOEnrListe_type_regle[] RecupererListeNiveauReference() { return metierCommon.RecupererListeRegleCommun(8); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeInclureExclure() { return metierCommon.RecupererListeRegleCommun(TypeRegleInclureExclure); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeModeCalcul() { return metierCommon.RecupererListeRegleCommun(TypeRegleModeCalcul); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeEltTypeRegleCalcul() { return metierCommon.RecupererListeRegleCommun(TypeRegleEltTypeRegleCalcul); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeArrondi() { return metierCommon.RecupererListeRegleCommun(TypeRegleArrondi); }
+    public BRIDATOEnrListe_type_regle[] RecupererListeNiveauReference() { return metierCommon.RecupererListeRegleCommun(TypeRegleNiveauReference); }
     public BRIDATOEnrListe_type_regle[] RecupererListeChoix1() { return metierCommon.RecupererListeRegleCommun(TypeRegleChoix1); }
     public BRIDATOEnrListe_type_regle[] RecupererListeChoix2() { return metierCommon.RecupererListeRegleCommun(TypeRegleChoix2); }
 
@@ -282,7 +282,7 @@ namespace BRIDATO.PaieExpert.Metier
     /// </summary>
     public BRIDATOEnrListe_type_regle[] RecupererListeTypeRegleCommunPourFraisPro()
     {
-      int[] typeFraisPro = { 1, 2, TypeRegleChoix1, TypeRegleChoix2 };
+      int[] typeFraisPro = { TypeRegleFamille, TypeRegleType, TypeRegleChoix1, TypeRegleChoix2 };
 
       return tableListeTypeRegle.RecupererTous().Where(t => typeFraisPro.Contains(t.iType)).ToArray();
     }
