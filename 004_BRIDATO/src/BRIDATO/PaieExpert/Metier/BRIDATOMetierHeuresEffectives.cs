@@ -41,19 +41,19 @@ namespace BRIDATO.PaieExpert.Metier
 
     public void SupprimerHeuresEffectivesNonModifier(string periode, int cttId)
     {
-      DateTime dateTime1 = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
+      DateTime debutMois = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
       // The range runs from the Monday of the month's first week to the last Sunday that falls in
       // the month. This matches the non-simulation range of GenererHeuresEffectives.
-      DateTime dateTime2 = dateTime1.PremierJourDeLaSemaine();
-      DateTime dateTime3 = dateTime1.DernierJourDuMois();
-      if (dateTime3.DayOfWeek != DayOfWeek.Sunday)
-        dateTime3 = dateTime3.PremierJourDeLaSemaine().AddDays(-1.0);
+      DateTime debutPlage = debutMois.PremierJourDeLaSemaine();
+      DateTime finPlage = debutMois.DernierJourDuMois();
+      if (finPlage.DayOfWeek != DayOfWeek.Sunday)
+        finPlage = finPlage.PremierJourDeLaSemaine().AddDays(-1.0);
       // Only rows the user has not edited (bModifier false) are deleted, so manual entries survive
       // regeneration.
-      BRIDATOEnrHeures_effectives[] array = ((IEnumerable<BRIDATOEnrHeures_effectives>) this.tableHEff.RecupererHeuresEffectivesContrat(cttId, BRIDATODate.DateTimeVersDateChaine(dateTime2, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(dateTime3, BRIDATODate.Format.YYYY_MM_DD))).Where<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (h => !h.bModifier)).ToArray<BRIDATOEnrHeures_effectives>();
-      if (array.Length == 0)
+      BRIDATOEnrHeures_effectives[] heuresASupprimer = ((IEnumerable<BRIDATOEnrHeures_effectives>) this.tableHEff.RecupererHeuresEffectivesContrat(cttId, BRIDATODate.DateTimeVersDateChaine(debutPlage, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(finPlage, BRIDATODate.Format.YYYY_MM_DD))).Where<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (h => !h.bModifier)).ToArray<BRIDATOEnrHeures_effectives>();
+      if (heuresASupprimer.Length == 0)
         return;
-      ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrements(array);
+      ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrements(heuresASupprimer);
     }
 
     public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrat(int cttId) => this.tableHEff.RecupererHeuresEffectivesContrat(cttId);
@@ -142,10 +142,10 @@ namespace BRIDATO.PaieExpert.Metier
       BRIDATOEnrHeures_effectives[] heuresEff,
       int[] cttId)
     {
-      foreach (BRIDATOEnrHeures_effectives heuresEff1 in heuresEff)
+      foreach (BRIDATOEnrHeures_effectives heureEff in heuresEff)
       {
-        foreach (int num in cttId)
-          this.tableHEff.SauvegarderHeureEffective(num, heuresEff1.dDate, heuresEff1.rHeures);
+        foreach (int idCtt in cttId)
+          this.tableHEff.SauvegarderHeureEffective(idCtt, heureEff.dDate, heureEff.rHeures);
       }
     }
 
@@ -156,9 +156,9 @@ namespace BRIDATO.PaieExpert.Metier
     {
       // Copies the whole calendar month of the origin contract, stored rows only, to each target
       // contract.
-      DateTime dateTime1 = new DateTime(periode.Year, periode.Month, 1);
-      DateTime dateTime2 = dateTime1.AddMonths(1).AddDays(-1.0);
-      BRIDATOEnrHeures_effectives[] heuresEff = this.tableHEff.RecupererHeuresEffectivesContrat(contratOrigine, BRIDATODate.DateTimeVersDateChaine(dateTime1, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(dateTime2, BRIDATODate.Format.YYYY_MM_DD));
+      DateTime premierJour = new DateTime(periode.Year, periode.Month, 1);
+      DateTime dernierJour = premierJour.AddMonths(1).AddDays(-1.0);
+      BRIDATOEnrHeures_effectives[] heuresEff = this.tableHEff.RecupererHeuresEffectivesContrat(contratOrigine, BRIDATODate.DateTimeVersDateChaine(premierJour, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(dernierJour, BRIDATODate.Format.YYYY_MM_DD));
       this.SauvegarderHeuresEffectivesSurContrats(heuresEff, cttId);
     }
 
@@ -183,46 +183,46 @@ namespace BRIDATO.PaieExpert.Metier
       BRIDATOEnrContrat[] contrats,
       bool simulationBulletin)
     {
-      DateTime dateTime1 = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
-      DateTime dateTime2 = dateTime1.AddMonths(1).AddDays(-1.0);
-      DateTime dateTime3 = dateTime2;
+      DateTime debutPlage = BRIDATODate.DateChaineVersDateTime(periode, BRIDATODate.Format.YYYY_MM);
+      DateTime finPlage = debutPlage.AddMonths(1).AddDays(-1.0);
+      DateTime dernierDimanche = finPlage;
       // Widens the start back to the Monday of the first week. Example: a month starting on a
       // Sunday moves back 6 days.
-      if (dateTime1.DayOfWeek != DayOfWeek.Monday)
-        dateTime1 = dateTime1.AddDays((double) ((dateTime1.DayOfWeek == DayOfWeek.Sunday ? -6 : 1 - (int) dateTime1.DayOfWeek)));
+      if (debutPlage.DayOfWeek != DayOfWeek.Monday)
+        debutPlage = debutPlage.AddDays((double) ((debutPlage.DayOfWeek == DayOfWeek.Sunday ? -6 : 1 - (int) debutPlage.DayOfWeek)));
       // When the month does not end on a Sunday, the Sunday before it is found. In simulation the
       // full month is still generated, but days after that Sunday get 0 hours. Otherwise
       // generation stops at that Sunday, and the unfinished last week is left for the next month.
-      if (dateTime2.DayOfWeek != DayOfWeek.Sunday)
+      if (finPlage.DayOfWeek != DayOfWeek.Sunday)
       {
         if (simulationBulletin)
-          dateTime3 = dateTime2.AddDays((double) -(int) dateTime2.DayOfWeek);
+          dernierDimanche = finPlage.AddDays((double) -(int) finPlage.DayOfWeek);
         else
-          dateTime2 = dateTime2.AddDays((double) -(int) dateTime2.DayOfWeek);
+          finPlage = finPlage.AddDays((double) -(int) finPlage.DayOfWeek);
       }
       List<BRIDATOEnrHeures_effectives> heuresEffectivesList = new List<BRIDATOEnrHeures_effectives>();
       foreach (BRIDATOEnrContrat contrat in contrats)
       {
-        DateTime dateTime4 = dateTime1;
-        DateTime dateTime5 = dateTime2;
-        int num = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
+        DateTime debutContrat = debutPlage;
+        DateTime finContrat = finPlage;
+        int enJoursTravailles = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
         // Days before the entry date are skipped. Days after the exit date are skipped.
-        if (BRIDATODate.DateValide(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) && BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) > dateTime1)
-          dateTime4 = BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD);
+        if (BRIDATODate.DateValide(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) && BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD) > debutPlage)
+          debutContrat = BRIDATODate.DateChaineVersDateTime(contrat.dDateEntree, BRIDATODate.Format.YYYY_MM_DD);
         if (BRIDATODate.DateValide(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD))
         {
-          DateTime dateTime6 = BRIDATODate.DateChaineVersDateTime(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD);
-          if (dateTime6 < dateTime5)
-            dateTime5 = dateTime6;
+          DateTime dateSortie = BRIDATODate.DateChaineVersDateTime(contrat.dDateSortie, BRIDATODate.Format.YYYY_MM_DD);
+          if (dateSortie < finContrat)
+            finContrat = dateSortie;
         }
         BRIDATOEnrHeures_theorique[] heursTheoriques = this.metierHrsTheo.RecupererHeuresTheoriques(contrat.idId, contrat.oEtablissement.idId);
-        for (DateTime jourEnCours = dateTime4; jourEnCours <= dateTime5; jourEnCours = jourEnCours.AddDays(1.0))
+        for (DateTime jourEnCours = debutContrat; jourEnCours <= finContrat; jourEnCours = jourEnCours.AddDays(1.0))
         {
-          BRIDATOEnrHeures_effectives[] source = this.RecupererHeuresEffectivesContrat(contrat.idId, BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD));
+          BRIDATOEnrHeures_effectives[] heuresEnregistrees = this.RecupererHeuresEffectivesContrat(contrat.idId, BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD));
           BRIDATOEnrHeures_effectives effectivesContratJour;
-          if (((IEnumerable<BRIDATOEnrHeures_effectives>) source).Any<BRIDATOEnrHeures_effectives>())
+          if (((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEnregistrees).Any<BRIDATOEnrHeures_effectives>())
           {
-            effectivesContratJour = source[0];
+            effectivesContratJour = heuresEnregistrees[0];
           }
           else
           {
@@ -230,12 +230,12 @@ namespace BRIDATO.PaieExpert.Metier
             // contract needs all seven days.
             BRIDATOEnrHeures_theorique hrsTheoDuJour = ((IEnumerable<BRIDATOEnrHeures_theorique>) heursTheoriques).First<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour == BRIDATODate.DateversJour(jourEnCours)));
             // Contracts measured in worked days get 1 or 0 per day instead of a number of hours.
-            double num2 = num != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
+            double heuresDuJour = enJoursTravailles != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
             BRIDATOEnrContrat contrat1 = ((BRIDATOTable<BRIDATOEnrContrat>) this.tableContrat).SelectUnEnregistrement((object) contrat.idId, new bool?());
             effectivesContratJour = new BRIDATOEnrHeures_effectives()
             {
               oContrat = contrat1,
-              rHeures = (simulationBulletin && jourEnCours > dateTime3 ? 0.0 : num2),
+              rHeures = (simulationBulletin && jourEnCours > dernierDimanche ? 0.0 : heuresDuJour),
               dDate = BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD),
               bModifier = false,
               rHeuresPublicFragile = hrsTheoDuJour.rHeuresPublicFragile
@@ -252,10 +252,10 @@ namespace BRIDATO.PaieExpert.Metier
       string dateDebut,
       string dateFin)
     {
-      DateTime? dateTime1 = BRIDATODate.DateChaineVersDateTimeNullable(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
-      DateTime? dateTime2 = BRIDATODate.DateChaineVersDateTimeNullable(dateFin, BRIDATODate.Format.YYYY_MM_DD);
+      DateTime? debut = BRIDATODate.DateChaineVersDateTimeNullable(dateDebut, BRIDATODate.Format.YYYY_MM_DD);
+      DateTime? fin = BRIDATODate.DateChaineVersDateTimeNullable(dateFin, BRIDATODate.Format.YYYY_MM_DD);
       // An empty or unparsable date gives zero.
-      return dateTime1.HasValue && dateTime2.HasValue ? this.CalculerHeuresEffectuees(contratId, dateTime1.Value, dateTime2.Value).Item1 : 0.0;
+      return debut.HasValue && fin.HasValue ? this.CalculerHeuresEffectuees(contratId, debut.Value, fin.Value).Item1 : 0.0;
     }
 
     public (double DureeHeures, double DureeHeuresPublicFragile, int NbJoursTravailles) CalculerDureeHeuresEvt(
@@ -289,51 +289,51 @@ namespace BRIDATO.PaieExpert.Metier
     {
       if (contrat is null)
         return (0.0, 0.0, 0);
-      double num1 = 0.0;
-      double num2 = 0.0;
-      int num3 = 0;
-      DateTime dateTime = contrat.DateEntree > dateDebut ? contrat.DateEntree : dateDebut;
+      double dureeHeures = 0.0;
+      double dureeHeuresPublicFragile = 0.0;
+      int nbJoursTravailles = 0;
+      DateTime jourEnCours = contrat.DateEntree > dateDebut ? contrat.DateEntree : dateDebut;
       DateTime dateFinCalcul = contrat.DateSortie.HasValue && contrat.DateSortie.Value < dateFin ? contrat.DateSortie.Value : dateFin;
       BRIDATOEnrHeures_theorique[] heuresTheoriques = this.metierHrsTheo.RecupererHeuresTheoriques(contrat.idId, contrat.oEtablissement.idId);
-      for (; dateTime <= dateFinCalcul; dateTime = dateTime.AddDays(1.0))
+      for (; jourEnCours <= dateFinCalcul; jourEnCours = jourEnCours.AddDays(1.0))
       {
-        string dateTime1 = BRIDATODate.DateTimeVersDateChaine(dateTime, BRIDATODate.Format.YYYY_MM_DD);
-        BRIDATOEnrHeures_effectives[] source = this.RecupererHeuresEffectivesContrat(contrat.idId, dateTime1, dateTime1);
-        int num4 = source != null ? (((IEnumerable<BRIDATOEnrHeures_effectives>) source).Any<BRIDATOEnrHeures_effectives>() ? 1 : 0) : 0;
+        string jourChaine = BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD);
+        BRIDATOEnrHeures_effectives[] heuresEnregistrees = this.RecupererHeuresEffectivesContrat(contrat.idId, jourChaine, jourChaine);
+        int aHeuresEnregistrees = heuresEnregistrees != null ? (((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEnregistrees).Any<BRIDATOEnrHeures_effectives>() ? 1 : 0) : 0;
         // True when this day is the first or last day of the range and a start or end time other
         // than "0000" is given. Such a day is always worked out from the planned schedule, even if
         // hours are stored for it.
-        int num5 = dateDebut == dateTime && !string.IsNullOrWhiteSpace(heureDebut) && heureDebut != "0000" || dateFin == dateTime && !string.IsNullOrWhiteSpace(heureFin) && heureFin != "0000" ? 1 : 0;
-        if (num4 != 0 && num5 == 0)
+        int estJourPartiel = dateDebut == jourEnCours && !string.IsNullOrWhiteSpace(heureDebut) && heureDebut != "0000" || dateFin == jourEnCours && !string.IsNullOrWhiteSpace(heureFin) && heureFin != "0000" ? 1 : 0;
+        if (aHeuresEnregistrees != 0 && estJourPartiel == 0)
         {
-          num1 += source[0].rHeures;
-          if (source[0].rHeures > 0.0)
-            ++num3;
+          dureeHeures += heuresEnregistrees[0].rHeures;
+          if (heuresEnregistrees[0].rHeures > 0.0)
+            ++nbJoursTravailles;
         }
         foreach (BRIDATOEnrHeures_theorique h in heuresTheoriques)
         {
-          if (BRIDATODate.DateversJour(dateTime) == h.iJour)
+          if (BRIDATODate.DateversJour(jourEnCours) == h.iJour)
           {
             // The planned hours apply when nothing is stored for the day or when the day is
             // partial. Public-fragile hours are always taken from the planned schedule, even on
             // days that have stored hours.
-            if (num4 == 0 | num5 != 0)
+            if (aHeuresEnregistrees == 0 | estJourPartiel != 0)
             {
-              if (num5 == 0 || h.rHeures <= 0.0)
-                num1 += h.rHeures;
+              if (estJourPartiel == 0 || h.rHeures <= 0.0)
+                dureeHeures += h.rHeures;
               else
-                this.CalculerHeuresEffectueesAvecHeures(h, dateDebut, dateFin, dateTime, heureDebut, heureFin, ref num1);
+                this.CalculerHeuresEffectueesAvecHeures(h, dateDebut, dateFin, jourEnCours, heureDebut, heureFin, ref dureeHeures);
               // On a partial day the count of worked days rises whenever the planned hours are
               // positive, even if the partial range yields 0 hours.
               if (h.rHeures > 0.0)
-                ++num3;
+                ++nbJoursTravailles;
             }
-            num2 += h.rHeuresPublicFragile;
+            dureeHeuresPublicFragile += h.rHeuresPublicFragile;
             break;
           }
         }
       }
-      return (num1, num2, num3);
+      return (dureeHeures, dureeHeuresPublicFragile, nbJoursTravailles);
     }
 
     public List<HeuresEffectives> CalculerTempsDeTravailSelonContrats(
@@ -394,34 +394,34 @@ namespace BRIDATO.PaieExpert.Metier
       string heureFin,
       ref double hrs)
     {
-      TimeSpan timeSpan1 = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmDeb);
-      TimeSpan timeSpan2 = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmFin);
-      TimeSpan timeSpan3 = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmDeb);
-      TimeSpan timeSpan4 = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmFin);
+      TimeSpan debutMatin = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmDeb);
+      TimeSpan finMatin = BRIDATOHeure.HeureToTimeSpan(h.hHeureAmFin);
+      TimeSpan debutApresMidi = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmDeb);
+      TimeSpan finApresMidi = BRIDATOHeure.HeureToTimeSpan(h.hHeurePmFin);
       // A custom start time applies only on the first day of the range, and "0000" counts as no
       // time given. It is then clamped so it is never earlier than the planned morning start.
-      TimeSpan timeSpan5 = string.IsNullOrWhiteSpace(heureDebut) || !(heureDebut != "0000") || !(dateDebut == jour) ? timeSpan1 : BRIDATOHeure.HeureToTimeSpan(heureDebut);
-      if (timeSpan5 < timeSpan1)
-        timeSpan5 = timeSpan1;
+      TimeSpan debutRetenu = string.IsNullOrWhiteSpace(heureDebut) || !(heureDebut != "0000") || !(dateDebut == jour) ? debutMatin : BRIDATOHeure.HeureToTimeSpan(heureDebut);
+      if (debutRetenu < debutMatin)
+        debutRetenu = debutMatin;
       // A custom end time applies only on the last day, and it is clamped so it is never later
       // than the planned afternoon end.
-      TimeSpan timeSpan6 = string.IsNullOrWhiteSpace(heureFin) || !(heureFin != "0000") || !(jour == dateFin) ? timeSpan4 : BRIDATOHeure.HeureToTimeSpan(heureFin);
-      if (timeSpan6 > timeSpan4)
-        timeSpan6 = timeSpan4;
+      TimeSpan finRetenue = string.IsNullOrWhiteSpace(heureFin) || !(heureFin != "0000") || !(jour == dateFin) ? finApresMidi : BRIDATOHeure.HeureToTimeSpan(heureFin);
+      if (finRetenue > finApresMidi)
+        finRetenue = finApresMidi;
       // No paid time in these cases: the range is empty, it ends before the morning starts, it
       // starts after the afternoon ends, or it lies inside the midday break.
-      if (timeSpan5 == timeSpan6 || timeSpan6 < timeSpan1 || timeSpan5 > timeSpan4 || timeSpan5 > timeSpan2 && timeSpan6 < timeSpan3)
+      if (debutRetenu == finRetenue || finRetenue < debutMatin || debutRetenu > finApresMidi || debutRetenu > finMatin && finRetenue < debutApresMidi)
         hrs += 0.0;
-      else if (timeSpan5 <= timeSpan1 && timeSpan6 >= timeSpan4)
+      else if (debutRetenu <= debutMatin && finRetenue >= finApresMidi)
         hrs += h.rHeures;
-      else if (timeSpan5 <= timeSpan2 && timeSpan6 >= timeSpan3)
-        hrs += (timeSpan6 - timeSpan5).TotalHours - (timeSpan3 - timeSpan2).TotalHours;
-      else if (timeSpan6 < timeSpan3 && timeSpan6 > timeSpan2)
-        hrs += (timeSpan2 - timeSpan5).TotalHours;
-      else if (timeSpan5 < timeSpan3 && timeSpan5 > timeSpan2)
-        hrs += (timeSpan6 - timeSpan3).TotalHours;
+      else if (debutRetenu <= finMatin && finRetenue >= debutApresMidi)
+        hrs += (finRetenue - debutRetenu).TotalHours - (debutApresMidi - finMatin).TotalHours;
+      else if (finRetenue < debutApresMidi && finRetenue > finMatin)
+        hrs += (finMatin - debutRetenu).TotalHours;
+      else if (debutRetenu < debutApresMidi && debutRetenu > finMatin)
+        hrs += (finRetenue - debutApresMidi).TotalHours;
       else
-        hrs += (timeSpan6 - timeSpan5).TotalHours;
+        hrs += (finRetenue - debutRetenu).TotalHours;
     }
 
     public double CalculerTotalHeuresStruct(int contratId, DateTime debut, DateTime fin)
@@ -466,19 +466,19 @@ namespace BRIDATO.PaieExpert.Metier
       // Start of the Monday-to-Sunday week that holds dateDebut; a Sunday steps back 6 days, any
       // other day steps back (DayOfWeek - 1) days. Example: Wednesday the 3rd gives Monday the
       // 1st.
-      DateTime dateTime1 = dateDebut.DayOfWeek != DayOfWeek.Sunday ? dateDebut.AddDays((double) (1 - (int) dateDebut.DayOfWeek)) : dateDebut.AddDays(-6.0);
-      DateTime dateTime2 = dateTime1.AddDays(6.0);
-      double num = 0.0;
+      DateTime debutSemaine = dateDebut.DayOfWeek != DayOfWeek.Sunday ? dateDebut.AddDays((double) (1 - (int) dateDebut.DayOfWeek)) : dateDebut.AddDays(-6.0);
+      DateTime finSemaine = debutSemaine.AddDays(6.0);
+      double totalHeuresSupp = 0.0;
       // Weeks are summed only while their Sunday falls in dateDebut's month, so a week that ends
       // in the next month is never counted, while a week that starts in the previous month is
-      // counted whole. After the first week dateTime1 is always a Monday, so every later week is a
+      // counted whole. After the first week debutSemaine is always a Monday, so every later week is a
       // full 7 days.
-      for (; dateTime2.Month == dateDebut.Month; dateTime2 = dateTime1.DayOfWeek == DayOfWeek.Sunday ? dateTime1 : dateTime1.AddDays((double) (7 - (int) dateTime1.DayOfWeek)))
+      for (; finSemaine.Month == dateDebut.Month; finSemaine = debutSemaine.DayOfWeek == DayOfWeek.Sunday ? debutSemaine : debutSemaine.AddDays((double) (7 - (int) debutSemaine.DayOfWeek)))
       {
-        num += CalculerHeuresSupp(contratId, dateTime1, dateTime2);
-        dateTime1 = dateTime2.AddDays(1.0);
+        totalHeuresSupp += CalculerHeuresSupp(contratId, debutSemaine, finSemaine);
+        debutSemaine = finSemaine.AddDays(1.0);
       }
-      return num;
+      return totalHeuresSupp;
     }
 
     public double CalculerHeuresSuppStructMois(int contratId, DateTime dateDebut) => this.CalculerHeuresSuppMois(contratId, dateDebut, this.CalculerTotalHeuresSuppStruct);
