@@ -533,39 +533,39 @@ namespace BRIDATO.PaieExpert.Metier
         /// </summary>
         private BRIDATOEnrRegul_rappel_paie Sauver(BRIDATOEnrRegul_rappel_paie enr)
         {
-            BRIDATOEnrRegul_rappel_paie enr2 = tableRegulRappelPaie.SelectUnEnregistrement(enr.idId);
-            if (enr2 == null)
+            BRIDATOEnrRegul_rappel_paie enrEnBase = tableRegulRappelPaie.SelectUnEnregistrement(enr.idId);
+            if (enrEnBase == null)
             {
                 return tableRegulRappelPaie.SauvegardeEnregistrement(enr);
             }
             else
             {
-                enr2.bHrBaseExo = enr.bHrBaseExo;
-                enr2.bHrCompExo = enr.bHrCompExo;
-                enr2.bHrCompMajoExo = enr.bHrCompMajoExo;
-                enr2.bHrStructExo = enr.bHrStructExo;
-                enr2.bHrSupExo = enr.bHrSupExo;
-                enr2.bHrSupT2Exo = enr.bHrSupT2Exo;
-                enr2.iType = enr.iType;
-                enr2.rNbHbase = enr.rNbHbase;
-                enr2.rNbHcomp = enr.rNbHcomp;
-                enr2.rNbHcompMajo = enr.rNbHcompMajo;
-                enr2.rNbHstruct = enr.rNbHstruct;
-                enr2.rNbHsup = enr.rNbHsup;
-                enr2.rNbHsupT2 = enr.rNbHsupT2;
-                enr2.rTxHcomp = enr.rTxHcomp;
-                enr2.rTxHcompMajo = enr.rTxHcompMajo;
-                enr2.rTxHstruct = enr.rTxHstruct;
-                enr2.rTxHsup = enr.rTxHsup;
-                enr2.rTxHsupT2 = enr.rTxHsupT2;
-                enr2.sCommentHeuresBul = enr.sCommentHeuresBul;
-                enr2.sPeriode = enr.sPeriode;
-                enr2.sPeriodeRegul = enr.sPeriodeRegul;
-                enr2.sLibelle = enr.sLibelle;
-                enr2.rRemNetteFisc = enr.rRemNetteFisc;
-                enr2.rRemSoumisPas = enr.rRemSoumisPas;
-                enr2.rTauxPas = enr.rTauxPas;
-                return tableRegulRappelPaie.SauvegardeEnregistrement(enr2);
+                enrEnBase.bHrBaseExo = enr.bHrBaseExo;
+                enrEnBase.bHrCompExo = enr.bHrCompExo;
+                enrEnBase.bHrCompMajoExo = enr.bHrCompMajoExo;
+                enrEnBase.bHrStructExo = enr.bHrStructExo;
+                enrEnBase.bHrSupExo = enr.bHrSupExo;
+                enrEnBase.bHrSupT2Exo = enr.bHrSupT2Exo;
+                enrEnBase.iType = enr.iType;
+                enrEnBase.rNbHbase = enr.rNbHbase;
+                enrEnBase.rNbHcomp = enr.rNbHcomp;
+                enrEnBase.rNbHcompMajo = enr.rNbHcompMajo;
+                enrEnBase.rNbHstruct = enr.rNbHstruct;
+                enrEnBase.rNbHsup = enr.rNbHsup;
+                enrEnBase.rNbHsupT2 = enr.rNbHsupT2;
+                enrEnBase.rTxHcomp = enr.rTxHcomp;
+                enrEnBase.rTxHcompMajo = enr.rTxHcompMajo;
+                enrEnBase.rTxHstruct = enr.rTxHstruct;
+                enrEnBase.rTxHsup = enr.rTxHsup;
+                enrEnBase.rTxHsupT2 = enr.rTxHsupT2;
+                enrEnBase.sCommentHeuresBul = enr.sCommentHeuresBul;
+                enrEnBase.sPeriode = enr.sPeriode;
+                enrEnBase.sPeriodeRegul = enr.sPeriodeRegul;
+                enrEnBase.sLibelle = enr.sLibelle;
+                enrEnBase.rRemNetteFisc = enr.rRemNetteFisc;
+                enrEnBase.rRemSoumisPas = enr.rRemSoumisPas;
+                enrEnBase.rTauxPas = enr.rTauxPas;
+                return tableRegulRappelPaie.SauvegardeEnregistrement(enrEnBase);
             }
         }
 
@@ -575,48 +575,48 @@ namespace BRIDATO.PaieExpert.Metier
         /// </summary>
         private BRIDATOEnrElement_regul_rappel Sauver(BRIDATOEnrElement_regul_rappel enr)
         {
-            BRIDATOEnrElement_regul_rappel enr2 = tableElementRegul.SelectUnEnregistrement(enr.idId);
-            if (enr2 == null)
+            BRIDATOEnrElement_regul_rappel enrEnBase = tableElementRegul.SelectUnEnregistrement(enr.idId);
+            if (enrEnBase == null)
             {
                 return enr;
             }
             else
             {
-                enr2.bNonImposable = enr.bNonImposable;
-                enr2.idRrp = enr.idRrp;
-                enr2.iModeCalcul = enr.iModeCalcul;
-                enr2.iType = enr.iType;
-                enr2.rBase = enr.rBase;
-                enr2.rMontant = enr.rMontant;
-                enr2.rTaux = enr.rTaux;
-                enr2.sLibelle = enr.sLibelle;
-                enr2.sTypePrime = enr.sTypePrime;
-                enr2.sTypeRevenuBrut = enr.sTypeRevenuBrut;
-                return enr2;
+                enrEnBase.bNonImposable = enr.bNonImposable;
+                enrEnBase.idRrp = enr.idRrp;
+                enrEnBase.iModeCalcul = enr.iModeCalcul;
+                enrEnBase.iType = enr.iType;
+                enrEnBase.rBase = enr.rBase;
+                enrEnBase.rMontant = enr.rMontant;
+                enrEnBase.rTaux = enr.rTaux;
+                enrEnBase.sLibelle = enr.sLibelle;
+                enrEnBase.sTypePrime = enr.sTypePrime;
+                enrEnBase.sTypeRevenuBrut = enr.sTypeRevenuBrut;
+                return enrEnBase;
             }
         }
 
         private BRIDATOEnrElement_regul_cotisation Sauver(BRIDATOEnrElement_regul_cotisation enr)
         {
-            BRIDATOEnrElement_regul_cotisation enr2 = tableElementRegulCoti.SelectUnEnregistrement(enr.idId);
+            BRIDATOEnrElement_regul_cotisation enrEnBase = tableElementRegulCoti.SelectUnEnregistrement(enr.idId);
             // An existing element with the same contract, adhesion line and period takes priority
             // over the id lookup, so one value is kept per line and period for a contract.
             var li = tableElementRegulCoti.RecupererParContrat(enr.idCtt).Where(e => e.idAl == enr.idAl && e.sPeriode == enr.sPeriode);
             if(li.Any())
             {
-                enr2 = li.FirstOrDefault();
+                enrEnBase = li.FirstOrDefault();
             }
-            if (enr2 == null)
+            if (enrEnBase == null)
             {
                 return enr;
             }
             else
             {
-                enr2.idCtt = enr.idCtt;
-                enr2.idAl = enr.idAl;
-                enr2.sPeriode = enr.sPeriode;
-                enr2.rValeur = enr.rValeur;
-                return enr2;
+                enrEnBase.idCtt = enr.idCtt;
+                enrEnBase.idAl = enr.idAl;
+                enrEnBase.sPeriode = enr.sPeriode;
+                enrEnBase.rValeur = enr.rValeur;
+                return enrEnBase;
             }
         }
     }
