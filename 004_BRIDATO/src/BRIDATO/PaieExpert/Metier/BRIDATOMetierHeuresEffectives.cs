@@ -25,7 +25,7 @@ namespace BRIDATO.PaieExpert.Metier
       this.metierHrsTheo = new BRIDATOMetierHeuresTheoriques(this.cnxDia);
     }
 
-    public void SupprimerHeuresEffectives(int heuresEff) => ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrement((object) heuresEff);
+    public void SupprimerHeuresEffectives(int heuresEff) => this.tableHEff.DeleteEnregistrement(heuresEff);
 
     public void SupprimerHeuresEffectivesContrat(int cttId) => this.tableHEff.SupprimerHeuresEffectivesContrat(cttId);
 
@@ -50,10 +50,10 @@ namespace BRIDATO.PaieExpert.Metier
         finPlage = finPlage.PremierJourDeLaSemaine().AddDays(-1.0);
       // Only rows the user has not edited (bModifier false) are deleted, so manual entries survive
       // regeneration.
-      BRIDATOEnrHeures_effectives[] heuresASupprimer = ((IEnumerable<BRIDATOEnrHeures_effectives>) this.tableHEff.RecupererHeuresEffectivesContrat(cttId, BRIDATODate.DateTimeVersDateChaine(debutPlage, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(finPlage, BRIDATODate.Format.YYYY_MM_DD))).Where<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (h => !h.bModifier)).ToArray<BRIDATOEnrHeures_effectives>();
+      BRIDATOEnrHeures_effectives[] heuresASupprimer = this.tableHEff.RecupererHeuresEffectivesContrat(cttId, BRIDATODate.DateTimeVersDateChaine(debutPlage, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(finPlage, BRIDATODate.Format.YYYY_MM_DD)).Where<BRIDATOEnrHeures_effectives>(h => !h.bModifier).ToArray<BRIDATOEnrHeures_effectives>();
       if (heuresASupprimer.Length == 0)
         return;
-      ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).DeleteEnregistrements(heuresASupprimer);
+      this.tableHEff.DeleteEnregistrements(heuresASupprimer);
     }
 
     public BRIDATOEnrHeures_effectives[] RecupererHeuresEffectivesContrat(int cttId) => this.tableHEff.RecupererHeuresEffectivesContrat(cttId);
@@ -112,7 +112,7 @@ namespace BRIDATO.PaieExpert.Metier
       return this.tableHEff.RecupererHeuresEffectivesEtab(etabId, dateDebut1, dateFin1);
     }
 
-    public BRIDATOEnrHeures_effectives RecupererHeuresEffective(int heuresEffId) => ((BRIDATOTable<BRIDATOEnrHeures_effectives>) this.tableHEff).SelectUnEnregistrement((object) heuresEffId, new bool?());
+    public BRIDATOEnrHeures_effectives RecupererHeuresEffective(int heuresEffId) => this.tableHEff.SelectUnEnregistrement(heuresEffId, new bool?());
 
     public BRIDATOEnrHeures_effectives SauvegarderHeuresEffectives(
       int cttId,
@@ -133,7 +133,7 @@ namespace BRIDATO.PaieExpert.Metier
     {
       List<BRIDATOEnrHeures_effectives> heuresEffectivesList = new List<BRIDATOEnrHeures_effectives>();
       // Saves each record one by one and returns the saved records in input order.
-      for (int index = 0; index < ((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEff).Count<BRIDATOEnrHeures_effectives>(); ++index)
+      for (int index = 0; index < heuresEff.Count<BRIDATOEnrHeures_effectives>(); ++index)
         heuresEffectivesList.Add(this.SauvegarderHeureEffective(heuresEff[index]));
       return heuresEffectivesList.ToArray();
     }
@@ -189,16 +189,16 @@ namespace BRIDATO.PaieExpert.Metier
       // Widens the start back to the Monday of the first week. Example: a month starting on a
       // Sunday moves back 6 days.
       if (debutPlage.DayOfWeek != DayOfWeek.Monday)
-        debutPlage = debutPlage.AddDays((double) ((debutPlage.DayOfWeek == DayOfWeek.Sunday ? -6 : 1 - (int) debutPlage.DayOfWeek)));
+        debutPlage = debutPlage.AddDays(debutPlage.DayOfWeek == DayOfWeek.Sunday ? -6 : 1 - (int) debutPlage.DayOfWeek);
       // When the month does not end on a Sunday, the Sunday before it is found. In simulation the
       // full month is still generated, but days after that Sunday get 0 hours. Otherwise
       // generation stops at that Sunday, and the unfinished last week is left for the next month.
       if (finPlage.DayOfWeek != DayOfWeek.Sunday)
       {
         if (simulationBulletin)
-          dernierDimanche = finPlage.AddDays((double) -(int) finPlage.DayOfWeek);
+          dernierDimanche = finPlage.AddDays(-(int) finPlage.DayOfWeek);
         else
-          finPlage = finPlage.AddDays((double) -(int) finPlage.DayOfWeek);
+          finPlage = finPlage.AddDays(-(int) finPlage.DayOfWeek);
       }
       List<BRIDATOEnrHeures_effectives> heuresEffectivesList = new List<BRIDATOEnrHeures_effectives>();
       foreach (BRIDATOEnrContrat contrat in contrats)
@@ -220,7 +220,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
           BRIDATOEnrHeures_effectives[] heuresEnregistrees = this.RecupererHeuresEffectivesContrat(contrat.idId, BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD), BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD));
           BRIDATOEnrHeures_effectives effectivesContratJour;
-          if (((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEnregistrees).Any<BRIDATOEnrHeures_effectives>())
+          if (heuresEnregistrees.Any<BRIDATOEnrHeures_effectives>())
           {
             effectivesContratJour = heuresEnregistrees[0];
           }
@@ -228,10 +228,10 @@ namespace BRIDATO.PaieExpert.Metier
           {
             // First throws if the planned schedule has no entry for this weekday, so every
             // contract needs all seven days.
-            BRIDATOEnrHeures_theorique hrsTheoDuJour = ((IEnumerable<BRIDATOEnrHeures_theorique>) heursTheoriques).First<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour == BRIDATODate.DateversJour(jourEnCours)));
+            BRIDATOEnrHeures_theorique hrsTheoDuJour = heursTheoriques.First<BRIDATOEnrHeures_theorique>(h => h.iJour == BRIDATODate.DateversJour(jourEnCours));
             // Contracts measured in worked days get 1 or 0 per day instead of a number of hours.
             double heuresDuJour = enJoursTravailles != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
-            BRIDATOEnrContrat contrat1 = ((BRIDATOTable<BRIDATOEnrContrat>) this.tableContrat).SelectUnEnregistrement((object) contrat.idId, new bool?());
+            BRIDATOEnrContrat contrat1 = this.tableContrat.SelectUnEnregistrement(contrat.idId, new bool?());
             effectivesContratJour = new BRIDATOEnrHeures_effectives()
             {
               oContrat = contrat1,
@@ -271,7 +271,7 @@ namespace BRIDATO.PaieExpert.Metier
     {
       if (contratId == 0)
         return (0.0, 0.0, 0);
-      BRIDATOEnrContrat contrat = ((BRIDATOTable<BRIDATOEnrContrat>) this.tableContrat).SelectUnEnregistrement((object) contratId, new bool?());
+      BRIDATOEnrContrat contrat = this.tableContrat.SelectUnEnregistrement(contratId, new bool?());
       return this.CalculerHeuresEffectuees(contrat, dateDebut, dateFin);
     }
 
@@ -299,7 +299,7 @@ namespace BRIDATO.PaieExpert.Metier
       {
         string jourChaine = BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD);
         BRIDATOEnrHeures_effectives[] heuresEnregistrees = this.RecupererHeuresEffectivesContrat(contrat.idId, jourChaine, jourChaine);
-        int aHeuresEnregistrees = heuresEnregistrees != null ? (((IEnumerable<BRIDATOEnrHeures_effectives>) heuresEnregistrees).Any<BRIDATOEnrHeures_effectives>() ? 1 : 0) : 0;
+        int aHeuresEnregistrees = heuresEnregistrees != null ? (heuresEnregistrees.Any<BRIDATOEnrHeures_effectives>() ? 1 : 0) : 0;
         // True when this day is the first or last day of the range and a start or end time other
         // than "0000" is given. Such a day is always worked out from the planned schedule, even if
         // hours are stored for it.
@@ -355,12 +355,12 @@ namespace BRIDATO.PaieExpert.Metier
         {
           double tempsSurJour = 0.0;
           double heuresPublicFragileSurJour = 0.0;
-          BRIDATOEnrHeures_effectives effectivesContratJour = ((IEnumerable<BRIDATOEnrHeures_effectives>) bridatoEnrHeuresEffectivesArray).FirstOrDefault<BRIDATOEnrHeures_effectives>((Func<BRIDATOEnrHeures_effectives, bool>) (c => c.oContrat.idId == contrat.idId && c.Date == jour));
+          BRIDATOEnrHeures_effectives effectivesContratJour = bridatoEnrHeuresEffectivesArray.FirstOrDefault<BRIDATOEnrHeures_effectives>(c => c.oContrat.idId == contrat.idId && c.Date == jour);
           if (!(effectivesContratJour is null))
             tempsSurJour = effectivesContratJour.rHeures;
           // FirstOrDefault returns null when the weekday has no planned entry, and the next line
           // then dereferences it.
-          BRIDATOEnrHeures_theorique hrsTheoDuJour = ((IEnumerable<BRIDATOEnrHeures_theorique>) heursTheoriquesSelonContrats[contrat.idId]).FirstOrDefault<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (d => BRIDATODate.DateversJour(jour) == d.iJour));
+          BRIDATOEnrHeures_theorique hrsTheoDuJour = heursTheoriquesSelonContrats[contrat.idId].FirstOrDefault<BRIDATOEnrHeures_theorique>(d => BRIDATODate.DateversJour(jour) == d.iJour);
           heuresPublicFragileSurJour = hrsTheoDuJour.rHeuresPublicFragile;
           if (effectivesContratJour is null)
           {
@@ -426,13 +426,13 @@ namespace BRIDATO.PaieExpert.Metier
 
     public double CalculerTotalHeuresStruct(int contratId, DateTime debut, DateTime fin)
     {
-      List<BRIDATOEnrHeures_theorique> list = ((IEnumerable<BRIDATOEnrHeures_theorique>) this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0)).ToList<BRIDATOEnrHeures_theorique>();
+      List<BRIDATOEnrHeures_theorique> list = this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0).ToList<BRIDATOEnrHeures_theorique>();
       // Weekdays are numbered 1 = Monday to 7 = Sunday to match iJour.
       int jourDebut = debut.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) debut.DayOfWeek;
       int jourFin = fin.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) fin.DayOfWeek;
       // Planned hours for the weekdays from debut to fin, read from the schedule only, not from
       // stored hours.
-      return list.Where<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour >= jourDebut && h.iJour <= jourFin)).Sum<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, double>) (h => h.rHeures));
+      return list.Where<BRIDATOEnrHeures_theorique>(h => h.iJour >= jourDebut && h.iJour <= jourFin).Sum<BRIDATOEnrHeures_theorique>(h => h.rHeures);
     }
 
     public double CalculHeuresNormales(
@@ -445,7 +445,7 @@ namespace BRIDATO.PaieExpert.Metier
       // Normal hours are the 35-hour week minus planned hours on days outside the range. For a
       // part week the limit shrinks accordingly. Example: a range from Wednesday to Sunday with 7
       // planned hours on each of Monday and Tuesday gives 35 - 14 = 21.
-      return HeuresHebdo - ((IEnumerable<BRIDATOEnrHeures_theorique>) this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0)).Where<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, bool>) (h => h.iJour < jourDebut || h.iJour > jourFin)).Sum<BRIDATOEnrHeures_theorique>((Func<BRIDATOEnrHeures_theorique, double>) (h => h.rHeures));
+      return HeuresHebdo - this.metierHrsTheo.RecupererHeuresTheoriques(contratId, 0).Where<BRIDATOEnrHeures_theorique>(h => h.iJour < jourDebut || h.iJour > jourFin).Sum<BRIDATOEnrHeures_theorique>(h => h.rHeures);
     }
 
     /// <summary>
@@ -466,14 +466,14 @@ namespace BRIDATO.PaieExpert.Metier
       // Start of the Monday-to-Sunday week that holds dateDebut; a Sunday steps back 6 days, any
       // other day steps back (DayOfWeek - 1) days. Example: Wednesday the 3rd gives Monday the
       // 1st.
-      DateTime debutSemaine = dateDebut.DayOfWeek != DayOfWeek.Sunday ? dateDebut.AddDays((double) (1 - (int) dateDebut.DayOfWeek)) : dateDebut.AddDays(-6.0);
+      DateTime debutSemaine = dateDebut.DayOfWeek != DayOfWeek.Sunday ? dateDebut.AddDays(1 - (int) dateDebut.DayOfWeek) : dateDebut.AddDays(-6.0);
       DateTime finSemaine = debutSemaine.AddDays(6.0);
       double totalHeuresSupp = 0.0;
       // Weeks are summed only while their Sunday falls in dateDebut's month, so a week that ends
       // in the next month is never counted, while a week that starts in the previous month is
       // counted whole. After the first week debutSemaine is always a Monday, so every later week is a
       // full 7 days.
-      for (; finSemaine.Month == dateDebut.Month; finSemaine = debutSemaine.DayOfWeek == DayOfWeek.Sunday ? debutSemaine : debutSemaine.AddDays((double) (7 - (int) debutSemaine.DayOfWeek)))
+      for (; finSemaine.Month == dateDebut.Month; finSemaine = debutSemaine.DayOfWeek == DayOfWeek.Sunday ? debutSemaine : debutSemaine.AddDays(7 - (int) debutSemaine.DayOfWeek))
       {
         totalHeuresSupp += CalculerHeuresSupp(contratId, debutSemaine, finSemaine);
         debutSemaine = finSemaine.AddDays(1.0);
