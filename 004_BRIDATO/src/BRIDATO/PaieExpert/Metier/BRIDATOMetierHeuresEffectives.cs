@@ -231,10 +231,10 @@ namespace BRIDATO.PaieExpert.Metier
             BRIDATOEnrHeures_theorique hrsTheoDuJour = heursTheoriques.First<BRIDATOEnrHeures_theorique>(h => h.iJour == BRIDATODate.DateversJour(jourEnCours));
             // Contracts measured in worked days get 1 or 0 per day instead of a number of hours.
             double heuresDuJour = enJoursTravailles != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
-            BRIDATOEnrContrat contrat1 = this.tableContrat.SelectUnEnregistrement(contrat.idId, new bool?());
+            BRIDATOEnrContrat contratRelu = this.tableContrat.SelectUnEnregistrement(contrat.idId, new bool?());
             effectivesContratJour = new BRIDATOEnrHeures_effectives()
             {
-              oContrat = contrat1,
+              oContrat = contratRelu,
               rHeures = (simulationBulletin && jourEnCours > dernierDimanche ? 0.0 : heuresDuJour),
               dDate = BRIDATODate.DateTimeVersDateChaine(jourEnCours, BRIDATODate.Format.YYYY_MM_DD),
               bModifier = false,
@@ -345,7 +345,7 @@ namespace BRIDATO.PaieExpert.Metier
       if (contrats.Length == 0)
         return tempsDeTravailSelonContrats;
       Dictionary<int, BRIDATOEnrHeures_theorique[]> heursTheoriquesSelonContrats = this.metierHrsTheo.RecupererHeuresTheoriquesSelonContrats(contrats);
-      BRIDATOEnrHeures_effectives[] bridatoEnrHeuresEffectivesArray = this.RecupererHeuresEffectivesContrats((IEnumerable<BRIDATOEnrContrat>) contrats, dateDebut, dateFin);
+      BRIDATOEnrHeures_effectives[] heuresEffectivesDesContrats = this.RecupererHeuresEffectivesContrats((IEnumerable<BRIDATOEnrContrat>) contrats, dateDebut, dateFin);
       foreach (BRIDATOEnrContrat contrat in contrats)
       {
         int unitesMesureNbJour = contrat.sUniteMesure == BRIDATOEnum.EnumEnChaine(UniteMesure.NombreJourTravaille) ? 1 : 0;
@@ -355,7 +355,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
           double tempsSurJour = 0.0;
           double heuresPublicFragileSurJour = 0.0;
-          BRIDATOEnrHeures_effectives effectivesContratJour = bridatoEnrHeuresEffectivesArray.FirstOrDefault<BRIDATOEnrHeures_effectives>(c => c.oContrat.idId == contrat.idId && c.Date == jour);
+          BRIDATOEnrHeures_effectives effectivesContratJour = heuresEffectivesDesContrats.FirstOrDefault<BRIDATOEnrHeures_effectives>(c => c.oContrat.idId == contrat.idId && c.Date == jour);
           if (!(effectivesContratJour is null))
             tempsSurJour = effectivesContratJour.rHeures;
           // FirstOrDefault returns null when the weekday has no planned entry, and the next line
