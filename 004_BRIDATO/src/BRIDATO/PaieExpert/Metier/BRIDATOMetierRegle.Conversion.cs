@@ -25,7 +25,7 @@ namespace BRIDATO.PaieExpert.Metier
             
             // Personal professional-expense values are loaded only for family 9 rules, matching
             // the filter applied per rule below.
-            var idsReglesValeursFpsPersos = reglesDejaEnregistres.Where(enr => enr.iFamille == 9).Select(enr => enr.idId).ToArray();
+            var idsReglesValeursFpsPersos = reglesDejaEnregistres.Where(enr => enr.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.FraisPros).Select(enr => enr.idId).ToArray();
             var valeursFraisProsPersoDesRegles = tableValeursFpPerso.RecupererParRegles(idsReglesValeursFpsPersos);
             
             var liaisonsRegleEtabDesRegles = tableRegleEtab.RecupererParRegles(idsReglesDejaEnregistres);
@@ -45,7 +45,7 @@ namespace BRIDATO.PaieExpert.Metier
                     eltsRegleParams = eltsRegParamsDesRegles.Where(elt => elt.idReg == enr.idId).ToArray(),
                     eltsRegleDonnees = eltsRegleDonneesDesRegles.Where(elt => elt.idReg == enr.idId).ToArray(),
                     rubriquesProrataAbs = enr.rubriquesProrataAbs ?? new BRIDATOEnrRu_prorata_abs[0],
-                    valeursFraisProPersos = enr.iFamille == 9 ? ConvertirEnrsEnEntiteValeursFpPerso(valeursFraisProsPersoDesRegles.Where(val => val.idReg == enr.idId).ToArray()) : new BRIDATOValeur_frais_pro_perso[0]
+                    valeursFraisProPersos = enr.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.FraisPros ? ConvertirEnrsEnEntiteValeursFpPerso(valeursFraisProsPersoDesRegles.Where(val => val.idReg == enr.idId).ToArray()) : new BRIDATOValeur_frais_pro_perso[0]
                 };
 
                 // Distinct removes duplicate establishment links, so each id appears once.

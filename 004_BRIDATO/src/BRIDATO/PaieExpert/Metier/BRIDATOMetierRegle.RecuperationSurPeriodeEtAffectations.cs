@@ -240,7 +240,7 @@ namespace BRIDATO.PaieExpert.Metier
 
             // This pairing of family 3 and type 4 overrides the label from the list, but only
             // after a list match was found; if type 4 has no entry, the empty string is returned.
-            if (regle.iFamille == 3 && regle.iType == 4)
+            if (regle.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.AvantageNature && regle.iType == 4)
             {
                 return "L'avantage en nature nourriture";
             }
@@ -322,13 +322,13 @@ namespace BRIDATO.PaieExpert.Metier
             // Families 3 and 9 are the professional-expense and benefit-in-kind rules; only rules
             // attached directly to the establishment count, not those reached through its
             // contracts.
-            var listeRegle = this.tableRegle.RecupererParListeCles(this.tableRegleEtab.RecupererParEtablissement(idEtab).Select(r => r.idReg)).Where(r => r.iFamille == 3 || r.iFamille == 9).ToList();
+            var listeRegle = this.tableRegle.RecupererParListeCles(this.tableRegleEtab.RecupererParEtablissement(idEtab).Select(r => r.idReg)).Where(r => r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.AvantageNature || r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.FraisPros).ToList();
             return ConvertirEnrsEnObjetsBRIDATO(listeRegle);
         }
 
         public BRIDATORegleDossier[] RecupererFraisProsEtAvantagesNatureSelonContrat(int idCtt)
         {
-            var listeRegle = this.tableRegle.RecupererParListeCles(this.tableRegleCtt.RecupererParContrat(idCtt).Select(r => r.idReg)).Where(r => r.iFamille == 3 || r.iFamille == 9);
+            var listeRegle = this.tableRegle.RecupererParListeCles(this.tableRegleCtt.RecupererParContrat(idCtt).Select(r => r.idReg)).Where(r => r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.AvantageNature || r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.FraisPros);
             return ConvertirEnrsEnObjetsBRIDATO(listeRegle);
         }
     }

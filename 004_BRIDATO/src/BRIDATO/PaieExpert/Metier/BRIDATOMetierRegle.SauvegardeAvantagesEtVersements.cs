@@ -36,7 +36,7 @@ namespace BRIDATO.PaieExpert.Metier
             // inclusive.
             BRIDATOEnrRegle[] regles = this.tableRegle.RecupererRegles(idRegles)
                 .Where(
-                    r => r.iFamille == 32 && r.iType == 60
+                    r => r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.Indemnites && r.iType == 60
                     && periodeEnCours >= BRIDATODate.DateChaineVersDateTimeNullable(r.dDateDeb, BRIDATODate.Format.Date)
                     && periodeEnCours <= BRIDATODate.DateChaineVersDateTimeNullable(r.dDateFin, BRIDATODate.Format.Date)
                 ).ToArray();

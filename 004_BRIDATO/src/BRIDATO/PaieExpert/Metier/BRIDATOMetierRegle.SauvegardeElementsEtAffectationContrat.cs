@@ -73,7 +73,7 @@ namespace BRIDATO.PaieExpert.Metier
                     {
                         // Outside family 32 the reference and its monthly columns are deleted, and
                         // idId is reset to 0 so the parameter is saved as a new row.
-                        if (regle.iFamille != 32)
+                        if (regle.iFamille != (int)BRIDATOEnrRegle.ListeFamilleRegle.Indemnites)
                         {
                             tableEltRegleParam.DeleteEnregistrements(regParamsExisants.Where(enr => enr.idId == eltRegleParam.idId).ToArray());
                             tableColonneTraitementsMensuels.DeleteEnregistrements(tableColonneTraitementsMensuels.RecupererParReferences(new int[] { eltRegleParam.idRef }));

@@ -353,8 +353,8 @@ namespace BRIDATO.PaieExpert.Metier
 
       // Families 3 and 4 are exempt. A prorated rule in any other family needs absence or
       // entry/exit proration, or saving fails with an error on the absence field.
-      if (typeRGCP == (int)COD_TYPE_REGLE_RGCP.prorata && regle.iFamille != 3 &&
-          regle.iFamille != 4 && !regle.bProrataAbs && !regle.bProrataEs)
+      if (typeRGCP == (int)COD_TYPE_REGLE_RGCP.prorata && regle.iFamille != (int)BRIDATOEnrRegle.ListeFamilleRegle.AvantageNature &&
+          regle.iFamille != (int)BRIDATOEnrRegle.ListeFamilleRegle.EpargneSalariale && !regle.bProrataAbs && !regle.bProrataEs)
         throw new BRIDATOErreurException("Au moins un des 'Cas de proratisation' doit être choisi", "bProrataAbs");
     }
 
@@ -385,7 +385,7 @@ namespace BRIDATO.PaieExpert.Metier
       if (regle.IdsCttsAffectes.Any(idCtt => idsCtt.Contains(idCtt)))
       {
         if (regle.iType == 3
-            && regle.iFamille == 3)
+            && regle.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.AvantageNature)
         {
           throw new BRIDATOErreurException("Un ou plusieurs salariés ont déjà un avantage en nature de type logement", "");
         }

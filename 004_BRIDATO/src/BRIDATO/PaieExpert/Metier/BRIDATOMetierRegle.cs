@@ -592,7 +592,7 @@ namespace BRIDATO.PaieExpert.Metier
         {
             // Family 20 is the code these rules are selected by.
             return RecupererReglesDunEtablissementEnEntite(idEtab)
-                .Where(r => r.iFamille == 20).ToArray();
+                .Where(r => r.iFamille == (int)BRIDATOEnrRegle.ListeFamilleRegle.VersementSante).ToArray();
         }
 
         /// <summary>
