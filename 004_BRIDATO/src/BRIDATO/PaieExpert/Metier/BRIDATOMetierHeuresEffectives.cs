@@ -25,7 +25,7 @@ namespace BRIDATO.PaieExpert.Metier
       this.metierHrsTheo = new BRIDATOMetierHeuresTheoriques(this.cnxDia);
     }
 
-    public void SupprimerHeuresEffectives(int heuresEff) => this.tableHEff.DeleteEnregistrement(heuresEff);
+    public void SupprimerHeuresEffectives(int heuresEffId) => this.tableHEff.DeleteEnregistrement(heuresEffId);
 
     public void SupprimerHeuresEffectivesContrat(int cttId) => this.tableHEff.SupprimerHeuresEffectivesContrat(cttId);
 
@@ -112,7 +112,7 @@ namespace BRIDATO.PaieExpert.Metier
       return this.tableHEff.RecupererHeuresEffectivesEtab(etabId, dateDebut1, dateFin1);
     }
 
-    public BRIDATOEnrHeures_effectives RecupererHeuresEffective(int heuresEffId) => this.tableHEff.SelectUnEnregistrement(heuresEffId, new bool?());
+    public BRIDATOEnrHeures_effectives RecupererHeuresEffective(int heuresEffId) => this.tableHEff.SelectUnEnregistrement(heuresEffId);
 
     public BRIDATOEnrHeures_effectives SauvegarderHeuresEffectives(
       int cttId,
@@ -231,7 +231,7 @@ namespace BRIDATO.PaieExpert.Metier
             BRIDATOEnrHeures_theorique hrsTheoDuJour = heursTheoriques.First<BRIDATOEnrHeures_theorique>(h => h.iJour == BRIDATODate.DateversJour(jourEnCours));
             // Contracts measured in worked days get 1 or 0 per day instead of a number of hours.
             double heuresDuJour = enJoursTravailles != 0 ? (hrsTheoDuJour.bTravaille ? 1.0 : 0.0) : hrsTheoDuJour.rHeures;
-            BRIDATOEnrContrat contratRelu = this.tableContrat.SelectUnEnregistrement(contrat.idId, new bool?());
+            BRIDATOEnrContrat contratRelu = this.tableContrat.SelectUnEnregistrement(contrat.idId);
             effectivesContratJour = new BRIDATOEnrHeures_effectives()
             {
               oContrat = contratRelu,
@@ -271,7 +271,7 @@ namespace BRIDATO.PaieExpert.Metier
     {
       if (contratId == 0)
         return (0.0, 0.0, 0);
-      BRIDATOEnrContrat contrat = this.tableContrat.SelectUnEnregistrement(contratId, new bool?());
+      BRIDATOEnrContrat contrat = this.tableContrat.SelectUnEnregistrement(contratId);
       return this.CalculerHeuresEffectuees(contrat, dateDebut, dateFin);
     }
 
