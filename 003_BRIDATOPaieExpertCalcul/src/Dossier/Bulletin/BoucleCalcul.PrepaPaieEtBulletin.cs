@@ -39,7 +39,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                     var bulletins = tableBulletin.enregistrements;
                     var valeursRefs = tableValRef.enregistrements;
 
-                    // #16747 - Il faut traiter les contrats par salarié pour prendre en compte le cas des périodes de RG
+                    // Il faut traiter les contrats par salarié pour prendre en compte le cas des périodes de RG
                     // où on travaille sur 2 contrats satistaires successifs => on ne doit pas monter la même valeur
                     // de salaire brut que le mois précédent
                     for (var i = 0; i < fractionnementContrat.Count(); i++)
@@ -55,7 +55,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                         // contract is not overwritten.
                         var etatContrat = etatPendantPrepa;
 
-                        //Jira #9934
                         foreach (var c in contCourant.ToList())
                             c.Etat = etatContrat;
 
@@ -72,7 +71,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                 var bulletinAnterieurForce = boa != null && boa.sPeriodeOublieACalculer == avanc.sPeriode && boa.bBulletinAnterieur;
                                 var bulletinAnnule = boa != null && boa.sPeriodeBulletinAnnulation == avanc.sPeriode;
 
-                                //Jira #12203 - Le bulletin antérieur force doit repartir à la première période validée de l'activité, non à la date d'entrée
+                                // Le bulletin antérieur force doit repartir à la première période validée de l'activité, non à la date d'entrée
                                 if (bulletinForce || bulletinAnterieurForce)
                                 {
                                     var periodeAReprendre = new BRIDATOEnrAvancement_dossier();
@@ -105,7 +104,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                         // the current period keeps its own month.
                                         using var IAPrepaPaieValRefDelphi = new IAPreparation(periodeAReprendre.Periode.Month, periodeAReprendre.Periode.Year, cnxDia, contrats.Select(c => c.sPcCode).Distinct());
                                         InitialiserPrepaPaie(IAPrepaPaieValRefDelphi, periodeAReprendre);
-                                        //Jira #9549
                                         var (etatReprise, variablesReprise, evenementsTraitesReprise, rttSuivisReprise, evenementsReprise, evenementsDureeReprise) = CalculerUnePrepaPaie(IAPrepaPaieValRefDelphi, activite, heureParams, periodeAReprendre, etatOK, etatKO, false, avanc);
                                         if (etatReprise == etatOK)
                                         {
@@ -132,10 +130,10 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                             dsb.EtatBull = EtatBulletin.erreur;
                                             tableDonneesSuperviseurBulletin.SauvegardeEnregistrement(dsb);
                                         }
-                                        //Jira #12203 - on n'utilise plus le for
+                                        // on n'utilise plus le for
                                         periodeAReprendre.sPeriode = BRIDATODate.DateTimeVersDateChaine(BRIDATODate.DateChaineVersDateTime($"{periodeAReprendre.sPeriode}01").AddMonths(1), BRIDATODate.Format.annee_et_mois);
                                     }
-                                    //Jira #12203 - Recalcul de la dernière période
+                                    // Recalcul de la dernière période
                                     if (BRIDATODate.DateChaineVersDateTime($"{derniereperiodeAReprendre.sPeriode}01") < BRIDATODate.DateChaineVersDateTime($"{avanc.sPeriode}01"))
                                     {
                                         var donneesSupp = new BRIDATOEnrDonnees_superviseur_bulletin { idCtt = activite.idId, sPeriode = avanc.sPeriode, sPeriodeRegul = " " };
@@ -146,7 +144,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                     }
                                 }
 
-                                //Jira #12205 - Modifications bulletin annulé
+                                // Modifications bulletin annulé
                                 if (bulletinAnnule)
                                 {
                                     //on établit le dico de correspondance
@@ -196,7 +194,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                     SauvegarderBulletin(activite, avanc, bulletinsAnnules);
                                 }
 
-                                // #13117 - Correctif #9973 - "contre-écriture" du BUG montnat RSI annulé en négatif pour le Bulletin annulé suite a l'erreur sur les  cumuls saisie
+                                // "contre-écriture" du BUG montnat RSI annulé en négatif pour le Bulletin annulé suite a l'erreur sur les  cumuls saisie
                                 if (tableBulletin.RecupererParContrat(activite.idId).Count() == 0)
                                 {
                                     var cumulsSaisisForfaitDIff = tableCumulsSaisis.RecupererParFiltre(new BRIDATOEnrCumuls_saisis { idCtt = activite.idId });
@@ -267,7 +265,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                         // Flushes the last rubric, which the loop only adds when
                                         // the rubric changes.
                                         if (lb.idRub != 0) saiLigneBulletin.Add(lb);
-                                        // #13853 - Compensation compteurs pour non reprise par DAA des rub 9973 et 9976
+                                        // Compensation compteurs pour non reprise par DAA des rub 9973 et 9976
                                         var nouvLb9953 = saiLigneBulletin.FirstOrDefault(nl => nl.idRub == 9953);
                                         if (nouvLb9953 != null)
                                         {
@@ -285,20 +283,19 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                         }
                                         bulletinsCumuls.Add(new KeyValuePair<BRIDATOEnrBulletin, List<BRIDATOEnrLigne_bulletin>>(bul, saiLigneBulletin));
                                         SauvegarderBulletin(activite, avanc, bulletinsCumuls);
-                                        // #13967  - Supprimer les erreurs  sur la période avant calcul en %
+                                        // Supprimer les erreurs  sur la période avant calcul en %
                                         tableDonneesSuperviseurBulletin.DeleteEnregistrementsParBulletin(tableBulletin.RecupererParFiltre(new BRIDATOEnrBulletin { idCtt = activite.idId, DateDebut = avanc.Periode.AddMonths(-1).DernierJourDuMois(), DateFin = avanc.Periode.AddMonths(-1).DernierJourDuMois(), bSaisieCumuls = true }).FirstOrDefault().idId);
                                     }
                                 }
                                 // The current period is always computed last, after any replay,
                                 // reversal or opening payslip.
                                 var (etat, variables, evenementsTraites, rttSuivis, evenements, evenementsDuree) = CalculerUnePrepaPaie(IAPrepaPaieDelphi, activite, heureParams, avanc, etatOK, etatKO, bulletinAnnule, null);
-                                //JIRA #9549
                                 if (etat == etatOK)
                                 {
                                     SauvegarderPrepaPaie(activite, avanc, variables, evenementsTraites, rttSuivis, evenementsDuree);
                                     var calcules = CalculerUnBulletin(bulletinDelphi, activite, avanc, evenements, bulletinAnnule);
                                     SauvegarderBulletin(activite, avanc, calcules);
-                                    // #13213 - La période marine passe en antérieur avant le traitement en masse
+                                    // La période marine passe en antérieur avant le traitement en masse
                                     if (bulletinAnnule)
                                     {
                                         var ds = GetDonneesSuperviserBulletin(activite.idId, avanc.sPeriode);
@@ -333,7 +330,6 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                 tableDonneesSuperviseurBulletin.SauvegardeEnregistrement(dsb);
                             }
                         }
-                        //Jira #9934
                         foreach (var c in contCourant.ToList())
                             c.Etat = etatContrat;
                         tableContrat.SauvegardeEnregistrements(contCourant.ToArray());

@@ -75,7 +75,6 @@ namespace BRIDATO.PaieExpert.Metier
                 // 12 would still throw.
                 periodeRefDeb = new DateTime(periodePaie.Year, Math.Max(1, pEvenement.iDebPerForfait), 1);
 
-                // BRIDATO-32676 : Ticket VI-12979
                 if (periodeRefDeb > periodePaie)
                 {
                     // If the start month is after the pay month, the reference period started the
@@ -112,7 +111,6 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 var ctr = metierContrat.RecupererContrat(cttId);
                 (double valInit, double jrsAvecPeriodesAnterieures) = CalculerSoldeReposEtCumulJrsAvecPeriodesAnterieuresSelonParamEvt(ctr, periodePaie);
-                // #178707 : Ticket VI-22018
                 suiviEnCours.rJreposAvantRachat = suiviEnCours.rReposAcquis + valInit;
             }
 
@@ -219,7 +217,6 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 periodeRefDeb = new DateTime(periodePaie.Year, Math.Max(1, pEvenement.iDebPerForfait), 1);
 
-                // BRIDATO-32676 : Ticket VI-12979
                 if (periodeRefDeb > periodePaie)
                 {
                     periodeRefDeb = periodeRefDeb.AddYears(-1);
@@ -394,7 +391,7 @@ namespace BRIDATO.PaieExpert.Metier
 
             // Jours d'absence sur la période.
             double reposAcquisAnnu = 0d;
-            // Ticket VI-22349 : Le calcul du repos ne tient pas compte des jours d'absences
+            // Le calcul du repos ne tient pas compte des jours d'absences
             double JrsAbs = RecupererJoursAbsenceRTTContrat(ctt.idId, periodePaie, finPeriodePaie);
 
             // Holidays inside the pay month are removed from the worked days, and worked holidays
