@@ -4,7 +4,6 @@ using BRIDATO.PaieExpert.Metier.Entites;
 using BRIDATO.Util;
 using Bridato.UtilsDivers;
 using System;
-using System.Globalization;
 using System.Linq;
 
 namespace BRIDATO.PaieExpert.Metier
@@ -35,15 +34,7 @@ namespace BRIDATO.PaieExpert.Metier
             var alertes = tableAlerte.RecupererAlertesApresPeriode(dateDebut).ToList();
             // Newest alerts come first, ordered by the parsed time string; a time that does not
             // parse yields null and is placed last.
-            return alertes.OrderByDescending(enr=>HeureAlerte(enr.sHeure)).Select(enr => new BRIDATOAlerte(enr)).ToArray();
-        }
-
-        private static DateTime? HeureAlerte(string sHeure)
-        {
-            DateTime d;
-            if (DateTime.TryParseExact(sHeure, "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                return d;
-            return sHeure.DateChaineVersDateTimeNullable(BRIDATODate.Format.chaineDdMMyyyyE_HHmmss);
+            return alertes.OrderByDescending(enr=>enr.sHeure.DateChaineVersDateTimeNullable(BRIDATODate.Format.chaineDdMMyyyyE_HHmmss)).Select(enr => new BRIDATOAlerte(enr)).ToArray();
         }
 
         public void SauvegarderAlertes(BRIDATOAlerte[] alertes)
