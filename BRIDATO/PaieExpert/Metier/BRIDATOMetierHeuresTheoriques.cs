@@ -278,7 +278,6 @@ namespace BRIDATO.PaieExpert.Metier
                 return heures;
             }
 
-            var idHtheo = 0;
             // Defaults are copied by day: each default record goes to the input entries with the
             // same iJour. Only the flag that is missing from the input is overwritten.
             foreach (var enr in heuresDefautEtab)
@@ -295,8 +294,6 @@ namespace BRIDATO.PaieExpert.Metier
                         heure.bReposHebdo = enr.bReposHebdo;
                     }
                 }
-
-                idHtheo++;
             }
 
             return heures;
