@@ -201,9 +201,10 @@ public abstract class KbmMemTableCSV<T>
                     if (!string.IsNullOrEmpty(valeur) || champ.Type == FieldType.String || champ.Type == FieldType.FixedChar || champ.Type == FieldType.WideString)
                         valeur = $@"""{valeur}""";
 
-                    ligneCsv += $@";{valeur}";
+                    ligneCsv += $@"{valeur};";
                 }
-                csv.AppendLine($"{ligneCsv.Trim(';')},");
+                // Only trailing separators are dropped, so a leading empty value keeps its column.
+                csv.AppendLine($"{ligneCsv.TrimEnd(';')},");
             }
 
             // Lines end with CRLF wherever it runs, since the reader (and the engine) split on CRLF.

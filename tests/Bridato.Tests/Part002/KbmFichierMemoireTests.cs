@@ -31,6 +31,15 @@ namespace Bridato.Tests.Part002
 		public short Nombre;
 	}
 
+	public class LigneKbmNumeroEnTete
+	{
+		[KbmField("NUM", FieldType.Integer, 0, 0)]
+		public int? Num;
+
+		[KbmField("CODE", FieldType.String, 20, 1)]
+		public string Code;
+	}
+
 	public class KbmFichierMemoireTests
 	{
 		static KbmFichierMemoireTests()
@@ -78,6 +87,19 @@ namespace Bridato.Tests.Part002
 
 			Assert.Equal("A", relue.Enregistrements[0].Code);
 			Assert.Equal(0, relue.Enregistrements[0].Nombre);
+		}
+
+		[Fact]
+		public void PremiereCelluleNumeriqueVideGardeSaColonne()
+		{
+			var table = new KbmMemTableAuto<LigneKbmNumeroEnTete>();
+			table.Enregistrements.Add(new LigneKbmNumeroEnTete { Num = null, Code = "B" });
+
+			var relue = new KbmMemTableAuto<LigneKbmNumeroEnTete>();
+			relue.ChargerDepuisCsv(table.EcrireStringCsv(), OptionChargement.ViderEnregistrement);
+
+			Assert.Null(relue.Enregistrements[0].Num);
+			Assert.Equal("B", relue.Enregistrements[0].Code);
 		}
 
 		[Fact]
