@@ -339,12 +339,12 @@ public abstract class KbmMemTableCSV<T>
             
             var nom = ligne.Substring(0, p);
 
-            // Field list is the text between '=' and the last occurrence of the index name; the
-            // options are whatever follows that name.
+            // Field list is the text between '=' and the last occurrence of the index name, its
+            // fields separated by ';' as written; the options are whatever follows that name.
             var champsIndex = ligne.Substring(p + 1, ligne.LastIndexOf(nom) - p - 1).Replace("\"", String.Empty);
             var options_Str = ligne.Substring(ligne.LastIndexOf(nom) + nom.Length);
 
-            indexDefCsv.Add(LireIndexDefDepuisCsv(nom, IndexOptionExtension.Parse(options_Str), champsIndex.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)));
+            indexDefCsv.Add(LireIndexDefDepuisCsv(nom, IndexOptionExtension.Parse(options_Str), champsIndex.Split(new char[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)));
 
             i++;
         }
