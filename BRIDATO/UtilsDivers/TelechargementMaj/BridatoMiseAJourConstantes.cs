@@ -8,7 +8,7 @@ namespace Bridato.UtilsDivers.TelechargementMaj
         /// <summary>
         /// Adresse Uri du site SuiteExpert sous forme texte
         /// </summary>
-        public static string HttpSuiteExpert = "http://www.mises-a-jour.example/";
+        public static string HttpSuiteExpert = "https://www.mises-a-jour.example/";
 
         /// <summary>
         /// Nom du produit <code>Bridato Paie</code> sous forme texte
