@@ -323,9 +323,9 @@ namespace BRIDATO.PaieExpert.Metier
             {
                 return new List<BRIDATOEnrValeur_reference>();
             }
-            // Only periods carrying the same value as the current one belong to the same advance;
-            // the yyyyMM strings sort in date order, which the run check below relies on.
-            var lstAcompteCttClasse = lstValRef.Where(a => a.sValeur == acompteCttSurPeriode.sValeur)
+            // Only periods from the current one on carrying the same value as the current one belong
+            // to the same advance; the yyyyMM strings sort in date order, which the run check below relies on.
+            var lstAcompteCttClasse = lstValRef.Where(a => a.sValeur == acompteCttSurPeriode.sValeur && string.CompareOrdinal(a.sPeriode, periodeEnCours) >= 0)
                 .OrderBy(p => p.sPeriode).ToList();
 
             // Walks the advances sharing the current period's value in period order and keeps only

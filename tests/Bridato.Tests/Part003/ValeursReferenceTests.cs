@@ -71,5 +71,15 @@ namespace Bridato.Tests.Part003
 			colonne = Assert.Single(relu.Colonnes, c => c.IdRef == IdReference);
 			Assert.Equal("150", Assert.Single(relu.Valeurs, v => v.IdColonne == colonne.Id).ValeurTexteSaisie);
 		}
+
+		[Fact]
+		public void AcompteDeMemeMontantLeMoisPrecedentResteEnCours()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_003_acp", 9310016);
+			int idContrat = DossierDeTest.Contrat(cnxDia, "AC01", "20250105");
+			DossierDeTest.Executer("INSERT INTO `paie_t_003_acp`.VALEUR_REFERENCE (REF_ID, VR_PERIODE, CTT_ID, VR_VALEUR) VALUES (141, '202512', @ctt, '300'), (141, @per, @ctt, '300')", ("@ctt", idContrat), ("@per", DossierDeTest.Periode));
+
+			Assert.Equal(DossierDeTest.Periode, Assert.Single(new BRIDATOMetierReference(cnxDia).RecupererAcomptesDuContrat(idContrat)).sPeriode);
+		}
 	}
 }
