@@ -30,7 +30,8 @@ namespace BRIDATO.PaieExpert.Metier
         /// <summary>
         /// Permet de sauvegarder les repos additionnels
         /// </summary>
-        public void SauvegarderReposAdditionnels(KbmEnrHeureReposAdditionnel[] repos, int[] idsEtab, int idCtt = 0)
+        /// <param name="periode">period the rows were read for, by establishments</param>
+        public void SauvegarderReposAdditionnels(KbmEnrHeureReposAdditionnel[] repos, int[] idsEtab, DateTime periode, int idCtt = 0)
         {
             BRIDATOEnrHeure_repos_additionnel[] lenrsDejaPresents;
             foreach (KbmEnrHeureReposAdditionnel rep in repos)
@@ -42,9 +43,9 @@ namespace BRIDATO.PaieExpert.Metier
 
             if (idsEtab.Length != 0)
             {
-                IEnumerable<int> idsContrats = metierContrat.RecupererContratsEtablissements(idsEtab).Select(c => c.idId);
-                // The existing rows are read before the save, so rows written by this call are not
-                // in the deletion list.
+                // Only the contracts the read showed, those running in the period; the existing rows
+                // are read before the save, so rows written by this call are not in the deletion list.
+                IEnumerable<int> idsContrats = metierContrat.RecupererContratsEnCoursEtablissements(idsEtab, periode).Select(c => c.idId);
                 lenrsDejaPresents = tableReposAddi.RecupererParContrats(idsContrats);
             }
             else
@@ -78,7 +79,7 @@ namespace BRIDATO.PaieExpert.Metier
             BRIDATOEnrHeure_repos_additionnel[] enrssel = null;
             if (idsEtab.Length != 0)
             {
-                // Unlike the save, only contracts running in the given period are read for
+                // As in the save, only contracts running in the given period are read for
                 // establishments. The single-contract case ignores the period.
                 IEnumerable<int> idsContrats = metierContrat.RecupererContratsEnCoursEtablissements(idsEtab, periode).Select(c => c.idId);
                 enrssel = tableReposAddi.RecupererParContrats(idsContrats);

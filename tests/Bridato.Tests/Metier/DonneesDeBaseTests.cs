@@ -92,5 +92,22 @@ namespace Bridato.Tests.Metier
 			Assert.Equal("bProrataAbs", erreurRegle.ParamName);
 			Assert.Equal("Prime", metierRegle.RecupererRegle(idRegle).sLibelle);
 		}
+
+		[Fact]
+		public void LesReposDUnContratHorsPeriodeSurviventALEnregistrementDesAutres()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_rep", 9300014);
+			int idEnCours = DossierDeTest.Contrat(cnxDia, "R001", "20250105");
+			int idFutur = DossierDeTest.Contrat(cnxDia, "R002", "20260301");
+			int[] idsEtab = { new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId };
+			DossierDeTest.Executer("INSERT INTO `paie_t_met_rep`.HEURE_REPOS_ADDITIONNEL (CTT_ID, HRA_R_NB_HEURES, HRA_PERIODE) VALUES (@a, 7, '202601'), (@b, 3, '202603')", ("@a", idEnCours), ("@b", idFutur));
+			BRIDATOMetierReposAdditionnels metier = new BRIDATOMetierReposAdditionnels(cnxDia);
+			System.DateTime periode = new System.DateTime(2026, 1, 1);
+
+			metier.SauvegarderReposAdditionnels(metier.RecupererReposAdditionnels(idsEtab, 0, periode), idsEtab, periode);
+
+			Assert.Equal(7, Assert.Single(metier.RecupererReposAdditionnels(new int[0], idEnCours, periode)).rNbHeures);
+			Assert.Equal(3, Assert.Single(metier.RecupererReposAdditionnels(new int[0], idFutur, periode)).rNbHeures);
+		}
 	}
 }
