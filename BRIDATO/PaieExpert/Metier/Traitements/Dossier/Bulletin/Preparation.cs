@@ -106,7 +106,7 @@ namespace BRIDATO.PaieExpert.Metier.Traitements.Dossier.Bulletin
 
             var etatEnCours = mP1 ? BRIDATOEnrContrat.EtatContrat.TraiterMP1AEnCours : BRIDATOEnrContrat.EtatContrat.PrepaPaieEnCours;
             var prepaReussite = mP1 ? BRIDATOEnrContrat.EtatContrat.PrepaPaieTermineeMP1 : BRIDATOEnrContrat.EtatContrat.PrepaPaieTerminee;
-            var erreurSuiteTraitement = mP1 ? BRIDATOEnrContrat.EtatContrat.NonCalcule : BRIDATOEnrContrat.EtatContrat.PrepaPaieEnErreur;
+            var erreurSuiteTraitement = mP1 ? BRIDATOEnrContrat.EtatContrat.PrepaPaieEnErreurMP1 : BRIDATOEnrContrat.EtatContrat.PrepaPaieEnErreur;
 
             BRIDATOTableVersion_base vb = new BRIDATOTableVersion_base(cnxCommun);
             // The structure bytes are written to a temporary file because IAPreparation takes a
