@@ -422,12 +422,15 @@ namespace BRIDATO.PaieExpert.Metier
 
             int[] idReferences = listColonnesEpargne.Select(c => c.IdRef).ToArray();
 
-            // Only references of type 9 are kept. Type lookups below read the data type from this
-            // set, and data type 4 marks a computed column.
-            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idReferences).Where(r => r.iType == 9);
-
             List<BRIDATOEnrValeur_reference> valRefExistante = tableValeurReference.RecupererParContrats(idsCtt).
                 Where(v => BRIDATODate.DateChaineVersDateTime(v.sPeriode, BRIDATODate.Format.MOIS) == periode).ToList();
+
+            // Only references of type 9 are kept, among those of the columns and of the values
+            // stored this month. Type lookups below read the data type from this set, and data
+            // type 4 marks a computed column.
+            var listeInfosSurReferences = metierReference.RecupererTypeReferences(idReferences.Union(valRefExistante.Select(v => v.idRef)).ToArray()).Where(r => r.iType == 9);
+            // The month's values of other references (an advance, a bonus) are no savings values.
+            valRefExistante.RemoveAll(v => !listeInfosSurReferences.Any(r => r.idId == v.idRef));
 
             List<ValeurEpargneSalariale> valeursEpargne = valRefExistante.Select(val =>
             {

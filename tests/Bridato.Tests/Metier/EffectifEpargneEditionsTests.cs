@@ -53,5 +53,19 @@ namespace Bridato.Tests.Metier
 			Assert.Equal(new[] { "02" }, new BRIDATOTableReferentiel_valeur_contrat(cnxDia.GetConnexionPaieAdresseEnCours()).RecupererParContrat(idContrat).Select(v => v.sRaValeur).ToArray());
 			Assert.Equal(25, compteurs.RecupererEditionsDuContratSelonPeriode(idContrat, "20260101").Single().iValeur);
 		}
+
+		[Fact]
+		public void LaSaisieDuMoisDUneAutreReferenceNEntrePasDansLEpargne()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_epa", 9300015);
+			int idContrat = DossierDeTest.Contrat(cnxDia, "E003", "20250105");
+			int idEtab = new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId;
+			DossierDeTest.Executer("INSERT INTO `paie_t_met_epa`.REFERENCE (REF_ID, REF_LIBELLE, REF_I_TYPE, REF_I_DONNEE_TYPE) VALUES (9101, 'Prime', 0, 1)");
+			DossierDeTest.Executer("INSERT INTO `paie_t_met_epa`.VALEUR_REFERENCE (REF_ID, VR_PERIODE, CTT_ID, VR_VALEUR) VALUES (9101, '202601', @ctt, '150')", ("@ctt", idContrat));
+
+			InfosEpargneSalariale infos = new BRIDATOMetierEpargneSalariale(cnxDia).RecupererInfosEpargneSalariale(new[] { idEtab }, new DateTime(2026, 1, 1));
+
+			Assert.Empty(infos.Valeurs);
+		}
 	}
 }
