@@ -1397,41 +1397,37 @@ namespace BRIDATO.PaieExpert.Metier
             // Initialize list
             List<BRIDATOEnrDoc_arbo_adr> documentsRh = new List<BRIDATOEnrDoc_arbo_adr>();
 
-            // GenerateCompletePath
-            if (cheminComplet)
+            foreach (BRIDATOEnrDoc_arbo_adr doc in documents)
             {
-                foreach (BRIDATOEnrDoc_arbo_adr doc in documents)
+                // Documents carrying the DIFFUEMP criterion are left out. The comparison
+                // ignores letter case.
+                if (doc.criteres.Any(T => T.sCodeCritere.ToUpper() == "DIFFUEMP"))
                 {
-                    // Documents carrying the DIFFUEMP criterion are left out. The comparison
-                    // ignores letter case.
-                    if (doc.criteres.Any(T => T.sCodeCritere.ToUpper() == "DIFFUEMP"))
-                    {
-                        continue;
-                    }
-                    // The full classification label is resolved only for documents linked to a
-                    // contract. If resolution fails, the short label is used, or a placeholder
-                    // when the document has no node.
-                    if (doc.criteres.FirstOrDefault(T => T.sCodeCritere.ToUpper() == "CTTRALLEVO" && !string.IsNullOrEmpty(T.sValeur)) != null)
-                    {
-                        try
-                        {
-                            doc.oArboged.sLibelleComplet = metierGed.getLibelleFromArbogedid(doc.oArboged.idId);
-                        }
-                        catch
-                        {
-                            if (doc.oArboged == null)
-                            {
-                                doc.oArboged = new BRIDATOEnrArboged();
-                                doc.oArboged.sLibelleComplet = "Plan de classement inconnu";
-                            }
-                            else
-                            {
-                                doc.oArboged.sLibelleComplet = doc.oArboged.sLibelle;
-                            }
-                        }
-                    }
-                    documentsRh.Add(doc);
+                    continue;
                 }
+                // The full classification label is resolved only when asked, and only for documents
+                // linked to a contract. If resolution fails, the short label is used, or a placeholder
+                // when the document has no node.
+                if (cheminComplet && doc.criteres.FirstOrDefault(T => T.sCodeCritere.ToUpper() == "CTTRALLEVO" && !string.IsNullOrEmpty(T.sValeur)) != null)
+                {
+                    try
+                    {
+                        doc.oArboged.sLibelleComplet = metierGed.getLibelleFromArbogedid(doc.oArboged.idId);
+                    }
+                    catch
+                    {
+                        if (doc.oArboged == null)
+                        {
+                            doc.oArboged = new BRIDATOEnrArboged();
+                            doc.oArboged.sLibelleComplet = "Plan de classement inconnu";
+                        }
+                        else
+                        {
+                            doc.oArboged.sLibelleComplet = doc.oArboged.sLibelle;
+                        }
+                    }
+                }
+                documentsRh.Add(doc);
             }
             return documentsRh.ToArray();
         }

@@ -44,5 +44,14 @@ namespace Bridato.Tests.Metier
 			Assert.Throws<BRIDATO.Util.BRIDATOException>(() => acces.activeEmploye(new BRIDATOEnrWebuser_isuite { sEmail = "pas-un-email" }));
 			Directory.Delete(depot, true);
 		}
+
+		[Fact]
+		public void LesDocumentsADiffuserSontRendusSansCheminComplet()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_doc", 9300016);
+			DossierDeTest.Executer($"INSERT INTO `{DossierDeTest.BaseCommune}`.GED_DOCUMENT (GDO_ADR_ID, GDO_NOM, GDO_TYPE, GDO_DATE) VALUES (9300016, 'Contrat.pdf', 'pdf', '20260110')");
+
+			Assert.Equal("Contrat.pdf", Assert.Single(new BRIDATOMetierSalarie(cnxDia).RecupererDocumentsADiffuser(new DateTime(2026, 1, 1))).oDocument.sNom);
+		}
 	}
 }
