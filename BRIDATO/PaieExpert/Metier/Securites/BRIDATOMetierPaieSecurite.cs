@@ -41,16 +41,18 @@ namespace BRIDATO.PaieExpert.Metier.Securites
             
             // First connection for an address creates its security object. Later ones only refresh
             // the level and permissions, in case the licence options or collaborator status
-            // changed.
-            if (!Instances.ContainsKey(IdAdresseEnCours)) {
-                Instances.Add(IdAdresseEnCours, new RalleVoSecurite(cnxDia.estUnCollaborateur, optionsWeb));
+            // changed. The shared table is locked, as connections can be made at the same time.
+            lock (Instances) {
+                if (!Instances.ContainsKey(IdAdresseEnCours)) {
+                    Instances.Add(IdAdresseEnCours, new RalleVoSecurite(cnxDia.estUnCollaborateur, optionsWeb));
                 
-                return;
-            }
+                    return;
+                }
 
-            var securite = this.RecupererSecuriteParAdresse(IdAdresseEnCours);
+                var securite = this.RecupererSecuriteParAdresse(IdAdresseEnCours);
             
-            securite.MajNiveauSecuriteEtPermissions(cnxDia.estUnCollaborateur, optionsWeb);
+                securite.MajNiveauSecuriteEtPermissions(cnxDia.estUnCollaborateur, optionsWeb);
+            }
         }
 
         /// <summary>
@@ -60,7 +62,7 @@ namespace BRIDATO.PaieExpert.Metier.Securites
         public RalleVoSecurite RecupererSecuriteParAdresse(long idAdresse = 0) {
             idAdresse = idAdresse == 0 ? IdAdresseEnCours : idAdresse;
 
-            return Instances.FirstOrDefault(instance => instance.Key == idAdresse).Value;
+            lock (Instances) return Instances.FirstOrDefault(instance => instance.Key == idAdresse).Value;
         }
     }
 }
