@@ -2,6 +2,7 @@ using BRIDATO.DiaClient.Gestion;
 using BRIDATO.DiaClient.Metier;
 using BRIDATO.DiaClient.Metier.RalleVo.GED;
 using BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration;
+using BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.JeDeclare;
 using BRIDATO.PaieExpert.Gestion.Superviseur;
 using Bridato.Tests.Api;
 using Bridato.Tests.Metier;
@@ -13,6 +14,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Xunit;
+using Bilan = Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03;
+using Statut = BRIDATO.DiaClient.Metier.RalleVo.GED.CritereRalleVoGed.Statut.Valeurs;
 
 namespace Bridato.Tests.Teledeclaration
 {
@@ -105,6 +108,19 @@ namespace Bridato.Tests.Teledeclaration
 			Assert.Equal(100L, EtatDsn("t_tel_jd", 1));
 			// The conformity notice and the deposit balance of the ADS.
 			Assert.Equal(new[] { "ACS.xml", "bilan de dépôt.xml" }, Retours(cnxDia, 1));
+		}
+
+		[Fact]
+		public void LEtatDUnBilanDeDepotJeDeclareDonneLeStatutDeSonRetour()
+		{
+			static Statut StatutRetour(Bilan.envoi_etat_type envoi, Bilan.etat_type declaration)
+				=> new RetourJDC("ADS", null, new Bilan.rapport { type = "bilan de dépôt", Item = new Bilan.envoi_type { envoi_bilan = new Bilan.envoi_resultat_type { envoi_etat = envoi } },
+					declaration = new[] { new Bilan.declaration_type { declaration_bilan = new Bilan.declaration_resultat_type { etat = declaration } } } }).Statut;
+
+			Assert.Equal(Statut.Complet, StatutRetour(Bilan.envoi_etat_type.Complet, Bilan.etat_type.OK));
+			Assert.Equal(Statut.Complet, StatutRetour(Bilan.envoi_etat_type.OK, Bilan.etat_type.Complet));
+			Assert.Equal(Statut.Rejete, StatutRetour(Bilan.envoi_etat_type.OK, Bilan.etat_type.Rejet));
+			Assert.Equal(Statut.Incomplet, StatutRetour(Bilan.envoi_etat_type.OK, Bilan.etat_type.ANO));
 		}
 
 		[Fact]

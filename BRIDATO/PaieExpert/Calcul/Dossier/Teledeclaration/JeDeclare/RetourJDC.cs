@@ -44,24 +44,26 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Teledeclaration.JeDeclare
       // is not of the comp type, falls back to Complet.
       try
       {
-        // The mapping is inverted relative to the enum names: a "Complet" sending or declaration
-        // state gives Rejete, and a "Rejet" state gives Incomplet.
+        // A "Complet" sending or declaration state (or OK) gives Complet, a "Rejet" (or KO) state
+        // gives Rejete, and any other state gives Incomplet.
         if (rapport.Envoi.envoi_bilan.envoi_etat == Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.envoi_etat_type.Complet)
         {
-          statut = CritereRalleVoGed.Statut.Valeurs.Rejete;
+          statut = CritereRalleVoGed.Statut.Valeurs.Complet;
         }
         else
         {
           switch (((Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.rapport_comp_type)rapport).declaration[0].declaration_bilan.etat)
           {
             case Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.etat_type.Complet:
-              statut = CritereRalleVoGed.Statut.Valeurs.Rejete;
+            case Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.etat_type.OK:
+              statut = CritereRalleVoGed.Statut.Valeurs.Complet;
               break;
             case Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.etat_type.Rejet:
-              statut = CritereRalleVoGed.Statut.Valeurs.Incomplet;
+            case Bridato.UtilsDivers.Teledeclaration.NetEntreprises.DsnBilanV02R03.etat_type.KO:
+              statut = CritereRalleVoGed.Statut.Valeurs.Rejete;
               break;
             default:
-              statut = CritereRalleVoGed.Statut.Valeurs.Complet;
+              statut = CritereRalleVoGed.Statut.Valeurs.Incomplet;
               break;
           }
         }
