@@ -164,6 +164,18 @@ namespace Bridato.Tests.Dsn
 			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
 			Assert.Single(ctx.TablePreavis.enregistrements, p => p.idDsn == ctx.TableDsn.enregistrements.Max(x => x.idId) && p.idCt == idCtt);
 			Assert.Contains(ctx.TableAssujettissementFiscal.enregistrements, a => a.sCode == "001");
+
+			// The establishment is the head office, through which a second establishment pays its adhesion flagged as an
+			// establishment contribution: the head office's DSN declares that adhesion (S21.G00.15).
+			DossierDeTest.Executer($"UPDATE `{paie}`.ETABLISSEMENT SET ETAB_B_ENTREPRISE = 1 WHERE ETAB_ID = @etab", ("@etab", idEtab));
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ETABLISSEMENT (ETAB_ID, ETAB_LIBELLE) VALUES (9100, 'E2')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ORGANISME (ORG_ID, ORG_CODE, ORG_TYPE, ORG_SIRET, ORG_LIBELLE, ORG_CODE_DELEG) VALUES (9004, 'P0943', '09', '', 'Mutuelle', 'DLG02')");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION (ADH_ID, ORG_ID, ADH_LIBELLE, ADH_REFERENCE_CONTRAT, ADH_DATE_DEB, ADH_B_COTISATION_ETAB) VALUES (4, 9004, 'Mutuelle', 'CT-MUT-1', '20250101', 1)");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.ADHESION_ETAB (ADH_ID, ETAB_ID) VALUES (4, 9100)");
+			DossierDeTest.Executer($"INSERT INTO `{paie}`.INFO_PAIEMENT (ORG_ID, ETAB_ID, IP_I_PAIEMENT_PERIODICITE, IP_PAIEMENT_MODE) VALUES (9004, 9100, 1, '05')");
+			Calculer();
+			ctx = new MetierPaieAccesDonnees(null, cnxDia.getConnexionPaieDsnAdresseEnCours()).ContexteDossier;
+			Assert.Contains(ctx.TableDeclarationContratCaisse.enregistrements, d => d.sReference == "CT-MUT-1");
 		}
 
 		/// <summary>

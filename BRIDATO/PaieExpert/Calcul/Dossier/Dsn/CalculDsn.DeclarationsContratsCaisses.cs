@@ -228,11 +228,11 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
                 foreach (var cotisNonSiege in cotisationslesEtab)
                 {
                     if (etabCnt == null || etabCnt.idId != cotisNonSiege.idEtab)
-                        etabCnt = donneesDsn.ContexteDossier.TableEtablissement.enregistrements.Where(e => e.idId == cotisNonSiege.idEtab).FirstOrDefault();
+                        etabCnt = ChargerEtablissement(enregEtablissement.Where(e => e.idId == cotisNonSiege.idEtab).FirstOrDefault(), periodeCalcul);
 
-                    // Excludes adhesions flagged bDetraire in addition to establishment
-                    // contributions.
-                    foreach (BRIDATOEnrAdhesion adhPaie in adhsEtab.Where(eltab => !eltab.bCotisEtab && !eltab.bDetraire))
+                    // Takes the adhesions flagged as establishment contributions, which the loop
+                    // above skips, except those flagged bDetraire.
+                    foreach (BRIDATOEnrAdhesion adhPaie in adhsEtab.Where(eltab => eltab.bCotisEtab && !eltab.bDetraire))
                     {
                         // Contrat déjà déclaré pour cette adhésion
                         if (dicoIdsAdhPaieToDeclCntCaisse.ContainsKey(adhPaie.idId)) continue;
