@@ -147,6 +147,22 @@ namespace Bridato.Tests.Bulletin
 		}
 
 		[Fact]
+		public void UnBulletinAnnuleEstContrePasseSurLesRubriquesAppariees()
+		{
+			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_an", new[] { 12d, 20d }, new[] { "100", "250" });
+			new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(Avancement(cnxDia, DossierDeTest.Periode));
+			// The first contract's payslip has a line on rubric 2466 and is cancelled in its period.
+			DossierDeTest.Executer("INSERT INTO `paie_t_bul_an`.LIGNE_BULLETIN (BUL_ID, RUB_ID, LB_R_MT_3) SELECT BUL_ID, 2466, 40 FROM `paie_t_bul_an`.BULLETIN WHERE CTT_ID = @ctt", ("@ctt", contrats[0]));
+			DossierDeTest.Executer("INSERT INTO `paie_t_bul_an`.BULLETINS_ANNULES_OU_OUBLIES (CTT_ID, BAO_PERIODE_BULLETIN_ANNULATION) VALUES (@ctt, @periode); UPDATE `paie_t_bul_an`.CONTRAT SET CTT_I_ETAT = 10", ("@ctt", contrats[0]), ("@periode", DossierDeTest.Periode));
+
+			new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(Avancement(cnxDia, DossierDeTest.Periode));
+
+			// Its reversal moves the line to the paired rubric 2470.
+			BRIDATOEnrLigne_bulletin[] lignes = new BRIDATOTableLigne_bulletin(cnxDia.GetConnexionPaieAdresseEnCours()).enregistrements;
+			Assert.Equal(-40d, Assert.Single(lignes, l => l.idRub == 2470).rMt3);
+		}
+
+		[Fact]
 		public void UneLigneDUnePeriodeNiEnCoursNiSuivanteEstRefusee()
 		{
 			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_pe", new[] { 12d, 20d }, new[] { "100", "250" });

@@ -148,7 +148,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                                 if (bulletinAnnule)
                                 {
                                     //on établit le dico de correspondance
-                                    var correspondances = new Dictionary<int, int>() { { 2462, 2467 }, { 2463, 2468 }, { 2465, 2469 }, { 2466, 1470 }, { 2561, 2571 }, { 2563, 2573 }, { 2124, 2126 } };
+                                    var correspondances = new Dictionary<int, int>() { { 2462, 2467 }, { 2463, 2468 }, { 2465, 2469 }, { 2466, 2470 }, { 2561, 2571 }, { 2563, 2573 }, { 2124, 2126 } };
                                     List<KeyValuePair<BRIDATOEnrBulletin, List<BRIDATOEnrLigne_bulletin>>> bulletinsAnnules = new List<KeyValuePair<BRIDATOEnrBulletin, List<BRIDATOEnrLigne_bulletin>>>();
                                     foreach (var bulletin in tableBulletin.RecupererParContrat(activite.idId))
                                     {
