@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Bridato.Tests.Metier;
 using Bridato.UtilsDivers.LiaisonDelphi;
 using BRIDATO.DiaClient.Metier;
@@ -99,6 +100,22 @@ namespace Bridato.Tests.Part003
 			// its end makes the later ones fail to start.
 			for (int i = 0; i < 300; i++)
 				using (new IABordereau(cnxDia)) { }
+		}
+
+		[Fact]
+		public void SessionQuiNeDemarrePasRendLeVerrouDuMoteur()
+		{
+			AppelMoteurPaie.ChargerDll();
+			BRIDATOBddDiaClientCnx cnxDia = Ouvrir("t_003_ver", 9310006);
+			// The rubrics' memory map is gone: the engine refuses to start a statement session.
+			Assert.Equal(0u, AppelMoteurPaie.LibererFichierMap(CacheCPaieBRIDATO.GetRubrique(cnxDia).NomFichierMemoire));
+			Assert.Throws<Exception>(() => new IABordereau(cnxDia));
+			CacheCPaieBRIDATO.Invalider(cnxDia);
+
+			// An update of the engine, which waits until every session has given the lock back, goes through.
+			string nouveau = Path.Combine(Directory.CreateTempSubdirectory("t_003_ver_").FullName, "BridatoMoteurPaie.dll");
+			File.Copy(AppelMoteurPaie.GetCheminDll(), nouveau);
+			Assert.True(Task.Run(() => AppelMoteurPaie.MettreAJourDll(nouveau)).Wait(10000));
 		}
 
 		[Fact]

@@ -58,6 +58,13 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                     }
                 }
                 }
+                catch
+                {
+                    // A start that fails frees the session at once, so the engine lock taken by
+                    // IAAbstraite is given back.
+                    Dispose();
+                    throw;
+                }
                 finally
                 {
                     fichier.Delete();

@@ -61,6 +61,13 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                         throw new Exception(string.Format("Erreur lors de l'initialisation de l'IA {0}", GetNomIA()));
                     }
                 }
+                catch
+                {
+                    // A start that fails frees the session at once, so the engine lock taken by
+                    // IAAbstraite is given back.
+                    Dispose();
+                    throw;
+                }
                 finally
                 {
                     fichier.Delete();

@@ -164,6 +164,13 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi
                     0)
                     throw new Exception($"Erreur lors de l'initialisation de l'IA {GetNomIA()}");
             }
+            catch
+            {
+                // A start that fails frees the session at once, so the engine lock taken by
+                // IAAbstraite is given back.
+                Dispose();
+                throw;
+            }
             finally
             {
                 fichierSchemaBdd.Delete();

@@ -32,6 +32,11 @@ namespace BRIDATO.PaieExpert.Calcul.Delphi {
                 if (AppelMoteurPaie.InitialiserIACalculRegroupementDsn(cnxPaie.database, cnxPaie.host + ":" + cnxPaie.port, cpt.user, cpt.password, fichierMoteur.FullName) != 0) {
                     throw new Exception(string.Format("Erreur lors de l'initialisation de l'IA {0}", GetNomIA()));
                 }
+            } catch {
+                // A start that fails frees the session at once, so the engine lock taken by
+                // IAAbstraite is given back.
+                Dispose();
+                throw;
             } finally {
                 // Runs whether initialisation succeeds or throws, so the temp file never outlives
                 // the constructor.
