@@ -333,11 +333,11 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Dsn
 				}
 				else
 				{
-					// A balance under 1 is a fraction of the month and is converted to days of the
-					// declared month. Example: 0.5 in a 30-day month gives 15.
+					// A balance under 1 is a fraction of the month and is converted to days (unit
+					// "01") of the declared month. Example: 0.5 in a 30-day month gives 15.
 					var dateDsn = DateTimeExtension.Parse(dsn.dDateMois, "yyyyMMdd");
 					int nbreJourMois = DateTime.DaysInMonth(dateDsn.Value.Year, dateDsn.Value.Month);
-					a0.sUnite = ContactPourIJ;
+					a0.sUnite = "01";
 					a0.iValeur = System.Convert.ToInt32(anc.rSolde * nbreJourMois);
 				}
 				donneesDsn.ContexteDossier.TableAnciennete.SauvegardeEnregistrement(a0);
