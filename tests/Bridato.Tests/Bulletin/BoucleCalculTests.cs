@@ -163,6 +163,25 @@ namespace Bridato.Tests.Bulletin
 		}
 
 		[Fact]
+		public void LAnnulationDUnCongePayeReprendLesJoursAnticipesAuTauxDeLaProvisionEnCours()
+		{
+			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_cp", new[] { 12d, 20d }, new[] { "100", "250" });
+			// Paid leave (code 1) in December, 5 days of it taken in advance on the current provision, cancelled in January.
+			DossierDeTest.Executer("INSERT INTO `paie_t_bul_cp`.EVENEMENTS (EVTS_ID, CTT_ID, ET_CODE, EVTS_I_ETAT, EVTS_DATE_DEB, EVTS_DATE_FIN, EVTS_I_ID_LIE, EVTS_DATE_RATTACHEMENT) VALUES " +
+				"(1, @ctt, '1', 3, '20251215', '20251219', 0, ''), (2, @ctt, '125', 3, '20251215', '20251219', 1, '20260101'); " +
+				"INSERT INTO `paie_t_bul_cp`.EVENEMENT_DUREE (EVTS_ID, CTT_ID, EVD_PERIODE_CALCUL, EVD_R_DUREE, EVD_R_DUREE3) VALUES (1, @ctt, '202512', 5, 5)", ("@ctt", contrats[0]));
+			// December's payslip: the 5 days taken (1947) and the N-1, N and current provisions (9006, 9007, 9008).
+			DossierDeTest.Executer("INSERT INTO `paie_t_bul_cp`.BULLETIN (BUL_ID, CTT_ID, BUL_DATE_DEB, BUL_DATE_FIN) VALUES (1, @ctt, '20251201', '20251231'); " +
+				"INSERT INTO `paie_t_bul_cp`.LIGNE_BULLETIN (BUL_ID, RUB_ID, LB_R_MT_1, LB_R_MT_3, LB_R_MT_7, LB_R_MT_9) VALUES (1, 1947, -5, -500, 0, 0), (1, 9006, 0, 0, 90, 0), (1, 9007, 0, 0, 95, 0), (1, 9008, 0, 0, 100, 110)", ("@ctt", contrats[0]));
+
+			new BoucleCalcul(cnxDia, CancellationToken.None, null).Executer(Avancement(cnxDia, DossierDeTest.Periode));
+
+			// The days taken in advance are valued at the rate of the current provision 9008: 5 × 110.
+			BRIDATOEnrElement_regul_rappel[] elements = new BRIDATOTableElement_regul_rappel(cnxDia.GetConnexionPaieAdresseEnCours()).enregistrements;
+			Assert.Equal(-550d, Assert.Single(elements, e => e.sLibelle == "Régul. 20251201 Indemnité CP Anticipé").rMontant);
+		}
+
+		[Fact]
 		public void UneLigneDUnePeriodeNiEnCoursNiSuivanteEstRefusee()
 		{
 			(BRIDATOBddDiaClientCnx cnxDia, int[] contrats) = DossierAvecContrats("t_bul_pe", new[] { 12d, 20d }, new[] { "100", "250" });

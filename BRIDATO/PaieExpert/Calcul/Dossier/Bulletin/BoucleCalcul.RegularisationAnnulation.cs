@@ -134,7 +134,7 @@ namespace BRIDATO.PaieExpert.Calcul.Dossier.Bulletin
                             {
                                 FichierBulletinLigne ligneMaintienBrut1 = bulRegularisation.Table.Enregistrements.Where(_ => _.idRub == 9006).FirstOrDefault();
                                 FichierBulletinLigne ligneMaintienBrut2 = bulRegularisation.Table.Enregistrements.Where(_ => _.idRub == 9007).FirstOrDefault();
-                                FichierBulletinLigne ligneMaintienBrutTJ = bulRegularisation.Table.Enregistrements.Where(_ => _.idRub == rubMaintienBrutTJ3HeureSansAT).FirstOrDefault();
+                                FichierBulletinLigne ligneMaintienBrutTJ = bulRegularisation.Table.Enregistrements.Where(_ => _.idRub == 9008).FirstOrDefault();
 
                                 // maintien sur les jours ouvrés
                                 AjouterElementRegularisationCP(nbHabs, evtDureeAnnule, false, false
