@@ -884,6 +884,7 @@ namespace BRIDATO.PaieExpert.Metier
             var iIdEtab = ctt.oEtablissement.idId;
             var dDateEntree = ctt.dDateEntree;
 
+            metierAnciennete.SupprimerAnciennetesDuCtt(idCtt);
             tableContrat.DeleteEnregistrement(ctt);
 
             // The contract is recreated through the normal creation path, so it gets a new id and

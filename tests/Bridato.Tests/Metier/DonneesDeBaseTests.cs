@@ -61,6 +61,22 @@ namespace Bridato.Tests.Metier
 		}
 
 		[Fact]
+		public void UnContratReinitialiseNeLaissePasSesAnciennetes()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_004_rei", 9320028);
+			int idSalarie = new BRIDATOMetierSalarie(cnxDia).AjouterSalarie(new BRIDATOSalarie { sMatricule = "M028", sNomNaissance = "DURAND" });
+			BRIDATOMetierContrat metierContrat = new BRIDATOMetierContrat(cnxDia);
+			int idContrat = metierContrat.AjouterContrat(idSalarie, new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId, "20260105");
+			BRIDATOTableAnciennete tableAnciennete = new BRIDATOTableAnciennete(cnxDia.GetConnexionPaieAdresseEnCours());
+			Assert.NotEmpty(tableAnciennete.RecupererParFiltre(new BRIDATOEnrAnciennete { idCtt = idContrat }));
+
+			int idReinit = metierContrat.ReinitialiserContrat(idContrat);
+
+			Assert.Empty(tableAnciennete.RecupererParFiltre(new BRIDATOEnrAnciennete { idCtt = idContrat }));
+			Assert.NotEmpty(tableAnciennete.RecupererParFiltre(new BRIDATOEnrAnciennete { idCtt = idReinit }));
+		}
+
+		[Fact]
 		public void UneRegleDUsageEnregistreeDeNouveauGardeSesElementsDeCalcul()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_rgu", 9300011);
