@@ -1399,10 +1399,9 @@ namespace BRIDATO.PaieExpert.Metier
             if (!string.IsNullOrEmpty(contrat.dDateSortie) && string.IsNullOrEmpty(contrat.dDateDerJrTvlFc) && estDernierAct)
             {
                 var  dateSortie = BRIDATODate.DateChaineVersDateTimeNullable(contrat.dDateSortie, BRIDATODate.Format.dateLaise);
-                // Month and year are compared separately, so an exit date in a later year but an
-                // earlier month than the period still passes the first test; both tests must hold
-                // for the error to be raised.
-                if (dateSortie.Value.Month <= periode.Month)
+                // An exit date in an earlier year, or in the period's month or before it within
+                // the same year, requires the last day worked; a later exit date does not.
+                if (dateSortie.Value.Year < periode.Year || dateSortie.Value.Month <= periode.Month)
                 {
                     if (dateSortie.Value.Year <= periode.Year)
                     {

@@ -77,6 +77,21 @@ namespace Bridato.Tests.Metier
 		}
 
 		[Fact]
+		public void UneSortieDeLAnneePrecedenteSansDernierJourTravailleEstSignalee()
+		{
+			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_004_sor", 9320029);
+			int idSalarie = new BRIDATOMetierSalarie(cnxDia).AjouterSalarie(new BRIDATOSalarie { sMatricule = "M029", sNomNaissance = "DURAND" });
+			BRIDATOMetierContrat metierContrat = new BRIDATOMetierContrat(cnxDia);
+			BRIDATOContrat contrat = new BRIDATOContrat(metierContrat.RecupererContrat(metierContrat.AjouterContrat(idSalarie, new BRIDATOMetierEtablissement(cnxDia).RecupererEtablissements().First().idId, "20250105")));
+			// The pay period is January 2026: an exit on 15 December 2025 comes before it.
+			contrat.dDateSortie = "20251215";
+
+			var erreurs = metierContrat.VerifierContrat(contrat, new BRIDATOMetierSalarie(cnxDia).RecupererSalarieEnObjet(idSalarie));
+
+			Assert.Contains(erreurs, e => e.Message == "Si la date de sortie est saisie, alors la date du dernier jour travaillé est requise.");
+		}
+
+		[Fact]
 		public void UneRegleDUsageEnregistreeDeNouveauGardeSesElementsDeCalcul()
 		{
 			BRIDATOBddDiaClientCnx cnxDia = DossierDeTest.Ouvrir("t_met_rgu", 9300011);
